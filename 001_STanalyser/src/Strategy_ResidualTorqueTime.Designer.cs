@@ -1,0 +1,267 @@
+namespace STanalyser
+{
+    partial class Strategy_ResidualTorqueTime
+    {
+        private System.ComponentModel.IContainer components;
+        private System.Windows.Forms.PictureBox pictureBoxStrategy;
+        private System.Windows.Forms.Label oLabelMinTorque;
+        private System.Windows.Forms.Label oLabelMaxTorque;
+        private System.Windows.Forms.Label oLabelCycleStart;
+        private BaseObjectsUIBLM.ToolsTalkTellenorTextBox oMinTorque;
+        private BaseObjectsUIBLM.ToolsTalkTellenorTextBox oMaxTorque;
+        private BaseObjectsUIBLM.ToolsTalkTellenorTextBox oCycleStart;
+        private BaseObjectsUIBLM.ToolsTalkTellenorTextBox oChangeScrew;
+        private System.Windows.Forms.Label oLabelChangeScrew;
+        private System.Windows.Forms.Label oLabelUnitOfMeasure;
+        private System.Windows.Forms.ErrorProvider oErrorProvider;
+        private System.Windows.Forms.ComboBox oUnitOfMeasure;
+        private BaseObjectsUIBLM.ToolsTalkTellenorTextBox oTorqueCorrectionCoefficient;
+        private System.Windows.Forms.Label oLabelTorqueCoefficient;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Strategy_ResidualTorqueTime));
+            this.pictureBoxStrategy = new System.Windows.Forms.PictureBox();
+            this.oLabelMinTorque = new System.Windows.Forms.Label();
+            this.oLabelMaxTorque = new System.Windows.Forms.Label();
+            this.oLabelCycleStart = new System.Windows.Forms.Label();
+            this.oMinTorque = new BaseObjectsUIBLM.ToolsTalkTellenorTextBox();
+            this.oMaxTorque = new BaseObjectsUIBLM.ToolsTalkTellenorTextBox();
+            this.oCycleStart = new BaseObjectsUIBLM.ToolsTalkTellenorTextBox();
+            this.oChangeScrew = new BaseObjectsUIBLM.ToolsTalkTellenorTextBox();
+            this.oLabelChangeScrew = new System.Windows.Forms.Label();
+            this.oLabelUnitOfMeasure = new System.Windows.Forms.Label();
+            this.oErrorProvider = new System.Windows.Forms.ErrorProvider(this.components);
+            this.oUnitOfMeasure = new System.Windows.Forms.ComboBox();
+            this.oTorqueCorrectionCoefficient = new BaseObjectsUIBLM.ToolsTalkTellenorTextBox();
+            this.oLabelTorqueCoefficient = new System.Windows.Forms.Label();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxStrategy)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.oErrorProvider)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // pictureBoxStrategy
+            // 
+            this.pictureBoxStrategy.BackColor = System.Drawing.Color.WhiteSmoke;
+            resources.ApplyResources(this.pictureBoxStrategy, "pictureBoxStrategy");
+            this.pictureBoxStrategy.InitialImage = null;
+            this.pictureBoxStrategy.Name = "pictureBoxStrategy";
+            this.pictureBoxStrategy.TabStop = false;
+            // 
+            // oLabelMinTorque
+            // 
+            this.oLabelMinTorque.BackColor = System.Drawing.Color.WhiteSmoke;
+            resources.ApplyResources(this.oLabelMinTorque, "oLabelMinTorque");
+            this.oLabelMinTorque.Name = "oLabelMinTorque";
+            // 
+            // oLabelMaxTorque
+            // 
+            this.oLabelMaxTorque.BackColor = System.Drawing.Color.WhiteSmoke;
+            resources.ApplyResources(this.oLabelMaxTorque, "oLabelMaxTorque");
+            this.oLabelMaxTorque.Name = "oLabelMaxTorque";
+            // 
+            // oLabelCycleStart
+            // 
+            this.oLabelCycleStart.BackColor = System.Drawing.Color.WhiteSmoke;
+            resources.ApplyResources(this.oLabelCycleStart, "oLabelCycleStart");
+            this.oLabelCycleStart.Name = "oLabelCycleStart";
+            // 
+            // oMinTorque
+            // 
+            resources.ApplyResources(this.oMinTorque, "oMinTorque");
+            this.oMinTorque.AsciiOnly = false;
+            this.oMinTorque.CheckValue = true;
+            this.oMinTorque.Culture = new System.Globalization.CultureInfo("it-IT");
+            this.oMinTorque.DecimalPlaces = ((short)(2));
+            this.oMinTorque.EValidationType = BaseObjectsUIBLM.ToolsTalkTellenorTextBox.E_ValidationType.Numeric;
+            this.oMinTorque.ForeColor = System.Drawing.SystemColors.WindowText;
+            this.oMinTorque.HidePromptOnLeave = true;
+            this.oMinTorque.InputMaskType = BaseObjectsUIBLM.ToolsTalkTellenorTextBox.E_InputMaskType.Decimal;
+            this.oMinTorque.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Insert;
+            this.oMinTorque.InvalidValueForeColor = System.Drawing.Color.Red;
+            this.oMinTorque.IsValueValid = true;
+            this.oMinTorque.MaxLengthInput = ((short)(8));
+            this.oMinTorque.Name = "oMinTorque";
+            this.oMinTorque.ObjCheckValues = null;
+            this.oMinTorque.StandardForeColor = System.Drawing.SystemColors.WindowText;
+            this.oMinTorque.Tag = "";
+            this.oMinTorque.ToInitialize = true;
+            this.oMinTorque.Value = "1";
+            this.oMinTorque.ValueMajorEqual = 0.01D;
+            this.oMinTorque.ValueMinorEqual = 99999.99D;
+            this.oMinTorque.ViewValueNotRounded = true;
+            this.oMinTorque.TextChanged += new System.EventHandler(this.oMinTorque_TextChanged);
+            // 
+            // oMaxTorque
+            // 
+            this.oMaxTorque.AsciiOnly = false;
+            this.oMaxTorque.CheckValue = true;
+            this.oMaxTorque.Culture = new System.Globalization.CultureInfo("it-IT");
+            this.oMaxTorque.DecimalPlaces = ((short)(2));
+            resources.ApplyResources(this.oMaxTorque, "oMaxTorque");
+            this.oMaxTorque.EValidationType = BaseObjectsUIBLM.ToolsTalkTellenorTextBox.E_ValidationType.Numeric;
+            this.oMaxTorque.ForeColor = System.Drawing.SystemColors.WindowText;
+            this.oMaxTorque.HidePromptOnLeave = true;
+            this.oMaxTorque.InputMaskType = BaseObjectsUIBLM.ToolsTalkTellenorTextBox.E_InputMaskType.Decimal;
+            this.oMaxTorque.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Insert;
+            this.oMaxTorque.InvalidValueForeColor = System.Drawing.Color.Red;
+            this.oMaxTorque.IsValueValid = true;
+            this.oMaxTorque.MaxLengthInput = ((short)(8));
+            this.oMaxTorque.Name = "oMaxTorque";
+            this.oMaxTorque.ObjCheckValues = null;
+            this.oMaxTorque.StandardForeColor = System.Drawing.SystemColors.WindowText;
+            this.oMaxTorque.Tag = "";
+            this.oMaxTorque.ToInitialize = true;
+            this.oMaxTorque.Value = "1";
+            this.oMaxTorque.ValueMajorEqual = 0.01D;
+            this.oMaxTorque.ValueMinorEqual = 99999.99D;
+            this.oMaxTorque.ViewValueNotRounded = true;
+            this.oMaxTorque.TextChanged += new System.EventHandler(this.oMaxTorque_TextChanged);
+            // 
+            // oCycleStart
+            // 
+            resources.ApplyResources(this.oCycleStart, "oCycleStart");
+            this.oCycleStart.AsciiOnly = false;
+            this.oCycleStart.CheckValue = true;
+            this.oCycleStart.Culture = new System.Globalization.CultureInfo("it-IT");
+            this.oCycleStart.DecimalPlaces = ((short)(2));
+            this.oCycleStart.EValidationType = BaseObjectsUIBLM.ToolsTalkTellenorTextBox.E_ValidationType.Numeric;
+            this.oCycleStart.ForeColor = System.Drawing.SystemColors.WindowText;
+            this.oCycleStart.HidePromptOnLeave = true;
+            this.oCycleStart.InputMaskType = BaseObjectsUIBLM.ToolsTalkTellenorTextBox.E_InputMaskType.Decimal;
+            this.oCycleStart.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Insert;
+            this.oCycleStart.InvalidValueForeColor = System.Drawing.Color.Red;
+            this.oCycleStart.IsValueValid = true;
+            this.oCycleStart.MaxLengthInput = ((short)(8));
+            this.oCycleStart.Name = "oCycleStart";
+            this.oCycleStart.ObjCheckValues = null;
+            this.oCycleStart.StandardForeColor = System.Drawing.SystemColors.WindowText;
+            this.oCycleStart.Tag = "";
+            this.oCycleStart.ToInitialize = true;
+            this.oCycleStart.Value = "1";
+            this.oCycleStart.ValueMajorEqual = 0.01D;
+            this.oCycleStart.ValueMinorEqual = 99999.99D;
+            this.oCycleStart.ViewValueNotRounded = true;
+            this.oCycleStart.TextChanged += new System.EventHandler(this.oCycleStart_TextChanged);
+            // 
+            // oChangeScrew
+            // 
+            resources.ApplyResources(this.oChangeScrew, "oChangeScrew");
+            this.oChangeScrew.AsciiOnly = false;
+            this.oChangeScrew.CheckValue = true;
+            this.oChangeScrew.Culture = new System.Globalization.CultureInfo("it-IT");
+            this.oChangeScrew.DecimalPlaces = ((short)(2));
+            this.oChangeScrew.EValidationType = BaseObjectsUIBLM.ToolsTalkTellenorTextBox.E_ValidationType.Numeric;
+            this.oChangeScrew.ForeColor = System.Drawing.SystemColors.WindowText;
+            this.oChangeScrew.HidePromptOnLeave = true;
+            this.oChangeScrew.InputMaskType = BaseObjectsUIBLM.ToolsTalkTellenorTextBox.E_InputMaskType.Decimal;
+            this.oChangeScrew.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Insert;
+            this.oChangeScrew.InvalidValueForeColor = System.Drawing.Color.Red;
+            this.oChangeScrew.IsValueValid = true;
+            this.oChangeScrew.MaxLengthInput = ((short)(8));
+            this.oChangeScrew.Name = "oChangeScrew";
+            this.oChangeScrew.ObjCheckValues = null;
+            this.oChangeScrew.StandardForeColor = System.Drawing.SystemColors.WindowText;
+            this.oChangeScrew.Tag = "";
+            this.oChangeScrew.ToInitialize = true;
+            this.oChangeScrew.Value = "1";
+            this.oChangeScrew.ValueMajorEqual = 0.01D;
+            this.oChangeScrew.ValueMinorEqual = 99999.99D;
+            this.oChangeScrew.ViewValueNotRounded = true;
+            this.oChangeScrew.TextChanged += new System.EventHandler(this.oChangeScrew_TextChanged);
+            // 
+            // oLabelChangeScrew
+            // 
+            this.oLabelChangeScrew.BackColor = System.Drawing.Color.WhiteSmoke;
+            resources.ApplyResources(this.oLabelChangeScrew, "oLabelChangeScrew");
+            this.oLabelChangeScrew.Name = "oLabelChangeScrew";
+            // 
+            // oLabelUnitOfMeasure
+            // 
+            this.oLabelUnitOfMeasure.BackColor = System.Drawing.Color.WhiteSmoke;
+            resources.ApplyResources(this.oLabelUnitOfMeasure, "oLabelUnitOfMeasure");
+            this.oLabelUnitOfMeasure.Name = "oLabelUnitOfMeasure";
+            // 
+            // oErrorProvider
+            // 
+            this.oErrorProvider.BlinkRate = 400;
+            this.oErrorProvider.ContainerControl = this;
+            // 
+            // oUnitOfMeasure
+            // 
+            this.oUnitOfMeasure.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.oUnitOfMeasure.FormattingEnabled = true;
+            resources.ApplyResources(this.oUnitOfMeasure, "oUnitOfMeasure");
+            this.oUnitOfMeasure.Name = "oUnitOfMeasure";
+            this.oUnitOfMeasure.SelectedIndexChanged += new System.EventHandler(this.oUnitOfMeasure_SelectedIndexChanged);
+            // 
+            // oTorqueCorrectionCoefficient
+            // 
+            resources.ApplyResources(this.oTorqueCorrectionCoefficient, "oTorqueCorrectionCoefficient");
+            this.oTorqueCorrectionCoefficient.AsciiOnly = false;
+            this.oTorqueCorrectionCoefficient.CheckValue = true;
+            this.oTorqueCorrectionCoefficient.Culture = new System.Globalization.CultureInfo("it-IT");
+            this.oTorqueCorrectionCoefficient.DecimalPlaces = ((short)(2));
+            this.oTorqueCorrectionCoefficient.DependencyMessage = null;
+            this.oTorqueCorrectionCoefficient.EValidationType = BaseObjectsUIBLM.ToolsTalkTellenorTextBox.E_ValidationType.Numeric;
+            this.oTorqueCorrectionCoefficient.ForeColor = System.Drawing.SystemColors.WindowText;
+            this.oTorqueCorrectionCoefficient.HidePromptOnLeave = true;
+            this.oTorqueCorrectionCoefficient.InputMaskType = BaseObjectsUIBLM.ToolsTalkTellenorTextBox.E_InputMaskType.Decimal;
+            this.oTorqueCorrectionCoefficient.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Insert;
+            this.oTorqueCorrectionCoefficient.InvalidValueForeColor = System.Drawing.Color.Red;
+            this.oTorqueCorrectionCoefficient.IsValueValid = true;
+            this.oTorqueCorrectionCoefficient.LabelNotRoundedValue = null;
+            this.oTorqueCorrectionCoefficient.MaxLengthInput = ((short)(6));
+            this.oTorqueCorrectionCoefficient.Name = "oTorqueCorrectionCoefficient";
+            this.oTorqueCorrectionCoefficient.ObjCheckValues = null;
+            this.oTorqueCorrectionCoefficient.StandardForeColor = System.Drawing.SystemColors.WindowText;
+            this.oTorqueCorrectionCoefficient.Tag = "";
+            this.oTorqueCorrectionCoefficient.ToInitialize = true;
+            this.oTorqueCorrectionCoefficient.UnitOfMeasure = null;
+            this.oTorqueCorrectionCoefficient.Value = "1";
+            this.oTorqueCorrectionCoefficient.ValueMajorEqual = 0.1D;
+            this.oTorqueCorrectionCoefficient.ValueMinorEqual = 999.99D;
+            this.oTorqueCorrectionCoefficient.ViewValueNotRounded = true;
+            this.oTorqueCorrectionCoefficient.TextChanged += new System.EventHandler(this.oTorqueCorrectionCoefficient_TextChanged);
+            // 
+            // oLabelTorqueCoefficient
+            // 
+            resources.ApplyResources(this.oLabelTorqueCoefficient, "oLabelTorqueCoefficient");
+            this.oLabelTorqueCoefficient.Name = "oLabelTorqueCoefficient";
+            // 
+            // Strategy_ResidualTorqueTime
+            // 
+            resources.ApplyResources(this, "$this");
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.Controls.Add(this.oTorqueCorrectionCoefficient);
+            this.Controls.Add(this.oLabelTorqueCoefficient);
+            this.Controls.Add(this.oUnitOfMeasure);
+            this.Controls.Add(this.oCycleStart);
+            this.Controls.Add(this.oMinTorque);
+            this.Controls.Add(this.oMaxTorque);
+            this.Controls.Add(this.oLabelUnitOfMeasure);
+            this.Controls.Add(this.oChangeScrew);
+            this.Controls.Add(this.oLabelChangeScrew);
+            this.Controls.Add(this.oLabelCycleStart);
+            this.Controls.Add(this.oLabelMaxTorque);
+            this.Controls.Add(this.oLabelMinTorque);
+            this.Controls.Add(this.pictureBoxStrategy);
+            this.Name = "Strategy_ResidualTorqueTime";
+            this.Load += new System.EventHandler(this.Strategy_ResidualTorqueTime_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxStrategy)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.oErrorProvider)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+    }
+}

@@ -1,0 +1,230 @@
+using System;
+
+namespace BaseObjectsUIBLM
+{
+    /// <summary>
+    /// Process-wide store of the connected device's capabilities and limits; all state is static
+    /// and shared by every form.
+    /// </summary>
+    public static class RBUSTanalyzerManagement
+    {
+        #region PUBLICENUM
+        public enum RBUApplicationModes
+        {
+            Online = 0,
+            Offline = 1
+        }
+
+        public enum HardwareGyroscopeSituations
+        {
+            PresentNoChecked = 0,
+            PresentChecked = 1,
+            NotPresent = 2
+        }
+
+        /// <summary>
+        /// Values are bit positions in the settings mask, not a contiguous range: strategy entries
+        /// are out of order (Strategy_8 = 17, Strategy_5 = 21), so keep the numbers when editing.
+        /// </summary>
+        public enum RBUFunctionalities
+        {
+            BARCode = 0,
+            Bluetooth = 1,
+            WiFi = 2,
+            Gyroscope = 3,
+            Diagnostic = 4,
+            TAG = 5,
+            Light = 6,
+            Maintenance = 7,
+            CalibrationTransducer = 8,
+            CalibrationElectronic = 9,
+            BatchCount = 10,
+            Multistage = 11,
+            Job = 12,
+            TraceStorage = 13,
+            RejectManagement = 14,
+            CustomEnumeration = 15,
+
+            FreeMode = 16,
+
+            TorqueSupervisor = 23,
+            Strategy_0 = 24,
+            Strategy_1 = 25,
+            Strategy_2 = 26,
+            Strategy_3 = 27,
+            Strategy_4 = 28,
+            Strategy_5 = 21,
+            Strategy_6 = 18,
+            Strategy_7 = 19,
+            Strategy_8 = 17,
+            Strategy_9 = 20,
+            Strategy_10 = 22,
+            OnlyAPIManagement = 29
+        }
+        #endregion
+
+        #region PRIVATEATTRIBUTES
+        private static short _deviceType;
+
+        private static short _maxTransducerCount;
+
+        private static short _maxPsetCount;
+
+        private static short _maxToolCount;
+
+        private static short _maxRouteCount;
+
+        private static short _maxDeviceCount;
+
+        private static short _maxCampaignCount;
+
+        private static string _firmwareVersion;
+
+        private static uint _oRBUSettings;
+
+        private static RBUApplicationModes _oRBUAppMode;
+
+        private static HardwareGyroscopeSituations _hardwareGyroscopeSituation;
+        #endregion
+
+        #region PUBLICPROPERTIES
+        public static short DeviceType
+        {
+            get { return _deviceType; }
+            set { _deviceType = value; }
+        }
+
+        public static short MaxTransducerCount
+        {
+            get { return _maxTransducerCount; }
+            set { _maxTransducerCount = value; }
+        }
+
+        public static short MaxPsetCount
+        {
+            get { return _maxPsetCount; }
+            set { _maxPsetCount = value; }
+        }
+
+        public static short MaxToolCount
+        {
+            get { return _maxToolCount; }
+            set { _maxToolCount = value; }
+        }
+
+        public static short MaxDeviceCount
+        {
+            get { return _maxDeviceCount; }
+            set { _maxDeviceCount = value; }
+        }
+
+        public static short MaxRouteCount
+        {
+            get { return _maxRouteCount; }
+            set { _maxRouteCount = value; }
+        }
+
+        public static short MaxCampaignCount
+        {
+            get { return _maxCampaignCount; }
+            set { _maxCampaignCount = value; }
+        }
+
+        public static string FirmwareVersion
+        {
+            get { return _firmwareVersion; }
+            set { _firmwareVersion = value; }
+        }
+
+        public static uint RBUSettings
+        {
+            get { return _oRBUSettings; }
+        }
+
+        public static RBUApplicationModes RBUAppMode
+        {
+            get { return _oRBUAppMode; }
+            set { _oRBUAppMode = value; }
+        }
+
+        public static HardwareGyroscopeSituations HardwareGyroscopeSituation
+        {
+            get { return _hardwareGyroscopeSituation; }
+        }
+        #endregion
+
+        #region CONSTRUCTOR
+        /// <summary>
+        /// Defaults mean "nothing read yet": settings 0, offline, no gyroscope; ResetRBUSettings
+        /// restores the same values.
+        /// </summary>
+        static RBUSTanalyzerManagement()
+        {
+            _deviceType = -1;
+            _firmwareVersion = "";
+            _maxCampaignCount = _maxDeviceCount = _maxRouteCount = _maxToolCount = _maxPsetCount = _maxTransducerCount = 0;
+            _oRBUSettings = 0;
+            _oRBUAppMode = RBUApplicationModes.Offline;
+            _hardwareGyroscopeSituation = HardwareGyroscopeSituations.NotPresent;
+        }
+        #endregion
+
+        #region METHODS
+        public static void SetRBUSettings(uint rbuSettings, RBUApplicationModes rbuMode, HardwareGyroscopeSituations hardwareGyroSetting)
+        {
+            // A received value of 0 is stored as 99 so RBUSettingsAlreadyRead still reports true;
+            // GetRBUSettings then tests bits of 99 instead.
+            if (rbuSettings == 0)
+            {
+                _oRBUSettings = 99;
+            }
+            else
+            {
+                _oRBUSettings = rbuSettings;
+            }
+            _oRBUAppMode = rbuMode;
+            _hardwareGyroscopeSituation = hardwareGyroSetting;
+
+        }
+
+        public static void ResetRBUSettings()
+        {
+            _deviceType = -1;
+            _firmwareVersion = "";
+            _maxCampaignCount = _maxDeviceCount = _maxRouteCount = _maxToolCount = _maxPsetCount = _maxTransducerCount = 0;
+            _oRBUSettings = 0;
+            _oRBUAppMode = RBUApplicationModes.Offline;
+            _hardwareGyroscopeSituation = HardwareGyroscopeSituations.NotPresent;
+        }
+
+        /// <summary>
+        /// Zero is reserved as the "not read" marker, which SetRBUSettings never stores.
+        /// </summary>
+        public static bool RBUSettingsAlreadyRead()
+        {
+            return _oRBUSettings != 0;
+        }
+
+        /// <summary>
+        /// A cleared bit means the functionality is available: with settings 0b100, WiFi (bit 2)
+        /// gives false and Bluetooth (bit 1) gives true. Before settings are read the result is
+        /// always false.
+        /// </summary>
+        public static bool GetRBUSettings(RBUFunctionalities functionality)
+        {
+            bool result = false;
+
+
+
+            if (_oRBUSettings > 0)
+            {
+                // The mask is cast to int, so bit 31 still tests correctly; all listed positions
+                // are below 30.
+                result = (((int)_oRBUSettings & (1 << Convert.ToInt32(functionality))) == 0) ? true : false;
+            }
+
+            return result;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,231 @@
+using System;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+
+#nullable disable
+namespace CommunicationManagerBLM.Socket;
+
+/// <summary>
+/// Minimal blocking TCP client for IPv4 only. Create must succeed before Connect, and Connect must
+/// succeed before Send or Receive do anything.
+/// </summary>
+internal class SenderSocketManagement
+{
+  private System.Net.Sockets.Socket _socket;
+  private IPAddress _ipAddress;
+  private int _port;
+  private int _timeout;
+  /// <summary>
+  /// Static, so this wait handle is shared by every instance. Each constructor replaces it, which
+  /// affects any Connect still waiting on another instance.
+  /// </summary>
+  private static ManualResetEvent _timeoutObject;
+  private bool _isConnectionSuccessful;
+
+  /// <summary>
+  /// A socket that exists but has not connected reports false, and so do Send and Receive.
+  /// </summary>
+  public bool IsConnect => this._socket != null && this._socket.Connected;
+
+  public System.Net.Sockets.Socket SenderSocket => this._socket;
+
+  public IPAddress SenderSocketIPAddress => this._ipAddress;
+
+  public int SenderSocketPort => this._port;
+
+  /// <summary>
+  /// This value is in milliseconds. It is used both for the connect wait and for the socket's send
+  /// and receive timeouts.
+  /// </summary>
+  public int Timeout
+  {
+    get => this._timeout;
+    set => this._timeout = value;
+  }
+
+  public SenderSocketManagement()
+  {
+    this._socket = (System.Net.Sockets.Socket) null;
+    this._ipAddress = (IPAddress) null;
+    this._port = 0;
+    this._timeout = 0;
+    // A fresh event starts unsignalled, so Connect waits until ConnectCallback sets it or the
+    // timeout passes.
+    SenderSocketManagement._timeoutObject = new ManualResetEvent(false);
+    this._isConnectionSuccessful = false;
+  }
+
+  /// <summary>
+  /// Crea il socket passandogli IP address e la porta su cui deve dialogare.
+  /// </summary>
+  /// <param name="ipAddress">Indirizzo IP del server TCP di destinazione</param>
+  /// <param name="port">Porta su cui effettuare il tentativo di connessione con il server TCP</param>
+  /// <returns>True se la creazione è andata a buon fine</returns>
+  public bool Create(string ipAddress, int port)
+  {
+    // The method returns false, without touching the current socket, for a port outside 0 to
+    // 65535, a null or empty address, anything other than four dot-separated parts, or an address
+    // longer than 15 characters.
+    bool flag = true;
+    char[] chArray = new char[1]{ '.' };
+    if (port >= 0 && port <= (int) ushort.MaxValue && !string.IsNullOrEmpty(ipAddress) && ipAddress.Split(chArray).Length == 4 && ipAddress.Trim().Length <= 15)
+    {
+      string[] strArray = ipAddress.Split(chArray);
+      string str1 = "";
+      foreach (string s in strArray)
+      {
+        // Each part must be non-blank and between 0 and 255. A non-numeric part makes
+        // Convert.ToInt16 throw instead of returning false.
+        if (s.Trim().Equals("") || Convert.ToInt16(s) < (short) 0 || Convert.ToInt16(s) > (short) byte.MaxValue)
+        {
+          flag = false;
+          break;
+        }
+        str1 = str1 + Convert.ToInt16(s).ToString() + ".";
+      }
+      if (flag)
+      {
+        // This removes the trailing dot added by the loop above.
+        this._ipAddress = IPAddress.Parse(str1.Substring(0, str1.Length - 1));
+        this._port = port;
+        // The socket is only created here, not connected. Calling Create again replaces the
+        // previous socket without closing it.
+        this._socket = new System.Net.Sockets.Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+      }
+    }
+    else
+      flag = false;
+    return flag;
+  }
+
+  /// <summary>
+  /// Gestisce la connessione effettiva del socket passandogli l'indirizzo IP e la porta.
+  /// </summary>
+  /// <returns>True se la creazione è andata a buon fine</returns>
+  public bool Connect()
+  {
+    // The method returns false if Create was not called, if the socket is already connected, or if
+    // the connect did not finish within the timeout.
+    bool flag1 = false;
+    // Attempt counter. An exception while starting the connect allows up to four attempts in
+    // total, each on a new socket.
+    byte num = 1;
+    if (this._socket != null && !this._socket.Connected)
+    {
+      bool flag2 = true;
+      while (flag2)
+      {
+        // The shared event is cleared before each attempt, so a signal left over from an earlier
+        // attempt is not taken as completion.
+        SenderSocketManagement._timeoutObject.Reset();
+        try
+        {
+          // The timeouts are set again on every attempt because a retry uses a new socket that
+          // does not carry the old settings.
+          this._socket.ReceiveTimeout = this._socket.SendTimeout = this._timeout;
+          int timeout = this._timeout;
+          this._socket.BeginConnect(this._ipAddress, this._port, new AsyncCallback(this.ConnectCallback), (object) this._socket);
+          // A timeout leaves the result false and ends the loop. Only exceptions lead to a retry,
+          // not a slow or refused connect.
+          if (SenderSocketManagement._timeoutObject.WaitOne(timeout, false))
+            flag1 = this._isConnectionSuccessful;
+          flag2 = false;
+        }
+        catch (Exception)
+        {
+          // Attempts 1 to 3 close the failed socket and build a new one. The fourth exception
+          // gives up with false.
+          if (num < (byte) 4)
+          {
+            ++num;
+            if (this._socket != null)
+              this._socket.Close();
+            this._socket = new System.Net.Sockets.Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+          }
+          else
+            flag2 = false;
+        }
+      }
+    }
+    return flag1;
+  }
+
+  /// <summary>
+  /// Completion handler for BeginConnect. It must always set the event, which the finally block
+  /// guarantees, or Connect would wait the full timeout.
+  /// </summary>
+  private void ConnectCallback(IAsyncResult asyncResult)
+  {
+    try
+    {
+      // The flag is cleared first so a previous success is not reported for this attempt.
+      this._isConnectionSuccessful = false;
+      System.Net.Sockets.Socket asyncState = asyncResult.AsyncState as System.Net.Sockets.Socket;
+      // If the socket did not connect, EndConnect is skipped and the flag stays false.
+      if (!asyncState.Connected)
+        return;
+      asyncState.EndConnect(asyncResult);
+      this._isConnectionSuccessful = true;
+    }
+    catch (Exception)
+    {
+      this._isConnectionSuccessful = false;
+    }
+    finally
+    {
+      SenderSocketManagement._timeoutObject.Set();
+    }
+  }
+
+  /// <summary>
+  /// Invia il messaggio di stringa passato al server TCP a cui siamo connessi.
+  /// </summary>
+  /// <param name="messageToSend">Stringa da inviare al server</param>
+  /// <returns>Lunghezza del messaggio inviato</returns>
+  public int Send(string messageToSend)
+  {
+    // The method returns 0, without sending, for an empty message or a socket that is not
+    // connected. Otherwise it returns the number of bytes accepted by the socket.
+    int num = 0;
+    if (!string.IsNullOrEmpty(messageToSend) && this.IsConnect)
+      num = this._socket.Send(Encoding.ASCII.GetBytes(messageToSend));
+    return num;
+  }
+
+  /// <summary>
+  /// Riceve il messaggio di stringa passato dal server TCP a cui siamo connessi.
+  /// </summary>
+  /// <returns>Messaggio di stringa ricevuto dal server</returns>
+  public string Receive()
+  {
+    // The method returns an empty string when the socket is not connected.
+    string str1 = "";
+    if (this.IsConnect)
+    {
+      // A single read of at most 1024 bytes. A longer message needs further calls, and a message
+      // may also arrive split across reads.
+      byte[] buffer = new byte[1024];
+      // This blocks until data arrives or the receive timeout set in Connect expires. A receive of
+      // 0 bytes, when the peer closes, gives an empty string.
+      int received = this._socket.Receive(buffer);
+      str1 = Encoding.ASCII.GetString(buffer, 0, received);
+    }
+    return str1;
+  }
+
+  /// <summary>
+  /// Closing twice is allowed: the second call finds a null socket and returns. After this, Create
+  /// must be called again before Connect.
+  /// </summary>
+  public void Close()
+  {
+    if (this._socket == null)
+      return;
+    this._socket.Shutdown(SocketShutdown.Both);
+    this._socket.Close();
+    this._socket = (System.Net.Sockets.Socket) null;
+    this._isConnectionSuccessful = false;
+  }
+}

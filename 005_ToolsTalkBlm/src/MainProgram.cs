@@ -1,0 +1,147 @@
+using System;
+using System.Threading;
+using System.Windows.Forms;
+using System.Runtime.InteropServices;
+using System.Globalization;
+using System.IO;
+using System.Diagnostics;
+using BaseObjectsUIBLM;
+
+namespace ToolsTalkBlm
+{
+    /// <summary>
+    /// Entry point; allows one instance per executable path.
+    /// </summary>
+    static class MainProgram
+    {
+        private static CustomRegistry _registryManagement = new CustomRegistry();
+        private static bool _logEnabled = false;        
+        private static Form _currentDeviceUILoaded = null;
+        #region
+        // Constantes pour la fonction ShowWindow
+        private const int SW_HIDE = 0;
+        private const int SW_SHOWNORMAL = 1;
+        private const int SW_SHOWMINIMIZED = 2;
+        private const int SW_SHOWMAXIMIZED = 3;
+        private const int SW_SHOWNOACTIVATE = 4;
+        private const int SW_SHOW = 5;
+        private const int SW_MINIMIZE = 6;
+        private const int SW_SHOWMINNOACTIVE = 7;
+        private const int SW_SHOWNA = 8;
+        private const int SW_RESTORE = 9;
+        private const int SW_SHOWDEFAULT = 10;
+        private const int SW_FORCEMINIMIZE = 11;       
+
+        [DllImport("User32", EntryPoint = "SetForegroundWindow")]
+        private static extern int SetForegroundWindow(IntPtr hWnd);
+        [DllImport("User32.dll", EntryPoint = "ShowWindow")]
+        private static extern bool ShowWindow(IntPtr hWnd, int nCmdShow);
+        #endregion
+
+        internal static bool LogEnabled
+        {
+            get
+            {
+                return _logEnabled;
+            }
+        }
+
+        [STAThread]
+        static void Main()
+        {
+            #region Add instance process verification
+            try
+            {
+                Process currentProcess = Process.GetCurrentProcess();
+                foreach (Process processEnCours in Process.GetProcessesByName(currentProcess.ProcessName))
+                {
+                    // The same process name alone is not enough; only a copy started from the same
+                    // executable path counts as an open instance, and the current process is
+                    // skipped by Id.
+                    if ((processEnCours.Id != currentProcess.Id)
+                        && (processEnCours.MainModule.FileName.Equals(currentProcess.MainModule.FileName)))
+                    {
+                        // Maximizes and then raises the existing window, after which this copy
+                        // exits without starting any UI.
+                        ShowWindow(processEnCours.MainWindowHandle, MainProgram.SW_SHOWMAXIMIZED);
+                        SetForegroundWindow(processEnCours.MainWindowHandle);
+                        return;
+                    }
+                }                 
+            }
+            catch(Exception ex)
+            {
+                MessageBox.Show(ex.Message, Application.ProductName + " " + Application.ProductVersion);
+                return;
+            }
+            #endregion
+            
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+                        
+            //Selection du window registry manage
+            if(Convert.ToInt32(_registryManagement.GetRegistryValue("ManageLog", "0").ToString()) != 0)
+            {
+                _logEnabled = true;
+            }
+
+            //Get the language in registry key
+            Thread.CurrentThread.CurrentUICulture = new CultureInfo(_registryManagement.GetRegistryValue("DefaultLanguage", "en-GB").ToString());
+            try
+            {               
+                //Lanceur des DLLs PC bancs
+                STanalyser.StartSTanalyserManagement lightTool = new STanalyser.StartSTanalyserManagement(Application.ProductName, Application.ProductVersion);
+                // The form returned here is the one Application.Run shows, and the program ends
+                // when it closes, so the UI culture must already be set from the registry before
+                // this call.
+                _currentDeviceUILoaded = lightTool.OpenDeviceManagement(Thread.CurrentThread.CurrentUICulture);
+                
+                Application.Run(_currentDeviceUILoaded);
+            }
+            catch (Exception ex)
+            {
+                string errorMessage = ex.Message;
+                errorMessage += "\r\n";
+                errorMessage += ex.StackTrace;
+                // Replaces the namespace in the stack trace with the product name before the text
+                // is logged and shown.
+                errorMessage = errorMessage.Replace("ToolsTalkBlm", "CalleLor");
+               
+                // The log path is built from the user name under C:\Users, so it does not follow a
+                // relocated profile; AppendAllText throws if the Log folder does not exist.
+                File.AppendAllText("C:\\Users\\" + Environment.UserName + "\\AppData\\Local\\Dorsania\\CalleLor\\Log\\CalleLor_START.log", errorMessage);
+
+                MessageBox.Show(errorMessage, Application.ProductName + " " + Application.ProductVersion);
+                // Reuses the variable for a second, localized exit notice; any culture outside the
+                // five listed falls back to the GB text.
+                errorMessage = "------   ";
+                if (Thread.CurrentThread.CurrentUICulture.Name.Equals("fr-FR"))
+                {
+                    errorMessage += DeltaPC.Properties.Resources.ID_MSG_APP_EXIT_FR;
+                }
+                else if (Thread.CurrentThread.CurrentUICulture.Name.Equals("it-IT"))
+                {
+                    errorMessage += DeltaPC.Properties.Resources.ID_MSG_APP_EXIT_IT;
+                }
+                else if (Thread.CurrentThread.CurrentUICulture.Name.Equals("es-ES"))
+                {
+                    errorMessage += DeltaPC.Properties.Resources.ID_MSG_APP_EXIT_SP;
+                }
+                else if (Thread.CurrentThread.CurrentUICulture.Name.Equals("de-DE"))
+                {
+                    errorMessage += DeltaPC.Properties.Resources.ID_MSG_APP_EXIT_DE;
+                }
+                else if (Thread.CurrentThread.CurrentUICulture.Name.Equals("zh-CN"))
+                {
+                    errorMessage += DeltaPC.Properties.Resources.ID_MSG_APP_EXIT_CN;
+                }
+                else
+                {
+                    errorMessage += DeltaPC.Properties.Resources.ID_MSG_APP_EXIT_GB;
+                }
+                errorMessage += "   -----";
+                MessageBox.Show(errorMessage, Application.ProductName + " " + Application.ProductVersion);
+            }
+        }
+    }
+}
