@@ -78,6 +78,7 @@ namespace ToolsTalkBlm
             
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            log4net.Config.XmlConfigurator.ConfigureAndWatch(new FileInfo(Path.Combine(Application.StartupPath, "Log.config")));
                         
             //Selection du window registry manage
             if(Convert.ToInt32(_registryManagement.GetRegistryValue("ManageLog", "0").ToString()) != 0)

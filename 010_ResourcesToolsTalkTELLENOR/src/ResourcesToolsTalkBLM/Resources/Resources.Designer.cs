@@ -1,4 +1,4 @@
-namespace ResourcesToolsTalkBLM.Resources {
+namespace ResourcesToolsTalkTELLENOR.Resources {
     internal partial class Resources {
         internal static string IDS_LABEL_SELECT_DEVICE {
             get {
