@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using System.Drawing;
-using CommonSignatureEventsTELLENOR;
+using CommonSignatureEventsBLM;
 
 namespace STanalyser
 {
@@ -86,15 +86,15 @@ namespace STanalyser
             // The parent node name picks the family. A name that matches no family setting leaves
             // the family unrestricted.
             if (_treeNodeParentName.Equals(Properties.Settings.Default.DeviceFamilyTypeDelta)) 
-                            sFilter = "DF_CampaignId > 0 and DF_DeviceFamilyType = " + (byte)CommonSignatureEventsTELLENOR.DeviceFamilyType.Delta;
+                            sFilter = "DF_CampaignId > 0 and DF_DeviceFamilyType = " + (byte)DeviceFamilyType.Delta;
             else if (_treeNodeParentName.Equals(Properties.Settings.Default.DeviceFamilyTypeDwta)) 
-                            sFilter = "DF_CampaignId > 0 and DF_DeviceFamilyType = " + (byte)CommonSignatureEventsTELLENOR.DeviceFamilyType.DeltaWrench;
+                            sFilter = "DF_CampaignId > 0 and DF_DeviceFamilyType = " + (byte)DeviceFamilyType.DeltaWrench;
             else if (_treeNodeParentName.Equals(Properties.Settings.Default.DeviceFamilyTypeQShield)) 
-                            sFilter = "DF_CampaignId > 0 and DF_DeviceFamilyType = " + (byte)CommonSignatureEventsTELLENOR.DeviceFamilyType.QShield;
+                            sFilter = "DF_CampaignId > 0 and DF_DeviceFamilyType = " + (byte)DeviceFamilyType.QShield;
             else if (_treeNodeParentName.Equals(Properties.Settings.Default.DeviceFamilyTypeCart)) 
-                            sFilter = "DF_CampaignId > 0 and DF_DeviceFamilyType = " + (byte)CommonSignatureEventsTELLENOR.DeviceFamilyType.Cart;
+                            sFilter = "DF_CampaignId > 0 and DF_DeviceFamilyType = " + (byte)DeviceFamilyType.Cart;
             else if (_treeNodeParentName.Equals(Properties.Settings.Default.DeviceFamilyTypeCart2)) 
-                            sFilter = "DF_CampaignId > 0 and DF_DeviceFamilyType = " + (byte)CommonSignatureEventsTELLENOR.DeviceFamilyType.Cart2;
+                            sFilter = "DF_CampaignId > 0 and DF_DeviceFamilyType = " + (byte)DeviceFamilyType.Cart2;
 
             // With a device, keep only the campaigns linked to it. For example, links to campaigns
             // 3 and 7 give " and DF_CampaignId in (3,7)". With no links the clause becomes "in
@@ -105,7 +105,7 @@ namespace STanalyser
                 DataRow[] oDevRows = DataSourceManager.GetCurrentDataSource.DT_CampaignDevice.Select("DF_DeviceId = " + _deviceId.ToString());
                 if (oDevRows.Length > 0)
                 {
-                    foreach (CommonSignatureEventsTELLENOR.DocumentDataCollector.DT_CampaignDeviceRow drow in oDevRows)
+                    foreach (CommonSignatureEventsBLM.DocumentDataCollector.DT_CampaignDeviceRow drow in oDevRows)
                     {
                         sFilter += drow.DF_CampaignId.ToString() + ",";
                     }
@@ -124,7 +124,7 @@ namespace STanalyser
                 if (oDevRows.Length > 0)
                 {
                     sFilter += " and DF_CampaignId not in (";
-                    foreach (CommonSignatureEventsTELLENOR.DocumentDataCollector.DT_CampaignDeviceRow drow in oDevRows)
+                    foreach (CommonSignatureEventsBLM.DocumentDataCollector.DT_CampaignDeviceRow drow in oDevRows)
                     {
                         sFilter += drow.DF_CampaignId.ToString() + ",";
                     }
@@ -253,15 +253,15 @@ namespace STanalyser
                 if (!string.IsNullOrEmpty(comboBoxFindDeviceType.Text)) 
                 {
                     if (comboBoxFindDeviceType.Text.Equals(Properties.Settings.Default.DeviceFamilyTypeDelta)) 
-                        sFilter += "DF_DeviceFamilyType = " + (byte)CommonSignatureEventsTELLENOR.DeviceFamilyType.Delta;
+                        sFilter += "DF_DeviceFamilyType = " + (byte)DeviceFamilyType.Delta;
                     else if (comboBoxFindDeviceType.Text.Equals(Properties.Settings.Default.DeviceFamilyTypeDwta)) 
-                        sFilter += "DF_DeviceFamilyType = " + (byte)CommonSignatureEventsTELLENOR.DeviceFamilyType.DeltaWrench;
+                        sFilter += "DF_DeviceFamilyType = " + (byte)DeviceFamilyType.DeltaWrench;
                     else if (comboBoxFindDeviceType.Text.Equals(Properties.Settings.Default.DeviceFamilyTypeCart)) 
-                        sFilter += "DF_DeviceFamilyType = " + (byte)CommonSignatureEventsTELLENOR.DeviceFamilyType.Cart;
+                        sFilter += "DF_DeviceFamilyType = " + (byte)DeviceFamilyType.Cart;
                     else if (comboBoxFindDeviceType.Text.Equals(Properties.Settings.Default.DeviceFamilyTypeCart2)) 
-                        sFilter += "DF_DeviceFamilyType = " + (byte)CommonSignatureEventsTELLENOR.DeviceFamilyType.Cart2;
+                        sFilter += "DF_DeviceFamilyType = " + (byte)DeviceFamilyType.Cart2;
                     else if (comboBoxFindDeviceType.Text.Equals(Properties.Settings.Default.DeviceFamilyTypeQShield)) 
-                        sFilter += "DF_DeviceFamilyType = " + (byte)CommonSignatureEventsTELLENOR.DeviceFamilyType.QShield;
+                        sFilter += "DF_DeviceFamilyType = " + (byte)DeviceFamilyType.QShield;
                 }
             }
             else
@@ -272,15 +272,15 @@ namespace STanalyser
                 if (!string.IsNullOrEmpty(comboBoxFindDeviceType.Text)) 
                 {
                     if (comboBoxFindDeviceType.Text.Equals(Properties.Settings.Default.DeviceFamilyTypeDelta)) 
-                        sFilter += "DF_DeviceFamilyType = " + (byte)CommonSignatureEventsTELLENOR.DeviceFamilyType.Delta;
+                        sFilter += "DF_DeviceFamilyType = " + (byte)DeviceFamilyType.Delta;
                     else if (comboBoxFindDeviceType.Text.Equals(Properties.Settings.Default.DeviceFamilyTypeDwta)) 
-                        sFilter += "DF_DeviceFamilyType = " + (byte)CommonSignatureEventsTELLENOR.DeviceFamilyType.DeltaWrench;
+                        sFilter += "DF_DeviceFamilyType = " + (byte)DeviceFamilyType.DeltaWrench;
                     else if (comboBoxFindDeviceType.Text.Equals(Properties.Settings.Default.DeviceFamilyTypeCart)) 
-                        sFilter += "DF_DeviceFamilyType = " + (byte)CommonSignatureEventsTELLENOR.DeviceFamilyType.Cart;
+                        sFilter += "DF_DeviceFamilyType = " + (byte)DeviceFamilyType.Cart;
                     else if (comboBoxFindDeviceType.Text.Equals(Properties.Settings.Default.DeviceFamilyTypeCart2)) 
-                        sFilter += "DF_DeviceFamilyType = " + (byte)CommonSignatureEventsTELLENOR.DeviceFamilyType.Cart2;
+                        sFilter += "DF_DeviceFamilyType = " + (byte)DeviceFamilyType.Cart2;
                     else if (comboBoxFindDeviceType.Text.Equals(Properties.Settings.Default.DeviceFamilyTypeQShield)) 
-                        sFilter += "DF_DeviceFamilyType = " + (byte)CommonSignatureEventsTELLENOR.DeviceFamilyType.QShield;
+                        sFilter += "DF_DeviceFamilyType = " + (byte)DeviceFamilyType.QShield;
                 }
             }
             // Remove the dangling " and " left by the last name or id clause.
@@ -294,7 +294,7 @@ namespace STanalyser
                 DataRow[] oDevRows = DataSourceManager.GetCurrentDataSource.DT_CampaignDevice.Select("DF_DeviceId = " + _deviceId.ToString());
                 if (oDevRows.Length > 0)
                 {
-                    foreach (CommonSignatureEventsTELLENOR.DocumentDataCollector.DT_CampaignDeviceRow drow in oDevRows)
+                    foreach (CommonSignatureEventsBLM.DocumentDataCollector.DT_CampaignDeviceRow drow in oDevRows)
                     {
                         sFilter += drow.DF_CampaignId.ToString() + ",";
                     }
@@ -311,7 +311,7 @@ namespace STanalyser
                 if (oDevRows.Length > 0)
                 {
                     sFilter += " and DF_CampaignId not in (";
-                    foreach (CommonSignatureEventsTELLENOR.DocumentDataCollector.DT_CampaignDeviceRow drow in oDevRows)
+                    foreach (CommonSignatureEventsBLM.DocumentDataCollector.DT_CampaignDeviceRow drow in oDevRows)
                     {
                         sFilter += drow.DF_CampaignId.ToString() + ",";
                     }

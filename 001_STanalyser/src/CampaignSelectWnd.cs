@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using CommunicationManagerBLM;
 using CommonSignatureEventsBLM;
 using BaseObjectsUIBLM;
-using ResourcesToolsTalkBLM;
+using ResourcesToolsTalkTELLENOR;
 
 namespace STanalyser
 {

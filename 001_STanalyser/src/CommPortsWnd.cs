@@ -4,11 +4,11 @@ using System.Windows.Forms;
 using System.Management;
 
 using BaseObjectsUIBLM;
-using LogManagementTELLENOR;
-using CommunicationManagerTELLENOR;
-using CommunicationManagerTELLENOR.Common;
-using CommunicationManagerTELLENOR.CommonExchangingClasses;
-using CommunicationManagerTELLENOR.STanalyser.NET;
+using LogManagementBLM;
+using CommunicationManagerBLM;
+using static CommunicationManagerBLM.Common;
+using static CommunicationManagerBLM.CommonExchangingClasses;
+using CommunicationManagerBLM.STanalyser.NET;
 
 namespace STanalyser
 {

@@ -10,7 +10,9 @@ namespace STanalyser
         DeltaWrench,
         Cart,
         Cart2,
-        QShield
+        QShield,
+        Kappa,
+        Wrench = DeltaWrench
     }
 
    public enum TestTypes

@@ -137,7 +137,7 @@ namespace STanalyser
             this.comboBoxResultOption.Location = new System.Drawing.Point(291, 18);
             this.comboBoxResultOption.Name = "comboBoxResultOption";
             this.comboBoxResultOption.Size = new System.Drawing.Size(180, 21);
-            this.comboBoxResultOption.SourceType = default(CommonSignatureEventsTELLENOR.DS_GeneralSettings.SourcesType);
+            this.comboBoxResultOption.SourceType = default(CommonSignatureEventsBLM.DS_GeneralSettings.SourcesType);
             this.comboBoxResultOption.StatusBarMessage = "Results confirmation option";
             this.comboBoxResultOption.TabIndex = 87;
             this.comboBoxResultOption.SelectedIndexChanged += new System.EventHandler(this.comboBoxResultOption_SelectedIndexChanged);
@@ -222,7 +222,7 @@ namespace STanalyser
             this.comboBoxCurveOption.Location = new System.Drawing.Point(290, 47);
             this.comboBoxCurveOption.Name = "comboBoxCurveOption";
             this.comboBoxCurveOption.Size = new System.Drawing.Size(180, 21);
-            this.comboBoxCurveOption.SourceType = default(CommonSignatureEventsTELLENOR.DS_GeneralSettings.SourcesType);
+            this.comboBoxCurveOption.SourceType = default(CommonSignatureEventsBLM.DS_GeneralSettings.SourcesType);
             this.comboBoxCurveOption.StatusBarMessage = "Curves confirmation option";
             this.comboBoxCurveOption.TabIndex = 50;
             this.comboBoxCurveOption.SelectedIndexChanged += new System.EventHandler(this.comboBoxCurveOption_SelectedIndexChanged);
@@ -385,7 +385,7 @@ namespace STanalyser
             this.comboBoxBatchCondition.Location = new System.Drawing.Point(290, 74);
             this.comboBoxBatchCondition.Name = "comboBoxBatchCondition";
             this.comboBoxBatchCondition.Size = new System.Drawing.Size(180, 21);
-            this.comboBoxBatchCondition.SourceType = default(CommonSignatureEventsTELLENOR.DS_GeneralSettings.SourcesType);
+            this.comboBoxBatchCondition.SourceType = default(CommonSignatureEventsBLM.DS_GeneralSettings.SourcesType);
             this.comboBoxBatchCondition.StatusBarMessage = "Batchs increment condition";
             this.comboBoxBatchCondition.TabIndex = 53;
             this.comboBoxBatchCondition.SelectedIndexChanged += new System.EventHandler(this.comboBoxBatchCondition_SelectedIndexChanged);
@@ -447,7 +447,7 @@ namespace STanalyser
             this.comboBoxBatchMode.Location = new System.Drawing.Point(290, 101);
             this.comboBoxBatchMode.Name = "comboBoxBatchMode";
             this.comboBoxBatchMode.Size = new System.Drawing.Size(180, 21);
-            this.comboBoxBatchMode.SourceType = default(CommonSignatureEventsTELLENOR.DS_GeneralSettings.SourcesType);
+            this.comboBoxBatchMode.SourceType = default(CommonSignatureEventsBLM.DS_GeneralSettings.SourcesType);
             this.comboBoxBatchMode.StatusBarMessage = "Batchs running mode";
             this.comboBoxBatchMode.TabIndex = 56;
             this.comboBoxBatchMode.SelectedIndexChanged += new System.EventHandler(this.comboBoxBatchMode_SelectedIndexChanged);

@@ -5,10 +5,10 @@ using System.Windows.Forms;
 using System.Diagnostics.CodeAnalysis;
 
 using BaseObjectsUIBLM;
-using CommonSignatureEventsTELLENOR;
-using CommonSignatureEventsTELLENOR.DocumentDataCollector;
+using CommonSignatureEventsBLM;
+using static CommonSignatureEventsBLM.DocumentDataCollector;
 using SQLiteManager;
-using LogManagementTELLENOR;
+using LogManagementBLM;
 
 namespace STanalyser
 {

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Data;
 using BaseObjectsUIBLM;
-using CommonSignatureEventsBLM.DocumentDataCollector;
+using static CommonSignatureEventsBLM.DocumentDataCollector;
 using SQLiteManager;
 using STanalyser.Properties;
 

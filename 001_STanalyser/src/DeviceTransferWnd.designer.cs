@@ -11,8 +11,8 @@ namespace STanalyser
     using BaseObjectsUIBLM;
     using CommonSignatureEventsBLM;
     using CommunicationManagerBLM;
-    using CommunicationManagerBLM.Common;
-    using CommunicationManagerBLM.CommonExchangingClasses;
+    using static CommunicationManagerBLM.Common;
+    using static CommunicationManagerBLM.CommonExchangingClasses;
     using CommunicationManagerBLM.STanalyser.NET;
     using DataCollectorStrategySource;
     using LogManagementBLM;

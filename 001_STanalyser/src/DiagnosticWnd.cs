@@ -6,11 +6,11 @@ using System.IO;
 using System.Windows.Forms;
 
 using BaseObjectsUIBLM;
-using CommunicationManagerTELLENOR;
-using CommunicationManagerTELLENOR.Common;
-using CommunicationManagerTELLENOR.CommonExchangingClasses;
-using CommunicationManagerTELLENOR.STanalyser.NET;
-using LogManagementTELLENOR;
+using CommunicationManagerBLM;
+using static CommunicationManagerBLM.Common;
+using static CommunicationManagerBLM.CommonExchangingClasses;
+using CommunicationManagerBLM.STanalyser.NET;
+using LogManagementBLM;
 using Microsoft.Reporting.WinForms;
 
 namespace STanalyser

@@ -3,14 +3,14 @@ using System.Windows.Forms;
 using System.Data;
 using System.Drawing;
 using Microsoft.Win32;
-using CommunicationManagerTELLENOR;
-using CommunicationManagerTELLENOR.Common;
-using CommunicationManagerTELLENOR.CommonExchangingClasses;
-using CommunicationManagerTELLENOR.STanalyser.NET;
-using LogManagementTELLENOR;
+using CommunicationManagerBLM;
+using static CommunicationManagerBLM.Common;
+using static CommunicationManagerBLM.CommonExchangingClasses;
+using CommunicationManagerBLM.STanalyser.NET;
+using LogManagementBLM;
 using BaseObjectsUIBLM;
 using ResourcesToolsTalkTELLENOR;
-using CommonSignatureEventsTELLENOR;
+using CommonSignatureEventsBLM;
 using System.IO;
 
 namespace STanalyser
@@ -194,10 +194,10 @@ namespace STanalyser
         }
 
         /// <summary>
-        /// Copy Tool to CommunicationManagerTELLENOR.CommonExchangingClasses.DataCollectorToolStructure.
+        /// Copy Tool to CommunicationManagerBLM.CommonExchangingClasses.DataCollectorToolStructure.
         /// </summary>
         /// <param name="sourceTool">Tool row.</param>
-        /// <returns>CommunicationManagerTELLENOR.CommonExchangingClasses.DataCollectorToolStructure that contains the copy.</returns>
+        /// <returns>CommunicationManagerBLM.CommonExchangingClasses.DataCollectorToolStructure that contains the copy.</returns>
         internal DataCollectorToolStructure CopyToolToDataCollectorStructure( DocumentDataCollector.DT_ToolRow sourceTool )
         {
             // ***** Get validation values *****
@@ -257,10 +257,10 @@ namespace STanalyser
         }
 
         /// <summary>
-        /// Copy Transducer to CommunicationManagerTELLENOR.CommonExchangingClasses.DataCollectorTransducerStructure.
+        /// Copy Transducer to CommunicationManagerBLM.CommonExchangingClasses.DataCollectorTransducerStructure.
         /// </summary>
         /// <param name="sourceTrans">Transducer row.</param>
-        /// <returns>CommunicationManagerTELLENOR.CommonExchangingClasses.DataCollectorTransducerStructure that contains the copy.</returns>
+        /// <returns>CommunicationManagerBLM.CommonExchangingClasses.DataCollectorTransducerStructure that contains the copy.</returns>
         internal DataCollectorTransducerStructure CopyTransducerToDataCollectorStructure( DocumentDataCollector.DT_TransducerRow sourceTrans )
         {
             // ***** Direct copy *****
@@ -283,10 +283,10 @@ namespace STanalyser
         }
 
         /// <summary>
-        /// Copy Pset to CommunicationManagerTELLENOR.CommonExchangingClasses.DataCollectorPsetStructure.
+        /// Copy Pset to CommunicationManagerBLM.CommonExchangingClasses.DataCollectorPsetStructure.
         /// </summary>
         /// <param name="sourcePset">Pset row.</param>
-        /// <returns>CommunicationManagerTELLENOR.CommonExchangingClasses.DataCollectorPsetStructure that contains the copy.</returns>
+        /// <returns>CommunicationManagerBLM.CommonExchangingClasses.DataCollectorPsetStructure that contains the copy.</returns>
         internal DataCollectorPsetStructure CopyPsetToDataCollectorStructure(DocumentDataCollector.DT_PsetRow sourcePset)
         {
             // ***** Get validation values *****
@@ -1368,11 +1368,11 @@ namespace STanalyser
         /// Get the status of the cipheer layer
         /// </summary>
         /// <returns>Cipher layer status</returns>
-        private CommunicationManagerTELLENOR.Common.CipherLayerStautus GetCipherLayerStatus()
+        private CommunicationManagerBLM.Common.CipherLayerStautus GetCipherLayerStatus()
         {
             STanalyserCommonCalls cloLocalProtocol = null;
             string[] asResult = null;
-            CommunicationManagerTELLENOR.Common.CipherLayerStautus cipherLayerStatus = CipherLayerStautus.CIPHER_LAYER_STATUS_UNKNOWN;
+            CommunicationManagerBLM.Common.CipherLayerStautus cipherLayerStatus = CipherLayerStautus.CIPHER_LAYER_STATUS_UNKNOWN;
 
             try
             {
@@ -1475,18 +1475,18 @@ namespace STanalyser
                         }
                         break;
                     case KnownDevices.BATTERY_TEST_MODULE:
-                        CommunicationManagerTELLENOR.Common.CipherLayerStautus cipherLayerStatus = GetCipherLayerStatus();
+                        CommunicationManagerBLM.Common.CipherLayerStautus cipherLayerStatus = GetCipherLayerStatus();
 
                         // Every known cipher-layer status listed below rejects the device. Only a
                         // status outside this list keeps it managed. UNKNOWN, which covers an
                         // offline or failed query, gives a separate warning.
-                        if (cipherLayerStatus != CommunicationManagerTELLENOR.Common.CipherLayerStautus.CIPHER_LAYER_STATUS_UNKNOWN)
+                        if (cipherLayerStatus != CommunicationManagerBLM.Common.CipherLayerStautus.CIPHER_LAYER_STATUS_UNKNOWN)
                         {
                             switch (cipherLayerStatus)
                             {
-                                case CommunicationManagerTELLENOR.Common.CipherLayerStautus.CIPHER_LAYER_STATUS_PRESENT_AND_ACTIVE:
-                                case CommunicationManagerTELLENOR.Common.CipherLayerStautus.CIPHER_LAYER_STATUS_PRESENT_AND_INACTIVE:
-                                case CommunicationManagerTELLENOR.Common.CipherLayerStautus.CIPHER_LAYER_STATUS_NOT_PRESENT:
+                                case CommunicationManagerBLM.Common.CipherLayerStautus.CIPHER_LAYER_STATUS_PRESENT_AND_ACTIVE:
+                                case CommunicationManagerBLM.Common.CipherLayerStautus.CIPHER_LAYER_STATUS_PRESENT_AND_INACTIVE:
+                                case CommunicationManagerBLM.Common.CipherLayerStautus.CIPHER_LAYER_STATUS_NOT_PRESENT:
                                     result = false;
                                     errorMessage = Utilities.GetLocalizedStringResource("IDS_QSHIELD_CIPHER_LAYER_WARNING");
                                     break;
@@ -1545,8 +1545,8 @@ namespace STanalyser
                 oCampaignGroupMenu.Items["ImportCampaign"].Enabled = false;
                 oCampaignGroupMenu.Items["ExportCampaign"].Enabled = false;
             }
-            else if (MainFrame.LicenceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.LicenceType.OBRITIA_AREA_LICENCE) ||
-                    MainFrame.LicenceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.LicenceType.TEST_SITE_LICENCE))
+            else if (MainFrame.LicenceType == Convert.ToInt16(CommunicationManagerBLM.Common.LicenceType.OBRITIA_AREA_LICENCE) ||
+                    MainFrame.LicenceType == Convert.ToInt16(CommunicationManagerBLM.Common.LicenceType.TEST_SITE_LICENCE))
             {
                 oPSetGroupMenu.Items["CreatePSet"].Enabled = true;
                 oPSetGroupMenu.Items["ImportPset"].Enabled = true;

@@ -4,12 +4,13 @@ using System.Globalization;
 using System.Windows.Forms;
 
 using BaseObjectsUIBLM;
-using CommonSignatureEventsTELLENOR;
-using CommunicationManagerTELLENOR;
-using CommunicationManagerTELLENOR.Common;
-using CommunicationManagerTELLENOR.CommonExchangingClasses;
-using CommunicationManagerTELLENOR.STanalyser.NET;
-using LogManagementTELLENOR;
+using CommonSignatureEventsBLM;
+using CommonEventsSignatureLogMessages = CommonSignatureEventsBLM.CommonEventsSignatureLogMessages;
+using CommunicationManagerBLM;
+using static CommunicationManagerBLM.Common;
+using static CommunicationManagerBLM.CommonExchangingClasses;
+using CommunicationManagerBLM.STanalyser.NET;
+using LogManagementBLM;
 using ResourcesToolsTalkTELLENOR;
 using STanalyser.Properties;
 using STanalyser.General;
@@ -63,14 +64,14 @@ namespace STanalyser
                 else
                 {
                     if (StartSTanalyserManagement.LogEnabled)
-                        LogManagementTELLENOR.Log.InfoMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - Creating device communication with " + szCommPort);
+                        LogManagementBLM.Log.InfoMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - Creating device communication with " + szCommPort);
 
                     StartSTanalyserManagement.STAConn =
-                                  new CommunicationManagerTELLENOR.STanalyserConnection(new STanalyzerSerialPortConnectionSettings(szCommPort, StartSTanalyserManagement.LogEnabled));
+                                  new CommunicationManagerBLM.STanalyserConnection(new STanalyzerSerialPortConnectionSettings(szCommPort, StartSTanalyserManagement.LogEnabled));
                     bCreated = true;
 
                     if (StartSTanalyserManagement.LogEnabled)
-                        LogManagementTELLENOR.Log.InfoMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - Created device communication");
+                        LogManagementBLM.Log.InfoMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - Created device communication");
                 }
             }
             else if (connModality == ConnectionModalities.ModeEthernetSender)
@@ -83,7 +84,7 @@ namespace STanalyser
                 if ((!szTempCmd.Equals("?")) && (szTempCmd.IndexOf(seps[0]) != -1))
                 {
                     StartSTanalyserManagement.STAConn =
-                         new CommunicationManagerTELLENOR.STanalyserConnection(new STanalyzerSenderSocketConnectionSettings(szTempCmd.Split(seps)[0],
+                         new CommunicationManagerBLM.STanalyserConnection(new STanalyzerSenderSocketConnectionSettings(szTempCmd.Split(seps)[0],
                                                                                                                         Convert.ToInt32(szTempCmd.Split(seps)[1]),
                                                                                                                         StartSTanalyserManagement.LogEnabled));
                     bCreated = true;
@@ -101,7 +102,7 @@ namespace STanalyser
                 StartSTanalyserManagement.STAConn.ConnectionFailed +=
                           new STanalyserConnection.OnConnectionFailed(oSTAConn_ConnectionFailed);
 
-                StartSTanalyserManagement.STAProtocol = new CommunicationManagerTELLENOR.STanalyser.NET.STanalyserAPI(StartSTanalyserManagement.STAConn);
+                StartSTanalyserManagement.STAProtocol = new CommunicationManagerBLM.STanalyser.NET.STanalyserAPI(StartSTanalyserManagement.STAConn);
                 StartSTanalyserManagement.STAProtocol.IncompatibleRBUSetting +=
                           new STanalyserAPI.OnIncompatibleRBUSetting(oSTAsyncProtocol_IncompatibleRBUSetting);
                 StartSTanalyserManagement.STAProtocol.IncompatibleDeviceConnected +=
@@ -321,12 +322,12 @@ namespace STanalyser
                                         bool parInitialize)
         {
             if (StartSTanalyserManagement.LogEnabled)
-                LogManagementTELLENOR.Log.InfoMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - Updating treeview user interface started");
+                LogManagementBLM.Log.InfoMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - Updating treeview user interface started");
 
             LTA_LoadTreeView(parRootName, parRootText);
 
             if (StartSTanalyserManagement.LogEnabled)
-                LogManagementTELLENOR.Log.InfoMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - Updating treeview user interface terminated");
+                LogManagementBLM.Log.InfoMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - Updating treeview user interface terminated");
         }
 
         /// <summary>
@@ -386,7 +387,7 @@ namespace STanalyser
             catch (Exception ex)
             {
                 if (StartSTanalyserManagement.LogEnabled)
-                    LogManagementTELLENOR.Log.ErrorMsg("Error cleaning database tables (devices): " + ex.Message);
+                    LogManagementBLM.Log.ErrorMsg("Error cleaning database tables (devices): " + ex.Message);
                 BaseObjectsUIBLM.Utilities.Trace("Error cleaning database tables (devices): " + ex.Message);
             }
         }
@@ -603,7 +604,7 @@ namespace STanalyser
 
                                 // Log managing
                                 if (StartSTanalyserManagement.LogEnabled)
-                                    LogManagementTELLENOR.Log.ErrorMsg("Acquisition Transducer error: " + ex.Message);
+                                    LogManagementBLM.Log.ErrorMsg("Acquisition Transducer error: " + ex.Message);
                             }
                         }
 
@@ -672,7 +673,7 @@ namespace STanalyser
 
                                 // Log managing
                                 if (StartSTanalyserManagement.LogEnabled)
-                                    LogManagementTELLENOR.Log.ErrorMsg("Acquisition Transducer error: " + ex.Message);
+                                    LogManagementBLM.Log.ErrorMsg("Acquisition Transducer error: " + ex.Message);
                             }
                         }
 
@@ -778,7 +779,7 @@ namespace STanalyser
 
                                 // Log managing
                                 if (StartSTanalyserManagement.LogEnabled)
-                                    LogManagementTELLENOR.Log.ErrorMsg("Acquisition Pset error: " + ex.Message);
+                                    LogManagementBLM.Log.ErrorMsg("Acquisition Pset error: " + ex.Message);
                             }
 
                         }
@@ -893,7 +894,7 @@ namespace STanalyser
 
                                 // Log managing
                                 if (StartSTanalyserManagement.LogEnabled)
-                                    LogManagementTELLENOR.Log.ErrorMsg("Acquisition Tool error: " + ex.Message);
+                                    LogManagementBLM.Log.ErrorMsg("Acquisition Tool error: " + ex.Message);
                             }
                         }
 
@@ -1052,7 +1053,7 @@ namespace STanalyser
 
                                 // Log managing
                                 if (StartSTanalyserManagement.LogEnabled)
-                                    LogManagementTELLENOR.Log.ErrorMsg("Acquisition Pset error: " + ex.Message);
+                                    LogManagementBLM.Log.ErrorMsg("Acquisition Pset error: " + ex.Message);
                             }
                         }
 
@@ -1072,7 +1073,7 @@ namespace STanalyser
                 // Any exception outside the per-item handlers ends the whole read, is shown as
                 // critical, and is logged with a Pset text whatever object failed.
                 if (StartSTanalyserManagement.LogEnabled)
-                    LogManagementTELLENOR.Log.ErrorMsg("Acquisition Pset error: " + ex.Message);
+                    LogManagementBLM.Log.ErrorMsg("Acquisition Pset error: " + ex.Message);
                 BaseObjectsUIBLM.Utilities.Critical(ex.Message);
             }
         }
@@ -1916,7 +1917,7 @@ namespace STanalyser
             catch (Exception ex)
             {
                 if (StartSTanalyserManagement.LogEnabled)
-                    LogManagementTELLENOR.Log.ErrorMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - " + ex.Message);
+                    LogManagementBLM.Log.ErrorMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - " + ex.Message);
             }
         }
 
@@ -2007,7 +2008,7 @@ namespace STanalyser
         internal bool LTA_OpenUSB(bool parRequestChangeSource)
         {
             if (StartSTanalyserManagement.LogEnabled)
-                LogManagementTELLENOR.Log.InfoMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - Connecting at the device by USB...");
+                LogManagementBLM.Log.InfoMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - Connecting at the device by USB...");
 
             bool bOpenUSB = true;
             try
@@ -2128,17 +2129,17 @@ namespace STanalyser
                 if (StartSTanalyserManagement.LogEnabled)
                 {
                     if (bOpenUSB == true)
-                        LogManagementTELLENOR.Log.InfoMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - Device connected by USB");
+                        LogManagementBLM.Log.InfoMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - Device connected by USB");
                     else
-                        LogManagementTELLENOR.Log.WarningMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - A problem is occured during the attempt of connection at the device by USB!");
+                        LogManagementBLM.Log.WarningMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - A problem is occured during the attempt of connection at the device by USB!");
                 }
             }
             catch (Exception ex)
             {
                 if (StartSTanalyserManagement.LogEnabled)
                 {
-                    LogManagementTELLENOR.Log.ErrorMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - EXCEPTION trying to open USB...");
-                    LogManagementTELLENOR.Log.ErrorMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - " + ex.Message);
+                    LogManagementBLM.Log.ErrorMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - EXCEPTION trying to open USB...");
+                    LogManagementBLM.Log.ErrorMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - " + ex.Message);
                 }
             }
 
@@ -2152,7 +2153,7 @@ namespace STanalyser
         internal void LTA_SaveUSB(bool onlyResultsAndCurves)
         {
             if (StartSTanalyserManagement.LogEnabled)
-                LogManagementTELLENOR.Log.InfoMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - Saving data collector objects to database operation starting...");
+                LogManagementBLM.Log.InfoMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - Saving data collector objects to database operation starting...");
 
             _formOwnerLTA.Enabled = false;
             Application.DoEvents();
@@ -2163,7 +2164,7 @@ namespace STanalyser
             _formOwnerLTA.Enabled = true;
 
             if (StartSTanalyserManagement.LogEnabled)
-                LogManagementTELLENOR.Log.InfoMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - Saved data collector objects to local database");
+                LogManagementBLM.Log.InfoMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - Saved data collector objects to local database");
 
             return;
         }
@@ -2221,7 +2222,7 @@ namespace STanalyser
             _deviceCompatible = false;
 
             if (StartSTanalyserManagement.LogEnabled)
-                LogManagementTELLENOR.Log.WarningMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - On the device is present an unknown firmware version (" + e.FirmwareVersionNotKnown + ")");
+                LogManagementBLM.Log.WarningMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - On the device is present an unknown firmware version (" + e.FirmwareVersionNotKnown + ")");
         }
 
         /// <summary>
@@ -2411,7 +2412,7 @@ namespace STanalyser
                 {
                     object[] parameters = { e.Connected };
                     StartSTanalyserManagement.STanalyserMdiFrame.Invoke(
-                                               new CommunicationManagerTELLENOR.STanalyser.NET.STanalyserAPI.OnShowConnectionStatus(
+                                               new CommunicationManagerBLM.STanalyser.NET.STanalyserAPI.OnShowConnectionStatus(
                                                           StartSTanalyserManagement.STanalyserMdiFrame.OnNotifyConnectionStatus),
                                                           parameters);
                 }
@@ -2459,7 +2460,7 @@ namespace STanalyser
             BaseObjectsUIBLM.Utilities.Critical(szMsg);
 
             if (StartSTanalyserManagement.LogEnabled)
-                LogManagementTELLENOR.Log.ErrorMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - The following error is occurred on the device communication dll: " + szMsg);
+                LogManagementBLM.Log.ErrorMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - The following error is occurred on the device communication dll: " + szMsg);
         }
     }
 }

@@ -3,10 +3,10 @@ using System.Windows.Forms;
 using System.Globalization;
 using System.Threading;
 using BaseObjectsUIBLM;
-using CommunicationManagerTELLENOR;
-using CommunicationManagerTELLENOR.Common;
-using CommunicationManagerTELLENOR.CommonExchangingClasses;
-using CommunicationManagerTELLENOR.STanalyser.NET;
+using CommunicationManagerBLM;
+using static CommunicationManagerBLM.Common;
+using static CommunicationManagerBLM.CommonExchangingClasses;
+using CommunicationManagerBLM.STanalyser.NET;
 
 namespace STanalyser
 {
@@ -559,7 +559,7 @@ namespace STanalyser
       string name=string.Empty;
 
       if (StartSTanalyserManagement.LogEnabled)
-        LogManagementTELLENOR.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Loading controller general settings operation started");
+        LogManagementBLM.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Loading controller general settings operation started");
 
       textBoxName.Text=string.Empty;
       if (StartSTanalyserManagement.STAProtocol.GetDataCollectorName(out name)==CallResult.STA_OK)
@@ -568,7 +568,7 @@ namespace STanalyser
       {
         result=false;
         if (StartSTanalyserManagement.LogEnabled)
-          LogManagementTELLENOR.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - An error is occurred reading the device name");
+          LogManagementBLM.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - An error is occurred reading the device name");
       }
 
       try
@@ -587,7 +587,7 @@ namespace STanalyser
             {
               result=false;
               if (StartSTanalyserManagement.LogEnabled)
-                LogManagementTELLENOR.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - An error is occurred reading the device date");
+                LogManagementBLM.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - An error is occurred reading the device date");
               dateTimePickerDate.Value=dateTimePickerDate.MinDate;
               oErrorProvider.SetIconAlignment(dateTimePickerDate, ErrorIconAlignment.MiddleLeft);
               oErrorProvider.SetIconPadding(dateTimePickerDate, 3);
@@ -598,7 +598,7 @@ namespace STanalyser
           {
             result=false;
             if (StartSTanalyserManagement.LogEnabled)
-              LogManagementTELLENOR.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - An error is occurred reading the device date");
+              LogManagementBLM.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - An error is occurred reading the device date");
             dateTimePickerDate.Value=dateTimePickerDate.MinDate;
             oErrorProvider.SetIconAlignment(dateTimePickerDate, ErrorIconAlignment.MiddleLeft);
             oErrorProvider.SetIconPadding(dateTimePickerDate, 3);
@@ -617,7 +617,7 @@ namespace STanalyser
           {
             result=false;
             if (StartSTanalyserManagement.LogEnabled)
-              LogManagementTELLENOR.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - An error is occurred reading the device date");
+              LogManagementBLM.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - An error is occurred reading the device date");
             // On failure the picker shows MinDate plus the PC's current time of day, so the error
             // icon is set next to a date that clearly does not come from the device.
             dateTimePickerDate.Value=dateTimePickerDate.MinDate.AddHours(DateTime.Now.Hour).AddMinutes(DateTime.Now.Minute).AddSeconds(DateTime.Now.Second);
@@ -631,7 +631,7 @@ namespace STanalyser
       {
         result=false;
         if (StartSTanalyserManagement.LogEnabled)
-          LogManagementTELLENOR.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - An error is occurred reading the device date");        
+          LogManagementBLM.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - An error is occurred reading the device date");        
         dateTimePickerDate.Value=dateTimePickerDate.MinDate.AddHours(DateTime.Now.Hour).AddMinutes(DateTime.Now.Minute).AddSeconds(DateTime.Now.Second);
         oErrorProvider.SetIconAlignment(dateTimePickerDate, ErrorIconAlignment.MiddleLeft);
         oErrorProvider.SetIconPadding(dateTimePickerDate, 3);
@@ -646,7 +646,7 @@ namespace STanalyser
       {
         result=false;
         if (StartSTanalyserManagement.LogEnabled)
-          LogManagementTELLENOR.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - An error is occurred reading the device language");
+          LogManagementBLM.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - An error is occurred reading the device language");
       }
 
       // WRT devices disable the result option, so it is neither filled nor read.
@@ -666,7 +666,7 @@ namespace STanalyser
         {
           result=false;
           if (StartSTanalyserManagement.LogEnabled)
-            LogManagementTELLENOR.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - An error is occurred reading the results confirmation option");
+            LogManagementBLM.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - An error is occurred reading the results confirmation option");
         }
       }
 
@@ -693,7 +693,7 @@ namespace STanalyser
       }
 
       if (StartSTanalyserManagement.LogEnabled)
-        LogManagementTELLENOR.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Loading controller general settings operation terminated");
+        LogManagementBLM.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Loading controller general settings operation terminated");
 
       return result;
     }
@@ -811,7 +811,7 @@ namespace STanalyser
           {
             result=false;
             if (StartSTanalyserManagement.LogEnabled)
-              LogManagementTELLENOR.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - An error is occurred reading the device configuarion (lock-batch and fenrivio-box)");
+              LogManagementBLM.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - An error is occurred reading the device configuarion (lock-batch and fenrivio-box)");
           }
         }
         catch
@@ -845,7 +845,7 @@ namespace STanalyser
         {
           result=false;
           if (StartSTanalyserManagement.LogEnabled)
-            LogManagementTELLENOR.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - An error is occurred reading the seven SPC rules");
+            LogManagementBLM.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - An error is occurred reading the seven SPC rules");
         }
       }
       #endregion
@@ -891,7 +891,7 @@ namespace STanalyser
           checkBoxScrewLubricantCounter.Checked = false;
           panelScrewLubricantCounter.Enabled = labelScrewLubricantCounter.Enabled = false;
           if (StartSTanalyserManagement.LogEnabled)
-            LogManagementTELLENOR.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - An error is occurred reading the screw lubricant tightening counter threshold");
+            LogManagementBLM.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - An error is occurred reading the screw lubricant tightening counter threshold");
         }
 
         csResult = StartSTanalyserManagement.STAProtocol.GetTransducerTighteningCounterThreshold((int)TighteningCounterThreshold.Screw, out tagCounter);
@@ -929,7 +929,7 @@ namespace STanalyser
           checkBoxScrewCounter.Checked = false;
           panelScrewCounter.Enabled = labelScrewCounter.Enabled = false;
           if (StartSTanalyserManagement.LogEnabled)
-            LogManagementTELLENOR.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - An error is occurred reading the screw tightening counter threshold");
+            LogManagementBLM.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - An error is occurred reading the screw tightening counter threshold");
         }
 
         csResult = StartSTanalyserManagement.STAProtocol.GetTransducerTighteningCounterThreshold((int)TighteningCounterThreshold.LeadScrew, out tagCounter);
@@ -967,7 +967,7 @@ namespace STanalyser
           checkBoxLeadScrewCounter.Checked = false;
           panelLeadScrewCounter.Enabled = labelLeadScrewCounter.Enabled = false;
           if (StartSTanalyserManagement.LogEnabled)
-            LogManagementTELLENOR.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - An error is occurred reading the lead screw tightening counter threshold");
+            LogManagementBLM.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - An error is occurred reading the lead screw tightening counter threshold");
         }
 
       }
@@ -1010,7 +1010,7 @@ namespace STanalyser
         {
           result=false;
           if (StartSTanalyserManagement.LogEnabled)
-            LogManagementTELLENOR.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - An error is occurred reading the curves confirmation option");
+            LogManagementBLM.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - An error is occurred reading the curves confirmation option");
         }
       }
 
@@ -1028,7 +1028,7 @@ namespace STanalyser
         {
           result=false;
           if (StartSTanalyserManagement.LogEnabled)
-            LogManagementTELLENOR.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - An error is occurred reading the batches increment condition");
+            LogManagementBLM.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - An error is occurred reading the batches increment condition");
         }
       }
 
@@ -1046,7 +1046,7 @@ namespace STanalyser
         {
           result=false;
           if (StartSTanalyserManagement.LogEnabled)
-            LogManagementTELLENOR.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - An error is occurred reading the batches running mode");
+            LogManagementBLM.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - An error is occurred reading the batches running mode");
         }
       }
 
@@ -1069,7 +1069,7 @@ namespace STanalyser
         {
           result=false;
           if (StartSTanalyserManagement.LogEnabled)
-            LogManagementTELLENOR.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - An error is occurred reading the overspeed (gyro error) flag");
+            LogManagementBLM.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - An error is occurred reading the overspeed (gyro error) flag");
         }
       }
 
@@ -1099,7 +1099,7 @@ namespace STanalyser
         {
           result=false;
           if (StartSTanalyserManagement.LogEnabled)
-            LogManagementTELLENOR.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - An error is occurred reading the source type");
+            LogManagementBLM.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - An error is occurred reading the source type");
         }
       }
 
@@ -1131,7 +1131,7 @@ namespace STanalyser
         {
           result=false;
           if (StartSTanalyserManagement.LogEnabled)
-            LogManagementTELLENOR.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - An error is occurred reading the tag required flag");
+            LogManagementBLM.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - An error is occurred reading the tag required flag");
         }
       }
 
@@ -1164,7 +1164,7 @@ namespace STanalyser
         {
           result=false;
           if (StartSTanalyserManagement.LogEnabled)
-            LogManagementTELLENOR.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - An error is occurred reading the wlan wrench lock");
+            LogManagementBLM.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - An error is occurred reading the wlan wrench lock");
         }
       }
 
@@ -1191,7 +1191,7 @@ namespace STanalyser
         {
           result=false;
           if (StartSTanalyserManagement.LogEnabled)
-            LogManagementTELLENOR.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - An error is occurred reading the change screw check");
+            LogManagementBLM.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - An error is occurred reading the change screw check");
         }
       }
 
@@ -1223,7 +1223,7 @@ namespace STanalyser
         {
           result=false;
           if (StartSTanalyserManagement.LogEnabled)
-            LogManagementTELLENOR.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - An error is occurred reading the device power-off mode");
+            LogManagementBLM.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - An error is occurred reading the device power-off mode");
         }
       }
 
@@ -1253,7 +1253,7 @@ namespace STanalyser
         {
           result=false;
           if (StartSTanalyserManagement.LogEnabled)
-            LogManagementTELLENOR.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - An error is occurred reading the display switch-off mode");
+            LogManagementBLM.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - An error is occurred reading the display switch-off mode");
         }
       }
 
@@ -1280,7 +1280,7 @@ namespace STanalyser
         {
           result=false;
           if (StartSTanalyserManagement.LogEnabled)
-            LogManagementTELLENOR.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - An error is occurred reading the wrenck lock for connection lost");
+            LogManagementBLM.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - An error is occurred reading the wrenck lock for connection lost");
         }
       }
       #endregion
@@ -1372,7 +1372,7 @@ namespace STanalyser
       CallResult csResult=CallResult.STA_ERR_CANT_MANAGE;
 
       if (StartSTanalyserManagement.LogEnabled)
-        LogManagementTELLENOR.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Setting device name ...");
+        LogManagementBLM.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Setting device name ...");
 
       try
       {
@@ -1401,9 +1401,9 @@ namespace STanalyser
       if (StartSTanalyserManagement.LogEnabled)
       {
         if (csResult==CallResult.STA_OK)
-          LogManagementTELLENOR.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
+          LogManagementBLM.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
         else
-          LogManagementTELLENOR.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
+          LogManagementBLM.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
       }
     }
 
@@ -1413,7 +1413,7 @@ namespace STanalyser
       CallResult csResult=CallResult.STA_ERR_CANT_MANAGE;
 
       if (StartSTanalyserManagement.LogEnabled)
-        LogManagementTELLENOR.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Setting device date ...");
+        LogManagementBLM.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Setting device date ...");
 
       try
       {
@@ -1441,9 +1441,9 @@ namespace STanalyser
       if (StartSTanalyserManagement.LogEnabled)
       {
         if (csResult==CallResult.STA_OK)
-          LogManagementTELLENOR.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
+          LogManagementBLM.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
         else
-          LogManagementTELLENOR.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
+          LogManagementBLM.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
       }
     }
 
@@ -1454,7 +1454,7 @@ namespace STanalyser
       CallResult csResult=CallResult.STA_ERR_CANT_MANAGE;
 
       if (StartSTanalyserManagement.LogEnabled)
-        LogManagementTELLENOR.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Setting device date ...");
+        LogManagementBLM.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Setting device date ...");
 
       try
       {
@@ -1494,9 +1494,9 @@ namespace STanalyser
       if (StartSTanalyserManagement.LogEnabled)
       {
         if (csResult==CallResult.STA_OK)
-          LogManagementTELLENOR.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
+          LogManagementBLM.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
         else
-          LogManagementTELLENOR.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
+          LogManagementBLM.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
       }
     }
 
@@ -1506,7 +1506,7 @@ namespace STanalyser
       CallResult csResult=CallResult.STA_ERR_CANT_MANAGE;
 
       if (StartSTanalyserManagement.LogEnabled)
-        LogManagementTELLENOR.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Setting device language ...");
+        LogManagementBLM.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Setting device language ...");
 
       try
       {
@@ -1534,9 +1534,9 @@ namespace STanalyser
       if (StartSTanalyserManagement.LogEnabled)
       {
         if (csResult==CallResult.STA_OK)
-          LogManagementTELLENOR.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
+          LogManagementBLM.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
         else
-          LogManagementTELLENOR.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
+          LogManagementBLM.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
       }
     }
 
@@ -1546,7 +1546,7 @@ namespace STanalyser
       CallResult csResult=CallResult.STA_ERR_CANT_MANAGE;
 
       if (StartSTanalyserManagement.LogEnabled)
-        LogManagementTELLENOR.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Setting result confirmation option ...");
+        LogManagementBLM.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Setting result confirmation option ...");
 
       try
       {
@@ -1574,9 +1574,9 @@ namespace STanalyser
       if (StartSTanalyserManagement.LogEnabled)
       {
         if (csResult==CallResult.STA_OK)
-          LogManagementTELLENOR.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
+          LogManagementBLM.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
         else
-          LogManagementTELLENOR.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
+          LogManagementBLM.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
       }
     }
 
@@ -1591,7 +1591,7 @@ namespace STanalyser
       CallResult csResult=CallResult.STA_ERR_CANT_MANAGE;
 
       if (StartSTanalyserManagement.LogEnabled)
-        LogManagementTELLENOR.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Setting device configuration ...");
+        LogManagementBLM.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Setting device configuration ...");
 
       try
       {
@@ -1647,9 +1647,9 @@ namespace STanalyser
       if (StartSTanalyserManagement.LogEnabled)
       {
         if (csResult==CallResult.STA_OK)
-          LogManagementTELLENOR.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
+          LogManagementBLM.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
         else
-          LogManagementTELLENOR.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
+          LogManagementBLM.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
       }
     }
 
@@ -1660,7 +1660,7 @@ namespace STanalyser
       CallResult csResult=CallResult.STA_ERR_CANT_MANAGE;
 
       if (StartSTanalyserManagement.LogEnabled)
-        LogManagementTELLENOR.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Setting DLT screw lubricant threshold ...");
+        LogManagementBLM.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Setting DLT screw lubricant threshold ...");
 
       try
       {
@@ -1696,9 +1696,9 @@ namespace STanalyser
       if (StartSTanalyserManagement.LogEnabled)
       {
         if (csResult == CallResult.STA_OK)
-          LogManagementTELLENOR.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
+          LogManagementBLM.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
         else
-          LogManagementTELLENOR.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
+          LogManagementBLM.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
       }
     }
 
@@ -1709,7 +1709,7 @@ namespace STanalyser
       CallResult csResult=CallResult.STA_ERR_CANT_MANAGE;
 
       if (StartSTanalyserManagement.LogEnabled)
-        LogManagementTELLENOR.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Setting DLT screw threshold ...");
+        LogManagementBLM.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Setting DLT screw threshold ...");
 
       try
       {
@@ -1743,9 +1743,9 @@ namespace STanalyser
       if (StartSTanalyserManagement.LogEnabled)
       {
         if (csResult == CallResult.STA_OK)
-          LogManagementTELLENOR.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
+          LogManagementBLM.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
         else
-          LogManagementTELLENOR.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
+          LogManagementBLM.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
       }
     }
 
@@ -1756,7 +1756,7 @@ namespace STanalyser
       CallResult csResult=CallResult.STA_ERR_CANT_MANAGE;
 
       if (StartSTanalyserManagement.LogEnabled)
-        LogManagementTELLENOR.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Setting DLT lead screw threshold ...");
+        LogManagementBLM.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Setting DLT lead screw threshold ...");
 
       try
       {
@@ -1790,9 +1790,9 @@ namespace STanalyser
       if (StartSTanalyserManagement.LogEnabled)
       {
         if (csResult == CallResult.STA_OK)
-          LogManagementTELLENOR.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
+          LogManagementBLM.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
         else
-          LogManagementTELLENOR.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
+          LogManagementBLM.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
       }
     }
 
@@ -1805,7 +1805,7 @@ namespace STanalyser
       SPCRuleSetting [] rules=new SPCRuleSetting [SPC_RULES_COUNT + 1];
 
       if (StartSTanalyserManagement.LogEnabled)
-        LogManagementTELLENOR.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Setting statistic options ...");
+        LogManagementBLM.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Setting statistic options ...");
 
       try
       {
@@ -1848,9 +1848,9 @@ namespace STanalyser
       if (StartSTanalyserManagement.LogEnabled)
       {
         if (csResult==CallResult.STA_OK)
-          LogManagementTELLENOR.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
+          LogManagementBLM.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
         else
-          LogManagementTELLENOR.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
+          LogManagementBLM.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
       }
     }
 
@@ -2003,7 +2003,7 @@ namespace STanalyser
         comboBoxTagId.SelectedIndex=-1;
         comboBoxTagId.Enabled=false;
         if (StartSTanalyserManagement.LogEnabled)
-          LogManagementTELLENOR.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - An error is occurred reading the tag id");
+          LogManagementBLM.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - An error is occurred reading the tag id");
       }
     }
 
@@ -2013,7 +2013,7 @@ namespace STanalyser
       CallResult csResult=CallResult.STA_ERR_CANT_MANAGE;
 
       if (StartSTanalyserManagement.LogEnabled)
-        LogManagementTELLENOR.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Setting curve confirmation option ...");
+        LogManagementBLM.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Setting curve confirmation option ...");
 
       try
       {
@@ -2041,9 +2041,9 @@ namespace STanalyser
       if (StartSTanalyserManagement.LogEnabled)
       {
         if (csResult==CallResult.STA_OK)
-          LogManagementTELLENOR.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
+          LogManagementBLM.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
         else
-          LogManagementTELLENOR.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
+          LogManagementBLM.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
       }
     }
 
@@ -2053,7 +2053,7 @@ namespace STanalyser
       CallResult csResult=CallResult.STA_ERR_CANT_MANAGE;
 
       if (StartSTanalyserManagement.LogEnabled)
-        LogManagementTELLENOR.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Setting batch increment condition ...");
+        LogManagementBLM.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Setting batch increment condition ...");
 
       try
       {
@@ -2081,9 +2081,9 @@ namespace STanalyser
       if (StartSTanalyserManagement.LogEnabled)
       {
         if (csResult==CallResult.STA_OK)
-          LogManagementTELLENOR.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
+          LogManagementBLM.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
         else
-          LogManagementTELLENOR.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
+          LogManagementBLM.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
       }
     }
 
@@ -2093,7 +2093,7 @@ namespace STanalyser
       CallResult csResult=CallResult.STA_ERR_CANT_MANAGE;
 
       if (StartSTanalyserManagement.LogEnabled)
-        LogManagementTELLENOR.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Setting batch running mode ...");
+        LogManagementBLM.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Setting batch running mode ...");
 
       try
       {
@@ -2121,9 +2121,9 @@ namespace STanalyser
       if (StartSTanalyserManagement.LogEnabled)
       {
         if (csResult==CallResult.STA_OK)
-          LogManagementTELLENOR.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
+          LogManagementBLM.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
         else
-          LogManagementTELLENOR.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
+          LogManagementBLM.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
       }
     }
 
@@ -2134,7 +2134,7 @@ namespace STanalyser
       OverSpeedMode overSpeed=OverSpeedMode.Disabled;
 
       if (StartSTanalyserManagement.LogEnabled)
-        LogManagementTELLENOR.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Setting gyroscope overspeed ...");
+        LogManagementBLM.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Setting gyroscope overspeed ...");
 
       try
       {
@@ -2164,9 +2164,9 @@ namespace STanalyser
       if (StartSTanalyserManagement.LogEnabled)
       {
         if (csResult==CallResult.STA_OK)
-          LogManagementTELLENOR.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
+          LogManagementBLM.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
         else
-          LogManagementTELLENOR.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
+          LogManagementBLM.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
       }
     }
 
@@ -2176,7 +2176,7 @@ namespace STanalyser
       CallResult csResult=CallResult.STA_ERR_CANT_MANAGE;
 
       if (StartSTanalyserManagement.LogEnabled)
-        LogManagementTELLENOR.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Setting source type ...");
+        LogManagementBLM.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Setting source type ...");
 
       try
       {
@@ -2204,9 +2204,9 @@ namespace STanalyser
       if (StartSTanalyserManagement.LogEnabled)
       {
         if (csResult==CallResult.STA_OK)
-          LogManagementTELLENOR.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
+          LogManagementBLM.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
         else
-          LogManagementTELLENOR.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
+          LogManagementBLM.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
       }
     }
 
@@ -2216,7 +2216,7 @@ namespace STanalyser
       CallResult csResult=CallResult.STA_ERR_CANT_MANAGE;
 
       if (StartSTanalyserManagement.LogEnabled)
-        LogManagementTELLENOR.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Setting tag required option ...");
+        LogManagementBLM.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Setting tag required option ...");
 
       try
       {
@@ -2245,9 +2245,9 @@ namespace STanalyser
       if (StartSTanalyserManagement.LogEnabled)
       {
         if (csResult==CallResult.STA_OK)
-          LogManagementTELLENOR.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
+          LogManagementBLM.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
         else
-          LogManagementTELLENOR.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
+          LogManagementBLM.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
       }
     }
 
@@ -2257,7 +2257,7 @@ namespace STanalyser
       CallResult csResult=CallResult.STA_ERR_CANT_MANAGE;
 
       if (StartSTanalyserManagement.LogEnabled)
-        LogManagementTELLENOR.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Setting tag id ...");
+        LogManagementBLM.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Setting tag id ...");
 
       try
       {
@@ -2289,9 +2289,9 @@ namespace STanalyser
       if (StartSTanalyserManagement.LogEnabled)
       {
         if (csResult==CallResult.STA_OK)
-          LogManagementTELLENOR.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
+          LogManagementBLM.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
         else
-          LogManagementTELLENOR.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
+          LogManagementBLM.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
       }
     }
 
@@ -2301,7 +2301,7 @@ namespace STanalyser
       CallResult csResult=CallResult.STA_ERR_CANT_MANAGE;
 
       if (StartSTanalyserManagement.LogEnabled)
-        LogManagementTELLENOR.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Setting change screw check ...");
+        LogManagementBLM.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Setting change screw check ...");
 
       try
       {
@@ -2329,9 +2329,9 @@ namespace STanalyser
       if (StartSTanalyserManagement.LogEnabled)
       {
         if (csResult==CallResult.STA_OK)
-          LogManagementTELLENOR.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
+          LogManagementBLM.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
         else
-          LogManagementTELLENOR.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
+          LogManagementBLM.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
       }
     }
 
@@ -2341,7 +2341,7 @@ namespace STanalyser
       CallResult csResult=CallResult.STA_ERR_CANT_MANAGE;
 
       if (StartSTanalyserManagement.LogEnabled)
-        LogManagementTELLENOR.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Setting device power off option ...");
+        LogManagementBLM.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Setting device power off option ...");
 
       try
       {
@@ -2375,9 +2375,9 @@ namespace STanalyser
       if (StartSTanalyserManagement.LogEnabled)
       {
         if (csResult==CallResult.STA_OK)
-          LogManagementTELLENOR.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
+          LogManagementBLM.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
         else
-          LogManagementTELLENOR.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
+          LogManagementBLM.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
       }
     }
 
@@ -2389,7 +2389,7 @@ namespace STanalyser
       CallResult csResult=CallResult.STA_ERR_CANT_MANAGE;
 
       if (StartSTanalyserManagement.LogEnabled)
-        LogManagementTELLENOR.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Setting wlan wrench lock ...");
+        LogManagementBLM.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Setting wlan wrench lock ...");
 
       try
       {
@@ -2455,9 +2455,9 @@ namespace STanalyser
       if (StartSTanalyserManagement.LogEnabled)
       {
         if (csResult==CallResult.STA_OK)
-          LogManagementTELLENOR.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
+          LogManagementBLM.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
         else
-          LogManagementTELLENOR.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
+          LogManagementBLM.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
       }
     }
 
@@ -2467,7 +2467,7 @@ namespace STanalyser
       CallResult csResult=CallResult.STA_ERR_CANT_MANAGE;
 
       if (StartSTanalyserManagement.LogEnabled)
-        LogManagementTELLENOR.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Setting dispaly switch off option ...");
+        LogManagementBLM.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Setting dispaly switch off option ...");
 
       try
       {
@@ -2498,9 +2498,9 @@ namespace STanalyser
       if (StartSTanalyserManagement.LogEnabled)
       {
         if (csResult==CallResult.STA_OK)
-          LogManagementTELLENOR.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
+          LogManagementBLM.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
         else
-          LogManagementTELLENOR.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
+          LogManagementBLM.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
       }
     }
 
@@ -2510,7 +2510,7 @@ namespace STanalyser
       CallResult csResult=CallResult.STA_ERR_CANT_MANAGE;
 
       if (StartSTanalyserManagement.LogEnabled)
-        LogManagementTELLENOR.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Setting wrench lock for connection lost ...");
+        LogManagementBLM.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Setting wrench lock for connection lost ...");
 
       try
       {
@@ -2538,9 +2538,9 @@ namespace STanalyser
       if (StartSTanalyserManagement.LogEnabled)
       {
         if (csResult==CallResult.STA_OK)
-          LogManagementTELLENOR.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
+          LogManagementBLM.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
         else
-          LogManagementTELLENOR.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
+          LogManagementBLM.Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + message);
       }
     }
 
@@ -2751,7 +2751,7 @@ namespace STanalyser
       resources.ApplyResources(this.comboBoxLanguage, "comboBoxLanguage");
       this.comboBoxLanguage.FormattingEnabled = true;
       this.comboBoxLanguage.Name = "comboBoxLanguage";
-      this.comboBoxLanguage.SourceType = CommonSignatureEventsTELLENOR.DS_GeneralSettings.SourcesType.Languages;
+      this.comboBoxLanguage.SourceType = CommonSignatureEventsBLM.DS_GeneralSettings.SourcesType.Languages;
       this.comboBoxLanguage.SelectedIndexChanged += new System.EventHandler(this.comboBoxLanguage_SelectedIndexChanged);
       // 
       // labelLanguage
@@ -2772,7 +2772,7 @@ namespace STanalyser
       resources.ApplyResources(this.comboBoxResultOption, "comboBoxResultOption");
       this.comboBoxResultOption.FormattingEnabled = true;
       this.comboBoxResultOption.Name = "comboBoxResultOption";
-      this.comboBoxResultOption.SourceType = CommonSignatureEventsTELLENOR.DS_GeneralSettings.SourcesType.None;
+      this.comboBoxResultOption.SourceType = CommonSignatureEventsBLM.DS_GeneralSettings.SourcesType.None;
       this.comboBoxResultOption.SelectedIndexChanged += new System.EventHandler(this.comboBoxResultOption_SelectedIndexChanged);
       // 
       // labelResultOption
@@ -2794,7 +2794,7 @@ namespace STanalyser
             resources.GetString("comboBoxBatchCondition.Items"),
             resources.GetString("comboBoxBatchCondition.Items1")});
       this.comboBoxBatchCondition.Name = "comboBoxBatchCondition";
-      this.comboBoxBatchCondition.SourceType = CommonSignatureEventsTELLENOR.DS_GeneralSettings.SourcesType.None;
+      this.comboBoxBatchCondition.SourceType = CommonSignatureEventsBLM.DS_GeneralSettings.SourcesType.None;
       this.comboBoxBatchCondition.SelectedIndexChanged += new System.EventHandler(this.comboBoxBatchCondition_SelectedIndexChanged);
       // 
       // labelStatistics
@@ -2817,7 +2817,7 @@ namespace STanalyser
             resources.GetString("comboBoxBatchMode.Items"),
             resources.GetString("comboBoxBatchMode.Items1")});
       this.comboBoxBatchMode.Name = "comboBoxBatchMode";
-      this.comboBoxBatchMode.SourceType = CommonSignatureEventsTELLENOR.DS_GeneralSettings.SourcesType.None;
+      this.comboBoxBatchMode.SourceType = CommonSignatureEventsBLM.DS_GeneralSettings.SourcesType.None;
       this.comboBoxBatchMode.SelectedIndexChanged += new System.EventHandler(this.comboBoxBatchMode_SelectedIndexChanged);
       // 
       // checkedListBoxStatistics
@@ -3370,7 +3370,7 @@ namespace STanalyser
       resources.ApplyResources(this.comboBoxCurveOption, "comboBoxCurveOption");
       this.comboBoxCurveOption.FormattingEnabled = true;
       this.comboBoxCurveOption.Name = "comboBoxCurveOption";
-      this.comboBoxCurveOption.SourceType = CommonSignatureEventsTELLENOR.DS_GeneralSettings.SourcesType.None;
+      this.comboBoxCurveOption.SourceType = CommonSignatureEventsBLM.DS_GeneralSettings.SourcesType.None;
       this.comboBoxCurveOption.SelectedIndexChanged += new System.EventHandler(this.comboBoxCurveOption_SelectedIndexChanged);
       // 
       // comboBoxAutoSwitchOff

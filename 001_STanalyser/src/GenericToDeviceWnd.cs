@@ -1,6 +1,6 @@
 using BaseObjectsUIBLM;
-using CommonSignatureEventsTELLENOR;
-using LogManagementTELLENOR;
+using CommonSignatureEventsBLM;
+using LogManagementBLM;
 using SQLiteManager;
 using STanalyser.Properties;
 using System;

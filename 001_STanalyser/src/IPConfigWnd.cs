@@ -1,9 +1,9 @@
 using System;
 using System.Windows.Forms;
-using CommunicationManagerTELLENOR.CommonExchangingClasses;
+using static CommunicationManagerBLM.CommonExchangingClasses;
 using BaseObjectsUIBLM;
-using LogManagementTELLENOR;
-using CommunicationManagerTELLENOR.STanalyser.NET;
+using LogManagementBLM;
+using CommunicationManagerBLM.STanalyser.NET;
 using ResourcesToolsTalkTELLENOR;
 
 
@@ -380,7 +380,7 @@ namespace STanalyser
             
             bool bReadCorrectly = false;
             DataCollectorIPConfiguration objDCIPConfiguration = new DataCollectorIPConfiguration();
-            if (((STanalyserCommonCalls)oMWAsyncProtocol).GetIPConfiguration(out objDCIPConfiguration) == CommunicationManagerTELLENOR.Common.CallResult.SUCCESS)
+            if (((STanalyserCommonCalls)oMWAsyncProtocol).GetIPConfiguration(out objDCIPConfiguration) == CommunicationManagerBLM.Common.CallResult.SUCCESS)
             {
                 oPort.Value = objDCIPConfiguration.Port.ToString();
 
@@ -477,7 +477,7 @@ namespace STanalyser
             }
 
             //Set Mode
-            if (((STanalyserCommonCalls)oMWAsyncProtocol).SetIPConfiguration(objDCIPConfiguration) == CommunicationManagerTELLENOR.Common.CallResult.SUCCESS)
+            if (((STanalyserCommonCalls)oMWAsyncProtocol).SetIPConfiguration(objDCIPConfiguration) == CommunicationManagerBLM.Common.CallResult.SUCCESS)
             {
                 bSavedCorrectly = true;
             }

@@ -3,10 +3,10 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using ResourcesToolsTalkTELLENOR;
 using BaseObjectsUIBLM;
-using CommunicationManagerTELLENOR;
-using CommunicationManagerTELLENOR.STanalyser.NET;
-using CommunicationManagerTELLENOR.Common;
-using LogManagementTELLENOR;
+using CommunicationManagerBLM;
+using CommunicationManagerBLM.STanalyser.NET;
+using static CommunicationManagerBLM.Common;
+using LogManagementBLM;
 
 namespace STanalyser
 {
@@ -97,7 +97,7 @@ namespace STanalyser
             string[] arrayBatteryInfo = null;
 
             // Information device setting structure used for RF and BT
-            CommunicationManagerTELLENOR.CommonExchangingClasses.RBUStructure theRBUInformation = new CommunicationManagerTELLENOR.CommonExchangingClasses.RBUStructure();
+            CommunicationManagerBLM.CommonExchangingClasses.RBUStructure theRBUInformation = new CommunicationManagerBLM.CommonExchangingClasses.RBUStructure();
 
             // A result other than OK leaves every label untouched and makes the method return
             // false, so the load handler traces the read error.

@@ -1,11 +1,11 @@
 using System;
 using System.Windows.Forms;
 using STanalyser.Properties;
-using CommunicationManagerTELLENOR.STanalyser.NET;
-using CommunicationManagerTELLENOR.Common;
+using CommunicationManagerBLM.STanalyser.NET;
+using static CommunicationManagerBLM.Common;
 using BaseObjectsUIBLM;
 using ResourcesToolsTalkTELLENOR;
-using CommunicationManagerTELLENOR.CommonExchangingClasses;
+using static CommunicationManagerBLM.CommonExchangingClasses;
 
 namespace STanalyser
 {

@@ -7,12 +7,10 @@ using CommunicationManagerBLM;
 using CommunicationManagerBLM.STanalyser.NET;
 using LogManagementBLM;
 using Microsoft.Reporting.WinForms;
-using ResourcesBLM;
+using ResourcesToolsTalkTELLENOR;
 using STanalyser;
-using STanalyser.Analysis;
 
 using STanalyser.General;
-using ExtensionMethods;
 
 namespace STanalyser
 {

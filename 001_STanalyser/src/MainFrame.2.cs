@@ -1,10 +1,10 @@
 namespace STanalyser
 {
     using BaseObjectsUIBLM;
-    using CommunicationManagerTELLENOR.Common;
-    using CommunicationManagerTELLENOR.CommonExchangingClasses;
-    using CommunicationManagerTELLENOR.STanalyser.NET;
-    using LogManagementTELLENOR;
+    using static CommunicationManagerBLM.Common;
+    using static CommunicationManagerBLM.CommonExchangingClasses;
+    using CommunicationManagerBLM.STanalyser.NET;
+    using LogManagementBLM;
     using STanalyser.Curves;
     using STanalyser.Properties;
     using STanalyser.Results;

@@ -1,10 +1,10 @@
 using System;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using CommunicationManagerTELLENOR;
-using CommunicationManagerTELLENOR.Common;
-using CommunicationManagerTELLENOR.CommonExchangingClasses;
-using CommunicationManagerTELLENOR.STanalyser.NET;
+using CommunicationManagerBLM;
+using static CommunicationManagerBLM.Common;
+using static CommunicationManagerBLM.CommonExchangingClasses;
+using CommunicationManagerBLM.STanalyser.NET;
 using BaseObjectsUIBLM;
 using STanalyser;
 
@@ -67,7 +67,7 @@ namespace STanalyser
 
                 // A PSET licence gets no object editing, result views, curve tools or transfer in
                 // offline mode.
-                if (LicenceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.LicenceType.LICENCE_PSET))
+                if (LicenceType == Convert.ToInt16(CommunicationManagerBLM.Common.LicenceType.LICENCE_PSET))
                 {
                     this.toolStripButtonTransducer.Enabled = false;
                     this.toolStripButtonPset.Enabled = false;
@@ -89,7 +89,7 @@ namespace STanalyser
                     this.curvesMonitorToolStripMenuItem.Enabled = false;
                     this.wrtMeasureToolStripMenuItem.Enabled = false;
                 }
-                else if (LicenceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.LicenceType.LICENCE_CAMPAIGNS))
+                else if (LicenceType == Convert.ToInt16(CommunicationManagerBLM.Common.LicenceType.LICENCE_CAMPAIGNS))
                 {
                     // The Campaigns and All licences start by disabling every per-type button. The
                     // selected node then re-enables only the ones that apply to it.
@@ -221,7 +221,7 @@ namespace STanalyser
                     this.curvesMonitorToolStripMenuItem.Enabled = false;
                     this.wrtMeasureToolStripMenuItem.Enabled = false;
                 }
-                else if (LicenceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.LicenceType.LICENCE_ALL))
+                else if (LicenceType == Convert.ToInt16(CommunicationManagerBLM.Common.LicenceType.LICENCE_ALL))
                 {
                     // The All licence is the only offline case that enables menuFenrivio. Apart from
                     // the result tools below, its selection rules are the same as for the
@@ -407,21 +407,21 @@ namespace STanalyser
                             // Extra controller entries depend on the device model. BL generator
                             // and analyser get IP configuration, but only over an Ethernet
                             // connection.
-                            if (RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.KnownDevices.KD_BL_GENERATOR)
-                                || RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.KnownDevices.KD_BL_ANALYSER))
+                            if (RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerBLM.Common.KnownDevices.KD_BL_GENERATOR)
+                                || RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerBLM.Common.KnownDevices.KD_BL_ANALYSER))
                             {
-                                if (_documentWnd != null && StartSTanalyserManagement.STAConn != null && StartSTanalyserManagement.STAConn.ConnectionModality == CommunicationManagerTELLENOR.Common.ConnectionModalities.CM_ETH)
+                                if (_documentWnd != null && StartSTanalyserManagement.STAConn != null && StartSTanalyserManagement.STAConn.ConnectionModality == CommunicationManagerBLM.Common.ConnectionModalities.CM_ETH)
                                 {
                                     oControllerSubMenu.DropDownItems.Add(BaseObjectsUIBLM.Utilities.GetLocalizedStringResource("IDS_DOCTREE_CONTROLLER_IPCONFIG"), this.oImageList.Images[oControllerSubMenu.Name.Replace("LTA", "")], this.OpenObjectFromToolbar);
                                     oControllerSubMenu.DropDownItems[oControllerSubMenu.DropDownItems.Count - 1].ImageScaling = ToolStripItemImageScaling.None;
                                     oControllerSubMenu.DropDownItems[oControllerSubMenu.DropDownItems.Count - 1].Tag = Utilities.IP_CONFIG;
                                 }
                             }
-                            else if (RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.KnownDevices.KD_BLU)
-                                || RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.KnownDevices.KD_BL)
-                                || RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.KnownDevices.KD_BLU_COEX)
-                                || RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.KnownDevices.KD_BLU_BURST)
-                                || RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.KnownDevices.KD_BLU_GPK))
+                            else if (RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerBLM.Common.KnownDevices.KD_BLU)
+                                || RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerBLM.Common.KnownDevices.KD_BL)
+                                || RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerBLM.Common.KnownDevices.KD_BLU_COEX)
+                                || RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerBLM.Common.KnownDevices.KD_BLU_BURST)
+                                || RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerBLM.Common.KnownDevices.KD_BLU_GPK))
                             {
                                 // The BLU family, BL and GPK all get WiFi configuration. All of
                                 // them except GPK also get OP configuration.
@@ -430,7 +430,7 @@ namespace STanalyser
                                     oControllerSubMenu.DropDownItems.Add(BaseObjectsUIBLM.Utilities.GetLocalizedStringResource("IDS_DOCTREE_CONTROLLER_WIFICONFIG"), this.oImageList.Images[oControllerSubMenu.Name.Replace("LTA", "")], this.OpenObjectFromToolbar);
                                     oControllerSubMenu.DropDownItems[oControllerSubMenu.DropDownItems.Count - 1].ImageScaling = ToolStripItemImageScaling.None;
                                     oControllerSubMenu.DropDownItems[oControllerSubMenu.DropDownItems.Count - 1].Tag = Utilities.WIFI_CONFIG;
-                                    if (RBUSTanalyzerManagement.DeviceType != Convert.ToInt16(CommunicationManagerTELLENOR.Common.KnownDevices.KD_BLU_GPK))
+                                    if (RBUSTanalyzerManagement.DeviceType != Convert.ToInt16(CommunicationManagerBLM.Common.KnownDevices.KD_BLU_GPK))
                                     {
                                         oControllerSubMenu.DropDownItems.Add(BaseObjectsUIBLM.Utilities.GetLocalizedStringResource("IDS_DOCTREE_CONTROLLER_OPCONFIG"), this.oImageList.Images[oControllerSubMenu.Name.Replace("LTA", "")], this.OpenObjectFromToolbar);
                                         oControllerSubMenu.DropDownItems[oControllerSubMenu.DropDownItems.Count - 1].ImageScaling = ToolStripItemImageScaling.None;
@@ -443,8 +443,8 @@ namespace STanalyser
                 }
                 // STA_U and GPK share one branch. In it the transducer is the only object type
                 // that can be opened from the tree, and import and export are always off.
-                if (RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.KnownDevices.KD_STA_U)
-                    || RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.KnownDevices.KD_BLU_GPK))
+                if (RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerBLM.Common.KnownDevices.KD_STA_U)
+                    || RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerBLM.Common.KnownDevices.KD_BLU_GPK))
                 {
                     this.toolStripButtonTransducer.Enabled = false;
                     this.toolStripButtonPset.Enabled = false;
@@ -503,22 +503,22 @@ namespace STanalyser
                     this.oResultLTABtn.Enabled = true;
                     // Statistics and PC transfer from the device are enabled only for GPK in this
                     // branch.
-                    if (RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.KnownDevices.KD_BLU_GPK))
+                    if (RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerBLM.Common.KnownDevices.KD_BLU_GPK))
                         this.oStatisticsLTABtn.Enabled = true;
                     else
                         this.oStatisticsLTABtn.Enabled = false;
                     // Traces follow the licence: any licence other than PSET enables them.
-                    if (LicenceType != Convert.ToInt16(CommunicationManagerTELLENOR.Common.LicenceType.LICENCE_PSET))
+                    if (LicenceType != Convert.ToInt16(CommunicationManagerBLM.Common.LicenceType.LICENCE_PSET))
                         this.oTracesLTABtn.Enabled = true;
                     else
                         this.oTracesLTABtn.Enabled = false;
                     this.transferDeviceToolStripMenuItem.Enabled = false;
-                    this.toolStripButtonDevicePC.Enabled = RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.KnownDevices.KD_BLU_GPK);
+                    this.toolStripButtonDevicePC.Enabled = RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerBLM.Common.KnownDevices.KD_BLU_GPK);
                 }
-                else if (RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.KnownDevices.KD_TCE_TUC)
-                    || (LicenceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.LicenceType.LICENCE_PSET) &&
-                        (RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.KnownDevices.KD_BL_GENERATOR) ||
-                         RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.KnownDevices.KD_BL_ANALYSER))))
+                else if (RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerBLM.Common.KnownDevices.KD_TCE_TUC)
+                    || (LicenceType == Convert.ToInt16(CommunicationManagerBLM.Common.LicenceType.LICENCE_PSET) &&
+                        (RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerBLM.Common.KnownDevices.KD_BL_GENERATOR) ||
+                         RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerBLM.Common.KnownDevices.KD_BL_ANALYSER))))
                 {
                     this.toolStripButtonTransducer.Enabled = false;
                     this.toolStripButtonPset.Enabled = false;
@@ -532,8 +532,8 @@ namespace STanalyser
                     this.toolStripButtonImport.Enabled = false;
                     // Under a PSET licence, BL generator and analyser may still open transducer,
                     // PSET and tool nodes. Import stays off online, unlike in the offline rules.
-                    if (RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.KnownDevices.KD_BL_GENERATOR) ||
-                        RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.KnownDevices.KD_BL_ANALYSER))
+                    if (RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerBLM.Common.KnownDevices.KD_BL_GENERATOR) ||
+                        RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerBLM.Common.KnownDevices.KD_BL_ANALYSER))
                     {
                         if (((DocumentLTAWnd)_documentWnd).oDocTree.SelectedNode != null &&
                             ((DocumentLTAWnd)_documentWnd).oDocTree.SelectedNode.Tag != null &&
@@ -616,14 +616,14 @@ namespace STanalyser
                     // Results are always on here, but statistics are always off.
                     this.oResultLTABtn.Enabled = true;
                     this.oStatisticsLTABtn.Enabled = false;
-                    if (LicenceType != Convert.ToInt16(CommunicationManagerTELLENOR.Common.LicenceType.LICENCE_PSET))
+                    if (LicenceType != Convert.ToInt16(CommunicationManagerBLM.Common.LicenceType.LICENCE_PSET))
                         this.oTracesLTABtn.Enabled = true;
                     else
                         this.oTracesLTABtn.Enabled = false;
                     // TCE_TUC gets device-to-PC transfer with the device copy and generic transfer
                     // entries hidden in both menus. The BL devices under a PSET licence get no
                     // device transfer.
-                    if (RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.KnownDevices.KD_TCE_TUC))
+                    if (RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerBLM.Common.KnownDevices.KD_TCE_TUC))
                     {
                         this.transferDeviceToolStripMenuItem.Enabled = true;
                         this.transferMenuItemDeviceCopy.Visible = false;
@@ -638,8 +638,8 @@ namespace STanalyser
                         this.toolStripButtonDevicePC.Enabled = false;
                     }
                 }
-                else if (RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.KnownDevices.KD_BL_GENERATOR)
-                    || RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.KnownDevices.KD_BL_ANALYSER))
+                else if (RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerBLM.Common.KnownDevices.KD_BL_GENERATOR)
+                    || RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerBLM.Common.KnownDevices.KD_BL_ANALYSER))
                 {
                     // This branch is reached only by BL generator or analyser under a licence
                     // other than PSET. It uses the same selection rules as the previous branch,
@@ -739,10 +739,10 @@ namespace STanalyser
                     this.toolStripButtonDevicePC.Enabled = true;
                     this.toolStripMenuItemGenericTransfer.Visible = true;
                 }
-                else if (RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.KnownDevices.KD_BLU)
-                         || RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.KnownDevices.KD_BL)
-                         || RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.KnownDevices.KD_BLU_BURST)
-                         || RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.KnownDevices.KD_BLU_COEX))
+                else if (RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerBLM.Common.KnownDevices.KD_BLU)
+                         || RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerBLM.Common.KnownDevices.KD_BL)
+                         || RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerBLM.Common.KnownDevices.KD_BLU_BURST)
+                         || RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerBLM.Common.KnownDevices.KD_BLU_COEX))
                 {
                     // For BLU, BL, BLU_BURST and BLU_COEX only PSET nodes can be opened from the
                     // tree. Export is allowed for them, but import is not.
@@ -805,15 +805,15 @@ namespace STanalyser
                     // A PSET licence removes traces and device transfer for these models. With any
                     // other licence, all transfer entries are shown except device copy, which is
                     // hidden for BLU_COEX.
-                    if (LicenceType != Convert.ToInt16(CommunicationManagerTELLENOR.Common.LicenceType.LICENCE_PSET))
+                    if (LicenceType != Convert.ToInt16(CommunicationManagerBLM.Common.LicenceType.LICENCE_PSET))
                     {
                         this.oTracesLTABtn.Enabled = true;
                         this.transferDeviceToolStripMenuItem.Enabled = true;
-                        this.transferMenuItemDeviceCopy.Visible = (RBUSTanalyzerManagement.DeviceType != Convert.ToInt16(CommunicationManagerTELLENOR.Common.KnownDevices.KD_BLU_COEX));
+                        this.transferMenuItemDeviceCopy.Visible = (RBUSTanalyzerManagement.DeviceType != Convert.ToInt16(CommunicationManagerBLM.Common.KnownDevices.KD_BLU_COEX));
                         this.transferMenuItemGeneric.Visible = true;
                         this.toolStripButtonDevicePC.Enabled = true;
                         this.toolStripMenuItemGenericTransfer.Visible = true;
-                        this.toolStripMenuItemDeviceCopy.Visible = (RBUSTanalyzerManagement.DeviceType != Convert.ToInt16(CommunicationManagerTELLENOR.Common.KnownDevices.KD_BLU_COEX));
+                        this.toolStripMenuItemDeviceCopy.Visible = (RBUSTanalyzerManagement.DeviceType != Convert.ToInt16(CommunicationManagerBLM.Common.KnownDevices.KD_BLU_COEX));
                     }
                     else
                     {
@@ -826,11 +826,11 @@ namespace STanalyser
                 // connected. The early returns below end the method, so any code added after this
                 // block would be skipped when no battery is reported. GPK matches neither group,
                 // so its battery label stays visible.
-                if (RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.KnownDevices.KD_TCE_TUC)
-                    || RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.KnownDevices.KD_BLU)
-                    || RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.KnownDevices.KD_BL)
-                    || RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.KnownDevices.KD_BLU_BURST)
-                    || RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.KnownDevices.KD_BLU_COEX))
+                if (RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerBLM.Common.KnownDevices.KD_TCE_TUC)
+                    || RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerBLM.Common.KnownDevices.KD_BLU)
+                    || RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerBLM.Common.KnownDevices.KD_BL)
+                    || RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerBLM.Common.KnownDevices.KD_BLU_BURST)
+                    || RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerBLM.Common.KnownDevices.KD_BLU_COEX))
                 {
                     if (StartSTanalyserManagement.STAConn != null && StartSTanalyserManagement.STAConn.IsConnected() == true)
                     {
@@ -844,9 +844,9 @@ namespace STanalyser
                         }
                     }
                 }
-                else if (RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.KnownDevices.KD_STA_U)
-                    || RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.KnownDevices.KD_BL_GENERATOR)
-                    || RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.KnownDevices.KD_BL_ANALYSER))
+                else if (RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerBLM.Common.KnownDevices.KD_STA_U)
+                    || RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerBLM.Common.KnownDevices.KD_BL_GENERATOR)
+                    || RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerBLM.Common.KnownDevices.KD_BL_ANALYSER))
                 {
                     if (StartSTanalyserManagement.STAConn != null && StartSTanalyserManagement.STAConn.IsConnected() == true)
                     {

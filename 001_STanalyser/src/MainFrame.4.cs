@@ -7,15 +7,15 @@ using System.Media;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using BaseObjectsUIBLM;
-using CommonSignatureEventsTELLENOR;
-using CommunicationManagerTELLENOR;
-using CommunicationManagerTELLENOR.Common;
-using CommunicationManagerTELLENOR.STanalyser.NET;
+using CommonSignatureEventsBLM;
+using CommunicationManagerBLM;
+using static CommunicationManagerBLM.Common;
+using CommunicationManagerBLM.STanalyser.NET;
 using LicenceManagement;
-using LogManagementTELLENOR;
+using LogManagementBLM;
 using Microsoft.Reporting.WinForms;
 using MSExcel = Microsoft.Office.Interop.Excel;
-using ResourcesTELLENOR;
+using ResourcesToolsTalkTELLENOR;
 using SQLiteManager;
 using STanalyser.Properties;
 
@@ -86,7 +86,7 @@ namespace STanalyser
                 // Set PSET number and PSET name
                 if (oPSetNewWnd.ShowDialog(this) == DialogResult.OK)
                 {
-                    CommonSignatureEventsTELLENOR.DocumentDataCollector.DT_PsetRow row = DataSourceManager.GetCurrentDataSource.DT_Pset.NewDT_PsetRow();
+                    CommonSignatureEventsBLM.DocumentDataCollector.DT_PsetRow row = DataSourceManager.GetCurrentDataSource.DT_Pset.NewDT_PsetRow();
                     row.DF_Number = oPSetNewWnd.PSetNumber;
                     row.DF_Name = oPSetNewWnd.PSetName;
                     row.DF_DeviceFamilyType = System.Convert.ToByte(oPSetNewWnd.DeviceType);
@@ -190,7 +190,7 @@ namespace STanalyser
         {
             String filter = String.Empty;
             string nodeName = String.Empty;
-            CommonSignatureEventsTELLENOR.DocumentDataCollector.DT_PsetRow found_DT_PsetRow = null;
+            CommonSignatureEventsBLM.DocumentDataCollector.DT_PsetRow found_DT_PsetRow = null;
             try
             {
                 /* This part of code moved from PSetWnd */
@@ -209,7 +209,7 @@ namespace STanalyser
                 DataRow[] rows = DataSourceManager.GetCurrentDataSource.DT_Pset.Select(filter);
                 if (rows.Length > 0)
                 {
-                    found_DT_PsetRow = (CommonSignatureEventsTELLENOR.DocumentDataCollector.DT_PsetRow)rows[0];
+                    found_DT_PsetRow = (CommonSignatureEventsBLM.DocumentDataCollector.DT_PsetRow)rows[0];
 
                     // A null identifier is replaced with an empty string on the source row itself
                     // before the dialog reads it.
@@ -225,7 +225,7 @@ namespace STanalyser
                     // Set PSET number and PSET name
                     if (oPSetNewWnd.ShowDialog(this) == DialogResult.OK)
                     {
-                        CommonSignatureEventsTELLENOR.DocumentDataCollector.DT_PsetRow row = DataSourceManager.GetCurrentDataSource.DT_Pset.NewDT_PsetRow();
+                        CommonSignatureEventsBLM.DocumentDataCollector.DT_PsetRow row = DataSourceManager.GetCurrentDataSource.DT_Pset.NewDT_PsetRow();
                         // Every column is first copied from the source row. Only number, name and
                         // family are then overridden from the dialog.
                         row.ItemArray = found_DT_PsetRow.ItemArray;
@@ -390,7 +390,7 @@ namespace STanalyser
                     DataRow[] rows = DataSourceManager.GetCurrentDataSource.DT_Pset.Select(filter);
                     if (rows.Length > 0)
                     {
-                        DataSourceManager.GetCurrentDataSource.DT_Pset.RemoveDT_PsetRow((CommonSignatureEventsTELLENOR.DocumentDataCollector.DT_PsetRow)rows[0]);
+                        DataSourceManager.GetCurrentDataSource.DT_Pset.RemoveDT_PsetRow((CommonSignatureEventsBLM.DocumentDataCollector.DT_PsetRow)rows[0]);
                         DataSourceManager.GetCurrentDataSource.DT_Pset.AcceptChanges();
 
                         DataRow[] rows2 = DataSourceManager.GetCurrentDataSource.DT_PsetDevice.Select(filter);
@@ -398,7 +398,7 @@ namespace STanalyser
                         // or several matches, all of them are kept.
                         if (rows2.Length == 1)
                         {
-                            DataSourceManager.GetCurrentDataSource.DT_PsetDevice.RemoveDT_PsetDeviceRow((CommonSignatureEventsTELLENOR.DocumentDataCollector.DT_PsetDeviceRow)rows2[0]);
+                            DataSourceManager.GetCurrentDataSource.DT_PsetDevice.RemoveDT_PsetDeviceRow((CommonSignatureEventsBLM.DocumentDataCollector.DT_PsetDeviceRow)rows2[0]);
                             DataSourceManager.GetCurrentDataSource.DT_PsetDevice.AcceptChanges();
                         }
                     }
@@ -496,7 +496,7 @@ namespace STanalyser
 
                 if (oToolNewWnd.ShowDialog(this) == DialogResult.OK)
                 {
-                    CommonSignatureEventsTELLENOR.DocumentDataCollector.DT_ToolRow row = DataSourceManager.GetCurrentDataSource.DT_Tool.NewDT_ToolRow();
+                    CommonSignatureEventsBLM.DocumentDataCollector.DT_ToolRow row = DataSourceManager.GetCurrentDataSource.DT_Tool.NewDT_ToolRow();
                     row.DF_ToolId = oToolNewWnd.ToolId;
                     row.DF_Description = oToolNewWnd.ToolDescription;
                     row.DF_SerialNumber = oToolNewWnd.ToolSerialNumber;
@@ -574,7 +574,7 @@ namespace STanalyser
         private void PasteTool()
         {
             String filter = String.Empty;
-            CommonSignatureEventsTELLENOR.DocumentDataCollector.DT_ToolRow found_DT_ToolRow = null;
+            CommonSignatureEventsBLM.DocumentDataCollector.DT_ToolRow found_DT_ToolRow = null;
             try
             {
                 /* This part of code moved from ToolWnd */
@@ -591,13 +591,13 @@ namespace STanalyser
                 DataRow[] rows = DataSourceManager.GetCurrentDataSource.DT_Tool.Select(filter);
                 if (rows.Length > 0)
                 {
-                    found_DT_ToolRow = (CommonSignatureEventsTELLENOR.DocumentDataCollector.DT_ToolRow)rows[0];
+                    found_DT_ToolRow = (CommonSignatureEventsBLM.DocumentDataCollector.DT_ToolRow)rows[0];
                     // The dialog is opened with the source description, family and statistic type,
                     // and with the copy flag set.
                     ToolNewWnd oToolNewWnd = new ToolNewWnd(found_DT_ToolRow.DF_Description, found_DT_ToolRow.DF_DeviceFamilyType, found_DT_ToolRow.DF_StatisticType, true, String.Empty);
                     if (oToolNewWnd.ShowDialog(this) == DialogResult.OK)
                     {
-                        CommonSignatureEventsTELLENOR.DocumentDataCollector.DT_ToolRow row = DataSourceManager.GetCurrentDataSource.DT_Tool.NewDT_ToolRow();
+                        CommonSignatureEventsBLM.DocumentDataCollector.DT_ToolRow row = DataSourceManager.GetCurrentDataSource.DT_Tool.NewDT_ToolRow();
                         // All source columns are copied. Only the id, description and serial
                         // number come from the dialog.
                         row.ItemArray = found_DT_ToolRow.ItemArray;
@@ -615,7 +615,7 @@ namespace STanalyser
                         // links creates none.
                         for (var i = 0; i < copiedPsetToolRows.Length; i++)
                         {
-                            CommonSignatureEventsTELLENOR.DocumentDataCollector.DT_PsetToolRow psetToolRow = DataSourceManager.GetCurrentDataSource.DT_PsetTool.NewDT_PsetToolRow();
+                            CommonSignatureEventsBLM.DocumentDataCollector.DT_PsetToolRow psetToolRow = DataSourceManager.GetCurrentDataSource.DT_PsetTool.NewDT_PsetToolRow();
                             psetToolRow.DF_ToolId = row.DF_ToolId;
                             psetToolRow.DF_Number = System.Convert.ToInt16(copiedPsetToolRows[i]["DF_Number"]);
                             psetToolRow.DF_SequenceOrder = System.Convert.ToInt16(copiedPsetToolRows[i]["DF_SequenceOrder"]);

@@ -3,29 +3,15 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using BaseObjectsUIBLM;
-using LogManagementTELLENOR;
-using CommonSignatureEventsTELLENOR;
-using CommunicationManagerTELLENOR.STanalyser.NET;
-using BaseObjectsUIBLM.CustomEventArgs;
+using LogManagementBLM;
+using CommonSignatureEventsBLM;
+using CommunicationManagerBLM.STanalyser.NET;
 using ResourcesToolsTalkTELLENOR;
-using CommunicationManagerTELLENOR.Common;
+using static CommunicationManagerBLM.Common;
 using System.Data;
-using CommonSignatureEventsTELLENOR.DocumentDataCollector;
-using STanalyser.UserControls;
-using BaseObjectsUIBLM.ExportImportParameters;
-using BaseObjectsUIBLM.CustomEventHandler;
+using static CommonSignatureEventsBLM.DocumentDataCollector;
 using System.Diagnostics;
-using BaseObjectsUIBLM.Smtp;
-using BaseObjectsUIBLM.SecurityHelper;
-using BaseObjectsUIBLM.Language.Configuration;
-using LicenceManagement.LicenceSchema;
-using WirelessInterfaceTELLENOR;
 using SQLiteManager;
-using CallSTAOWeb.BLL;
-using TareOperation.BLL.BLL;
-using AnalyserDeviceUIBLM.BulkParameterExportImport;
-using AnalyserDeviceUIBLM.Dialogs;
-using AnalyserDeviceUIBLM.SettingsManagement;
 
 namespace STanalyser
 {

@@ -6,7 +6,7 @@ using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 using BaseObjectsUIBLM;
-using CommunicationManagerBLM.CommonExchangingClasses;
+using static CommunicationManagerBLM.CommonExchangingClasses;
 using STanalyser.Fenrivio;
 
 

@@ -1,6 +1,3 @@
-using AnalyserDeviceTELLENOR;
-using AnalyserDeviceGUI;
-using BaseObjectsDeviceTELLENOR;
 using BaseObjectsUIBLM;
 using System;
 using System.Data.SqlClient;
@@ -23,7 +20,7 @@ namespace STanalyser
             if (AlertForUnsavedChanges(false))
                 return;
 
-            Fenrivio.FenrivioExportParametersWnd oFrm = new Fenrivio.FenrivioExportParametersWnd(this, new CommunicationManagerTELLENOR.Fenrivio.FenrivioDataBaseTools());
+            Fenrivio.FenrivioExportParametersWnd oFrm = new Fenrivio.FenrivioExportParametersWnd(this, new CommunicationManagerBLM.Fenrivio.FenrivioDataBaseTools());
             oFrm.ShowDialog();
         }
 

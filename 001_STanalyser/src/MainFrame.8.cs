@@ -7,19 +7,12 @@ using System.Data;
 using System.IO;
 using System.IO.Ports;
 using BaseObjectsUIBLM;
-using ResourcesTELLENOR;
-using CommunicationManagerTELLENOR;
-using LogManagementTELLENOR;
+using ResourcesToolsTalkTELLENOR;
+using CommunicationManagerBLM;
+using LogManagementBLM;
 using LicenceManagement;
 using STanalyser.DeltaCart;
-using STanalyser.LoadingCurve;
-using STanalyser.MeasureDisplay;
-using STanalyser.Sequence;
 using STanalyser.General;
-using STanalyser.CurveAndScope;
-using STanalyser.ToolsAndDevices;
-using STanalyser.DevicesUpgrade;
-using STanalyser.Trace;
 using STanalyser.RealTime;
 using STanalyser.Properties;
 
@@ -74,15 +67,15 @@ namespace STanalyser
                     {
                         // This maps the stored family-type byte to the configured family string. A
                         // byte matching none of the three types leaves the parent name in place.
-                        if (Convert.ToByte(rowsDevice[0]["DF_DeviceFamilyType"]) == (byte)Utilities.DeviceFamilyTypes.Delta)
+                        if (Convert.ToByte(rowsDevice[0]["DF_DeviceFamilyType"]) == (byte)DeviceFamilyType.Delta)
                         {
                             sDeviceFamily = Settings.Default.DeviceFamilyTypeDelta;
                         }
-                        else if (Convert.ToByte(rowsDevice[0]["DF_DeviceFamilyType"]) == (byte)Utilities.DeviceFamilyTypes.Dwta)
+                        else if (Convert.ToByte(rowsDevice[0]["DF_DeviceFamilyType"]) == (byte)DeviceFamilyType.DeltaWrench)
                         {
                             sDeviceFamily = Settings.Default.DeviceFamilyTypeDwta;
                         }
-                        else if (Convert.ToByte(rowsDevice[0]["DF_DeviceFamilyType"]) == (byte)Utilities.DeviceFamilyTypes.QShield)
+                        else if (Convert.ToByte(rowsDevice[0]["DF_DeviceFamilyType"]) == (byte)DeviceFamilyType.QShield)
                         {
                             sDeviceFamily = Settings.Default.DeviceFamilyTypeQShield;
                         }
@@ -167,15 +160,15 @@ namespace STanalyser
                     DataRow[] rowsDevice = DataSourceManager.GetCurrentDataSource.DT_Device.Select(sCondition);
                     if (rowsDevice.Length == 1)
                     {
-                        if (Convert.ToByte(rowsDevice[0]["DF_DeviceFamilyType"]) == (byte)Utilities.DeviceFamilyTypes.Delta)
+                        if (Convert.ToByte(rowsDevice[0]["DF_DeviceFamilyType"]) == (byte)DeviceFamilyType.Delta)
                         {
                             sDeviceFamily = Settings.Default.DeviceFamilyTypeDelta;
                         }
-                        else if (Convert.ToByte(rowsDevice[0]["DF_DeviceFamilyType"]) == (byte)Utilities.DeviceFamilyTypes.Dwta)
+                        else if (Convert.ToByte(rowsDevice[0]["DF_DeviceFamilyType"]) == (byte)DeviceFamilyType.DeltaWrench)
                         {
                             sDeviceFamily = Settings.Default.DeviceFamilyTypeDwta;
                         }
-                        else if (Convert.ToByte(rowsDevice[0]["DF_DeviceFamilyType"]) == (byte)Utilities.DeviceFamilyTypes.QShield)
+                        else if (Convert.ToByte(rowsDevice[0]["DF_DeviceFamilyType"]) == (byte)DeviceFamilyType.QShield)
                         {
                             sDeviceFamily = Settings.Default.DeviceFamilyTypeQShield;
                         }
@@ -249,15 +242,15 @@ namespace STanalyser
                     DataRow[] rowsDevice = DataSourceManager.GetCurrentDataSource.DT_Device.Select(sCondition);
                     if (rowsDevice.Length == 1)
                     {
-                        if (Convert.ToByte(rowsDevice[0]["DF_DeviceFamilyType"]) == (byte)Utilities.DeviceFamilyTypes.Delta)
+                        if (Convert.ToByte(rowsDevice[0]["DF_DeviceFamilyType"]) == (byte)DeviceFamilyType.Delta)
                         {
                             sDeviceFamily = Settings.Default.DeviceFamilyTypeDelta;
                         }
-                        else if (Convert.ToByte(rowsDevice[0]["DF_DeviceFamilyType"]) == (byte)Utilities.DeviceFamilyTypes.Dwta)
+                        else if (Convert.ToByte(rowsDevice[0]["DF_DeviceFamilyType"]) == (byte)DeviceFamilyType.DeltaWrench)
                         {
                             sDeviceFamily = Settings.Default.DeviceFamilyTypeDwta;
                         }
-                        else if (Convert.ToByte(rowsDevice[0]["DF_DeviceFamilyType"]) == (byte)Utilities.DeviceFamilyTypes.QShield)
+                        else if (Convert.ToByte(rowsDevice[0]["DF_DeviceFamilyType"]) == (byte)DeviceFamilyType.QShield)
                         {
                             sDeviceFamily = Settings.Default.DeviceFamilyTypeQShield;
                         }

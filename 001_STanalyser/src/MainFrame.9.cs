@@ -2,12 +2,12 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using LicenceManagement;
-using CommonSignatureEventsTELLENOR;
+using CommonSignatureEventsBLM;
 using BaseObjectsUIBLM;
-using LogManagementTELLENOR;
+using LogManagementBLM;
 using System.Collections.Generic;
 using SQLiteManager;
-using CommunicationManagerTELLENOR;
+using CommunicationManagerBLM;
 using ResourcesToolsTalkTELLENOR;
 
 namespace STanalyser
@@ -38,7 +38,7 @@ namespace STanalyser
             
             if (_isRegistered)
 			{
-                if (_licenceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.LicenceType.LEVEL_1_PLUS) || _licenceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.LicenceType.LEVEL_1_COMPLETE))
+                if (_licenceType == Convert.ToInt16(CommunicationManagerBLM.Common.LicenceType.LEVEL_1_PLUS) || _licenceType == Convert.ToInt16(CommunicationManagerBLM.Common.LicenceType.LEVEL_1_COMPLETE))
                 {
                     licenceInterface.OpenRegistrationForm(ref _isRegistered, ref _licenceType, true);
                 }

@@ -7,29 +7,25 @@ using System.IO;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using BaseObjectsUIBLM;
-using CommunicationManagerTELLENOR;
-using CommunicationManagerTELLENOR.CommonExchangingClasses;
+using CommunicationManagerBLM;
+using static CommunicationManagerBLM.CommonExchangingClasses;
 using LicenceManagement;
-using LogManagementTELLENOR;
-using ResourcesTELLENOR;
+using LogManagementBLM;
+using ResourcesToolsTalkTELLENOR;
 using SQLiteManager;
 using STanalyser.DeltaCart;
 using STanalyser.Properties;
 using STanalyser.Results;
-using STanalyser.STanalyser.UserManagement;
 using STanalyser.Statistics;
-using STanalyser.TransferTool;
 using Utilities = BaseObjectsUIBLM.Utilities;
 
 using System.Xml;
 
-using CommunicationManagerTELLENOR.STanalyser.NET;
+using CommunicationManagerBLM.STanalyser.NET;
 
-using CommunicationManagerTELLENOR.DeltaCart.NET;
 using STanalyser.General;
 using STanalyser.Curves;
 
-using BaseObjectsUIBLM.DeltaCart.DataConcentratorManagement;
 
 namespace STanalyser
 {
@@ -420,7 +416,7 @@ namespace STanalyser
                         && DataSourceManager.LastSourceType == DataSourceManager.SourceTypes.USB)
                     {
                         RBUStructure oRbuInfo = null;
-                        if (((STanalyserCommonCalls)StartSTanalyserManagement.STAProtocol).SendOnLineRequest(out oRbuInfo) == CommunicationManagerTELLENOR.Common.CallResult.TRXStatus_OK)
+                        if (((STanalyserCommonCalls)StartSTanalyserManagement.STAProtocol).SendOnLineRequest(out oRbuInfo) == CommunicationManagerBLM.Common.CallResult.TRXStatus_OK)
                         {
                             RBUSTanalyzerManagement.SetRBUSettings(oRbuInfo.RBUVer, RBUSTanalyzerManagement.RBUApplicationModes.RBUAppMode_Online, RBUSTanalyzerManagement.HardwareGyroscopeSituations.HardwareGyroscope_Undefined);
                             // Update the interface buttons.
@@ -441,11 +437,11 @@ namespace STanalyser
             }
 
             // Get battery status
-            if (RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.KnownDevices.ESP6000 ) ||
-                RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.KnownDevices.ESP6000Local) ||
-                RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.KnownDevices.ESP6116) ||
-                RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.KnownDevices.ESP6116Local) ||
-                RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.KnownDevices.STB6000))
+            if (RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerBLM.Common.KnownDevices.ESP6000 ) ||
+                RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerBLM.Common.KnownDevices.ESP6000Local) ||
+                RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerBLM.Common.KnownDevices.ESP6116) ||
+                RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerBLM.Common.KnownDevices.ESP6116Local) ||
+                RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerBLM.Common.KnownDevices.STB6000))
             {
                 STanalyserCommonCalls oStanalyserProtocol = (STanalyserCommonCalls)StartSTanalyserManagement.STAProtocol;
                 if ((int)oStanalyserProtocol.GetBatteryInfo(out strBatteryData) == CALL_RESULT_NO_BATTERY_INFO)
@@ -457,14 +453,14 @@ namespace STanalyser
                     this.ManageBatteryLevelImage(parConnected, true, _documentWnd);
                 }
             }
-            else if (RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.KnownDevices.Category1) ||
-                     RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.KnownDevices.Category2) ||
-                     RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.KnownDevices.Category3))
+            else if (RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerBLM.Common.KnownDevices.Category1) ||
+                     RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerBLM.Common.KnownDevices.Category2) ||
+                     RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerBLM.Common.KnownDevices.Category3))
             {
                 RBUStructure stOnLineInfo = new RBUStructure();
                 STanalyserCommonCalls oStanalyserProtocol = (STanalyserCommonCalls)StartSTanalyserManagement.STAProtocol;
 
-                if (oStanalyserProtocol.SendOnLineRequest(out stOnLineInfo) == CommunicationManagerTELLENOR.Common.CallResult.TRXStatus_OK)
+                if (oStanalyserProtocol.SendOnLineRequest(out stOnLineInfo) == CommunicationManagerBLM.Common.CallResult.TRXStatus_OK)
                 {
                     //Update battery indicator
                     if (stOnLineInfo.BatteryCharge == DELTA_NO_BATTERY)
@@ -508,7 +504,7 @@ namespace STanalyser
                 this.ApplicationKill();
             }
             RBUSTanalyzerManagement.RBUAppMode = RBUSTanalyzerManagement.RBUApplicationModes.RBUAppMode_NoDevice;
-            RBUSTanalyzerManagement.DeviceType = Convert.ToInt16(CommunicationManagerTELLENOR.Common.KnownDevices.NODevice);
+            RBUSTanalyzerManagement.DeviceType = Convert.ToInt16(CommunicationManagerBLM.Common.KnownDevices.NODevice);
 
             // Check if application is registered.
             LicenceManagement(true);
@@ -575,7 +571,7 @@ namespace STanalyser
         ///<dtm date="2017/01/09">Created on 09/01/2017</dtm>
         /// </summary>
         /// <returns>Licence type: not registered, free licence, registered, advanced</returns>
-        private CommunicationManagerTELLENOR.Common.LicenceType CheckLicenceType()
+        private CommunicationManagerBLM.Common.LicenceType CheckLicenceType()
         {
             string strName = string.Empty;
             string strValue = string.Empty;
@@ -605,7 +601,7 @@ namespace STanalyser
 
                         if (strName.Equals("FREE") && strValue.Equals("1"))
                         {
-                            return CommunicationManagerTELLENOR.Common.LicenceType.Free;
+                            return CommunicationManagerBLM.Common.LicenceType.Free;
                         }
                     }
                     else
@@ -626,7 +622,7 @@ namespace STanalyser
 
                             if (strName.Equals("LICENSED") && strValue.Equals("1"))
                             {
-                                return CommunicationManagerTELLENOR.Common.LicenceType.Licensed;
+                                return CommunicationManagerBLM.Common.LicenceType.Licensed;
                             }
                         }
                         else
@@ -647,7 +643,7 @@ namespace STanalyser
 
                                 if (strName.Equals("ADVANCED") && strValue.Equals("1"))
                                 {
-                                    return CommunicationManagerTELLENOR.Common.LicenceType.Advanced;
+                                    return CommunicationManagerBLM.Common.LicenceType.Advanced;
                                 }
                             }
                         }
@@ -662,7 +658,7 @@ namespace STanalyser
                 }
             }
 
-            return CommunicationManagerTELLENOR.Common.LicenceType.Advanced;
+            return CommunicationManagerBLM.Common.LicenceType.Advanced;
 
         }
 
@@ -682,7 +678,7 @@ namespace STanalyser
             }
 
             if (!_isRegistered
-                && _licenceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.LicenceType.Free))
+                && _licenceType == Convert.ToInt16(CommunicationManagerBLM.Common.LicenceType.Free))
             {
                 Utilities.Critical(Utilities.GetLocalizedStringResource("IDS_MSG_REGISTRATION_KO"));
 
@@ -691,14 +687,14 @@ namespace STanalyser
             else
             {
                 if (!_isRegistered
-                && _licenceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.LicenceType.Trial))
+                && _licenceType == Convert.ToInt16(CommunicationManagerBLM.Common.LicenceType.Trial))
                 {
                     oLicence.OpenRegistrationForm(ref _isRegistered, ref _licenceType, true);
                 }
                 else
                 {
                     if (!_isRegistered
-                    && _licenceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.LicenceType.Advanced))
+                    && _licenceType == Convert.ToInt16(CommunicationManagerBLM.Common.LicenceType.Advanced))
                     {
                         oLicence.OpenRegistrationForm(ref _isRegistered, ref _licenceType, false);
                     }

@@ -6,31 +6,24 @@ using System.Windows.Forms;
 
 using MathNet.Numerics.Statistics;
 
-using AnalyserDeviceTELLENOR.STAnalyser;
-using AnalyserDeviceTELLENOR.STAnalyser.DataSet;
 
-using LogManagementTELLENOR;
+using LogManagementBLM;
 
 using BaseObjectsUIBLM;
-using BaseObjectsUIBLM.STAnalyser;
-
-using ResourcesTELLENOR;
 
 using ResourcesToolsTalkTELLENOR;
 
-using CommunicationManagerTELLENOR.Common;
+using static CommunicationManagerBLM.Common;
 
-using CommonSignatureEventsTELLENOR;
-using CommonSignatureEventsTELLENOR.Common;
-using CommonSignatureEventsTELLENOR.DocumentDataCollector;
+using CommonSignatureEventsBLM;
+using static CommonSignatureEventsBLM.DocumentDataCollector;
 
 using LicenceManagement;
 
 using SQLiteManager;
 
-using CommunicationManagerTELLENOR.STanalyser.NET;
-using CommunicationManagerTELLENOR.CommonExchangingClasses;
-using CommunicationManagerTELLENOR.STanalyser.MBsection;
+using CommunicationManagerBLM.STanalyser.NET;
+using static CommunicationManagerBLM.CommonExchangingClasses;
 
 namespace STanalyser
 {

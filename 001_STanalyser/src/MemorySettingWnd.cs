@@ -2,10 +2,10 @@ using System;
 using System.Windows.Forms;
 using BaseObjectsUIBLM;
 using ResourcesToolsTalkTELLENOR;
-using CommunicationManagerTELLENOR;
-using CommunicationManagerTELLENOR.STanalyser.NET;
+using CommunicationManagerBLM;
+using CommunicationManagerBLM.STanalyser.NET;
 using System.Linq;
-using LogManagementTELLENOR;
+using LogManagementBLM;
 
 
 namespace STanalyser
@@ -51,8 +51,8 @@ namespace STanalyser
             AreChangedData = false;
 
             // STanalyzer research device
-            if (RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.KnownDevices.sTAnalyserResearch) ||
-                RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.KnownDevices.STAnalyserDeepCR))
+            if (RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerBLM.Common.KnownDevices.sTAnalyserResearch) ||
+                RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerBLM.Common.KnownDevices.STAnalyserDeepCR))
             {
                 // The chained assignment sets the picture box, label and button to the same value,
                 // because assignment is right-associative. parBoolStatus only receives that value.
@@ -63,10 +63,10 @@ namespace STanalyser
                 parBoolStatus = pictureBoxTool.Enabled = oLabelTool.Enabled = this.oBtnDelTool.Enabled = false;
             }
             // STanalyzer GP, BCF-HP, HP 2MHz and Diameter 2MHz devices
-            else if (RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.KnownDevices.sTAnalyserGP) ||
-                RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.KnownDevices.STAnalyserBCFHP) ||
-                RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.KnownDevices.STAnalyserHP2MHZ_25MM) ||
-                RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.KnownDevices.stAnalyserDiameter_2mhz))
+            else if (RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerBLM.Common.KnownDevices.sTAnalyserGP) ||
+                RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerBLM.Common.KnownDevices.STAnalyserBCFHP) ||
+                RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerBLM.Common.KnownDevices.STAnalyserHP2MHZ_25MM) ||
+                RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerBLM.Common.KnownDevices.stAnalyserDiameter_2mhz))
             {
                 // On the GP, BCF-HP, HP 2MHz and Diameter 2MHz instruments the transducer and tool
                 // groups are disabled. The pset and diagnostic groups keep the state set in the
@@ -75,7 +75,7 @@ namespace STanalyser
                 parBoolStatus = pictureBoxTool.Enabled = oLabelTool.Enabled = this.oBtnDelTool.Enabled = false;
             }
             // STAnalyser HP-CR
-            else if (RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerTELLENOR.Common.KnownDevices.STAnalyserHPCR))
+            else if (RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(CommunicationManagerBLM.Common.KnownDevices.STAnalyserHPCR))
             {
                 // On the HP-CR instrument only the results and curves erase remain enabled.
                 bool parBoolStatus = pictureBoxTransducer.Enabled = oLabelTransducer.Enabled = this.oBtnDelTransducer.Enabled = false;
@@ -128,7 +128,7 @@ namespace STanalyser
                         DataSourceManager.GetCurrentDataSource.DT_PsetTool.Clear();
 
                         // Delete all psets
-                        if (oMWAsyncProtocol.DeleteAllObjects(CommunicationManagerTELLENOR.Common.DataCollectorMemoryResetAction.Psets) == CommunicationManagerTELLENOR.Common.CallResult.OK)
+                        if (oMWAsyncProtocol.DeleteAllObjects(CommunicationManagerBLM.Common.DataCollectorMemoryResetAction.Psets) == CommunicationManagerBLM.Common.CallResult.OK)
                         {
                             // Memory reset
                             Utilities.InfoMessage((string)NotStandardResources.GetNotStandardResource("ID_OK_RESET_PSET"));
@@ -205,7 +205,7 @@ namespace STanalyser
                         // tool erase also drops the local pset-tool rows.
                         DataSourceManager.GetCurrentDataSource.DT_Tool.Clear();
 
-                        if (oMWAsyncProtocol.DeleteAllObjects(CommunicationManagerTELLENOR.Common.DataCollectorMemoryResetAction.Tools) == CommunicationManagerTELLENOR.Common.CallResult.OK)
+                        if (oMWAsyncProtocol.DeleteAllObjects(CommunicationManagerBLM.Common.DataCollectorMemoryResetAction.Tools) == CommunicationManagerBLM.Common.CallResult.OK)
                         {
                             Utilities.InfoMessage((string)NotStandardResources.GetNotStandardResource("ID_OK_RESET_TOOL"));
                             oBtnDelTool.Enabled = false;
@@ -273,7 +273,7 @@ namespace STanalyser
 
                         // The transducer table was cleared before this call, so it stays cleared
                         // whether the instrument reports OK or not.
-                        if (oMWAsyncProtocol.DeleteAllObjects(CommunicationManagerTELLENOR.Common.DataCollectorMemoryResetAction.Transducers) == CommunicationManagerTELLENOR.Common.CallResult.OK)
+                        if (oMWAsyncProtocol.DeleteAllObjects(CommunicationManagerBLM.Common.DataCollectorMemoryResetAction.Transducers) == CommunicationManagerBLM.Common.CallResult.OK)
                         {
                             Utilities.InfoMessage((string)NotStandardResources.GetNotStandardResource("ID_OK_RESET_TRANSDUCER"));
                             oBtnDelTransducer.Enabled = false;
@@ -338,7 +338,7 @@ namespace STanalyser
 
                         // The results erase clears no local table here. Any local refresh is left
                         // to the ResetMemoryTerminated listener.
-                        if (oMWAsyncProtocol.DeleteAllObjects(CommunicationManagerTELLENOR.Common.DataCollectorMemoryResetAction.Results) == CommunicationManagerTELLENOR.Common.CallResult.OK)
+                        if (oMWAsyncProtocol.DeleteAllObjects(CommunicationManagerBLM.Common.DataCollectorMemoryResetAction.Results) == CommunicationManagerBLM.Common.CallResult.OK)
                         {
                             Utilities.InfoMessage((string)NotStandardResources.GetNotStandardResource("ID_OK_RESET_RESULT"));
                             oBtnDelResult.Enabled = false;
@@ -408,7 +408,7 @@ namespace STanalyser
                         // The diagnostic erase goes through StartSTanalyserManagement.STAProtocol
                         // rather than oMWAsyncProtocol. It raises no ResetMemoryTerminated,
                         // because ResetTarget has no diagnostic value.
-                        if (StartSTanalyserManagement.STAProtocol.ResetAllDiagnostics(out parDiaStatus) == CommunicationManagerTELLENOR.Common.CallResult.OK)
+                        if (StartSTanalyserManagement.STAProtocol.ResetAllDiagnostics(out parDiaStatus) == CommunicationManagerBLM.Common.CallResult.OK)
                         {
                             Utilities.InfoMessage((string)NotStandardResources.GetNotStandardResource("ID_OK_RESET_DIAGNOSTIC"));
                             oBtnDelDiagnostic.Enabled = false;
@@ -468,7 +468,7 @@ namespace STanalyser
 
                         // The curves button maps to the Traces reset action, and to
                         // ResetTarget.Traces in the event below.
-                        if (oMWAsyncProtocol.DeleteAllObjects(CommunicationManagerTELLENOR.Common.DataCollectorMemoryResetAction.Traces) == CommunicationManagerTELLENOR.Common.CallResult.OK)
+                        if (oMWAsyncProtocol.DeleteAllObjects(CommunicationManagerBLM.Common.DataCollectorMemoryResetAction.Traces) == CommunicationManagerBLM.Common.CallResult.OK)
                         {
                             Utilities.InfoMessage((string)NotStandardResources.GetNotStandardResource("ID_OK_RESET_CURVES"));
                             oBtnDelCurves.Enabled = false;

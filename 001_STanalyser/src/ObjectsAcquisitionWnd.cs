@@ -168,7 +168,7 @@ namespace STanalyser
     {
       if (StartSTanalyserManagement.LogEnabled)
       {
-        LogManagementTELLENOR.Log.WarningMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion() + " - Objects read operation cancelled by the user");
+        LogManagementBLM.Log.WarningMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion() + " - Objects read operation cancelled by the user");
       }
       // The flag is set before the event is raised, so handlers already see OperationCancelled as
       // true.

@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using BaseObjectsUIBLM;
-using CommunicationManagerTELLENOR.Common;
+using static CommunicationManagerBLM.Common;
 using STanalyser.Properties;
 
 namespace STanalyser

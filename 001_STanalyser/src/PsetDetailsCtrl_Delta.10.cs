@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using BaseObjectsUIBLM;
-using BaseObjectsUIBLM.ToolUtils;
-using ResourcesTELLENOR;
+using ResourcesToolsTalkTELLENOR;
 
 namespace STanalyser
 {

@@ -6,10 +6,10 @@ using System.Globalization;
 using System.Threading;
 using System.Windows.Forms;
 using BaseObjectsUIBLM;
-using CommonSignatureEventsTELLENOR;
-using CommunicationManagerTELLENOR;
+using CommonSignatureEventsBLM;
+using CommunicationManagerBLM;
 using Utilities = BaseObjectsUIBLM.Utilities;
-using DataCollectorStrategies = CommunicationManagerTELLENOR.Common.DataCollectorStrategies;
+using DataCollectorStrategies = CommunicationManagerBLM.Common.DataCollectorStrategies;
 
 namespace STanalyser
 {

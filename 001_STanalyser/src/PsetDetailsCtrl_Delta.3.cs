@@ -2,73 +2,15 @@ using System;
 using System.Threading;
 using System.Windows.Forms;
 using BaseObjectsUIBLM;
-using CommonSignatureEventsTELLENOR;
-using CommunicationManagerTELLENOR;
-using CommunicationManagerTELLENOR.Common;
+using CommonSignatureEventsBLM;
+using CommunicationManagerBLM;
+using static CommunicationManagerBLM.Common;
 using DataCollectorStrategySource;
 
 namespace STanalyser
 {
     public partial class PsetDetailsCtrl_Delta : UserControl
     {
-        #region Attributes
-
-        private DocumentDataCollector.DT_PsetRow _currentPsetRow;
-
-        private bool _newPset;
-        private bool _copiedPset;
-        private byte _deviceType;
-
-        private short _deviceId;
-
-        private MainFrame _mainFrame;
-
-        private short _currentStrategyId;
-        private byte _currentUnitOfMeasureId;
-
-        private string _generalFlags;
-        #region Controls
-        #region Tabs
-        private TabControl tabControlPsetDetails;
-        #endregion
-
-        private Button buttonPsetSave;
-        private Button buttonPsetUndo;
-        private Label oLabelBarCodeRequired;
-        private Label oLabeBarCode;
-        private ToolsTalkTellenorCheckBox oTransducerRequired;
-        private ToolsTalkTellenorTextBox oTransducerSN;
-        private ToolsTalkTellenorTextBox oPSetName;
-        private ToolsTalkTellenorCheckBox oBarCodeRequired;
-        private Button oButtonSelectionTransducer;
-        private ToolsTalkTellenorCheckBox oBatchCount;
-        private ToolsTalkTellenorTextBox oBatchSize;
-        private ToolsTalkTellenorTextBox oMaxPulse;
-        private ToolsTalkTellenorTextBox oMinPulse;
-        private ComboBox oCheckType;
-        private ComboBox oTestType;
-        private ComboBox oCuttingFrequency;
-        private ComboBox oPeakMin;
-        private ComboBox oRotationDirection;
-        private ToolsTalkTellenorCombo oControlStrategy;
-        private ToolsTalkTellenorTextBox oBarCode;
-        private Label oLabelCalibrationRequired;
-        private CheckBox oCheckBoxCalibrationRequired;
-        private Label oLabelCalibrationDate;
-        private ToolsTalkTellenorTextBox oTextBoxCalibrationDate;
-        private ComboBox oAngleResultAt;
-        private ToolsTalkTellenorTextBox oAbortTime;
-        private ToolsTalkTellenorTextBox oCheckAngleValue;
-        private ToolsTalkTellenorCheckBox oCheckAngle;
-        private Label labelStatisticType;
-        private ComboBox comboBoxStatisticType;
-        private ToolsTalkTellenorTextBox textBoxNotes;
-        private Label labelNotes;
-        private TabPage tabPageExtendedOptions;
-        private ComboBox comboBoxPeakDetection;
-        private ComboBox comboBoxVinCondition;
-        #endregion
-        #endregion
         #region Private Methods
 
         #region ToolsTalk internal function
@@ -276,7 +218,7 @@ namespace STanalyser
             ManageDoubleBarcode();
 
             // manage the calibration features
-            if ((CommunicationManagerTELLENOR.Common.LicenceType)MainFrame.LicenceType == CommunicationManagerTELLENOR.Common.LicenceType.RbuGuarPlus
+            if ((CommunicationManagerBLM.Common.LicenceType)MainFrame.LicenceType == CommunicationManagerBLM.Common.LicenceType.RbuGuarPlus
                 && BaseObjectsUIBLM.RBUSTanalyzerManagement.RBUAppMode == BaseObjectsUIBLM.RBUSTanalyzerManagement.RBUApplicationModes.Demo)
             {
                 oLabelCalibrationRequired.Visible = true;

@@ -1,11 +1,10 @@
 using System;
 using System.Windows.Forms;
 using BaseObjectsUIBLM;
-using AnalyserDeviceTELLENOR;
-using CommunicationManagerTELLENOR;
-using CommunicationManagerTELLENOR.Common;
+using CommunicationManagerBLM;
+using static CommunicationManagerBLM.Common;
 
-using LogManagementTELLENOR;
+using LogManagementBLM;
 
 
 namespace STanalyser

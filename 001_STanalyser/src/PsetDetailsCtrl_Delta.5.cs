@@ -4,8 +4,8 @@ using System.Windows.Forms;
 
 using BaseObjectsUIBLM;
 using CommunicationManagerBLM;
-using CommunicationManagerBLM.Common;
-using ResourcesToolsTalkBLM;
+using static CommunicationManagerBLM.Common;
+using ResourcesToolsTalkTELLENOR;
 
 namespace STanalyser
 {

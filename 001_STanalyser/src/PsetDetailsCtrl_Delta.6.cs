@@ -3,18 +3,13 @@ using System.Windows.Forms;
 using System.Threading;
 
 using BaseObjectsUIBLM;
-using CommonSignatureEventsTELLENOR;
-using CommunicationManagerTELLENOR.STanalyser.NET;
-using CommunicationManagerTELLENOR.Common;
-using LogManagementTELLENOR;
-using ResourcesTELLENOR;
+using CommonSignatureEventsBLM;
+using CommunicationManagerBLM.STanalyser.NET;
+using static CommunicationManagerBLM.Common;
+using LogManagementBLM;
+using ResourcesToolsTalkTELLENOR;
 using SQLiteManager;
 
-using CommunicationManagerTELLENOR.RBU;
-using CommunicationManagerTELLENOR.RBU.Cart;
-using CommunicationManagerTELLENOR.RBU.Delta;
-using CommunicationManagerTELLENOR.RBU.Scan;
-using CommunicationManagerTELLENOR.RBU.Cart2;
 
 namespace STanalyser
 {

@@ -11,10 +11,10 @@ using System.Linq;
 
 
 using BaseObjectsUIBLM;
-using CommunicationManagerTELLENOR;
-using CommonSignatureEventsTELLENOR;
-using LogManagementTELLENOR;
-using ResourcesTELLENOR;
+using CommunicationManagerBLM;
+using CommonSignatureEventsBLM;
+using LogManagementBLM;
+using ResourcesToolsTalkTELLENOR;
 using LicenceManagement;
 
 namespace STanalyser

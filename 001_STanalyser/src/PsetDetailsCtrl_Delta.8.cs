@@ -5,16 +5,13 @@ using System.Threading;
 using System.Windows.Forms;
 
 using BaseObjectsUIBLM;
-using BaseObjectsUIBLM.IconTextCheckBox;
-using BaseObjectsUIBLM.IconTextCheckBox.GlobalObjects;
-using AnalyserDeviceTELLENOR.UI;
-using CommunicationManagerTELLENOR.STanalyser.NET;
+using CommunicationManagerBLM.STanalyser.NET;
 
-using CommonSignatureEventsTELLENOR.DocumentDataCollector;
+using static CommonSignatureEventsBLM.DocumentDataCollector;
 
 using DataCollectorStrategySource;
 
-using LogManagementTELLENOR;
+using LogManagementBLM;
 
 using System.Linq;
 
@@ -889,7 +886,7 @@ namespace STanalyser
                 {
                     if (RBUSTanalyzerManagement.RBUAppMode == RBUSTanalyzerManagement.RBUApplicationModes.Local)
                     {
-                        if (StartSTanalyserManagement.STAProtocol.GetDeviceConfig(out _deviceConfig) == CommunicationManagerTELLENOR.Common.CallResult.RESULT_OK)
+                        if (StartSTanalyserManagement.STAProtocol.GetDeviceConfig(out _deviceConfig) == CommunicationManagerBLM.Common.CallResult.RESULT_OK)
                         {
                             if (_deviceConfig.Length >= 2)
                             {

@@ -5,7 +5,7 @@ namespace STanalyser
 	using System.Drawing;
 	using System.Windows.Forms;
 
-	using CommonSignatureEventsTELLENOR;
+	using CommonSignatureEventsBLM;
 	using BaseObjectsUIBLM;
 	
 
@@ -402,7 +402,7 @@ namespace STanalyser
             resources.ApplyResources(oControlStrategy, "oControlStrategy");
             oControlStrategy.ImageListItems = oImageList;
             oControlStrategy.Name = "oControlStrategy";
-            oControlStrategy.SourceType = CommonSignatureEventsTELLENOR.DS_GeneralSettings.SourcesType.TEST_STRATEGIES;
+            oControlStrategy.SourceType = CommonSignatureEventsBLM.DS_GeneralSettings.SourcesType.TEST_STRATEGIES;
             oControlStrategy.UsedCustomListItems = true;
             oControlStrategy.ValueMember = "DF_Id";
             oControlStrategy.SelectedIndexChanged += new System.EventHandler(oControlStrategy_SelectedIndexChanged);

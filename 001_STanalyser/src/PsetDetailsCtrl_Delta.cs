@@ -2,12 +2,12 @@ using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using BaseObjectsUIBLM;
-using ResourcesTELLENOR;
+using ResourcesToolsTalkTELLENOR;
 using System.ComponentModel;
-using CommonSignatureEventsTELLENOR;
-using CommunicationManagerTELLENOR;
-using CommunicationManagerTELLENOR.Common;
-using LogManagementTELLENOR;
+using CommonSignatureEventsBLM;
+using CommunicationManagerBLM;
+using static CommunicationManagerBLM.Common;
+using LogManagementBLM;
 
 namespace STanalyser
 {
@@ -221,42 +221,10 @@ namespace STanalyser
 
         #region Enumerations
 
-        public enum RotationDirections
-        {
-            CW = 0,
-            CCW = 1,
-            CWCCW = 2
-        }
-
-        public enum CheckTypes
-        {
-            OnlyTorque = 0,
-            OnlyAngle = 1,
-            TorqueAndAngle = 2
-        }
-
-        public enum TestTypes
-        {
-            CmCmk = 0,
-            SPC = 1
-        }
-
-        public enum TransducerTypes
-        {
-            STANDARD = 0,
-            VDI = 1
-        }
-
         public enum LatestsPsetPage
         {
             NAME_CHECK = 0,
             VIN_VALIDATION = 1
-        }
-
-        enum RotationImageIndex
-        {
-            CW = 0,
-            CCW = 1,
         }
 
         #endregion

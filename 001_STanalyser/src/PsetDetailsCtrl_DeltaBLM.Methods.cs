@@ -3,7 +3,7 @@ namespace STanalyser
     using BaseObjectsUIBLM;
     using CommonSignatureEventsBLM;
     using CommunicationManagerBLM;
-    using CommunicationManagerBLM.Common;
+    using static CommunicationManagerBLM.Common;
     using DataCollectorStrategySource;
     using System;
     using System.Data;

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using BaseObjectsUIBLM;
-using CommonSignatureEventsTELLENOR.DocumentDataCollector;
+using static CommonSignatureEventsBLM.DocumentDataCollector;
 namespace STanalyser
 {
     /// <summary>

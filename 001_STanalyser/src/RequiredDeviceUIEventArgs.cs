@@ -1,6 +1,6 @@
 using System.ComponentModel;
 
-using CommunicationManagerBLM.Common;
+using static CommunicationManagerBLM.Common;
 using CommonSignatureEventsBLM;
 
 namespace STanalyser

@@ -1,4 +1,4 @@
-using CommunicationManagerBLM.Common;
+using static CommunicationManagerBLM.Common;
 
 namespace STanalyser
 {

@@ -4,12 +4,12 @@ using System.Data;
 using System.Windows.Forms;
 
 using LogManagementBLM;
-using ResourcesToolsTalkBLM;
+using ResourcesToolsTalkTELLENOR;
 using BaseObjectsUIBLM;
 
 using CommonSignatureEventsBLM;
 
-using CommunicationManagerBLM.Common;
+using static CommunicationManagerBLM.Common;
 
 namespace STanalyser
 {

@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Windows.Forms;
 using BaseObjectsUIBLM;
-using LogManagementTELLENOR;
-using ResourcesTELLENOR;
-using CommunicationManagerTELLENOR;
+using LogManagementBLM;
+using ResourcesToolsTalkTELLENOR;
+using CommunicationManagerBLM;
 
 namespace STanalyser
 {

@@ -8,16 +8,16 @@ namespace STanalyser
         private System.ComponentModel.IContainer components = null;
 
         // STANDARD CONTROLS
-        private BaseObjectsUIBLM.ToolsTalkBlmTextBox textMaxAngle;
+        private BaseObjectsUIBLM.ToolsTalkTellenorTextBox textMaxAngle;
         private System.Windows.Forms.Label labelMaxAngle;
-        private BaseObjectsUIBLM.ToolsTalkBlmTextBox textMinAngle;
+        private BaseObjectsUIBLM.ToolsTalkTellenorTextBox textMinAngle;
         private System.Windows.Forms.Label labelMinAngle;
-        private BaseObjectsUIBLM.ToolsTalkBlmTextBox textAngleThreshold;
+        private BaseObjectsUIBLM.ToolsTalkTellenorTextBox textAngleThreshold;
         private System.Windows.Forms.Label labelStartFinalAngle;
-        private BaseObjectsUIBLM.ToolsTalkBlmTextBox textCycleStart;
-        private BaseObjectsUIBLM.ToolsTalkBlmTextBox textMinTorque;
-        private BaseObjectsUIBLM.ToolsTalkBlmTextBox textMaxTorque;
-        private BaseObjectsUIBLM.ToolsTalkBlmTextBox textChangeScrew;
+        private BaseObjectsUIBLM.ToolsTalkTellenorTextBox textCycleStart;
+        private BaseObjectsUIBLM.ToolsTalkTellenorTextBox textMinTorque;
+        private BaseObjectsUIBLM.ToolsTalkTellenorTextBox textMaxTorque;
+        private BaseObjectsUIBLM.ToolsTalkTellenorTextBox textChangeScrew;
         private System.Windows.Forms.Label labelChangeScrew;
         private System.Windows.Forms.Label labelCycleStart;
         private System.Windows.Forms.Label labelMaxTorque;
@@ -31,8 +31,8 @@ namespace STanalyser
         private System.Windows.Forms.RadioButton radioButtonValue;
         private System.Windows.Forms.RadioButton radioButtonPercentage;
         private System.Windows.Forms.Label labelPercentage;
-        private BaseObjectsUIBLM.ToolsTalkBlmTextBox textVibrationStartValue;
-        private BaseObjectsUIBLM.ToolsTalkBlmTextBox textVibrationStart;
+        private BaseObjectsUIBLM.ToolsTalkTellenorTextBox textVibrationStartValue;
+        private BaseObjectsUIBLM.ToolsTalkTellenorTextBox textVibrationStart;
         
         // GENERAL FLAGS CONTROLS
         private System.Windows.Forms.ComboBox comboBoxDragTorqueOption;
@@ -63,16 +63,16 @@ namespace STanalyser
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Strategy_DragTorque));
-            this.textMaxAngle = new BaseObjectsUIBLM.ToolsTalkBlmTextBox();
+            this.textMaxAngle = new BaseObjectsUIBLM.ToolsTalkTellenorTextBox();
             this.labelMaxAngle = new System.Windows.Forms.Label();
-            this.textMinAngle = new BaseObjectsUIBLM.ToolsTalkBlmTextBox();
+            this.textMinAngle = new BaseObjectsUIBLM.ToolsTalkTellenorTextBox();
             this.labelMinAngle = new System.Windows.Forms.Label();
-            this.textAngleThreshold = new BaseObjectsUIBLM.ToolsTalkBlmTextBox();
+            this.textAngleThreshold = new BaseObjectsUIBLM.ToolsTalkTellenorTextBox();
             this.labelStartFinalAngle = new System.Windows.Forms.Label();
-            this.textCycleStart = new BaseObjectsUIBLM.ToolsTalkBlmTextBox();
-            this.textMinTorque = new BaseObjectsUIBLM.ToolsTalkBlmTextBox();
-            this.textMaxTorque = new BaseObjectsUIBLM.ToolsTalkBlmTextBox();
-            this.textChangeScrew = new BaseObjectsUIBLM.ToolsTalkBlmTextBox();
+            this.textCycleStart = new BaseObjectsUIBLM.ToolsTalkTellenorTextBox();
+            this.textMinTorque = new BaseObjectsUIBLM.ToolsTalkTellenorTextBox();
+            this.textMaxTorque = new BaseObjectsUIBLM.ToolsTalkTellenorTextBox();
+            this.textChangeScrew = new BaseObjectsUIBLM.ToolsTalkTellenorTextBox();
             this.labelChangeScrew = new System.Windows.Forms.Label();
             this.labelCycleStart = new System.Windows.Forms.Label();
             this.labelMaxTorque = new System.Windows.Forms.Label();
@@ -83,16 +83,16 @@ namespace STanalyser
             this.radioButtonValue = new System.Windows.Forms.RadioButton();
             this.radioButtonPercentage = new System.Windows.Forms.RadioButton();
             this.labelPercentage = new System.Windows.Forms.Label();
-            this.textVibrationStartValue = new BaseObjectsUIBLM.ToolsTalkBlmTextBox();
-            this.textVibrationStart = new BaseObjectsUIBLM.ToolsTalkBlmTextBox();
+            this.textVibrationStartValue = new BaseObjectsUIBLM.ToolsTalkTellenorTextBox();
+            this.textVibrationStart = new BaseObjectsUIBLM.ToolsTalkTellenorTextBox();
             this.comboBoxDragTorqueOption = new System.Windows.Forms.ComboBox();
             this.labelDragTorqueOption = new System.Windows.Forms.Label();
             this.comboUnitOfMeasure = new System.Windows.Forms.ComboBox();
             this.labelUnitOfMeasure = new System.Windows.Forms.Label();
             this.labelAngleCorrectionCoefficientUM = new System.Windows.Forms.Label();
-            this.textAngleCorrectionCoefficient = new BaseObjectsUIBLM.ToolsTalkBlmTextBox();
+            this.textAngleCorrectionCoefficient = new BaseObjectsUIBLM.ToolsTalkTellenorTextBox();
             this.labelAngleCorrectionCoefficient = new System.Windows.Forms.Label();
-            this.textTorqueCorrectionCoefficient = new BaseObjectsUIBLM.ToolsTalkBlmTextBox();
+            this.textTorqueCorrectionCoefficient = new BaseObjectsUIBLM.ToolsTalkTellenorTextBox();
             this.labelTorqueCoefficient = new System.Windows.Forms.Label();
             this.errorProvider = new System.Windows.Forms.ErrorProvider(this.components);
             this.pictureBoxStrategy = new System.Windows.Forms.PictureBox();
@@ -110,12 +110,12 @@ namespace STanalyser
             this.textMaxAngle.Culture = new System.Globalization.CultureInfo("it-IT");
             this.textMaxAngle.DecimalPlaces = ((short)(0));
             this.errorProvider.SetError(this.textMaxAngle, resources.GetString("textMaxAngle.Error"));
-            this.textMaxAngle.EValidationType = BaseObjectsUIBLM.ToolsTalkBlmTextBox.E_ValidationType.RangeVariable;
+            this.textMaxAngle.EValidationType = BaseObjectsUIBLM.ToolsTalkTellenorTextBox.E_ValidationType.RangeVariable;
             this.textMaxAngle.ForeColor = System.Drawing.SystemColors.WindowText;
             this.textMaxAngle.HidePromptOnLeave = true;
             this.errorProvider.SetIconAlignment(this.textMaxAngle, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("textMaxAngle.IconAlignment"))));
             this.errorProvider.SetIconPadding(this.textMaxAngle, ((int)(resources.GetObject("textMaxAngle.IconPadding"))));
-            this.textMaxAngle.InputMaskType = BaseObjectsUIBLM.ToolsTalkBlmTextBox.E_InputMaskType.Numbers;
+            this.textMaxAngle.InputMaskType = BaseObjectsUIBLM.ToolsTalkTellenorTextBox.E_InputMaskType.Numbers;
             this.textMaxAngle.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Insert;
             this.textMaxAngle.InvalidValueForeColor = System.Drawing.Color.Red;
             this.textMaxAngle.IsValueValid = true;
@@ -146,12 +146,12 @@ namespace STanalyser
             this.textMinAngle.Culture = new System.Globalization.CultureInfo("it-IT");
             this.textMinAngle.DecimalPlaces = ((short)(0));
             this.errorProvider.SetError(this.textMinAngle, resources.GetString("textMinAngle.Error"));
-            this.textMinAngle.EValidationType = BaseObjectsUIBLM.ToolsTalkBlmTextBox.E_ValidationType.RangeVariable;
+            this.textMinAngle.EValidationType = BaseObjectsUIBLM.ToolsTalkTellenorTextBox.E_ValidationType.RangeVariable;
             this.textMinAngle.ForeColor = System.Drawing.SystemColors.WindowText;
             this.textMinAngle.HidePromptOnLeave = true;
             this.errorProvider.SetIconAlignment(this.textMinAngle, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("textMinAngle.IconAlignment"))));
             this.errorProvider.SetIconPadding(this.textMinAngle, ((int)(resources.GetObject("textMinAngle.IconPadding"))));
-            this.textMinAngle.InputMaskType = BaseObjectsUIBLM.ToolsTalkBlmTextBox.E_InputMaskType.Numbers;
+            this.textMinAngle.InputMaskType = BaseObjectsUIBLM.ToolsTalkTellenorTextBox.E_InputMaskType.Numbers;
             this.textMinAngle.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Insert;
             this.textMinAngle.InvalidValueForeColor = System.Drawing.Color.Red;
             this.textMinAngle.IsValueValid = true;
@@ -182,12 +182,12 @@ namespace STanalyser
             this.textAngleThreshold.Culture = new System.Globalization.CultureInfo("it-IT");
             this.textAngleThreshold.DecimalPlaces = ((short)(2));
             this.errorProvider.SetError(this.textAngleThreshold, resources.GetString("textAngleThreshold.Error"));
-            this.textAngleThreshold.EValidationType = BaseObjectsUIBLM.ToolsTalkBlmTextBox.E_ValidationType.RangeVariable;
+            this.textAngleThreshold.EValidationType = BaseObjectsUIBLM.ToolsTalkTellenorTextBox.E_ValidationType.RangeVariable;
             this.textAngleThreshold.ForeColor = System.Drawing.SystemColors.WindowText;
             this.textAngleThreshold.HidePromptOnLeave = true;
             this.errorProvider.SetIconAlignment(this.textAngleThreshold, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("textAngleThreshold.IconAlignment"))));
             this.errorProvider.SetIconPadding(this.textAngleThreshold, ((int)(resources.GetObject("textAngleThreshold.IconPadding"))));
-            this.textAngleThreshold.InputMaskType = BaseObjectsUIBLM.ToolsTalkBlmTextBox.E_InputMaskType.NumbersAndSep;
+            this.textAngleThreshold.InputMaskType = BaseObjectsUIBLM.ToolsTalkTellenorTextBox.E_InputMaskType.NumbersAndSep;
             this.textAngleThreshold.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Insert;
             this.textAngleThreshold.InvalidValueForeColor = System.Drawing.Color.Red;
             this.textAngleThreshold.IsValueValid = true;
@@ -219,12 +219,12 @@ namespace STanalyser
             this.textCycleStart.Culture = new System.Globalization.CultureInfo("it-IT");
             this.textCycleStart.DecimalPlaces = ((short)(2));
             this.errorProvider.SetError(this.textCycleStart, resources.GetString("textCycleStart.Error"));
-            this.textCycleStart.EValidationType = BaseObjectsUIBLM.ToolsTalkBlmTextBox.E_ValidationType.RangeVariable;
+            this.textCycleStart.EValidationType = BaseObjectsUIBLM.ToolsTalkTellenorTextBox.E_ValidationType.RangeVariable;
             this.textCycleStart.ForeColor = System.Drawing.SystemColors.WindowText;
             this.textCycleStart.HidePromptOnLeave = true;
             this.errorProvider.SetIconAlignment(this.textCycleStart, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("textCycleStart.IconAlignment"))));
             this.errorProvider.SetIconPadding(this.textCycleStart, ((int)(resources.GetObject("textCycleStart.IconPadding"))));
-            this.textCycleStart.InputMaskType = BaseObjectsUIBLM.ToolsTalkBlmTextBox.E_InputMaskType.NumbersAndSep;
+            this.textCycleStart.InputMaskType = BaseObjectsUIBLM.ToolsTalkTellenorTextBox.E_InputMaskType.NumbersAndSep;
             this.textCycleStart.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Insert;
             this.textCycleStart.InvalidValueForeColor = System.Drawing.Color.Red;
             this.textCycleStart.IsValueValid = true;
@@ -248,12 +248,12 @@ namespace STanalyser
             this.textMinTorque.Culture = new System.Globalization.CultureInfo("it-IT");
             this.textMinTorque.DecimalPlaces = ((short)(2));
             this.errorProvider.SetError(this.textMinTorque, resources.GetString("textMinTorque.Error"));
-            this.textMinTorque.EValidationType = BaseObjectsUIBLM.ToolsTalkBlmTextBox.E_ValidationType.RangeVariable;
+            this.textMinTorque.EValidationType = BaseObjectsUIBLM.ToolsTalkTellenorTextBox.E_ValidationType.RangeVariable;
             this.textMinTorque.ForeColor = System.Drawing.SystemColors.WindowText;
             this.textMinTorque.HidePromptOnLeave = true;
             this.errorProvider.SetIconAlignment(this.textMinTorque, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("textMinTorque.IconAlignment"))));
             this.errorProvider.SetIconPadding(this.textMinTorque, ((int)(resources.GetObject("textMinTorque.IconPadding"))));
-            this.textMinTorque.InputMaskType = BaseObjectsUIBLM.ToolsTalkBlmTextBox.E_InputMaskType.NumbersAndSep;
+            this.textMinTorque.InputMaskType = BaseObjectsUIBLM.ToolsTalkTellenorTextBox.E_InputMaskType.NumbersAndSep;
             this.textMinTorque.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Insert;
             this.textMinTorque.InvalidValueForeColor = System.Drawing.Color.Red;
             this.textMinTorque.IsValueValid = true;
@@ -277,12 +277,12 @@ namespace STanalyser
             this.textMaxTorque.Culture = new System.Globalization.CultureInfo("it-IT");
             this.textMaxTorque.DecimalPlaces = ((short)(2));
             this.errorProvider.SetError(this.textMaxTorque, resources.GetString("textMaxTorque.Error"));
-            this.textMaxTorque.EValidationType = BaseObjectsUIBLM.ToolsTalkBlmTextBox.E_ValidationType.RangeVariable;
+            this.textMaxTorque.EValidationType = BaseObjectsUIBLM.ToolsTalkTellenorTextBox.E_ValidationType.RangeVariable;
             this.textMaxTorque.ForeColor = System.Drawing.SystemColors.WindowText;
             this.textMaxTorque.HidePromptOnLeave = true;
             this.errorProvider.SetIconAlignment(this.textMaxTorque, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("textMaxTorque.IconAlignment"))));
             this.errorProvider.SetIconPadding(this.textMaxTorque, ((int)(resources.GetObject("textMaxTorque.IconPadding"))));
-            this.textMaxTorque.InputMaskType = BaseObjectsUIBLM.ToolsTalkBlmTextBox.E_InputMaskType.NumbersAndSep;
+            this.textMaxTorque.InputMaskType = BaseObjectsUIBLM.ToolsTalkTellenorTextBox.E_InputMaskType.NumbersAndSep;
             this.textMaxTorque.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Insert;
             this.textMaxTorque.InvalidValueForeColor = System.Drawing.Color.Red;
             this.textMaxTorque.IsValueValid = true;
@@ -306,12 +306,12 @@ namespace STanalyser
             this.textChangeScrew.Culture = new System.Globalization.CultureInfo("it-IT");
             this.textChangeScrew.DecimalPlaces = ((short)(2));
             this.errorProvider.SetError(this.textChangeScrew, resources.GetString("textChangeScrew.Error"));
-            this.textChangeScrew.EValidationType = BaseObjectsUIBLM.ToolsTalkBlmTextBox.E_ValidationType.RangeVariable;
+            this.textChangeScrew.EValidationType = BaseObjectsUIBLM.ToolsTalkTellenorTextBox.E_ValidationType.RangeVariable;
             this.textChangeScrew.ForeColor = System.Drawing.SystemColors.WindowText;
             this.textChangeScrew.HidePromptOnLeave = true;
             this.errorProvider.SetIconAlignment(this.textChangeScrew, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("textChangeScrew.IconAlignment"))));
             this.errorProvider.SetIconPadding(this.textChangeScrew, ((int)(resources.GetObject("textChangeScrew.IconPadding"))));
-            this.textChangeScrew.InputMaskType = BaseObjectsUIBLM.ToolsTalkBlmTextBox.E_InputMaskType.NumbersAndSep;
+            this.textChangeScrew.InputMaskType = BaseObjectsUIBLM.ToolsTalkTellenorTextBox.E_InputMaskType.NumbersAndSep;
             this.textChangeScrew.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Insert;
             this.textChangeScrew.InvalidValueForeColor = System.Drawing.Color.Red;
             this.textChangeScrew.IsValueValid = true;
@@ -433,12 +433,12 @@ namespace STanalyser
             this.textVibrationStartValue.Culture = new System.Globalization.CultureInfo("it-IT");
             this.textVibrationStartValue.DecimalPlaces = ((short)(1));
             this.errorProvider.SetError(this.textVibrationStartValue, resources.GetString("textVibrationStartValue.Error"));
-            this.textVibrationStartValue.EValidationType = BaseObjectsUIBLM.ToolsTalkBlmTextBox.E_ValidationType.RangeVariable;
+            this.textVibrationStartValue.EValidationType = BaseObjectsUIBLM.ToolsTalkTellenorTextBox.E_ValidationType.RangeVariable;
             this.textVibrationStartValue.ForeColor = System.Drawing.SystemColors.WindowText;
             this.textVibrationStartValue.HidePromptOnLeave = true;
             this.errorProvider.SetIconAlignment(this.textVibrationStartValue, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("textVibrationStartValue.IconAlignment"))));
             this.errorProvider.SetIconPadding(this.textVibrationStartValue, ((int)(resources.GetObject("textVibrationStartValue.IconPadding"))));
-            this.textVibrationStartValue.InputMaskType = BaseObjectsUIBLM.ToolsTalkBlmTextBox.E_InputMaskType.NumbersAndSep;
+            this.textVibrationStartValue.InputMaskType = BaseObjectsUIBLM.ToolsTalkTellenorTextBox.E_InputMaskType.NumbersAndSep;
             this.textVibrationStartValue.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Insert;
             this.textVibrationStartValue.InvalidValueForeColor = System.Drawing.Color.Red;
             this.textVibrationStartValue.IsValueValid = true;
@@ -463,12 +463,12 @@ namespace STanalyser
             this.textVibrationStart.Culture = new System.Globalization.CultureInfo("it-IT");
             this.textVibrationStart.DecimalPlaces = ((short)(0));
             this.errorProvider.SetError(this.textVibrationStart, resources.GetString("textVibrationStart.Error"));
-            this.textVibrationStart.EValidationType = BaseObjectsUIBLM.ToolsTalkBlmTextBox.E_ValidationType.RangeVariable;
+            this.textVibrationStart.EValidationType = BaseObjectsUIBLM.ToolsTalkTellenorTextBox.E_ValidationType.RangeVariable;
             this.textVibrationStart.ForeColor = System.Drawing.Color.Black;
             this.textVibrationStart.HidePromptOnLeave = true;
             this.errorProvider.SetIconAlignment(this.textVibrationStart, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("textVibrationStart.IconAlignment"))));
             this.errorProvider.SetIconPadding(this.textVibrationStart, ((int)(resources.GetObject("textVibrationStart.IconPadding"))));
-            this.textVibrationStart.InputMaskType = BaseObjectsUIBLM.ToolsTalkBlmTextBox.E_InputMaskType.Numbers;
+            this.textVibrationStart.InputMaskType = BaseObjectsUIBLM.ToolsTalkTellenorTextBox.E_InputMaskType.Numbers;
             this.textVibrationStart.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Insert;
             this.textVibrationStart.InvalidValueForeColor = System.Drawing.Color.Red;
             this.textVibrationStart.IsValueValid = true;
@@ -545,12 +545,12 @@ namespace STanalyser
             this.textAngleCorrectionCoefficient.Culture = new System.Globalization.CultureInfo("it-IT");
             this.textAngleCorrectionCoefficient.DecimalPlaces = ((short)(0));
             this.errorProvider.SetError(this.textAngleCorrectionCoefficient, resources.GetString("textAngleCorrectionCoefficient.Error"));
-            this.textAngleCorrectionCoefficient.EValidationType = BaseObjectsUIBLM.ToolsTalkBlmTextBox.E_ValidationType.RangeVariable;
+            this.textAngleCorrectionCoefficient.EValidationType = BaseObjectsUIBLM.ToolsTalkTellenorTextBox.E_ValidationType.RangeVariable;
             this.textAngleCorrectionCoefficient.ForeColor = System.Drawing.SystemColors.WindowText;
             this.textAngleCorrectionCoefficient.HidePromptOnLeave = true;
             this.errorProvider.SetIconAlignment(this.textAngleCorrectionCoefficient, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("textAngleCorrectionCoefficient.IconAlignment"))));
             this.errorProvider.SetIconPadding(this.textAngleCorrectionCoefficient, ((int)(resources.GetObject("textAngleCorrectionCoefficient.IconPadding"))));
-            this.textAngleCorrectionCoefficient.InputMaskType = BaseObjectsUIBLM.ToolsTalkBlmTextBox.E_InputMaskType.Numbers;
+            this.textAngleCorrectionCoefficient.InputMaskType = BaseObjectsUIBLM.ToolsTalkTellenorTextBox.E_InputMaskType.Numbers;
             this.textAngleCorrectionCoefficient.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Insert;
             this.textAngleCorrectionCoefficient.InvalidValueForeColor = System.Drawing.Color.Red;
             this.textAngleCorrectionCoefficient.IsValueValid = true;
@@ -581,12 +581,12 @@ namespace STanalyser
             this.textTorqueCorrectionCoefficient.Culture = new System.Globalization.CultureInfo("it-IT");
             this.textTorqueCorrectionCoefficient.DecimalPlaces = ((short)(2));
             this.errorProvider.SetError(this.textTorqueCorrectionCoefficient, resources.GetString("textTorqueCorrectionCoefficient.Error"));
-            this.textTorqueCorrectionCoefficient.EValidationType = BaseObjectsUIBLM.ToolsTalkBlmTextBox.E_ValidationType.RangeVariable;
+            this.textTorqueCorrectionCoefficient.EValidationType = BaseObjectsUIBLM.ToolsTalkTellenorTextBox.E_ValidationType.RangeVariable;
             this.textTorqueCorrectionCoefficient.ForeColor = System.Drawing.SystemColors.WindowText;
             this.textTorqueCorrectionCoefficient.HidePromptOnLeave = true;
             this.errorProvider.SetIconAlignment(this.textTorqueCorrectionCoefficient, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("textTorqueCorrectionCoefficient.IconAlignment"))));
             this.errorProvider.SetIconPadding(this.textTorqueCorrectionCoefficient, ((int)(resources.GetObject("textTorqueCorrectionCoefficient.IconPadding"))));
-            this.textTorqueCorrectionCoefficient.InputMaskType = BaseObjectsUIBLM.ToolsTalkBlmTextBox.E_InputMaskType.NumbersAndSep;
+            this.textTorqueCorrectionCoefficient.InputMaskType = BaseObjectsUIBLM.ToolsTalkTellenorTextBox.E_InputMaskType.NumbersAndSep;
             this.textTorqueCorrectionCoefficient.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Insert;
             this.textTorqueCorrectionCoefficient.InvalidValueForeColor = System.Drawing.Color.Red;
             this.textTorqueCorrectionCoefficient.IsValueValid = true;
@@ -686,11 +686,11 @@ namespace STanalyser
 
         private System.Windows.Forms.Label labelAngleCorrectionCoefficientUM;
 
-        private BaseObjectsUIBLM.ToolsTalkBlmTextBox textAngleCorrectionCoefficient;
+        private BaseObjectsUIBLM.ToolsTalkTellenorTextBox textAngleCorrectionCoefficient;
         private System.Windows.Forms.Label labelAngleCorrectionCoefficient;
 
         // TORQUE CORRECTION COEFFICIENT CONTROLS
-        private BaseObjectsUIBLM.ToolsTalkBlmTextBox textTorqueCorrectionCoefficient;
+        private BaseObjectsUIBLM.ToolsTalkTellenorTextBox textTorqueCorrectionCoefficient;
         private System.Windows.Forms.Label labelTorqueCoefficient;
 
         // OTHER STANDARD CONTROLS

@@ -4,9 +4,9 @@ using System.Resources;
 using System.Xml.Serialization;
 using System.Threading;
 
-using ResourcesTELLENOR;
+using ResourcesToolsTalkTELLENOR;
 using BaseObjectsUIBLM;
-using LogManagementTELLENOR;
+using LogManagementBLM;
 
 namespace STanalyser
 {

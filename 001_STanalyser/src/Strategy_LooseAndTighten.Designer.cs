@@ -6,7 +6,7 @@ using System.Threading;
 using System.Windows.Forms;
 
 using BaseObjectsUIBLM;
-using CommunicationManagerTELLENOR;
+using CommunicationManagerBLM;
 
 namespace STanalyser
 {
@@ -189,7 +189,7 @@ namespace STanalyser
             // Log.
             if (StartSTanalyserManagement.LogEnabled == true)
             {
-                LogManagementTELLENOR.Log.InfoMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - Loading user control for LOOSE AND TIGHTEN strategy ...");
+                LogManagementBLM.Log.InfoMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - Loading user control for LOOSE AND TIGHTEN strategy ...");
             }
 
             // Settings.
@@ -238,7 +238,7 @@ namespace STanalyser
             // Log.
             if (StartSTanalyserManagement.LogEnabled == true)
             {
-                LogManagementTELLENOR.Log.InfoMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - User control for LOOSE AND TIGHTEN strategy loaded!");
+                LogManagementBLM.Log.InfoMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - User control for LOOSE AND TIGHTEN strategy loaded!");
             }
         }
 
@@ -856,7 +856,7 @@ namespace STanalyser
             // Log.
             if (StartSTanalyserManagement.LogEnabled == true)
             {
-                LogManagementTELLENOR.Log.InfoMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - Changing unit of measure ...");
+                LogManagementBLM.Log.InfoMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - Changing unit of measure ...");
             }
 
             if (_parentUserCtrl.GetType() == typeof(PsetDetailsCtrl_Delta) || (_parentUserCtrl.GetType() == typeof(PsetDetailsCtrl_Dwta) && ((PsetDetailsCtrl_Dwta)_parentUserCtrl).CurrentPsetRow.DF_UtilizationMode == 0))
@@ -1015,7 +1015,7 @@ namespace STanalyser
             // Log.
             if (StartSTanalyserManagement.LogEnabled == true)
             {
-                LogManagementTELLENOR.Log.InfoMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - Unit of measure changed!");
+                LogManagementBLM.Log.InfoMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - Unit of measure changed!");
             }
         }
 
@@ -1029,7 +1029,7 @@ namespace STanalyser
             // Log.
             if (StartSTanalyserManagement.LogEnabled == true)
             {
-                LogManagementTELLENOR.Log.InfoMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - Changing unit of measure ...");
+                LogManagementBLM.Log.InfoMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - Changing unit of measure ...");
             }
 
             double value;
@@ -1116,7 +1116,7 @@ namespace STanalyser
             // Log.
             if (StartSTanalyserManagement.LogEnabled == true)
             {
-                LogManagementTELLENOR.Log.InfoMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - Unit of measure changed!");
+                LogManagementBLM.Log.InfoMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - Unit of measure changed!");
             }
         }
         #endregion UM Converion

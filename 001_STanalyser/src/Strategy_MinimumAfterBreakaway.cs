@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using BaseObjectsUIBLM;
-using LogManagementTELLENOR;
+using LogManagementBLM;
 using System.Globalization;
 using System.Threading;
 

@@ -217,7 +217,7 @@ namespace STanalyser
         private void Strategy_PrevailingTorque_Load(object sender, EventArgs e)
         {
             if (StartSTanalyserManagement.LogEnabled)
-                LogManagementTELLENOR.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Loading user control for PREVAILING TORQUE strategy ...");
+                LogManagementBLM.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Loading user control for PREVAILING TORQUE strategy ...");
 
             // Fill in combo of unit of measures
             LoadUnitOfMeasures();
@@ -239,7 +239,7 @@ namespace STanalyser
             // as user edits. From here on, every edit enables the parent's action button.
             this._intialize = false;
             if (StartSTanalyserManagement.LogEnabled)
-                LogManagementTELLENOR.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this)+ " - User control for PREVAILING TORQUE strategy loaded!");
+                LogManagementBLM.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this)+ " - User control for PREVAILING TORQUE strategy loaded!");
         }
 
         /// <summary>
@@ -573,7 +573,7 @@ namespace STanalyser
             // 250; switching back gives 250 / 100 * 1 = 2.5. Angle, coefficient and CM/CMK fields
             // are not touched. Every text is parsed, so CheckSettings must have passed.
             if (StartSTanalyserManagement.LogEnabled)
-                LogManagementTELLENOR.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Changing unit of measure ...");
+                LogManagementBLM.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Changing unit of measure ...");
 
             // in "N·m" by default in DB
             double value;
@@ -749,7 +749,7 @@ namespace STanalyser
             #endregion
 
             if (StartSTanalyserManagement.LogEnabled)
-                LogManagementTELLENOR.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Unit of measure changed!");
+                LogManagementBLM.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Unit of measure changed!");
         }
 
         /// <summary>
@@ -761,7 +761,7 @@ namespace STanalyser
             // rounded to 2 decimals, not multiplied by coeffConvAct, and the Tags are left alone.
             // The bounds and unit labels move to the coeffConvAct unit.
             if (StartSTanalyserManagement.LogEnabled)
-                LogManagementTELLENOR.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Changing unit of measure ...");
+                LogManagementBLM.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Changing unit of measure ...");
 
             // in "N·m" by default in DB
             double value;
@@ -874,7 +874,7 @@ namespace STanalyser
             #endregion
 
             if (StartSTanalyserManagement.LogEnabled)
-                LogManagementTELLENOR.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Unit of measure changed!");
+                LogManagementBLM.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Unit of measure changed!");
         }
 
         /// <summary>

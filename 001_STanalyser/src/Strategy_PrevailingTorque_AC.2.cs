@@ -5,7 +5,7 @@ using System.Threading;
 using System.Globalization;
 
 using BaseObjectsUIBLM;
-using CommonSignatureEventsTELLENOR;
+using CommonSignatureEventsBLM;
 
 namespace STanalyser
 {

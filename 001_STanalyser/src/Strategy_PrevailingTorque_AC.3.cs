@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
-using Analyzer.Resources;
 
 using System.Threading;
-using Analyzer.Resources.Controls;
 
 namespace STanalyser
 {

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using BaseObjectsUIBLM;
 using System.Threading;
 using System.Globalization;
-using LogManagementTELLENOR;
+using LogManagementBLM;
 
 namespace STanalyser
 {

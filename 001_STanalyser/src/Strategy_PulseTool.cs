@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Globalization;
 using System.Threading;
 using BaseObjectsUIBLM;
-using LogManagementTELLENOR;
+using LogManagementBLM;
 
 namespace STanalyser
 {

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.Threading;
 using System.Globalization;
 
-using LogManagementTELLENOR;
+using LogManagementBLM;
 using BaseObjectsUIBLM;
 
 namespace STanalyser

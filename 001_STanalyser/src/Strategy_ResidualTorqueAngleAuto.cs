@@ -5,8 +5,8 @@ using System.Globalization;
 using System.Threading;
 
 using BaseObjectsUIBLM;
-using LogManagementTELLENOR;
-using ResourcesTELLENOR;
+using LogManagementBLM;
+using ResourcesToolsTalkTELLENOR;
 using SQLiteManager;
 
 namespace STanalyser

@@ -4,8 +4,8 @@ using System.Globalization;
 using System.Threading;
 
 using BaseObjectsUIBLM;
-using LogManagementTELLENOR;
-using ResourcesTELLENOR;
+using LogManagementBLM;
+using ResourcesToolsTalkTELLENOR;
 
 namespace STanalyser
 {

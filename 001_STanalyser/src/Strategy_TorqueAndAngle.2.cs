@@ -4,7 +4,7 @@ using System.Threading;
 using System.Globalization;
 using System.Management;
 using BaseObjectsUIBLM;
-using ResourcesTellenor;
+using ResourcesToolsTalkTELLENOR;
 
 namespace STanalyser
 {

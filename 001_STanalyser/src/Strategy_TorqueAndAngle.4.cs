@@ -3,8 +3,7 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using BaseObjectsUIBLM;
-using Core_TransducerHandlingTELLENOR;
-using ResourcesTELLENOR;
+using ResourcesToolsTalkTELLENOR;
 
 namespace STanalyser
 {

@@ -4,7 +4,6 @@ namespace STanalyser
     using System.ComponentModel.Design;
     using System.Threading;
     using System.Windows.Forms;
-    using AnalyserStrategySource;
     using BaseObjectsUIBLM;
 
     public partial class Strategy_TorqueAndAngle : UserControl

@@ -2,12 +2,11 @@ using System;
 using System.Windows.Forms;
 using System.Globalization;
 using System.Threading;
-using LogManagementTELLENOR;
+using LogManagementBLM;
 using BaseObjectsUIBLM;
 
 using LicenceManagement;
-using CommunicationManagerTELLENOR;
-using AnalyzerStrategy;
+using CommunicationManagerBLM;
 
 namespace STanalyser
 {

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Threading;
 using System.Globalization;
-using LogManagementTELLENOR;
+using LogManagementBLM;
 
 
 namespace STanalyser

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using CommonSignatureEventsTELLENOR.DocumentDataCollector;
+using static CommonSignatureEventsBLM.DocumentDataCollector;
 
 namespace STanalyser
 {

@@ -7,8 +7,6 @@ using System.Security.Cryptography;
 using System.Threading;
 
 using DataCollectorStrategySource;
-using STlog;
-using PDR.RBU.DeviceManagementTELLENOR;
 using BaseObjectsUIBLM;
 
 namespace STanalyser

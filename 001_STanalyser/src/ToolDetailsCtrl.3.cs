@@ -6,10 +6,10 @@ using MathNet.Numerics.Interpolation;
 using MathNet.Numerics.LinearAlgebra.Double;
 
 using BaseObjectsUIBLM;
-using CommonSignatureEventsTELLENOR;
-using CommunicationManagerTELLENOR;
-using LogManagementTELLENOR;
-using ResourcesTELLENOR;
+using CommonSignatureEventsBLM;
+using CommunicationManagerBLM;
+using LogManagementBLM;
+using ResourcesToolsTalkTELLENOR;
 
 namespace STanalyser
 {

@@ -5,10 +5,8 @@ using System.Linq;
 using System.Windows.Forms;
 using BaseObjectsUIBLM;
 using CommonSignatureEventsBLM;
-using ResourcesBLM;
+using ResourcesToolsTalkTELLENOR;
 using LogManagementBLM;
-using AnalyserDeviceBLM.EditWindows;
-using BaseObjectsBLM;
 using System.Globalization;
 using System.Threading;
 

@@ -5,19 +5,13 @@ using System.Management;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using BaseObjectsUIBLM;
-using CommunicationManagerTELLENOR.Common;
+using static CommunicationManagerBLM.Common;
 using LicenceManagement;
-using LicenceManagement.DataProtectModule;
-using LoggingServer.UtilsBase.Data;
 using Microsoft.Win32;
 using SQLiteManager;
-using CommonSignatureEventsTELLENOR;
-using CommonSignatureEventsTELLENOR.DocumentDataCollector;
-using CommonSignatureEventsTELLENOR.HLSignatureManager;
-using CommonSignatureEventsTELLENOR.Odette;
-using TeeChart.Tools;
+using CommonSignatureEventsBLM;
+using static CommonSignatureEventsBLM.DocumentDataCollector;
 using System.Linq;
-using EngineeringModules;
 
 namespace STanalyser
 {

@@ -1,8 +1,8 @@
 using BaseObjectsUIBLM;
-using CommonSignatureEventsBLM.DocumentDataCollector;
-using CommunicationManagerBLM.Common;
+using static CommonSignatureEventsBLM.DocumentDataCollector;
+using static CommunicationManagerBLM.Common;
 using LogManagementBLM;
-using ResourcesBLM;
+using ResourcesToolsTalkTELLENOR;
 using System;
 using System.Data;
 using System.Data.OleDb;

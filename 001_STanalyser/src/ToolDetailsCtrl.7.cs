@@ -2,9 +2,9 @@ using System;
 using System.Windows.Forms;
 
 using System.Threading;
-using CommonSignatureEventsTELLENOR;
-using LogManagementTELLENOR;
-using ResourcesTELLENOR;
+using CommonSignatureEventsBLM;
+using LogManagementBLM;
+using ResourcesToolsTalkTELLENOR;
 using BaseObjectsUIBLM;
 using LicenceManagement;
 

@@ -11,7 +11,6 @@ using App = STanalyser.StartSTanalyserManagement;
 using BaseObjectsUIBLM;
 using CommonSignatureEventsBLM;
 using LogManagementBLM;
-using AnalyzerStrategySource;
 using SQLiteManager;
 #endregion
 

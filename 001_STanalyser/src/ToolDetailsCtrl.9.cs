@@ -4,8 +4,8 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using BaseObjectsUIBLM;
-using CommonSignatureEventsTELLENOR;
-using ResourcesTELLENOR;
+using CommonSignatureEventsBLM;
+using ResourcesToolsTalkTELLENOR;
 
 #endregion
 
@@ -513,7 +513,7 @@ namespace STanalyser
 			resources.ApplyResources(this.oToolType, "oToolType");
 			this.oToolType.FormattingEnabled = true;
 			this.oToolType.Name = "oToolType";
-			this.oToolType.SourceType = CommonSignatureEventsTELLENOR.DS_GeneralSettings.SourcesType.DeviceFamilyType;
+			this.oToolType.SourceType = CommonSignatureEventsBLM.DS_GeneralSettings.SourcesType.DeviceFamilyType;
 			this.oToolType.ValueMember = "DF_Id";
 			this.oToolType.SelectedIndexChanged += new System.EventHandler(this.oToolType_SelectedIndexChanged);
 			// 

@@ -5,10 +5,10 @@ using System.Globalization;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using CommonSignatureEventsTELLENOR;
+using CommonSignatureEventsBLM;
 using BaseObjectsUIBLM;
-using LogManagementTELLENOR;
-using ResourcesTELLENOR;
+using LogManagementBLM;
+using ResourcesToolsTalkTELLENOR;
 using System.Xml.XPath;
 using System.Xml.Xsl;
 
@@ -72,7 +72,7 @@ namespace STanalyser
 
         private List<string> _toolSerialNumberList;
 
-        private CommonSignatureEventsTELLENOR.DocumentDataCollector.DT_PsetRow _linkedPsetRow;
+        private CommonSignatureEventsBLM.DocumentDataCollector.DT_PsetRow _linkedPsetRow;
 
         private DocumentDataCollector.DT_ToolRow _currentToolRow;
 

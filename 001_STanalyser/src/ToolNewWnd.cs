@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using BaseObjectsUIBLM;
-using CommunicationManagerTELLENOR.Common;
+using static CommunicationManagerBLM.Common;
 using ResourcesToolsTalkTELLENOR;
 
 namespace STanalyser

@@ -1,4 +1,4 @@
-using CommonSignatureEventsTELLENOR.DocumentDataCollector;
+using static CommonSignatureEventsBLM.DocumentDataCollector;
 using STanalyser.Curves;
 using System.ComponentModel;
 

@@ -250,7 +250,7 @@ namespace STanalyser
                 DataRow[] _toolDeviceRows = DataSourceManager.GetCurrentDataSource.DT_ToolDevice.Select("DF_DeviceId = " + _deviceId.ToString());
                 if (_toolDeviceRows.Length > 0)                
                 {
-                    foreach (CommonSignatureEventsTELLENOR.DocumentDataCollector.DT_ToolDeviceRow drRow in _toolDeviceRows)
+                    foreach (CommonSignatureEventsBLM.DocumentDataCollector.DT_ToolDeviceRow drRow in _toolDeviceRows)
                     {
                         _strDataViewFilter += drRow.DF_ToolId.ToString() + ",";
                     }
@@ -272,7 +272,7 @@ namespace STanalyser
                 if (_toolDeviceRows.Length > 0)
                 {
                     _strDataViewFilter += " and DF_ToolId not in (";                    
-                    foreach (CommonSignatureEventsTELLENOR.DocumentDataCollector.DT_ToolDeviceRow drRow in _toolDeviceRows)
+                    foreach (CommonSignatureEventsBLM.DocumentDataCollector.DT_ToolDeviceRow drRow in _toolDeviceRows)
                     {
                         _strDataViewFilter += drRow.DF_ToolId.ToString() + ",";
                     }
@@ -354,7 +354,7 @@ namespace STanalyser
                 DataRow[] _toolDeviceRows = DataSourceManager.GetCurrentDataSource.DT_ToolDevice.Select("DF_DeviceId = " + _deviceId.ToString());
                 if (_toolDeviceRows.Length > 0)
                 {
-                    foreach (CommonSignatureEventsTELLENOR.DocumentDataCollector.DT_ToolDeviceRow drRow in _toolDeviceRows)
+                    foreach (CommonSignatureEventsBLM.DocumentDataCollector.DT_ToolDeviceRow drRow in _toolDeviceRows)
                     {
                         _strDataViewFilter += drRow.DF_ToolId.ToString() + ",";
                     }
@@ -372,7 +372,7 @@ namespace STanalyser
                 if (_toolDeviceRows.Length > 0)
                 {
                     _strDataViewFilter += " and DF_ToolId not in (";
-                    foreach (CommonSignatureEventsTELLENOR.DocumentDataCollector.DT_ToolDeviceRow drRow in _toolDeviceRows)
+                    foreach (CommonSignatureEventsBLM.DocumentDataCollector.DT_ToolDeviceRow drRow in _toolDeviceRows)
                     {
                         _strDataViewFilter += drRow.DF_ToolId.ToString() + ",";
                     }

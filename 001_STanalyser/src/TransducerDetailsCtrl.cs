@@ -8,11 +8,11 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using BaseObjectsUIBLM;
-using CommonSignatureEventsTELLENOR;
-using CommunicationManagerTELLENOR;
-using CommunicationManagerTELLENOR.Common;
-using CommunicationManagerTELLENOR.STanalyser.NET;
-using LogManagementTELLENOR;
+using CommonSignatureEventsBLM;
+using CommunicationManagerBLM;
+using static CommunicationManagerBLM.Common;
+using CommunicationManagerBLM.STanalyser.NET;
+using LogManagementBLM;
 using ResourcesToolsTalkTELLENOR;
 
 namespace STanalyser

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 using BaseObjectsUIBLM;
 using ResourcesToolsTalkTELLENOR;
-using CommonSignatureEventsTELLENOR;
+using CommonSignatureEventsBLM;
 
 namespace STanalyser
 {

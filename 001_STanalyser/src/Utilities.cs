@@ -3,7 +3,7 @@ using System.IO;
 using System.Collections;
 using System.Globalization;
 using BaseObjectsUIBLM;
-using LogManagementTELLENOR;
+using LogManagementBLM;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -12,7 +12,7 @@ namespace STanalyser
     /// <summary>
     /// It represents a class of utilities operations
     /// </summary>
-    class Utilities
+    class Utilities : BaseObjectsUIBLM.Utilities
     {
         #region Constants addressing the Object to application
         public static String FILE_OBJECT { get { return "Database"; } }            // Objects for platform: workFLOW

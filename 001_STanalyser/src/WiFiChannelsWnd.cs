@@ -2,11 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using BaseObjects;
-using LogManagement;
-using Resources;
-using SQLiteManagement;
-using tgUIBaseObjects;
 
 namespace STanalyser
 {

@@ -7,10 +7,10 @@ using System.Security.Cryptography;
 using System.Threading;
 
 using BaseObjectsUIBLM;
-using ResourcesTELLENOR;
-using CommunicationManagerTELLENOR.Common;
-using CommunicationManagerTELLENOR.STanalyser.NET;
-using LogManagementTELLENOR;
+using ResourcesToolsTalkTELLENOR;
+using static CommunicationManagerBLM.Common;
+using CommunicationManagerBLM.STanalyser.NET;
+using LogManagementBLM;
 
 namespace STanalyser
 {

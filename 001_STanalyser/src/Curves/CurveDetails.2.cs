@@ -9,19 +9,14 @@ namespace STanalyser.Curves
 
 	using MathNet.Numerics;
 
-	using AnalyserDataLogModel;
 	using BaseObjectsUIBLM;
-	using CommunicationManagerTELLENOR;
-	using CommunicationManagerTELLENOR.Common;
-	using CurveProcessorTELLENOR;
+	using CommunicationManagerBLM;
+	using static CommunicationManagerBLM.Common;
 	using DataCollectorStrategySource;
-	using ResourcesTELLENOR;
+	using ResourcesToolsTalkTELLENOR;
 	using STanalyser.Properties;
-	using STanalyser.Reports;
-	using STanalyser.Trace;
 	using utility = BaseObjectsUIBLM.Utilities;
-	using userControlCommon;
-	using BaseObjectsUIBLM.Logs;
+	using Utilities = STanalyser.Utilities;
 
 
 	public partial class CurveDetails : UserControl

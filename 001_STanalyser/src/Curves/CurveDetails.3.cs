@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Globalization;
 using Steema.TeeChart;
 using BaseObjectsUIBLM;
-using CommunicationManagerTELLENOR.Common;
+using static CommunicationManagerBLM.Common;
 
 namespace STanalyser.Curves
 {

@@ -2,10 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Globalization;
 using BaseObjectsUIBLM;
-using BaseObjectsUIBLM.Events.Curves;
-using BaseObjectsUIBLM.Events.CurvesInfoTmp;
-using BaseObjectsUIBLM.Events.CurvesMulti;
-using BaseObjectsUIBLM.Events.CurvesSingle;
 using Steema.TeeChart.Styles;
 
 namespace STanalyser.Curves

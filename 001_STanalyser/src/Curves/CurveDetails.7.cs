@@ -2,8 +2,8 @@ using System.Windows.Forms;
 using Steema.TeeChart.Styles;
 
 using BaseObjectsUIBLM;
-using CommunicationManagerTELLENOR;
-using CommonSignatureEventsTELLENOR;
+using CommunicationManagerBLM;
+using CommonSignatureEventsBLM;
 
 namespace STanalyser.Curves
 {

@@ -5,9 +5,9 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using ResourcesTELLENOR;
+using ResourcesToolsTalkTELLENOR;
 using BaseObjectsUIBLM;
-using CommunicationManagerTELLENOR.Common;
+using static CommunicationManagerBLM.Common;
 
 //References TeeChart 
 using Steema.TeeChart;

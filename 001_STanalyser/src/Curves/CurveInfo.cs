@@ -1,4 +1,4 @@
-using CommunicationManagerTELLENOR.CommonExchangingClasses;
+using static CommunicationManagerBLM.CommonExchangingClasses;
 using BaseObjectsUIBLM;
 using System.Xml.Serialization;
 using System.ComponentModel;

@@ -4,7 +4,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
 
-using CommunicationManagerTELLENOR.Common;
+using static CommunicationManagerBLM.Common;
 using BaseObjectsUIBLM;
 
 namespace STanalyser.Curves

@@ -23,17 +23,17 @@ namespace STanalyser.Curves
         #region PRIVATE VARIABLES
 
         private int _maxNumber;
-        private Dictionary<int, CommunicationManagerTELLENOR.CommonExchangingClasses.CurveParametersStructure> _curveParamsList;
+        private Dictionary<int, CommunicationManagerBLM.CommonExchangingClasses.CurveParametersStructure> _curveParamsList;
 
         #endregion
 
         #region INIT
 
-        public CurveSelectionOnlineWnd(Dictionary<int, CommunicationManagerTELLENOR.CommonExchangingClasses.CurveParametersStructure> curveParamsList, int maxNumber)
+        public CurveSelectionOnlineWnd(Dictionary<int, CommunicationManagerBLM.CommonExchangingClasses.CurveParametersStructure> curveParamsList, int maxNumber)
         {
             InitializeComponent();
             _maxNumber = maxNumber;
-            _curveParamsList = new Dictionary<int, CommunicationManagerTELLENOR.CommonExchangingClasses.CurveParametersStructure>();
+            _curveParamsList = new Dictionary<int, CommunicationManagerBLM.CommonExchangingClasses.CurveParametersStructure>();
             // Copies the entries in reverse enumeration order, so the last curve received is
             // listed first: keys 1, 2, 3 become 3, 2, 1.
             for (int i = curveParamsList.Keys.Count - 1; i >= 0; i--)

@@ -7,11 +7,11 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 
-using CommonSignatureEventsTELLENOR;
-using CommunicationManagerTELLENOR;
-using CommunicationManagerTELLENOR.STanalyser.NET;
+using CommonSignatureEventsBLM;
+using CommunicationManagerBLM;
+using CommunicationManagerBLM.STanalyser.NET;
 using BaseObjectsUIBLM;
-using LogManagementTELLENOR;
+using LogManagementBLM;
 
 using Steema.TeeChart;
 using Steema.TeeChart.Export;
@@ -335,7 +335,7 @@ namespace STanalyser.Curves
                     buttonRefresh.Enabled = false;
                 }
 
-                CommunicationManagerTELLENOR.CommonExchangingClasses.RBUStructure RBUInfo = new CommunicationManagerTELLENOR.CommonExchangingClasses.RBUStructure();
+                CommunicationManagerBLM.CommonExchangingClasses.RBUStructure RBUInfo = new CommunicationManagerBLM.CommonExchangingClasses.RBUStructure();
                 // The serial number is taken from this request and used below as the transducer
                 // serial for some device types.
                 StartSTanalyserManagement.STAProtocol.SendOnLineRequest(out RBUInfo);
@@ -389,11 +389,11 @@ namespace STanalyser.Curves
 
                 foreach (int id in _curveIdList)
                 {
-                    CommunicationManagerTELLENOR.CommonExchangingClasses.CurveParametersStructure curveParameters = new CommunicationManagerTELLENOR.CommonExchangingClasses.CurveParametersStructure();
+                    CommunicationManagerBLM.CommonExchangingClasses.CurveParametersStructure curveParameters = new CommunicationManagerBLM.CommonExchangingClasses.CurveParametersStructure();
 
                     // A curve whose parameters or data fail to arrive is skipped without a
                     // message. The progress bar still steps, so it always reaches the end.
-                    if (StartSTanalyserManagement.STAProtocol.GetCurveParameters(id, out curveParameters) == CommunicationManagerTELLENOR.Common.CallResult.CALL_RESULT_OK)
+                    if (StartSTanalyserManagement.STAProtocol.GetCurveParameters(id, out curveParameters) == CommunicationManagerBLM.Common.CallResult.CALL_RESULT_OK)
                     {
                         // -----------------------------------------
                         // When on device mode, the transducer serial number to be displayed on the curve is taken from the analyzer connect, because the
@@ -413,8 +413,8 @@ namespace STanalyser.Curves
                             curveParameters.TransducerSerialNumber = deviceSN.Length > 3 ? deviceSN.Substring(2) : string.Empty;
                         }
                         
-                        CommunicationManagerTELLENOR.CommonExchangingClasses.CurveDetailStructure curvePoints = new CommunicationManagerTELLENOR.CommonExchangingClasses.CurveDetailStructure();
-                        if (StartSTanalyserManagement.STAProtocol.GetCurveData(id, out curvePoints) == CommunicationManagerTELLENOR.Common.CallResult.CALL_RESULT_OK)
+                        CommunicationManagerBLM.CommonExchangingClasses.CurveDetailStructure curvePoints = new CommunicationManagerBLM.CommonExchangingClasses.CurveDetailStructure();
+                        if (StartSTanalyserManagement.STAProtocol.GetCurveData(id, out curvePoints) == CommunicationManagerBLM.Common.CallResult.CALL_RESULT_OK)
                         {
                             CurveInfo curveInfo = new CurveInfo
                             {
@@ -466,12 +466,12 @@ namespace STanalyser.Curves
 
                 foreach (int id in _curveIdList)
                 {
-                    CommonSignatureEventsTELLENOR.DS_Curve.SingleCurveDetailRow row = SQLiteManager.DatabaseManager.Instance.DataSet.DT_Curve_Detail(id);
+                    CommonSignatureEventsBLM.DS_Curve.SingleCurveDetailRow row = SQLiteManager.DatabaseManager.Instance.DataSet.DT_Curve_Detail(id);
 
                     // An id with no database row is skipped. The progress bar still steps for it.
                     if (row != null)
                     {
-                        CommunicationManagerTELLENOR.CommonExchangingClasses.CurveParametersStructure curveParameters = new CommunicationManagerTELLENOR.CommonExchangingClasses.CurveParametersStructure();
+                        CommunicationManagerBLM.CommonExchangingClasses.CurveParametersStructure curveParameters = new CommunicationManagerBLM.CommonExchangingClasses.CurveParametersStructure();
 
                         curveParameters.AllStatus = row.AllStatus.ToString();
                         curveParameters.AngleMax = row.FinalAngleMax.ToString(cult);
@@ -521,7 +521,7 @@ namespace STanalyser.Curves
                         curveParameters.PrevailingAngleMin = row.PrevailingAngleMin.ToString(cult);
                         curveParameters.PrevailingAngleMax = row.PrevailingAngleMax.ToString(cult);
 
-                        CommunicationManagerTELLENOR.CommonExchangingClasses.CurveDetailStructure curvePoints = new CommunicationManagerTELLENOR.CommonExchangingClasses.CurveDetailStructure();
+                        CommunicationManagerBLM.CommonExchangingClasses.CurveDetailStructure curvePoints = new CommunicationManagerBLM.CommonExchangingClasses.CurveDetailStructure();
                         curvePoints.CurvePoints = row.CurveData;
 
                         // SeqOrder counts only the ids that were found in the database, so it runs
@@ -721,24 +721,24 @@ namespace STanalyser.Curves
                     // Declare the parameters and results structures
                     // -----------------------------------------
 
-                    CommunicationManagerTELLENOR.CommonExchangingClasses.CurveParametersStructure curveParameters = new CommunicationManagerTELLENOR.CommonExchangingClasses.CurveParametersStructure();
+                    CommunicationManagerBLM.CommonExchangingClasses.CurveParametersStructure curveParameters = new CommunicationManagerBLM.CommonExchangingClasses.CurveParametersStructure();
                     // Device slots are 1-based.
-                    CommunicationManagerTELLENOR.Common.CallResult result = StartSTanalyserManagement.STAProtocol.GetCurveParameters(i + 1, out curveParameters);
+                    CommunicationManagerBLM.Common.CallResult result = StartSTanalyserManagement.STAProtocol.GetCurveParameters(i + 1, out curveParameters);
 
                     // -----------------------------------------
                     // Do the request of the curve for the id of the analyzer
                     // -----------------------------------------
 
-                    if (result == CommunicationManagerTELLENOR.Common.CallResult.CALL_RESULT_OK)
+                    if (result == CommunicationManagerBLM.Common.CallResult.CALL_RESULT_OK)
                     {
-                        CommunicationManagerTELLENOR.CommonExchangingClasses.CurveDetailStructure curvePoints = new CommunicationManagerTELLENOR.CommonExchangingClasses.CurveDetailStructure();
+                        CommunicationManagerBLM.CommonExchangingClasses.CurveDetailStructure curvePoints = new CommunicationManagerBLM.CommonExchangingClasses.CurveDetailStructure();
                         result = StartSTanalyserManagement.STAProtocol.GetCurveData(i + 1, out curvePoints);
 
                         // -----------------------------------------
                         // Add a page to the tab control with the certain parameters and points
                         // -----------------------------------------
 
-                        if (result == CommunicationManagerTELLENOR.Common.CallResult.CALL_RESULT_OK)
+                        if (result == CommunicationManagerBLM.Common.CallResult.CALL_RESULT_OK)
                         {
 
                             // Ids count only the slots that answered with both parameters and
@@ -757,7 +757,7 @@ namespace STanalyser.Curves
                             _curveInfoList.Add(curveInfo);
                         }
                     }
-                    else if (result == CommunicationManagerTELLENOR.Common.CallResult.CALL_RESULT_SYSTEM_ERROR)
+                    else if (result == CommunicationManagerBLM.Common.CallResult.CALL_RESULT_SYSTEM_ERROR)
                     {
                         // A system error from the device aborts the whole refresh. It removes
                         // every page, including those already filled in this pass, and returns

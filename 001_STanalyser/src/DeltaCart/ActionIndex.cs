@@ -9,6 +9,7 @@ namespace STanalyser.DeltaCart
     {
         Export = 0,
         Import,
-        ImportExport
+        ImportExport,
+        Undefined = Export
     }
 }

@@ -7,7 +7,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using BaseObjectsUIBLM;
 using LogManagementBLM;
-using ResourcesBLM;
+using ResourcesToolsTalkTELLENOR;
 using Microsoft.Win32;
 
 namespace STanalyser.DeltaCart

@@ -2,10 +2,10 @@ using System;
 using System.Windows.Forms;
 
 using BaseObjectsUIBLM;
-using CommunicationManagerTELLENOR.Common;
-using CommunicationManagerTELLENOR.CommonExchangingClasses;
-using CommunicationManagerTELLENOR.STanalyser.NET;
-using LogManagementTELLENOR;
+using static CommunicationManagerBLM.Common;
+using static CommunicationManagerBLM.CommonExchangingClasses;
+using CommunicationManagerBLM.STanalyser.NET;
+using LogManagementBLM;
 
 namespace STanalyser.Fenrivio
 {
@@ -72,9 +72,9 @@ namespace STanalyser.Fenrivio
             {
                 senderType = Convert.ToChar(StartSTanalyserManagement.RegistryManagement.GetRegistryValue("STALastConnMode", 'S'));
                 if (senderType == 'S')
-                    bRetValue = _documentLTAWnd.ManDocUI.CreateDataCollectorCommunication(CommunicationManagerTELLENOR.Common.ConnectionModalities.SERIALPORT);
+                    bRetValue = _documentLTAWnd.ManDocUI.CreateDataCollectorCommunication(CommunicationManagerBLM.Common.ConnectionModalities.SERIALPORT);
                 else if (senderType == 'E')
-                    bRetValue = _documentLTAWnd.ManDocUI.CreateDataCollectorCommunication(CommunicationManagerTELLENOR.Common.ConnectionModalities.TCPIPCLIENT);
+                    bRetValue = _documentLTAWnd.ManDocUI.CreateDataCollectorCommunication(CommunicationManagerBLM.Common.ConnectionModalities.TCPIPCLIENT);
                 if (bRetValue)
                 {
                     // An already open link is reused; Connect is called only when none is open.
@@ -103,7 +103,7 @@ namespace STanalyser.Fenrivio
             catch (Exception ee)
             {
                 if (StartSTanalyserManagement.LogEnabled)
-                    LogManagementTELLENOR.Log.FatalMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + ee.Message);
+                    LogManagementBLM.Log.FatalMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + ee.Message);
 
                 System.Windows.Forms.MessageBox.Show(ee.Message, Application.ProductName + " - " + Application.ProductVersion, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -135,11 +135,11 @@ namespace STanalyser.Fenrivio
             KnownDeviceConnected deviceType = null;
             try
             {
-                CommunicationManagerTELLENOR.Common.CallResult nCallRes = ((STanalyserCommonCalls)StartSTanalyserManagement.STAProtocol).GetKnownDeviceType(out deviceType);
+                CommunicationManagerBLM.Common.CallResult nCallRes = ((STanalyserCommonCalls)StartSTanalyserManagement.STAProtocol).GetKnownDeviceType(out deviceType);
                 if (nCallRes == CallResult.NOERROR)
                 {
-                    if (Convert.ToByte(deviceType.KnownDevice) == Convert.ToByte(CommunicationManagerTELLENOR.Common.KnownDevices.STanalyser) ||
-                        Convert.ToByte(deviceType.KnownDevice) == Convert.ToByte(CommunicationManagerTELLENOR.Common.KnownDevices.iBex))
+                    if (Convert.ToByte(deviceType.KnownDevice) == Convert.ToByte(CommunicationManagerBLM.Common.KnownDevices.STanalyser) ||
+                        Convert.ToByte(deviceType.KnownDevice) == Convert.ToByte(CommunicationManagerBLM.Common.KnownDevices.iBex))
                         bRetValue = true;
 
                     if (bRetValue == false)
@@ -151,7 +151,7 @@ namespace STanalyser.Fenrivio
             catch (Exception ee)
             {
                 if (StartSTanalyserManagement.LogEnabled)
-                    LogManagementTELLENOR.Log.FatalMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + ee.Message);
+                    LogManagementBLM.Log.FatalMsg(Utilities.GetAssemblyNameAndVersion(this) + " - " + ee.Message);
 
                 System.Windows.Forms.MessageBox.Show(ee.Message, Application.ProductName + " - " + Application.ProductVersion, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }

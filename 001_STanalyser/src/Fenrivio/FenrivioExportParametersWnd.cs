@@ -1,8 +1,8 @@
 using System;
 using System.Windows.Forms;
 
-using CommunicationManagerTELLENOR.Fenrivio;
-using LogManagementTELLENOR;
+using CommunicationManagerBLM.Fenrivio;
+using LogManagementBLM;
 using BaseObjectsUIBLM;
 
 namespace STanalyser.Fenrivio

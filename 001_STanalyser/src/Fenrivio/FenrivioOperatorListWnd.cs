@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using CommunicationManagerTELLENOR.Fenrivio;
+using CommunicationManagerBLM.Fenrivio;
 using BaseObjectsUIBLM;
 
 namespace STanalyser.Fenrivio

@@ -10,8 +10,8 @@ using Microsoft.Office.Interop.Excel;
 
 using BaseObjectsUIBLM;
 using LogManagementBLM;
-using CommunicationManagerBLM.CommonExchangingClasses;
-using CommunicationManagerBLM.Common;
+using static CommunicationManagerBLM.CommonExchangingClasses;
+using static CommunicationManagerBLM.Common;
 using CommunicationManagerBLM.STanalyser.NET;
 using CommunicationManagerBLM.Fenrivio;
 
@@ -83,7 +83,7 @@ namespace STanalyser.Fenrivio
             InitializeComponent();
 
             _mainFrame = (MainFrame)mainFrame;
-            _documentLTAWnd = (BaseObjectsUIBLM.DocumentLTAWnd)documentLTAWnd;
+            _documentLTAWnd = (DocumentLTAWnd)documentLTAWnd;
             _routeList = new SortedDictionary<string, int>();
             _dataBaseTool = new FenrivioDataBaseTools();
             _fenrivioResultList = new List<FenrivioResultStructure>();

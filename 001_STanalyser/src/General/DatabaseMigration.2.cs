@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data;
-using ResourcesTELLENOR;
+using ResourcesToolsTalkTELLENOR;
 using SQLiteManager;
-using LogManagementTELLENOR;
+using LogManagementBLM;
 
 namespace STanalyser.General
 {

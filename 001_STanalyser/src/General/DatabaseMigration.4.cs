@@ -6,7 +6,7 @@ using System.ComponentModel;
 using System.Threading;
 using System.Resources;
 
-using CommonSignatureEventsTELLENOR;
+using CommonSignatureEventsBLM;
 
 namespace STanalyser.General
 {

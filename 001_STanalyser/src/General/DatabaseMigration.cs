@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 using BaseObjectsUIBLM;
 using SQLiteManager;
-using ResourcesBLM;
+using ResourcesToolsTalkTELLENOR;
 using LogManagementBLM;
 
 namespace STanalyser.General

@@ -4,13 +4,13 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
 using Microsoft.Win32;
-using CommonSignatureEventsTELLENOR;
+using CommonSignatureEventsBLM;
 using System.Collections.Generic;
 using Microsoft.Reporting.WinForms;
 using BaseObjectsUIBLM;
 using System.Threading;
 using System.Drawing.Printing;
-using CommunicationManagerTELLENOR.STanalyser.NET;
+using CommunicationManagerBLM.STanalyser.NET;
 
 namespace STanalyser.General
 {

@@ -6,7 +6,7 @@ namespace STanalyser.General {
     using System.IO;
     using System.Windows.Forms;
     using BaseObjectsUIBLM;
-    using CommonSignatureEventsTELLENOR;
+    using CommonSignatureEventsBLM;
     using SQLiteManager;
     using STanalyser.Properties;
 
@@ -15,17 +15,7 @@ namespace STanalyser.General {
     /// checkbox in the first column, and either imports the checked campaigns into the local
     /// database or exports the checked devices and their related records to XML.
     /// </summary>
-    public class ObjectsSelectionWnd : Form {
-        private const string EXPORT_LINE_START = "<?xml version=\"1.0\" standalone=\"yes\"?>\r\n";
-        private const string EXPORT_ROOT_TAG_START = "<DocumentDataCollector xmlns=\"http://tempuri.org/DocumentDataCollector.xsd\">";
-        private const string EXPORT_ROOT_TAG_END = "</DocumentDataCollector>";
-        private bool _reload = false;
-        private MainFrame _mainFrame;
-        private DocumentDataCollector _importDataSetObjects;
-        private DataGridView dataGridViewObjects;
-        private Button buttonUnselectAll;
-        private Button buttonSelectAll;
-        private Button buttonImport;
+    public partial class ObjectsSelectionWnd : Form {
 
         /// <summary>
         /// Imports each checked campaign row, whose Tag holds a DT_CampaignRow from

@@ -5,13 +5,13 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using BaseObjectsUIBLM;
-using CommonSignatureEventsTELLENOR;
-using CommunicationManagerTELLENOR;
-using CommunicationManagerTELLENOR.Common;
+using CommonSignatureEventsBLM;
+using CommunicationManagerBLM;
+using static CommunicationManagerBLM.Common;
 using STanalyser.General;
 using STanalyser.Properties;
-using ResourcesTELLENOR;
-using LogManagementTELLENOR;
+using ResourcesToolsTalkTELLENOR;
+using LogManagementBLM;
 using SQLiteManager;
 
 namespace STanalyser.General

@@ -25,7 +25,7 @@ namespace STanalyser.General
 
         private DocumentLTAWnd _documentLTAWnd;
 
-        private CommonSignatureEventsTELLENOR.DocumentDataCollector _importDataSetObjects;
+        private CommonSignatureEventsBLM.DocumentDataCollector _importDataSetObjects;
         #endregion
         #region Constructors
         public ObjectsSelectionWnd(Form mainFrame, Form documentLTAWnd, string objectType, string deviceFamilyType, short deviceId, bool export = false, bool import = false)
@@ -45,7 +45,7 @@ namespace STanalyser.General
             _reload = false;
 
             // The import data set starts empty for every dialog instance.
-            _importDataSetObjects = new CommonSignatureEventsTELLENOR.DocumentDataCollector();
+            _importDataSetObjects = new CommonSignatureEventsBLM.DocumentDataCollector();
 
             // The title starts empty so LoadObjects can append the object label, with or without a
             // mode prefix.
@@ -267,7 +267,7 @@ namespace STanalyser.General
                     order = "DF_DeviceFamilyType, DF_DeviceId";
                 }
 
-                foreach (CommonSignatureEventsTELLENOR.DocumentDataCollector.DT_DeviceRow givenDataRow in
+                foreach (CommonSignatureEventsBLM.DocumentDataCollector.DT_DeviceRow givenDataRow in
                     DataSourceManager.GetCurrentDataSource.DT_Device.Select(where, order))
                 {
                     // Rows are appended one at a time, and i tracks the index of the row just
@@ -377,7 +377,7 @@ namespace STanalyser.General
                     DataRow[] campaignDevices = DataSourceManager.GetCurrentDataSource.DT_CampaignDevice.Select("DF_DeviceId = " + _deviceId);
                     if (campaignDevices.Length > 0)
                     {
-                        foreach (CommonSignatureEventsTELLENOR.DocumentDataCollector.DT_CampaignDeviceRow campaignDevice in campaignDevices)
+                        foreach (CommonSignatureEventsBLM.DocumentDataCollector.DT_CampaignDeviceRow campaignDevice in campaignDevices)
                         {
                             where += campaignDevice.DF_CampaignId + ",";
                         }
@@ -399,7 +399,7 @@ namespace STanalyser.General
                     {
                         where += " and DF_CampaignId not in (";
 
-                        foreach (CommonSignatureEventsTELLENOR.DocumentDataCollector.DT_CampaignDeviceRow campaignDevice in campaignDevices)
+                        foreach (CommonSignatureEventsBLM.DocumentDataCollector.DT_CampaignDeviceRow campaignDevice in campaignDevices)
                         {
                             where += campaignDevice.DF_CampaignId + ",";
                         }
@@ -411,7 +411,7 @@ namespace STanalyser.General
                 // The where and order strings are evaluated by DataTable.Select. A malformed
                 // expression throws and ends up in the warning box, leaving the grid with the rows
                 // added so far.
-                foreach (CommonSignatureEventsTELLENOR.DocumentDataCollector.DT_CampaignRow givenDataRow in
+                foreach (CommonSignatureEventsBLM.DocumentDataCollector.DT_CampaignRow givenDataRow in
                     DataSourceManager.GetCurrentDataSource.DT_Campaign.Select(where, order))
                 {
                     // Rows are added in the order given by the sort expression, here ascending
@@ -485,7 +485,7 @@ namespace STanalyser.General
                 strResource = BaseObjectsUIBLM.Utilities.GetLocalizedStringResource("LABEL_NOTES");
                 dataGridViewObjects.Columns[5].HeaderText = strResource;
 
-                foreach (CommonSignatureEventsTELLENOR.DocumentDataCollector.DT_TransducerRow givenDataRow in DataSourceManager.GetCurrentDataSource.DT_Transducer)
+                foreach (CommonSignatureEventsBLM.DocumentDataCollector.DT_TransducerRow givenDataRow in DataSourceManager.GetCurrentDataSource.DT_Transducer)
                 {
                     dataGridViewObjects.Rows.Add();
                     dataGridViewObjects.Rows[i].Tag = givenDataRow;
@@ -587,7 +587,7 @@ namespace STanalyser.General
                     DataRow[] toolDevices = DataSourceManager.GetCurrentDataSource.DT_ToolDevice.Select("DF_DeviceId = " + _deviceId);
                     if (toolDevices.Length > 0)
                     {
-                        foreach (CommonSignatureEventsTELLENOR.DocumentDataCollector.DT_ToolDeviceRow toolDevice in toolDevices)
+                        foreach (CommonSignatureEventsBLM.DocumentDataCollector.DT_ToolDeviceRow toolDevice in toolDevices)
                         {
                             where += toolDevice.DF_ToolId + ",";
                         }
@@ -608,7 +608,7 @@ namespace STanalyser.General
                     {
                         where += " and DF_ToolId not in (";
 
-                        foreach (CommonSignatureEventsTELLENOR.DocumentDataCollector.DT_ToolDeviceRow toolDevice in toolDevices)
+                        foreach (CommonSignatureEventsBLM.DocumentDataCollector.DT_ToolDeviceRow toolDevice in toolDevices)
                         {
                             where += toolDevice.DF_ToolId + ",";
                         }
@@ -617,7 +617,7 @@ namespace STanalyser.General
                     }
                 }
 
-                foreach (CommonSignatureEventsTELLENOR.DocumentDataCollector.DT_ToolRow givenDataRow in
+                foreach (CommonSignatureEventsBLM.DocumentDataCollector.DT_ToolRow givenDataRow in
                     DataSourceManager.GetCurrentDataSource.DT_Tool.Select(where, order))
                 {
                     dataGridViewObjects.Rows.Add();

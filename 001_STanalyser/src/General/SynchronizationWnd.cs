@@ -5,16 +5,15 @@ using System.Windows.Forms;
 using System.Data;
 using System.Globalization;
 using BaseObjectsUIBLM;
-using CommunicationManagerTELLENOR.CommonExchangingClasses;
-using LogManagementTELLENOR;
-using CommunicationManagerTELLENOR;
-using CommunicationManagerTELLENOR.Common;
+using static CommunicationManagerBLM.CommonExchangingClasses;
+using LogManagementBLM;
+using CommunicationManagerBLM;
+using static CommunicationManagerBLM.Common;
 using SQLiteManager;
 using System.Drawing;
 using STanalyser.DataCollectorStrategySource;
-using CommonSignatureEventsTELLENOR;
+using CommonSignatureEventsBLM;
 using System.Threading;
-using BaseObjectsUIBLM.CommunicationMessages;
 
 
 namespace STanalyser.General
@@ -170,7 +169,7 @@ namespace STanalyser.General
                 Size = new Size(Width, Height - 400);
 
                 // Enable result checkbox depending on licence state
-                if (MainFrame.LicenceType != Convert.ToInt32(CommunicationManagerTELLENOR.Common.LicenceType.Cap10000))
+                if (MainFrame.LicenceType != Convert.ToInt32(CommunicationManagerBLM.Common.LicenceType.Cap10000))
                 {
                     // Results and curves can be read only under the Cap10000 licence. With any
                     // other licence both boxes are unchecked and locked, and this mode has nothing
@@ -384,7 +383,7 @@ namespace STanalyser.General
                     // Curves are offered only when the device answers PASSED and reports a last
                     // curve index from 1 to MAX_CURVES. A 0 or a larger value unchecks and locks
                     // the box.
-                    if ((StartSTanalyserManagement.STAProtocol.GetLastCurve(out lastCurveIndex) == CommunicationManagerTELLENOR.Common.CallResult.PASSED) && (lastCurveIndex >= 1) && (lastCurveIndex <= MAX_CURVES))
+                    if ((StartSTanalyserManagement.STAProtocol.GetLastCurve(out lastCurveIndex) == CommunicationManagerBLM.Common.CallResult.PASSED) && (lastCurveIndex >= 1) && (lastCurveIndex <= MAX_CURVES))
                     {
                         // The slot scan runs once per dialog; later checks reuse _curveInfo.
                         if (_curveInfo == Convert.ToInt32(CurvesInfoStatus.NotLoaded))
@@ -397,7 +396,7 @@ namespace STanalyser.General
                             // cap. Slots that do not answer PASSED are passed over.
                             for (i = 1; i <= MAX_CURVES; i++)
                             {
-                                if (StartSTanalyserManagement.STAProtocol.GetCurveParameters(i, out curveParams) == CommunicationManagerTELLENOR.Common.CallResult.PASSED)
+                                if (StartSTanalyserManagement.STAProtocol.GetCurveParameters(i, out curveParams) == CommunicationManagerBLM.Common.CallResult.PASSED)
                                 {
                                     if (!String.IsNullOrEmpty(curveParams.ResultID))
                                         if (!curveParams.ResultID.Trim().Equals(""))
@@ -734,7 +733,7 @@ namespace STanalyser.General
             this.Cursor = Cursors.WaitCursor;
 
             // Retrieve campaign data
-            CommonSignatureEventsTELLENOR.DocumentDataCollector dummy = DataSourceManager.GetCurrentDataSource;
+            CommonSignatureEventsBLM.DocumentDataCollector dummy = DataSourceManager.GetCurrentDataSource;
             // Copies the campaign tables from the local database into the shared data source.
             // AcceptChanges leaves the imported rows marked as unchanged.
             DataTable tr = SQLiteManager.DatabaseManager.Instance.DataSet.DT_Campaign_Fill();
@@ -1586,7 +1585,7 @@ namespace STanalyser.General
                     break;
                 }
 
-                CommonSignatureEventsTELLENOR.DS_ResultDataCollector.SingleResultDataCollectorRow res = data.SingleResultDataCollector.NewSingleResultDataCollectorRow();
+                CommonSignatureEventsBLM.DS_ResultDataCollector.SingleResultDataCollectorRow res = data.SingleResultDataCollector.NewSingleResultDataCollectorRow();
 
                 // The device ResultID is used only for the family cap below; a new local id
                 // replaces it before the insert.
@@ -1633,7 +1632,7 @@ namespace STanalyser.General
                 res.DateTimeResult = Convert.ToDateTime(results[i]["DateTimeResult"]);
 
                 // Results whose date LogUtilities rejects are skipped.
-                if (!LogManagementTELLENOR.LogUtilities.IsValidDateTime(res.DateTimeResult))
+                if (!LogManagementBLM.LogUtilities.IsValidDateTime(res.DateTimeResult))
                 {
                     oProgressBarSave.PerformStep();
                     continue;
@@ -1787,9 +1786,9 @@ namespace STanalyser.General
             // with en-GB, so '.' is the decimal separator whatever the UI culture.
             CultureInfo italianCulture = new CultureInfo("it-IT");
             CultureInfo enCulture = new CultureInfo("en-GB");
-            CommonSignatureEventsTELLENOR.DS_Curve.SingleCurveDetailRow singleCurveDetailRow = null;
+            CommonSignatureEventsBLM.DS_Curve.SingleCurveDetailRow singleCurveDetailRow = null;
 
-            CommonSignatureEventsTELLENOR.DS_Curve.SingleCurveDetailDataTable singleCurveDetailTable = new CommonSignatureEventsTELLENOR.DS_Curve.SingleCurveDetailDataTable();
+            CommonSignatureEventsBLM.DS_Curve.SingleCurveDetailDataTable singleCurveDetailTable = new CommonSignatureEventsBLM.DS_Curve.SingleCurveDetailDataTable();
 
             oProgressBarSave.Step = 1;
             oProgressBarSave.Minimum = 0;
@@ -1819,7 +1818,7 @@ namespace STanalyser.General
                    break;
                 }
 
-                if (StartSTanalyserManagement.STAProtocol.GetCurveParameters(i, out curveParams) == CommunicationManagerTELLENOR.Common.CallResult.PASSED)
+                if (StartSTanalyserManagement.STAProtocol.GetCurveParameters(i, out curveParams) == CommunicationManagerBLM.Common.CallResult.PASSED)
                     if (!String.IsNullOrEmpty(curveParams.ResultID.Trim()))
                         if (Convert.ToInt32(curveParams.ResultID) > 0)
                         {
@@ -1861,7 +1860,7 @@ namespace STanalyser.General
 
                             // Slots whose curve data does not come back PASSED are skipped without
                             // a message.
-                            if (StartSTanalyserManagement.STAProtocol.GetCurveData(i, out curveData) == CommunicationManagerTELLENOR.Common.CallResult.PASSED)
+                            if (StartSTanalyserManagement.STAProtocol.GetCurveData(i, out curveData) == CommunicationManagerBLM.Common.CallResult.PASSED)
                             {
                                 // Fill the single row
                                 singleCurveDetailRow = singleCurveDetailTable.NewSingleCurveDetailRow();
@@ -2486,7 +2485,7 @@ namespace STanalyser.General
                 if (RBUSTanalyzerManagement.RBUAppMode == RBUSTanalyzerManagement.RBUApplicationModes.ONLINE)
                 {
                     TransducerDigitalCtrl digitalTransdCtrl = new TransducerDigitalCtrl(_mainFrame, _documentLTAWnd);
-                    if ((digitalTransdCtrl.LoadTransducerInfo() == CommunicationManagerTELLENOR.Common.CallResult.PASSED) && (!string.IsNullOrEmpty(digitalTransdCtrl.TransducerInfo.NominalTorque)))
+                    if ((digitalTransdCtrl.LoadTransducerInfo() == CommunicationManagerBLM.Common.CallResult.PASSED) && (!string.IsNullOrEmpty(digitalTransdCtrl.TransducerInfo.NominalTorque)))
                     {
                         torqueValue = Convert.ToDouble(digitalTransdCtrl.TransducerInfo.NominalTorque, Thread.CurrentThread.CurrentUICulture);
                         torqueStr = torqueValue.ToString();
@@ -2516,7 +2515,7 @@ namespace STanalyser.General
                 if (RBUSTanalyzerManagement.RBUAppMode == RBUSTanalyzerManagement.RBUApplicationModes.ONLINE)
                 {
                     TransducerDigitalCtrl digitalTransdCtrl = new TransducerDigitalCtrl(_mainFrame, _documentLTAWnd);
-                    if ((digitalTransdCtrl.LoadTransducerInfo() == CommunicationManagerTELLENOR.Common.CallResult.PASSED) && (!string.IsNullOrEmpty(digitalTransdCtrl.TransducerInfo.MaxTorque)))
+                    if ((digitalTransdCtrl.LoadTransducerInfo() == CommunicationManagerBLM.Common.CallResult.PASSED) && (!string.IsNullOrEmpty(digitalTransdCtrl.TransducerInfo.MaxTorque)))
                     {
                         upperLimit = Convert.ToDouble(digitalTransdCtrl.TransducerInfo.MaxTorque, Thread.CurrentThread.CurrentUICulture);
                     }

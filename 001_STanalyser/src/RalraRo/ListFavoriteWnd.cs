@@ -6,9 +6,9 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using BaseObjectsUIBLM;
-using ResourcesToolsTalkBLM;
+using ResourcesToolsTalkTELLENOR;
 
-namespace RalraRo
+namespace STanalyser
 {
     /// <summary>
     /// Lista de dispositivos favoritos guardados en un fichero de inicialización

@@ -2,7 +2,7 @@
 
 #endregion
 
-namespace RalraRo
+namespace STanalyser
 {
     /// <summary>
     /// Plain data holder for EAP-TLS Wi-Fi login: domain user, key and certificate file names,

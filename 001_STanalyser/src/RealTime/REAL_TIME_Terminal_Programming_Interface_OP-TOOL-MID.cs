@@ -2,9 +2,8 @@ using System.Net.Sockets;
 using System.Data.SqlClient;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using CommunicationManagerTELLENOR;
-using CustomEventArgs;
-using ResourcesTELLENOR;
+using CommunicationManagerBLM;
+using ResourcesToolsTalkTELLENOR;
 
 namespace STanalyser.RealTime
 {

@@ -7,8 +7,8 @@ using System.Windows.Forms;
 using BaseObjectsUIBLM;
 using Microsoft.Win32;
 using STanalyser.Properties;
-using ResourcesTELLENOR;
-using LogManagementTELLENOR;
+using ResourcesToolsTalkTELLENOR;
+using LogManagementBLM;
 
 namespace STanalyser.RealTime
 {

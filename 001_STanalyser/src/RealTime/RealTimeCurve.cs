@@ -10,8 +10,8 @@ using System.Windows.Forms.DataVisualization.Charting;
 using System.Threading;
 using System.Timers;
 using BaseObjectsUIBLM;
-using ResourcesTELLENOR;
-using CommunicationManagerTELLENOR;
+using ResourcesToolsTalkTELLENOR;
+using CommunicationManagerBLM;
 
 namespace STanalyser.RealTime
 {

@@ -9,11 +9,11 @@ using System.Threading;
 
 using BaseObjectsUIBLM;
 
-using CommonSignatureEventsTELLENOR;
+using CommonSignatureEventsBLM;
 
-using CommunicationManagerTELLENOR.Common;
-using CommunicationManagerTELLENOR.CommonExchangingClasses;
-using CommunicationManagerTELLENOR.STanalyser.NET;
+using static CommunicationManagerBLM.Common;
+using static CommunicationManagerBLM.CommonExchangingClasses;
+using CommunicationManagerBLM.STanalyser.NET;
 
 namespace STanalyser.Results
 {

@@ -1,8 +1,8 @@
 using System;
 using System.Windows.Forms;
 using System.Data;
-using CommunicationManagerBLM.Common;
-using CommunicationManagerBLM.CommonExchangingClasses;
+using static CommunicationManagerBLM.Common;
+using static CommunicationManagerBLM.CommonExchangingClasses;
 using CommunicationManagerBLM.STanalyser.NET;
 using BaseObjectsUIBLM;
 

@@ -8,7 +8,7 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using BaseObjectsUIBLM;
-using CommonSignatureEventsTELLENOR;
+using CommonSignatureEventsBLM;
 using DataCollectorStrategySource;
 using SQLiteManager;
 

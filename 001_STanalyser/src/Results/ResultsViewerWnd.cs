@@ -9,7 +9,7 @@ using System.Drawing;
 using SQLiteManager;
 using DataCollectorStrategySource;
 using BaseObjectsUIBLM;
-using CommonSignatureEventsTELLENOR;
+using CommonSignatureEventsBLM;
 using OfficeOpenXml;
 using OfficeOpenXml.Style;
 

@@ -247,7 +247,7 @@ namespace STanalyser.Statistics
 
                         if (StartSTanalyserManagement.LogEnabled)
                         {
-                            LogManagementTELLENOR.Log.FatalMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - " + "Empty measurements list");
+                            LogManagementBLM.Log.FatalMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - " + "Empty measurements list");
                         }
                     }
                     else if (maxTolerance <= 0.0)
@@ -256,7 +256,7 @@ namespace STanalyser.Statistics
 
                         if (StartSTanalyserManagement.LogEnabled)
                         {
-                            LogManagementTELLENOR.Log.FatalMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - " + "Invalid MaxTolerance (" + maxTolerance.ToString() + ")");
+                            LogManagementBLM.Log.FatalMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - " + "Invalid MaxTolerance (" + maxTolerance.ToString() + ")");
                         }
                     }
                     else if (minTolerance < 0.0)
@@ -265,7 +265,7 @@ namespace STanalyser.Statistics
 
                         if (StartSTanalyserManagement.LogEnabled)
                         {
-                            LogManagementTELLENOR.Log.FatalMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - " + "Invalid MinTolerance (" + minTolerance.ToString() + ")");
+                            LogManagementBLM.Log.FatalMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - " + "Invalid MinTolerance (" + minTolerance.ToString() + ")");
                         }
                     }
                     else if (maxTolerance <= minTolerance)
@@ -274,7 +274,7 @@ namespace STanalyser.Statistics
 
                         if (StartSTanalyserManagement.LogEnabled)
                         {
-                            LogManagementTELLENOR.Log.FatalMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - " + "MinTolerance greater than or equal to MaxTolerance (" + minTolerance.ToString() + " >= " + maxTolerance.ToString() + ")");
+                            LogManagementBLM.Log.FatalMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - " + "MinTolerance greater than or equal to MaxTolerance (" + minTolerance.ToString() + " >= " + maxTolerance.ToString() + ")");
                         }
                     }
                 }
@@ -283,7 +283,7 @@ namespace STanalyser.Statistics
             {
                 if (StartSTanalyserManagement.LogEnabled)
                 {
-                    LogManagementTELLENOR.Log.FatalMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - " + ex.Message);
+                    LogManagementBLM.Log.FatalMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - " + ex.Message);
                 }
 
                 // Rethrowing with throw ex resets the exception stack trace to this method.
@@ -804,7 +804,7 @@ namespace STanalyser.Statistics
 
                         if (StartSTanalyserManagement.LogEnabled)
                         {
-                            LogManagementTELLENOR.Log.FatalMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - " + "Empty measurements list");
+                            LogManagementBLM.Log.FatalMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - " + "Empty measurements list");
                         }
                     }
                     else if (measurements.Count < _cCoefficientMinLimit * _defaultSizeOfSet)
@@ -813,7 +813,7 @@ namespace STanalyser.Statistics
 
                         if (StartSTanalyserManagement.LogEnabled)
                         {
-                            LogManagementTELLENOR.Log.FatalMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - " + "Not enough measurements");
+                            LogManagementBLM.Log.FatalMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - " + "Not enough measurements");
                         }
                     }
                     else if (maxTolerance <= 0.0)
@@ -822,7 +822,7 @@ namespace STanalyser.Statistics
 
                         if (StartSTanalyserManagement.LogEnabled)
                         {
-                            LogManagementTELLENOR.Log.FatalMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - " + "Invalid MaxTolerance (" + maxTolerance.ToString() + ")");
+                            LogManagementBLM.Log.FatalMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - " + "Invalid MaxTolerance (" + maxTolerance.ToString() + ")");
                         }
                     }
                     else if (minTolerance < 0.0)
@@ -831,7 +831,7 @@ namespace STanalyser.Statistics
 
                         if (StartSTanalyserManagement.LogEnabled)
                         {
-                            LogManagementTELLENOR.Log.FatalMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - " + "Invalid MinTolerance (" + minTolerance.ToString() + ")");
+                            LogManagementBLM.Log.FatalMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - " + "Invalid MinTolerance (" + minTolerance.ToString() + ")");
                         }
                     }
                     else if (maxTolerance <= minTolerance)
@@ -840,7 +840,7 @@ namespace STanalyser.Statistics
 
                         if (StartSTanalyserManagement.LogEnabled)
                         {
-                            LogManagementTELLENOR.Log.FatalMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - " + "MinTolerance greater than or equal to MaxTolerance (" + minTolerance.ToString() + " >= " + maxTolerance.ToString() + ")");
+                            LogManagementBLM.Log.FatalMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - " + "MinTolerance greater than or equal to MaxTolerance (" + minTolerance.ToString() + " >= " + maxTolerance.ToString() + ")");
                         }
                     }
                 }
@@ -849,7 +849,7 @@ namespace STanalyser.Statistics
             {
                 if (StartSTanalyserManagement.LogEnabled)
                 {
-                    LogManagementTELLENOR.Log.FatalMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - " + ex.Message);
+                    LogManagementBLM.Log.FatalMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - " + ex.Message);
                 }
 
                 // Rethrowing with throw ex resets the exception stack trace to this method.
@@ -1324,7 +1324,7 @@ namespace STanalyser.Statistics
 
                         if (StartSTanalyserManagement.LogEnabled)
                         {
-                            LogManagementTELLENOR.Log.FatalMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - " + "Empty measurements list");
+                            LogManagementBLM.Log.FatalMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - " + "Empty measurements list");
                         }
                     }
                     else if (measurements.Count < _minNumberOfSet * _defaultSizeOfSet)
@@ -1333,7 +1333,7 @@ namespace STanalyser.Statistics
 
                         if (StartSTanalyserManagement.LogEnabled)
                         {
-                            LogManagementTELLENOR.Log.FatalMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - " + "Not enough measurements");
+                            LogManagementBLM.Log.FatalMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - " + "Not enough measurements");
                         }
                     }
                     else if (maxTolerance <= 0.0)
@@ -1342,7 +1342,7 @@ namespace STanalyser.Statistics
 
                         if (StartSTanalyserManagement.LogEnabled)
                         {
-                            LogManagementTELLENOR.Log.FatalMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - " + "Invalid MaxTolerance (" + maxTolerance.ToString() + ")");
+                            LogManagementBLM.Log.FatalMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - " + "Invalid MaxTolerance (" + maxTolerance.ToString() + ")");
                         }
                     }
                     else if (minTolerance < 0.0)
@@ -1351,7 +1351,7 @@ namespace STanalyser.Statistics
 
                         if (StartSTanalyserManagement.LogEnabled)
                         {
-                            LogManagementTELLENOR.Log.FatalMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - " + "Invalid MinTolerance (" + minTolerance.ToString() + ")");
+                            LogManagementBLM.Log.FatalMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - " + "Invalid MinTolerance (" + minTolerance.ToString() + ")");
                         }
                     }
                     else if (maxTolerance <= minTolerance)
@@ -1360,7 +1360,7 @@ namespace STanalyser.Statistics
 
                         if (StartSTanalyserManagement.LogEnabled)
                         {
-                            LogManagementTELLENOR.Log.FatalMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - " + "MinTolerance greater than or equal to MaxTolerance (" + minTolerance.ToString() + " >= " + maxTolerance.ToString() + ")");
+                            LogManagementBLM.Log.FatalMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - " + "MinTolerance greater than or equal to MaxTolerance (" + minTolerance.ToString() + " >= " + maxTolerance.ToString() + ")");
                         }
                     }
                 }
@@ -1369,7 +1369,7 @@ namespace STanalyser.Statistics
             {
                 if (StartSTanalyserManagement.LogEnabled)
                 {
-                    LogManagementTELLENOR.Log.FatalMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - " + ex.Message);
+                    LogManagementBLM.Log.FatalMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - " + ex.Message);
                 }
 
                 // Rethrowing with throw ex resets the exception stack trace to this method.

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 using BaseObjectsUIBLM;
-using LogManagementTELLENOR;
+using LogManagementBLM;
 
 namespace STanalyser.Statistics
 {

@@ -575,7 +575,7 @@ namespace STanalyser.Statistics
                 // The status is compared as the text of the enum's integer value. Only batches
                 // whose final reading has that status are considered.
                 string selectExpression = "batch_size > 2 and batch_number = batch_size and detailed_status = '" +
-                                          Convert.ToInt32(CommunicationManagerTELLENOR.Common.DataCollectorResultDetailedStatus.DataCollectorResultDetailedStatus_Ok) + "'";
+                                          Convert.ToInt32(CommunicationManagerBLM.Common.DataCollectorResultDetailedStatus.DataCollectorResultDetailedStatus_Ok) + "'";
 
                 foreach (DataRow batchRow in _measurements.Select(selectExpression, sortExpression))
                 {

@@ -6,18 +6,6 @@ using System.Threading;
 using BaseObjectsUIBLM;
 using CommonSignatureEventsBLM;
 using LogManagementBLM;
-using STAlarms.Alarms;
-using STAnalyser.Deviceinfo;
-using STMessageBox;
-using STResources;
-using STStatisticsCNOMO;
-using STStatisticsNF;
-using STStatisticsShapiwoWilk;
-using STStatisticsISO;
-using STStatisticsQ1990;
-using STStatisticsQ2004;
-using STStatisticsChiSquaredTest;
-using BaseObjectsUIBLM.DataFileExchange;
 
 namespace STanalyser.Statistics
 {

@@ -6,7 +6,7 @@ using System.Threading;
 
 using BaseObjectsUIBLM;
 
-using CommonSignatureEventsTELLENOR;
+using CommonSignatureEventsBLM;
 using DataCollectorStrategySource;
 
 using STanalyser.Results;
@@ -633,27 +633,27 @@ namespace STanalyser.Statistics
                 // quoted strings, the form in which DeviceType is matched here.
                 if (psetInfo.DF_DeviceFamilyType == Convert.ToByte(DeviceFamilyType.Delta))
                 {
-                    filter = filter + " and (DeviceType = '" + Convert.ToByte(CommunicationManagerTELLENOR.Common.KnownDevices.SIDE).ToString() + "'";
-                    filter = filter + " or DeviceType = '" + Convert.ToByte(CommunicationManagerTELLENOR.Common.KnownDevices.INSIDE).ToString() + "'";
-                    filter = filter + " or DeviceType = '" + Convert.ToByte(CommunicationManagerTELLENOR.Common.KnownDevices.SE).ToString() + "')";
+                    filter = filter + " and (DeviceType = '" + Convert.ToByte(CommunicationManagerBLM.Common.KnownDevices.SIDE).ToString() + "'";
+                    filter = filter + " or DeviceType = '" + Convert.ToByte(CommunicationManagerBLM.Common.KnownDevices.INSIDE).ToString() + "'";
+                    filter = filter + " or DeviceType = '" + Convert.ToByte(CommunicationManagerBLM.Common.KnownDevices.SE).ToString() + "')";
                 }
                 else if (psetInfo.DF_DeviceFamilyType == Convert.ToByte(DeviceFamilyType.Cart2))
                 {
-                    filter = filter + " and DeviceType = '" + Convert.ToByte(CommunicationManagerTELLENOR.Common.KnownDevices.CART2).ToString() + "'";
+                    filter = filter + " and DeviceType = '" + Convert.ToByte(CommunicationManagerBLM.Common.KnownDevices.CART2).ToString() + "'";
                 }
                 else if (psetInfo.DF_DeviceFamilyType == Convert.ToByte(DeviceFamilyType.Cart))
                 {
-                    filter = filter + " and DeviceType = '" + Convert.ToByte(CommunicationManagerTELLENOR.Common.KnownDevices.CART).ToString() + "'";
+                    filter = filter + " and DeviceType = '" + Convert.ToByte(CommunicationManagerBLM.Common.KnownDevices.CART).ToString() + "'";
                 }
                 else if (psetInfo.DF_DeviceFamilyType == Convert.ToByte(DeviceFamilyType.DeltaWrench))
                 {
-                    filter = filter + " and (DeviceType = '" + Convert.ToByte(CommunicationManagerTELLENOR.Common.KnownDevices.DWTA).ToString() + "'";
-                    filter = filter + " or DeviceType = '" + Convert.ToByte(CommunicationManagerTELLENOR.Common.KnownDevices.DWTAPIN).ToString() + "')";
+                    filter = filter + " and (DeviceType = '" + Convert.ToByte(CommunicationManagerBLM.Common.KnownDevices.DWTA).ToString() + "'";
+                    filter = filter + " or DeviceType = '" + Convert.ToByte(CommunicationManagerBLM.Common.KnownDevices.DWTAPIN).ToString() + "')";
                 }
                 else if (psetInfo.DF_DeviceFamilyType == Convert.ToByte(DeviceFamilyType.QShield))
                 {
-                    filter = filter + " and (DeviceType = '" + Convert.ToByte(CommunicationManagerTELLENOR.Common.KnownDevices.QSH).ToString() + "'";
-                    filter = filter + " or DeviceType = '" + Convert.ToByte(CommunicationManagerTELLENOR.Common.KnownDevices.QSHPIN).ToString() + "')";
+                    filter = filter + " and (DeviceType = '" + Convert.ToByte(CommunicationManagerBLM.Common.KnownDevices.QSH).ToString() + "'";
+                    filter = filter + " or DeviceType = '" + Convert.ToByte(CommunicationManagerBLM.Common.KnownDevices.QSHPIN).ToString() + "')";
                 }
 
                 #endregion

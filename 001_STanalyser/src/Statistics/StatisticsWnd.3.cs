@@ -3,12 +3,12 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Windows.Forms;
 using BaseObjectsUIBLM;
-using CommonSignatureEventsTELLENOR;
+using CommonSignatureEventsBLM;
 using DataCollectorStrategySource;
 using Microsoft.Reporting.WinForms;
-using ResourcesTELLENOR;
-using CommunicationManagerTELLENOR;
-using CommunicationManagerTELLENOR.Common;
+using ResourcesToolsTalkTELLENOR;
+using CommunicationManagerBLM;
+using static CommunicationManagerBLM.Common;
 
 namespace STanalyser.Statistics
 {

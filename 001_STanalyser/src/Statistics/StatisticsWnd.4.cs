@@ -5,19 +5,13 @@ using System.Management;
 using System.Threading;
 using System.Windows.Forms;
 using BaseObjectsUIBLM;
-using CommonSignatureEventsTELLENOR.OperationResult;
-using CommonSignatureEventsTELLENOR;
-using CommonSignatureEventsTELLENOR.SignaturesAndAnalysis;
-using AnalyzerStrategySource;
+using CommonSignatureEventsBLM;
 using DataCollectorStrategySource;
-using CommunicationManagerTELLENOR;
-using LoggingManager;
+using CommunicationManagerBLM;
 using LicenceManagement;
 using MathNet.Numerics.LinearAlgebra;
 using MathNet.Numerics.LinearAlgebra.Double;
-using MathNet.Numerics.LinearAlgebra.Generic;
 using MathNet.Numerics.Statistics;
-using LicenceManagement.Capabilities;
 using ResultFilterContainer = System.Collections.Generic.List<string>;
 
 namespace STanalyser.Statistics
@@ -46,7 +40,7 @@ namespace STanalyser.Statistics
             string formatedFinalTorqueTarget = string.Empty;
             string formatedFinalAngleMin = string.Empty;
             string formatedFinalTargetAngle = string.Empty;
-            List<CommonSignatureEventsTELLENOR.DS_ResultDataCollector.SingleResultDataCollectorRow> processedRows = new List<CommonSignatureEventsTELLENOR.DS_ResultDataCollector.SingleResultDataCollectorRow>();
+            List<CommonSignatureEventsBLM.DS_ResultDataCollector.SingleResultDataCollectorRow> processedRows = new List<CommonSignatureEventsBLM.DS_ResultDataCollector.SingleResultDataCollectorRow>();
 
             // The list is enabled even when the rebuild below is skipped.
             oListViewPsets.Enabled = true;
@@ -61,7 +55,7 @@ namespace STanalyser.Statistics
                 ListView.ListViewItemCollection psetCollection = new ListView.ListViewItemCollection(oListViewPsets);
 
                 // Through all results
-                foreach (CommonSignatureEventsTELLENOR.DS_ResultDataCollector.SingleResultDataCollectorRow dr in DataSourceManager.GetCurrentResultsDataSource.SingleResultDataCollector.Rows)
+                foreach (CommonSignatureEventsBLM.DS_ResultDataCollector.SingleResultDataCollectorRow dr in DataSourceManager.GetCurrentResultsDataSource.SingleResultDataCollector.Rows)
                 {
                     // Only rows produced by a tool-checking strategy can be listed; all other
                     // results are skipped before any pset comparison is made.
@@ -425,9 +419,9 @@ namespace STanalyser.Statistics
             List<double> tempTag;
 
             // Get current results collector
-            CommonSignatureEventsTELLENOR.DS_ResultDataCollector collection = DataSourceManager.GetCurrentResultsDataSource;
+            CommonSignatureEventsBLM.DS_ResultDataCollector collection = DataSourceManager.GetCurrentResultsDataSource;
             ManageStrategy.StrategyDetail strategy = null;
-            List<CommonSignatureEventsTELLENOR.DS_ResultDataCollector.SingleResultDataCollectorRow> processedRows = new List<CommonSignatureEventsTELLENOR.DS_ResultDataCollector.SingleResultDataCollectorRow>();
+            List<CommonSignatureEventsBLM.DS_ResultDataCollector.SingleResultDataCollectorRow> processedRows = new List<CommonSignatureEventsBLM.DS_ResultDataCollector.SingleResultDataCollectorRow>();
 
             oListViewPsets.Enabled = true;
             // Empty other lists
@@ -475,7 +469,7 @@ namespace STanalyser.Statistics
 
 
                 // Through all results linked to the tool SN
-                foreach (CommonSignatureEventsTELLENOR.DS_ResultDataCollector.SingleResultDataCollectorRow dr in collection.SingleResultDataCollector.Select(filterExpression))
+                foreach (CommonSignatureEventsBLM.DS_ResultDataCollector.SingleResultDataCollectorRow dr in collection.SingleResultDataCollector.Select(filterExpression))
                 {
 
 
@@ -576,9 +570,9 @@ namespace STanalyser.Statistics
             List<double> tempTag;
 
             // Get current results collector
-            CommonSignatureEventsTELLENOR.DS_ResultDataCollector collection = DataSourceManager.GetCurrentResultsDataSource;
+            CommonSignatureEventsBLM.DS_ResultDataCollector collection = DataSourceManager.GetCurrentResultsDataSource;
             ManageStrategy.StrategyDetail strategy = null;
-            List<CommonSignatureEventsTELLENOR.DS_ResultDataCollector.SingleResultDataCollectorRow> processedRows = new List<CommonSignatureEventsTELLENOR.DS_ResultDataCollector.SingleResultDataCollectorRow>();
+            List<CommonSignatureEventsBLM.DS_ResultDataCollector.SingleResultDataCollectorRow> processedRows = new List<CommonSignatureEventsBLM.DS_ResultDataCollector.SingleResultDataCollectorRow>();
 
             oListViewPsets.Enabled = true;
             // Empty other lists
@@ -616,7 +610,7 @@ namespace STanalyser.Statistics
                 filterExpression += " and DeviceType = '" + Convert.ToByte(Common.KnownDevices.Cart2).ToString() + "'";
 
                 // Through all results linked to the tool SN
-                foreach (CommonSignatureEventsTELLENOR.DS_ResultDataCollector.SingleResultDataCollectorRow dr in collection.SingleResultDataCollector.Select(filterExpression))
+                foreach (CommonSignatureEventsBLM.DS_ResultDataCollector.SingleResultDataCollectorRow dr in collection.SingleResultDataCollector.Select(filterExpression))
                 {
 
 
@@ -710,7 +704,7 @@ namespace STanalyser.Statistics
             List<ResultFilterContainer> doneBatches = new List<ResultFilterContainer>();
 
             // Get current results collector
-            CommonSignatureEventsTELLENOR.DS_ResultDataCollector collection = DataSourceManager.GetCurrentResultsDataSource;
+            CommonSignatureEventsBLM.DS_ResultDataCollector collection = DataSourceManager.GetCurrentResultsDataSource;
 
             oListViewBatches.Enabled = true;
             // Empty other lists

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 using BaseObjectsUIBLM;
 using CommonSignatureEventsBLM;
-using ResourcesBLM;
+using ResourcesToolsTalkTELLENOR;
 using LogManagementBLM;
 using SQLiteManager;
 

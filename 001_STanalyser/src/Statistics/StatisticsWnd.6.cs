@@ -1,14 +1,14 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using LogManagementTELLENOR;
+using LogManagementBLM;
 using System.Management;
 using System.Threading;
 using STanalyser;
 using System.Collections.Generic;
 using BaseObjectsUIBLM;
-using CommonSignatureEventsTELLENOR;
-using CommunicationManagerTELLENOR;
+using CommonSignatureEventsBLM;
+using CommunicationManagerBLM;
 using DataCollectorStrategySource;
 
 namespace STanalyser.Statistics

@@ -8,6 +8,7 @@ namespace STanalyser.Statistics
     using System.Data;
     using System.Drawing.Drawing2D;
     using System.Windows.Forms;
+    using Utilities = STanalyser.Utilities;
 
     public partial class StatisticsWnd : Form
     {

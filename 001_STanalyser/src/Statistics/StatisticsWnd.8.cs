@@ -9,7 +9,6 @@ using CommonSignatureEventsBLM;
 using BaseObjectsUIBLM;
 using Steema.TeeChart;
 using Steema.TeeChart.Drawing;
-using Steema.TeeChart.Functions;
 using Steema.TeeChart.Styles;
 using Excel = Microsoft.Office.Interop.Excel;
 using Steema;

@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using BaseObjectsUIBLM;
-using CommonSignatureEventsTELLENOR;
-using CommunicationManagerTELLENOR;
-using CommunicationManagerTELLENOR.Common;
-using AnalyzerDevice.DataSetCreators;
-using LogManager;
+using CommonSignatureEventsBLM;
+using CommunicationManagerBLM;
+using static CommunicationManagerBLM.Common;
 
 namespace STanalyser.Statistics
 {

@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using STanalyser.CommunicationManager;
-using LogManager;
 using BaseObjectsUIBLM;
 //----------------------------------------------------------------------
 namespace STanalyser.Statistics {
@@ -34,7 +32,6 @@ public partial class StatisticsWnd : Form {
     private Q544000_2004    _statQ2004;        // q 544000 2004
 #endregion
 #region CONTROLS --------------------------------------------------------
-    private IContainer components;
     private TabControl oTabControl;
     private TabPage oTabPageGeneral;
     private TabPage oTabPageResults;

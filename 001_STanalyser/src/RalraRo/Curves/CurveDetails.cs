@@ -1,10 +1,9 @@
 using System;
 using System.Windows.Forms;
-using CommunicationManagerBLM.Common;
-using ResourcesBLM;
-using RalraRo.CurveStrategies;
+using static CommunicationManagerBLM.Common;
+using ResourcesToolsTalkTELLENOR;
 
-namespace RalraRo.Curves
+namespace STanalyser.Curves
 {
     public partial class CurveDetails : UserControl
     {

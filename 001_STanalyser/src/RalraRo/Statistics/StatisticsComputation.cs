@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Management;
 
-namespace RalraRo.Statistics
+namespace STanalyser.Statistics
 {
     public class StatisticsComputation
     {

@@ -10,7 +10,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 
-namespace RalraRo.Statistics
+namespace STanalyser.Statistics
 {
     public class StatisticsHistoWnd : Form
     {

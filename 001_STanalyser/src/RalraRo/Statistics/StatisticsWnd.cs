@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-namespace RalraRo.Statistics
+namespace STanalyser.Statistics
 {
     /// <summary>
     /// This class represents the statistics view window
@@ -95,15 +95,6 @@ namespace RalraRo.Statistics
             {
                 oRadioButtonQuality.Enabled = true;
             }
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
     }
 }
