@@ -18,7 +18,7 @@ using Microsoft.SqlServer.Management.Smo.Wmi;
 using Microsoft.SqlServer.Management.Smo;
 using System.Net;
 using System.ServiceProcess;
-using DatabaseSchema;
+using CommonSignatureEventsBLM;
 using SQLServerManager.Properties;
 
 namespace SQLServerManager
@@ -2343,7 +2343,7 @@ namespace SQLServerManager
 
             public DataTable DT_Results_Fill()
             {
-                DatabaseSchema.DS_ResultDataCollector.SingleResultDataCollectorDataTable Table = new DatabaseSchema.DS_ResultDataCollector.SingleResultDataCollectorDataTable();
+                CommonSignatureEventsBLM.DS_ResultDataCollector.SingleResultDataCollectorDataTable Table = new CommonSignatureEventsBLM.DS_ResultDataCollector.SingleResultDataCollectorDataTable();
 
                 try
                 {
@@ -2367,7 +2367,7 @@ namespace SQLServerManager
                     Table.Rows.Clear();
                     for (int Count = 0; Count < UnTyped_Table.Rows.Count; Count++)
                     {
-                        DatabaseSchema.DS_ResultDataCollector.SingleResultDataCollectorRow dsRow = Table.NewSingleResultDataCollectorRow();
+                        CommonSignatureEventsBLM.DS_ResultDataCollector.SingleResultDataCollectorRow dsRow = Table.NewSingleResultDataCollectorRow();
 
                         dsRow.ResultID = Convert.ToInt32(UnTyped_Table.Rows[Count]["DF_ResultID"]);
                         if ((UnTyped_Table.Rows[Count]["DF_AllStatus"].ToString().Length > 0))
@@ -2684,7 +2684,7 @@ namespace SQLServerManager
                 int i = 0;
                 int result = -1;
                 string arg = string.Empty;
-                DatabaseSchema.DS_ResultDataCollector.SingleResultDataCollectorRow dtRecord = (DatabaseSchema.DS_ResultDataCollector.SingleResultDataCollectorRow)record;
+                CommonSignatureEventsBLM.DS_ResultDataCollector.SingleResultDataCollectorRow dtRecord = (CommonSignatureEventsBLM.DS_ResultDataCollector.SingleResultDataCollectorRow)record;
 
                 try
                 {
@@ -2882,7 +2882,7 @@ namespace SQLServerManager
             /// </summary>
             /// <param name="dsRow"></param>
             /// <param name="dr"></param>
-            private void TrasferToDataSetTableRow(ref DatabaseSchema.DS_Curve.SingleCurveDetailRow dsRow, SqlDataReader dr)
+            private void TrasferToDataSetTableRow(ref CommonSignatureEventsBLM.DS_Curve.SingleCurveDetailRow dsRow, SqlDataReader dr)
             {
                 #region Columns
                 if (!dr.IsDBNull(dr.GetOrdinal("DF_AllStatus")))
@@ -3107,11 +3107,11 @@ namespace SQLServerManager
                 #endregion
             }
 
-            public DatabaseSchema.DS_Curve.SingleCurveDetailRow DT_Curve_Detail(string psetName, string toolSN, int batchId,
+            public CommonSignatureEventsBLM.DS_Curve.SingleCurveDetailRow DT_Curve_Detail(string psetName, string toolSN, int batchId,
                 DateTime date, short curveNumber)
             {
-                DatabaseSchema.DS_Curve.SingleCurveDetailDataTable curveTable = new DatabaseSchema.DS_Curve.SingleCurveDetailDataTable();
-                DatabaseSchema.DS_Curve.SingleCurveDetailRow dsRow = curveTable.NewSingleCurveDetailRow();
+                CommonSignatureEventsBLM.DS_Curve.SingleCurveDetailDataTable curveTable = new CommonSignatureEventsBLM.DS_Curve.SingleCurveDetailDataTable();
+                CommonSignatureEventsBLM.DS_Curve.SingleCurveDetailRow dsRow = curveTable.NewSingleCurveDetailRow();
                 string toolDate = string.Empty;
 
                 try
@@ -3161,10 +3161,10 @@ namespace SQLServerManager
                 return dsRow;
             }
 
-            public DatabaseSchema.DS_Curve.SingleCurveDetailRow DT_Curve_Detail(int curveId)
+            public CommonSignatureEventsBLM.DS_Curve.SingleCurveDetailRow DT_Curve_Detail(int curveId)
             {
-                DatabaseSchema.DS_Curve.SingleCurveDetailDataTable curveTable = new DatabaseSchema.DS_Curve.SingleCurveDetailDataTable();
-                DatabaseSchema.DS_Curve.SingleCurveDetailRow dsRow = curveTable.NewSingleCurveDetailRow();
+                CommonSignatureEventsBLM.DS_Curve.SingleCurveDetailDataTable curveTable = new CommonSignatureEventsBLM.DS_Curve.SingleCurveDetailDataTable();
+                CommonSignatureEventsBLM.DS_Curve.SingleCurveDetailRow dsRow = curveTable.NewSingleCurveDetailRow();
                 try
                 {
                     SqlCommand SQL_Command_Select = new SqlCommand();
@@ -3207,7 +3207,7 @@ namespace SQLServerManager
                 SQL_Command_Select.Dispose();
             }
 
-            public void DT_Curve_Insert(DatabaseSchema.DS_Curve.SingleCurveDetailRow curveDetail)
+            public void DT_Curve_Insert(CommonSignatureEventsBLM.DS_Curve.SingleCurveDetailRow curveDetail)
             {
                 string toolDate = curveDetail.DateTimeResult.Year.ToString().PadLeft(2, '0') + "-";
                 toolDate += curveDetail.DateTimeResult.Month.ToString().PadLeft(2, '0') + "-";
@@ -3340,7 +3340,7 @@ namespace SQLServerManager
             /// insert a curve without removing the existing one
             /// </summary>
             /// <param name="curveDetail"></param>
-            public void DT_Curve_Insert_New(DatabaseSchema.DS_Curve.SingleCurveDetailRow curveDetail)
+            public void DT_Curve_Insert_New(CommonSignatureEventsBLM.DS_Curve.SingleCurveDetailRow curveDetail)
             {
                 string toolDate = curveDetail.DateTimeResult.Year.ToString().PadLeft(2, '0') + "-";
                 toolDate += curveDetail.DateTimeResult.Month.ToString().PadLeft(2, '0') + "-";
