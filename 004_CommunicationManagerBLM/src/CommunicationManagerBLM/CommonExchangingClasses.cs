@@ -4,7 +4,6 @@ using System.Xml.Serialization;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using NSLog = LogManagementBLM.Logger;
 using CommonSignatureEventsBLM;
 
 

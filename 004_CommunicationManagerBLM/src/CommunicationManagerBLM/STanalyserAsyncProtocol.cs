@@ -6,8 +6,8 @@ using System.Net.Sockets;
 using System.ComponentModel;
 
 using LogManagementBLM;
-using Common;
-using CommonExchangingClasses;
+using static CommunicationManagerBLM.Common;
+using static CommunicationManagerBLM.CommonExchangingClasses;
 using CommunicationManagerBLM.Socket;
 
 using WorkerThread = System.Threading.Thread;

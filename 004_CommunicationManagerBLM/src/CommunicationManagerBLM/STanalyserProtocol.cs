@@ -12,7 +12,7 @@ using System.Globalization;
 using static CommunicationManagerBLM.Common;
 using CommonSignatureEventsBLM;
 using CommonSignatureEventsBLM.CommonEventsSignatureLogMessages;
-using CommonExchangingClasses;
+using static CommunicationManagerBLM.CommonExchangingClasses;
 using LogManagementBLM;
 
 namespace CommunicationManagerBLM

@@ -1,6 +1,6 @@
 using System;
 
-namespace CommunicationManagerTELLENOR
+namespace CommunicationManagerBLM
 {
     /// <summary>
     /// Holds the shared protocol constants and code tables. Every two-letter code is compared
@@ -39,6 +39,9 @@ namespace CommunicationManagerTELLENOR
         /// </summary>
         public const string SEPARATOR_STRING = ";";
         internal const char SEPARATOR_ARRAY = ';';
+        internal const char STX = (char)ASCII_STX;
+        internal const char ETX = (char)ASCII_ETX;
+        internal const string SEPARATOR = SEPARATOR_STRING;
 
         /// <summary>
         /// Serial port name used when none is configured; it only applies to serial connections.
@@ -527,6 +530,7 @@ namespace CommunicationManagerTELLENOR
             /// Operazione completata con successo.
             /// </summary>
             Success = 0,
+            OK = Success,
 
             /// <summary>
             /// Comando non valido.
@@ -824,7 +828,24 @@ namespace CommunicationManagerTELLENOR
             Dwta_BypassPsetResult = 0x11,
             Dwta_AbortJobResult = 0x12,
             Dwta_SyncTightening = 0x13,
-            Dwta_ReferenceSetup = 0x14
+            Dwta_ReferenceSetup = 0x14,
+            // Bits 13-16 of the status word: together they carry the Dwta_* code (minus 12).
+            DownToRunCCW = 0x0D,
+            DownToRunCW = 0x0E,
+            DownToMeasureCW = 0x0F,
+            DownToMeasureCCW = 0x10,
+            // Result issues of other device families that make a result unusable for statistics
+            // (003 Utilities.IsValidResult); the analyser reports none of them.
+            LSLIssue = 0x15,
+            USLIssue = 0x16,
+            LowTorqueIssue = 0x17,
+            LowAngleIssue = 0x18,
+            AngleThresholdIssue = 0x19,
+            LowSnugAngleIssue = 0x1A,
+            HighSnugTorqueIssue = 0x1B,
+            HighSnugAngleIssue = 0x1C,
+            TorqueToAbortIssue = 0x1D,
+            NotEnoughDegreesIssue = 0x1E
         }
 
         /// <summary>
@@ -965,7 +986,10 @@ namespace CommunicationManagerTELLENOR
             /// 0x014 is hexadecimal, so the value is 20 and follows 0x13 in sequence.
             /// </summary>
             ResidualIntersection = 0x014,
-            SlopeChange = 0x15
+            SlopeChange = 0x15,
+            // Names 003 Utilities reads: the power tool strategy and the peak torque strategy.
+            PowerTool = Nutrunner,
+            PeakTorque = ResidualTorquePeak
         }
 
         /// <summary>
@@ -1211,7 +1235,11 @@ namespace CommunicationManagerTELLENOR
             DeltaCart2 = 0x08,
             QShield_S = 0x09,
             QShield_C = 0x0A,
-            WRT = 0x0e
+            WRT = 0x0e,
+            // Names 003 Utilities reads for the same devices.
+            DELTA1D = Delta1D, DELTA6D = Delta6D, DELTA7D = Delta7D, DELTAWRENCH = DeltaWrenchT, DELTAWRENCH_A = DeltaWrenchTA,
+            ALPHA1D = ALPHA, DELTACART = DeltaCart, DELTACART2 = DeltaCart2, QSHIELDS = QShield_S, QSHIELDC = QShield_C,
+            WirelessRatchet = WRT
         }
 
         /// <summary>
@@ -1238,6 +1266,7 @@ namespace CommunicationManagerTELLENOR
         public enum RBUCheckModalities
         {
             ToCheck = 0x00,
+            ReadingRBUFlag = ToCheck,
 
             OnlyObriTia = 0x01,
 

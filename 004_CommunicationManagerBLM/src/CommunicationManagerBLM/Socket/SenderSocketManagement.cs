@@ -200,18 +200,20 @@ internal class SenderSocketManagement
   /// <returns>Messaggio di stringa ricevuto dal server</returns>
   public string Receive()
   {
-    // The method returns an empty string when the socket is not connected.
+    // Throws when the socket is not connected or the peer has closed it (a receive of 0 bytes),
+    // so the caller's read loop ends with ReadFail instead of waiting for an ETX forever.
     string str1 = "";
     if (this.IsConnect)
     {
       // A single read of at most 1024 bytes. A longer message needs further calls, and a message
       // may also arrive split across reads.
       byte[] buffer = new byte[1024];
-      // This blocks until data arrives or the receive timeout set in Connect expires. A receive of
-      // 0 bytes, when the peer closes, gives an empty string.
+      // This blocks until data arrives or the receive timeout set in Connect expires.
       int received = this._socket.Receive(buffer);
       str1 = Encoding.ASCII.GetString(buffer, 0, received);
     }
+    if (str1.Length == 0)
+      throw new SocketException((int) SocketError.NotConnected);
     return str1;
   }
 

@@ -1,6 +1,6 @@
 using System;
 
-namespace CommunicationManagerTELLENOR.Fenrivio
+namespace CommunicationManagerBLM.Fenrivio
 {
     /// <summary>
     /// Operator definition for FENRIVIO control.

@@ -1,6 +1,6 @@
 using System;
 
-namespace CommunicationManagerTELLENOR.Fenrivio
+namespace CommunicationManagerBLM.Fenrivio
 {
 	/// <summary>
 	/// PSet class definition for FENRIVIO control. 

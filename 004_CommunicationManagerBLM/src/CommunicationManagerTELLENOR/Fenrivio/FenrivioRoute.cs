@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 
-namespace CommunicationManagerTELLENOR.Fenrivio
+namespace CommunicationManagerBLM.Fenrivio
 {
     /// <summary>
     /// Model department definition.

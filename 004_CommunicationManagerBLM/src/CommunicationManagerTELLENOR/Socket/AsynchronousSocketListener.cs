@@ -7,7 +7,7 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 
-namespace CommunicationManagerTELLENOR.Socket
+namespace CommunicationManagerBLM.Socket
 {
     using Socket = System.Net.Sockets.Socket;
 

@@ -1,7 +1,7 @@
 using System;
 using System.Net.Sockets;
 
-namespace CommunicationManagerTELLENOR.Socket
+namespace CommunicationManagerBLM.Socket
 {
     public class SocketClientConnectedEventArgs : EventArgs
     {

@@ -4,7 +4,7 @@ using System.Timers;
 using System.Security.Cryptography.X509Certificates;
 using System.Xml.Serialization;
 
-namespace CommunicationManagerTELLENOR.Socket
+namespace CommunicationManagerBLM.Socket
 {
     public class SocketClientSettings
     {

@@ -417,7 +417,7 @@ namespace CommunicationManagerBLM.STanalyser.NET
         }
         private void oDCollAsyncProt_ClientSocketConnected(object sender, SocketClientConnectedEventArgs e)
         {
-            if (e.ClientActionType == SocketClientActionType.SocketConnected)
+            if (e.ClientActionType == SocketClientConnectedEventArgs.ClientActionTypes.Added)
             {
                 _firmwareVersion = _oDCollAsyncProt.FirmwareVersion;
                 // In listener mode the only acceptance rule is a known firmware version. The

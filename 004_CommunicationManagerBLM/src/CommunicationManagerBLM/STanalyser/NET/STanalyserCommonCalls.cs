@@ -1,4 +1,3 @@
-using CommonSignatureEventsBLM.CommonClasses;
 using CommunicationManagerBLM.STanalyser.NET;
 using System;
 using System.Globalization;

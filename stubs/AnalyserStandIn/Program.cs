@@ -1,0 +1,252 @@
+// Stands in for the torque analyser (the data collector: Delta, DWT, QShield, ALPHA, WRT) that
+// 004 CommunicationManagerBLM drives in its TCP client mode (registry STALastEthernetConfig =
+// 127.0.0.1:<port>). It listens on 127.0.0.1 and answers the framed protocol of STanalyserProtocol:
+// STX MID;DATA;CCCC ETX, CCCC being the four upper-case hex digits of the sum of the character codes
+// from the MID through the last ';'. A frame with a wrong checksum is refused (no answer).
+// What the program sends (name, date, language, psets, tools, transducers) is kept in memory and the
+// reads answer from it; the handshake answers, the results and the curves come from the data file.
+//
+// Usage: AnalyserStandIn.exe <port> [data file]   (port 0: a free port; the first line printed
+// is "listening on 127.0.0.1:<port>").
+//
+// Data file: one reply a line, as the device sends it between STX and ETX; '#' starts a comment.
+//   A line ending in ';' gets its checksum added; a line with a checksum after its last ';' is sent
+//   exactly as written (a captured frame, right or wrong).
+//   ON  the answer to OR (battery;firmware;type;feature mask;software SN;SN)
+//   VE  the compatible firmware;  DT  the device type (hex);info length;[info]
+//   NG  the name and GL the language the device starts with (NS and SL replace them)
+//   IR  the results, read by position 1, 2... in file order; LR is made from them
+//   CP  curve parameters and GC curve data, read by curve number 1, 2... in file order; CL counts them
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+
+namespace AnalyserStandIn
+{
+    internal static class Program
+    {
+        private const char STX = '\x02';
+        private const char ETX = '\x03';
+        // Device error codes sent in "ER;<MID>;<code>": 12 = not in memory, 16 = unknown command.
+        private const int ERR_NOT_IN_MEMORY = 12;
+        private const int ERR_UNKNOWN_COMMAND = 16;
+        // Field index of the pset number in the data of PS (DataCollectorPsetFieldsArray.PsetNumber - 1).
+        private const int PSET_NUMBER_FIELD = 13;
+
+        private static readonly object _lock = new object();
+        private static readonly Encoding _latin1 = Encoding.GetEncoding(28591);
+        private static readonly Dictionary<string, List<string>> _replies = new Dictionary<string, List<string>>();
+        private static readonly SortedDictionary<int, string> _psets = new SortedDictionary<int, string>();
+        private static readonly SortedDictionary<int, string> _tools = new SortedDictionary<int, string>();
+        private static readonly SortedDictionary<int, string> _transducers = new SortedDictionary<int, string>();
+        private static TimeSpan _clockOffset = TimeSpan.Zero;
+
+        private static int Main(string[] args)
+        {
+            if (args.Length < 1)
+            {
+                Console.Error.WriteLine("usage: AnalyserStandIn.exe <port> [data file]");
+                return 1;
+            }
+            if (args.Length > 1)
+            {
+                foreach (string line in File.ReadAllLines(args[1]).Select(l => l.Trim()).Where(l => l.Length > 0 && !l.StartsWith("#")))
+                {
+                    string mid = line.Split(';')[0];
+                    if (!_replies.ContainsKey(mid))
+                        _replies[mid] = new List<string>();
+                    _replies[mid].Add(line);
+                }
+            }
+            TcpListener listener = new TcpListener(IPAddress.Loopback, Convert.ToInt32(args[0]));
+            listener.Start();
+            Console.WriteLine("listening on 127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port);
+            while (true)
+            {
+                TcpClient client = listener.AcceptTcpClient();
+                new Thread(() => Serve(client)) { IsBackground = true }.Start();
+            }
+        }
+
+        /// <summary>
+        /// Reads frames byte by byte (STX starts one, ETX ends it; bytes outside a frame, such as the
+        /// second ETX of serial padding, are skipped) and writes one reply frame per request.
+        /// </summary>
+        private static void Serve(TcpClient client)
+        {
+            using (client)
+            {
+                NetworkStream stream = client.GetStream();
+                StringBuilder frame = null;
+                int b;
+                while ((b = stream.ReadByte()) != -1)
+                {
+                    if (b == STX)
+                        frame = new StringBuilder();
+                    else if (b == ETX && frame != null)
+                    {
+                        string reply = Answer(frame.ToString());
+                        frame = null;
+                        if (reply != null)
+                        {
+                            byte[] bytes = _latin1.GetBytes(STX + Seal(reply) + ETX);
+                            stream.Write(bytes, 0, bytes.Length);
+                        }
+                    }
+                    else if (frame != null)
+                        frame.Append((char)b);
+                }
+            }
+        }
+
+        private static string Checksum(string text)
+        {
+            int sum = 0;
+            foreach (char c in text)
+                sum += c;
+            return (sum & 0xFFFF).ToString("X4");
+        }
+
+        /// <summary>A reply ending in ';' gets its checksum; any other is already complete.</summary>
+        private static string Seal(string reply)
+        {
+            return reply.EndsWith(";") ? reply + Checksum(reply) : reply;
+        }
+
+        private static string Answer(string body)
+        {
+            if (body.Length < 4 || Checksum(body.Substring(0, body.Length - 4)) != body.Substring(body.Length - 4))
+            {
+                Console.WriteLine("refused, bad checksum: " + body);
+                return null;
+            }
+            string[] fields = body.Split(';');
+            string mid = fields[0];
+            // The request data: the fields between the MID and the checksum.
+            string[] data = fields.Skip(1).Take(fields.Length - 2).ToArray();
+            string id = data.Length > 0 ? data[0].Trim() : "";
+            lock (_lock)
+            {
+                try
+                {
+                    switch (mid)
+                    {
+                        case "OR": return Stored("ON", 1, mid);
+                        case "VE":
+                        case "DT":
+                        case "NG":
+                        case "GL": return Stored(mid, 1, mid);
+                        case "NS": return Replace("NG", "NG;" + data[0] + ";");
+                        case "SL": return Replace("GL", "GL;" + id + ";");
+                        case "SD":
+                            _clockOffset = DateTime.ParseExact(id, "HH:mm:ss:dd:MM:yyyy", CultureInfo.InvariantCulture) - DateTime.Now;
+                            return "OK;";
+                        case "GD": return "GD;" + Clock() + ";";
+                        case "PS": _psets[Convert.ToInt32(data[PSET_NUMBER_FIELD], 16)] = string.Join(";", data); return "OK;";
+                        case "PG": return Read(_psets, mid, id);
+                        case "PC": _psets.Remove(Convert.ToInt32(id)); return "OK;";
+                        case "AP": return mid + ";" + Presence(_psets, 2) + ";";
+                        case "WT":
+                            if (data.Length < 15)
+                                break;
+                            _tools[Convert.ToInt32(id)] = string.Join(";", data);
+                            return "OK;";
+                        case "AT":
+                            if (data.Length != 1)
+                                break;
+                            return Read(_tools, mid, id);
+                        case "ET": _tools.Remove(Convert.ToInt32(id)); return "OK;";
+                        case "TE": return mid + ";" + Presence(_tools, 1) + ";";
+                        case "SR":
+                            if (data.Length != 5 && data.Length != 12)
+                                break;
+                            _transducers[Convert.ToInt32(id)] = string.Join(";", data);
+                            return "OK;";
+                        case "RT":
+                            if (data.Length != 1)
+                                break;
+                            return Read(_transducers, mid, id);
+                        case "CT": _transducers.Remove(Convert.ToInt32(id)); return "OK;";
+                        case "TP": return mid + ";" + Presence(_transducers, 1) + ";";
+                        case "LR": return LastResult();
+                        case "IR":
+                        case "CP":
+                        case "GC": return Stored(mid, Convert.ToInt32(id), mid);
+                        case "CL": return "CL;" + Count("CP") + ";";
+                    }
+                }
+                catch (Exception e)
+                {
+                    Console.WriteLine("not understood: " + body + " (" + e.Message + ")");
+                }
+                return Error(mid, ERR_UNKNOWN_COMMAND);
+            }
+        }
+
+        private static string Error(string mid, int code)
+        {
+            return "ER;" + mid + ";" + code + ";";
+        }
+
+        private static int Count(string mid)
+        {
+            return _replies.ContainsKey(mid) ? _replies[mid].Count : 0;
+        }
+
+        /// <summary>The n-th (1-based) data-file reply of a MID; "not in memory" when there is none.</summary>
+        private static string Stored(string mid, int n, string requestMid)
+        {
+            return n >= 1 && n <= Count(mid) ? _replies[mid][n - 1] : Error(requestMid, ERR_NOT_IN_MEMORY);
+        }
+
+        private static string Replace(string mid, string reply)
+        {
+            _replies[mid] = new List<string> { reply };
+            return "OK;";
+        }
+
+        private static string Read(SortedDictionary<int, string> store, string mid, string id)
+        {
+            int key = Convert.ToInt32(id);
+            return store.ContainsKey(key) ? mid + ";" + store[key] + ";" : Error(mid, ERR_NOT_IN_MEMORY);
+        }
+
+        private static string Clock()
+        {
+            return (DateTime.Now + _clockOffset).ToString("HH:mm:ss dd/MM/yyyy", CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// The presence map of AP (2 bits an object, "00" = present, "11" = absent) or TE/TP (1 bit,
+        /// 0 = present): hex bytes, object 1 in the least significant bits of the first byte.
+        /// </summary>
+        private static string Presence(SortedDictionary<int, string> store, int bits)
+        {
+            int perByte = 8 / bits;
+            int count = store.Count > 0 ? store.Keys.Max() : 1;
+            StringBuilder hex = new StringBuilder();
+            for (int first = 1; first <= count; first += perByte)
+            {
+                int value = 0;
+                for (int i = 0; i < perByte; i++)
+                    if (!store.ContainsKey(first + i))
+                        value |= ((1 << bits) - 1) << (i * bits);
+                hex.Append(value.ToString("X2"));
+            }
+            return hex.ToString();
+        }
+
+        /// <summary>LR: [1] result count, [2] id of the last result, [8] its date (the clock when none).</summary>
+        private static string LastResult()
+        {
+            string[] last = Count("IR") > 0 ? _replies["IR"][Count("IR") - 1].Split(';') : null;
+            return "LR;" + Count("IR") + ";" + (last != null ? last[2] : "0") + ";0;0;0;0;0;" + (last != null ? last[8] : Clock()) + ";";
+        }
+    }
+}
