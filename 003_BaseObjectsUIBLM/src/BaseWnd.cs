@@ -129,7 +129,7 @@ namespace BaseObjectsUIBLM
             {    
                 TextBoxLocal = ObjLocalTextBox;
 
-                if(ObjLocalTextBox.EValidationType == ToolsTalkTellenorTextBox.E_ValidationType.E_MessageBox) 
+                if(ObjLocalTextBox.EValidationType == ToolsTalkTellenorTextBox.E_ValidationType.E_WithMessageBox) 
                 {
                     Utilities.Trace(ObjLocalTextBox.GetFormattedErrorMessage());
                 }

@@ -222,12 +222,12 @@ namespace BaseObjectsUIBLM
                         // source form, so every referenced parameter code needs a matching
                         // control.
                         ObjCheckSeqValCtrlLower = (ToolsTalkTellenorTextBox)oSourceForm.Controls.Find("o" + oSingleConst.ParameterCodeLower, true)[0];
-                        EComparType1 = oSingleConst.ComparisionTypeLower;
+                        EComparType1 = (E_ComparisionType)oSingleConst.ComparisionTypeLower;
                     }
                     if (!oSingleConst.ParameterCodeUpper.Equals(NOCHECK))
                     {
                         ObjCheckSeqValCtrlUpper = (ToolsTalkTellenorTextBox)oSourceForm.Controls.Find("o" + oSingleConst.ParameterCodeUpper, true)[0];
-                        EComparType2 = oSingleConst.ComparisionTypeUpper;
+                        EComparType2 = (E_ComparisionType)oSingleConst.ComparisionTypeUpper;
                     }
                     if (ObjCheckSeqValCtrlLower != null && ObjCheckSeqValCtrlUpper != null)
                     {                        

@@ -12,14 +12,42 @@ namespace BaseObjectsUIBLM
         public enum RBUApplicationModes
         {
             Online = 0,
-            Offline = 1
+            Offline = 1,
+
+            // Other names the callers use for the same two modes. Online: a device is connected and
+            // its settings are read (device calls, firmware checks, the device tree).
+            RBUAppMode_Online = Online, EngineerMode = Online, Normal = Online, ONLINE = Online, OnLineMode = Online, OnlineMode = Online,
+            Connected = Online, SQLConnected = Online, Server = Online, Plant = Online, STA = Online, LTA = Online, DATABASE_MANAGER = Online,
+            MODE_ANALYZER = Online, ModeReadCurvesOnline = Online, RBU_ST = Online, RBUApplicationMode0x01 = Online, ApplicationMode = Online,
+            RBUModeHeadquarter = Online, Online_STanalyser = Online, LabProgram = Online, Local = Online, Mode_Download = Online, OEM = Online,
+            Debug = Online,
+            // Online in the unit and limit checks of the strategies ("mode X, or mode Y with a DSTxs
+            // transducer managed by the Delta": Y needs the connected firmware).
+            STanalyzer = Online, RS232 = Online, ST_ANALYZER_DWTA = Online, Application = Online, StandAlone = Online, TELLENOR_MODE = Online,
+            STANDARD_MODE = Online, MEASURING_STATION = Online, JointTechnology = Online, RBU_BYDELTA = Online, DSTx = Online, STANDALONE = Online,
+            CART = Online, Tool = Online, Basic = Online, ProdMode = Online, TwoDevices = Online, Analyzer = Online,
+
+            // Offline: no device; the document is the local database (it is set when the database tree
+            // is loaded and when the device is lost).
+            RBUAppMode_Offline = Offline, RBUAppMode_NoDevice = Offline, Fenrivio = Offline, MasterMode = Offline, OfflineMode = Offline,
+            OFFLINE = Offline, FILE = Offline, File = Offline, RBU_APP_DISCONNECT = Offline, MODE_DATABASE = Offline, Volatile = Offline,
+            Client = Offline, Standalone = Offline, RBUSTA = Offline, DELTA_DEVICE = Offline, Demo = Offline, DemoMode = Offline,
+            RBUAPP_DEVELOPMENT = Offline, StandardNormalMode = Offline, Program_Explorer = Offline, STAnalyser = Offline, Datalog = Offline,
+            RBUApplication = Offline, Remote = Offline, Mode_DataManager = Offline, SIGNATURESTUDIO = Offline, ServiceTechnician = Offline,
+            // Offline in the strategies' unit checks (mode X: every unit while editing without a device).
+            PowerGun = Offline, Ethernet = Offline, ST_ANALYZER_DELTA = Offline, TransducerTable = Offline, Order = Offline, DSTX_MODE = Offline,
+            RBU_MASTER_MODE = Offline, MEASURING_DEVICE = Offline, SingleBoltTechnology = Offline, RBU_DIRECT = Offline, RBU_Delta = Offline,
+            RBU = Offline, DELTA = Offline
         }
 
         public enum HardwareGyroscopeSituations
         {
             PresentNoChecked = 0,
             PresentChecked = 1,
-            NotPresent = 2
+            NotPresent = 2,
+            // Names the callers use when no gyroscope is known: no device, or settings not read.
+            HardwareGyroscope_Undefined = NotPresent,
+            GyroscopeNotEnabled = NotPresent
         }
 
         /// <summary>

@@ -26,7 +26,10 @@ namespace BaseObjectsUIBLM
             G,
             H,
             I,
-            L
+            L,
+            // Names the strategy editors use for the same classes.
+            Undefined = None, TYPE_A = A, TYPE_B = B, TYPE_C = C, TYPE_D = D, TYPE_E = E, TYPE_F = F, TYPE_G = G, TYPE_H = H,
+            TYPE_I = I, TYPE_L = L
         }
 
         /// <summary>

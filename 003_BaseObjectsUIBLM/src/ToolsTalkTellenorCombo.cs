@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using CommonSignatureEventsTELLENOR;
+using CommonSignatureEventsBLM;
 
 namespace BaseObjectsUIBLM
 {

@@ -3,8 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using ResourcesTELLENOR;
-using BaseObjectsTELLENOR;
+using ResourcesToolsTalkTELLENOR;
 
 namespace BaseObjectsUIBLM
 {
@@ -142,7 +141,7 @@ namespace BaseObjectsUIBLM
 		/// </summary>
 		private void InitializeComponent()
 		{
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ToolsTalkTellenorCheckBox));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ToolsTalkTellenorListBox));
 			this.SuspendLayout();
 			// 
 			// ToolsTalkTellenorListBox

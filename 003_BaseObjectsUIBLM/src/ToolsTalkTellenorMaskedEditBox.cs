@@ -5,8 +5,7 @@ using System.ComponentModel;
 using System.Globalization;
 using System.Threading;
 
-using ResourcesTELLENOR;
-using BaseObjectsTELLENOR;
+using ResourcesToolsTalkTELLENOR;
 
 namespace BaseObjectsUIBLM
 {
@@ -89,7 +88,11 @@ namespace BaseObjectsUIBLM
             /// <summary>
             /// None.
             /// </summary>
-            E_None
+            E_None,
+            /// <summary>
+            /// Name the forms use: the value is kept without a check.
+            /// </summary>
+            ALWAYS_SAVE = E_None
         }
 
         /// <summary>
@@ -120,7 +123,11 @@ namespace BaseObjectsUIBLM
             /// <summary>
             /// Only decimal numbers.
             /// </summary>
-            E_DecimalNumber
+            E_DecimalNumber,
+            /// <summary>
+            /// Name the forms use for an IP address: digits only, the mask holds the dots.
+            /// </summary>
+            IP_ADDRESS_MASK = E_IntegerNumber
         }
 
         #endregion

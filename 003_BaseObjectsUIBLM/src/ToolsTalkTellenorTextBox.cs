@@ -48,7 +48,13 @@ namespace BaseObjectsUIBLM
         {
             E_WithMessageBox = 0,
             E_WithEvent = 1,
-            E_None = 2
+            E_None = 2,
+            // Names the forms use: a checked value warns with a message box, a text is not checked.
+            Numeric = E_WithMessageBox, eNumeric = E_WithMessageBox, NumericRange = E_WithMessageBox, Range = E_WithMessageBox,
+            RangeVariable = E_WithMessageBox, Decimal = E_WithMessageBox, e_Decimal = E_WithMessageBox, Float = E_WithMessageBox,
+            Base10Real = E_WithMessageBox, Integer = E_WithMessageBox, OnlyNumbers = E_WithMessageBox, DigitOnly = E_WithMessageBox,
+            Base10IntegersMajorEqualMinorEqual = E_WithMessageBox, NOT_EMPTY = E_WithMessageBox, NotEmptyString = E_WithMessageBox,
+            None = E_None, Text = E_None, String = E_None, Ascii = E_None, OnlyAsciiCharacters = E_None, ALWAYS_SAVE = E_None
         }
         public enum E_InputMaskType:int
         {
@@ -57,7 +63,16 @@ namespace BaseObjectsUIBLM
             E_OnlyLowerLetter = 2,
             E_OnlyUpperLetter = 3,
             E_IntegerNumber = 4,
-            E_DecimalNumber = 5
+            E_DecimalNumber = 5,
+            // Names the forms use for the same masks.
+            None = E_None, Text = E_None, STANDARD_MASK = E_None,
+            Integer = E_IntegerNumber, INTEGER_NUMBER = E_IntegerNumber, Int = E_IntegerNumber, eInteger = E_IntegerNumber,
+            PositiveInt = E_IntegerNumber, Numbers = E_IntegerNumber, Base10Integers = E_IntegerNumber, e_NumString = E_IntegerNumber,
+            Interval = E_IntegerNumber,
+            Decimal = E_DecimalNumber, Decimals = E_DecimalNumber, eDecimal = E_DecimalNumber, e_NumDecString = E_DecimalNumber,
+            Float = E_DecimalNumber, DOUBLE_NUMBER = E_DecimalNumber, Numeric = E_DecimalNumber, Numeric_2Decimal = E_DecimalNumber,
+            NumbersAndSep = E_DecimalNumber, Base10IntegersDecimal = E_DecimalNumber, TorquePositive = E_DecimalNumber,
+            DecimalOnlyPositive = E_DecimalNumber, DecimalWithMaxTwoDecimalsPositiveAndNegative = E_DecimalNumber
         }
         public enum E_ComparisionType:int
         {

@@ -10,14 +10,23 @@ namespace BaseObjectsUIBLM
     using System.Net.Sockets;
     using System.Globalization;
     using System.Runtime.InteropServices;
-    using CommunicationManagerTELLENOR;
-    using CommunicationManagerTELLENOR.Common;
-    using RBUSTAnalyzerManagement;
+    using CommunicationManagerBLM;
+    using static CommunicationManagerBLM.Common;
+    using RBUAppModeValues = RBUSTanalyzerManagement.RBUApplicationModes;
     using ResourcesToolsTalkTELLENOR;
-    using RBUSTAnalyzerManagement.Configuration;
-    using RBUSTAnalyzerManagement.Common;
-    using RBUSTAnalyzerManagement.Attributes;
-    using CommonSignatureEventsTELLENOR;
+    using CommonSignatureEventsBLM;
+
+    /// <summary>
+    /// Units of torque by their IDS_UNIT_MEASURE_n index, the id GetUnitOfMeasureCoefficient takes.
+    /// </summary>
+    public enum UnitOfMeasures
+    {
+        Nm = 0,
+        Kpm = 1,
+        Tf = 2,
+        LbfFt = 3,
+        LbfIn = 4
+    }
 
     /// <summary>
     /// Another set of utilities.
@@ -44,7 +53,12 @@ namespace BaseObjectsUIBLM
         {
             Generic = 0,
             ISO6789 = 1,
-            ISO5393 = 2
+            ISO5393 = 2,
+            // Names the callers use: a tool without ISO test, the ISO 6789 wrench test and the ISO
+            // 5393 power-tool test.
+            No = Generic, UnknownStatisticType = Generic, ONLY_RUNTIME = Generic, T1 = Generic, Tool = Generic,
+            iso6789 = ISO6789, STATISTIC_ISO_6789 = ISO6789, TorqueControl = ISO6789, Cart2 = ISO6789,
+            iso5393 = ISO5393, STATISTIC_ISO_5393 = ISO5393, ForceControlHighAccuracy = ISO5393, Torque = ISO5393
         };
 
         public enum PsetStatisticTypeId
@@ -57,7 +71,14 @@ namespace BaseObjectsUIBLM
             ShapiroWilk = 5,
             ChiSquared = 6,
             Q544000_1990 = 7,
-            Q544000_2004 = 8
+            Q544000_2004 = 8,
+            // Names the callers use: no statistic, and the two ISO test sets a tool creates (those
+            // sets are locked).
+            None = Iso, Settings = Iso,
+            CustomStatistic = ISO6789, GroupsOnlyInelegible = ISO6789, Off = ISO6789, EP = ISO6789, Max = ISO6789,
+            ManualStatistic = ISO5393, GroupsOnlyLocked = ISO5393, On = ISO5393, AP = ISO5393, Min = ISO5393,
+            // Shown by name only (the import/export status of an ISO set), so each keeps its own value.
+            ISO6789Statistics = 9, ISO6789Stadistic = 10, ISO5393Statistics = 11, ISO5393Stadistic = 12
         }
 
         /// <summary>

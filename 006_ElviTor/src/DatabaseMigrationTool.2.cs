@@ -7,6 +7,8 @@ using DatabaseSchema;
 
 using SQLServerManager;
 using SQLiteManager;
+// Both managers declare a DatabaseManager; the maps are read from the SQL Server one.
+using DatabaseManager = SQLServerManager.DatabaseManager;
 
 using System.ComponentModel;
                        

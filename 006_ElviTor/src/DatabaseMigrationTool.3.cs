@@ -104,6 +104,7 @@ namespace ElviTor
                             buttonClose.Enabled = true;
                             Cursor = Cursors.Default;
                             UseWaitCursor = false;
+                            MigrationFailure();
                         }
                         else
                         {

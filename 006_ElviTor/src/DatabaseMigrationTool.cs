@@ -8,6 +8,7 @@ using System.Windows.Forms;
 
 using Microsoft.Win32;
 
+using CommonSignatureEventsBLM;
 using DatabaseSchema;
 using SQLServerManager;
 using SQLiteManager;
@@ -171,7 +172,10 @@ namespace ElviTor
         {
             // Cancelling here keeps the window open while the background worker is still writing.
             if (_migration == true)
+            {
                 e.Cancel = true; //do not allow close if migration is ongoing
+                _stopDoWork = true; //the background worker stops at its next object and reports the abort
+            }
         }
         
         private void buttonClose_Click(Object sender, EventArgs e)
@@ -283,7 +287,8 @@ namespace ElviTor
             string path;
 
             path = GetSQLiteDatabasePath();
-            return SQLITE_CONNECTION_STRING.Replace("#PATH#", path);
+            // The constant joins the folder with '\'; it is turned into this system's separator.
+            return SQLITE_CONNECTION_STRING.Replace("#PATH#", path).Replace('\\', Path.DirectorySeparatorChar);
         }
 
         private void RenameSQLServerDatabaseFiles()

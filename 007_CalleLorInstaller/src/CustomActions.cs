@@ -631,7 +631,7 @@ namespace CalleLorInstaller
                     {
                         foreach (string file in files)
                         {
-                            sRelativeFile = file.Replace(installationFolder, string.Empty).TrimStart(new char[] { '\\' });
+                            sRelativeFile = file.Replace(installationFolder, string.Empty).TrimStart(new char[] { '\\', '/' });
 
                             // The database is kept for every setup type. The name comparison is
                             // case-sensitive, so a file differing only in case is not protected.
@@ -793,7 +793,7 @@ namespace CalleLorInstaller
                 {
                     foreach(string subFolder in directories)
                     {
-                        subDirectory = subFolder.Replace(tempFolder, string.Empty).TrimStart(new char[] { '\\' });
+                        subDirectory = subFolder.Replace(tempFolder, string.Empty).TrimStart(new char[] { '\\', '/' });
 
                         {
                             // A folder that already exists in the installation folder is left as
@@ -816,7 +816,7 @@ namespace CalleLorInstaller
                 {
                     foreach(string file in files)
                     {
-                        rootFile = file.Replace(tempFolder, string.Empty).TrimStart(new char[] { '\\' });
+                        rootFile = file.Replace(tempFolder, string.Empty).TrimStart(new char[] { '\\', '/' });
 
                         // -------------------------------------------------------
                         // Copy CALLELOR.DB only if not present

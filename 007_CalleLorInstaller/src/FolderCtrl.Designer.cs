@@ -58,6 +58,7 @@ namespace CalleLorInstaller
             this.pictureBoxFolder.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.pictureBoxFolder.TabIndex = 2;
             this.pictureBoxFolder.TabStop = false;
+            this.pictureBoxFolder.Click += new System.EventHandler(this.buttonFolder_Click);
             // 
             // textBoxFolder
             // 

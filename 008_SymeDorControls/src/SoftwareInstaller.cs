@@ -335,7 +335,7 @@ namespace SymeDor.Controls
         {
             if (File.Exists(_readMeFileName))
             {
-                Process.Start(_readMeFileName);
+                Autorun.OpenDocument(_readMeFileName);
             }
         }
 

@@ -65,7 +65,7 @@ namespace SymeDor.Controls
             // does nothing. The file opens in whatever program the shell associates with it.
             if (System.IO.File.Exists(_alphaManual))
             {
-                System.Diagnostics.Process.Start(_alphaManual);
+                Autorun.OpenDocument(_alphaManual);
             }
         }
 
@@ -76,7 +76,7 @@ namespace SymeDor.Controls
         {
             if (System.IO.File.Exists(_deltaManual))
             {
-                System.Diagnostics.Process.Start(_deltaManual);
+                Autorun.OpenDocument(_deltaManual);
             }
         }
 
@@ -87,7 +87,7 @@ namespace SymeDor.Controls
         {
             if (System.IO.File.Exists(_dwtaManual))
             {
-                System.Diagnostics.Process.Start(_dwtaManual);
+                Autorun.OpenDocument(_dwtaManual);
             }
         }
 
@@ -98,7 +98,7 @@ namespace SymeDor.Controls
         {
             if (System.IO.File.Exists(_cartManual))
             {
-                System.Diagnostics.Process.Start(_cartManual);
+                Autorun.OpenDocument(_cartManual);
             }
         }
 
@@ -109,7 +109,7 @@ namespace SymeDor.Controls
         {
             if (System.IO.File.Exists(_qshieldManual))
             {
-                System.Diagnostics.Process.Start(_qshieldManual);
+                Autorun.OpenDocument(_qshieldManual);
             }
         }
 

@@ -1,0 +1,76 @@
+using System.Globalization;
+using System.Windows.Forms;
+using BaseObjectsUIBLM;
+using Xunit;
+
+namespace CalleLor.Tests
+{
+    /// <summary>
+    /// 003's input checks and registry access, as the screens use them.
+    /// </summary>
+    public class BaseObjectsTests
+    {
+        private static ToolsTalkTellenorTextBox TorqueBox(string text)
+        {
+            ToolsTalkTellenorTextBox box = new ToolsTalkTellenorTextBox();
+            box.InputMaskType = ToolsTalkTellenorTextBox.E_InputMaskType.Decimal;
+            box.DecimalPlaces = 2;
+            box.CheckValue = true;
+            box.ValueMajorEqual = 1.5;
+            box.ValueMinorEqual = 10;
+            box.ToolStripStatusLabelMessage = new ToolStripStatusLabel();
+            box.Text = text;
+            return box;
+        }
+
+        [Fact]
+        public void TextBoxRejectsAValueOutsideItsLimitsAndAcceptsOneInside()
+        {
+            ToolsTalkTellenorTextBox box = TorqueBox(12.5.ToString(CultureInfo.CurrentUICulture));
+            box.EValidationType = ToolsTalkTellenorTextBox.E_ValidationType.E_WithEvent;
+            bool? validated = null;
+            box.CustomValidation += (s, e) => validated = e.Validated;
+
+            Assert.True(box.ForceControlValidate());
+            Assert.False(validated);
+            Assert.False(box.IsValueValid);
+
+            box.Text = 2.25.ToString(CultureInfo.CurrentUICulture);
+            Assert.False(box.ForceControlValidate());
+            Assert.True(validated);
+            Assert.True(box.IsValueValid);
+
+            // Without a check (E_None) the value is still marked invalid but focus may leave.
+            box.EValidationType = ToolsTalkTellenorTextBox.E_ValidationType.ALWAYS_SAVE;
+            box.Text = "0";
+            Assert.False(box.ForceControlValidate());
+            Assert.False(box.IsValueValid);
+        }
+
+        [Fact]
+        public void SequenceRejectsMinimumAboveTarget()
+        {
+            CultureInfo ci = CultureInfo.CurrentUICulture;
+            CheckSequenceValuesControls sequence = new CheckSequenceValuesControls(CheckSequenceValuesControls.E_ComparisionType.E_MinorOrEqual, "torque", false, ci);
+            ToolsTalkTellenorTextBox min = TorqueBox(5.ToString(ci)), target = TorqueBox(4.ToString(ci)), max = TorqueBox(8.ToString(ci));
+            sequence.AddItem(min, false);
+            sequence.AddItem(target, false);
+            sequence.AddItem(max, false);
+
+            Assert.False(sequence.CheckItems());
+            Assert.False(min.IsValueValid);
+
+            target.Text = 6.ToString(ci);
+            Assert.True(sequence.CheckItems());
+            Assert.True(max.IsValueValid);
+        }
+
+        [Fact]
+        public void RegistryValueIsReadBack()
+        {
+            string value = System.Guid.NewGuid().ToString();
+            Assert.True(new CustomRegistry().SetRegistryValue("BaseObjectsTests", value));
+            Assert.Equal(value, new CustomRegistry().GetRegistryValue("BaseObjectsTests", "?"));
+        }
+    }
+}
