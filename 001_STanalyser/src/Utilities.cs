@@ -77,6 +77,17 @@ namespace STanalyser
             NONE = 0xFF
         }
 
+        /// <summary>
+        /// DT_Pset.DF_UtilizationMode of a wrench pset: 0 edits the limits as a Delta pset does; a
+        /// positive mode takes the class from the unit and the limits from the wrench's capacity.
+        /// </summary>
+        public enum WrenchProgramCategory
+        {
+            AngleProgram = 1,
+            // SynchronizationWnd's name for the same mode, given to the psets read from a wrench.
+            Residual = AngleProgram
+        }
+
         #region Log configuration
         /// <summary>
         /// Names of the logging configuration files, one per logging level, plus the default.

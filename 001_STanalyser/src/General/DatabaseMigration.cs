@@ -14,9 +14,9 @@ namespace STanalyser.General
 {
     public partial class DatabaseMigration : Form
     {
-        private readonly string CRLF = "\r\n";
-        private readonly string DATABASE_FILE_NAME = "CalleLor.db";
-        private readonly string DATABASE_FILE_NAME_OLD = "CalleLor_OLD.db";
+        private const string CRLF = "\r\n";
+        private const string DATABASE_FILE_NAME = "CalleLor.db";
+        private const string DATABASE_FILE_NAME_OLD = "CalleLor_OLD.db";
         private readonly string DATABASE_FILE_NAME_NEW = "CalleLor.db.new";
         private readonly string DATABASE_BACKUP_DIR = "DatabaseBackup";
         /// <summary>

@@ -440,11 +440,11 @@ namespace STanalyser.General
                         // DataSet and the tree.
                         if (RBUSTanalyzerManagement.RBUAppMode == RBUSTanalyzerManagement.RBUApplicationModes.Volatile)
                         {
-                            SQLiteManager.DatabaseManager.Instance.DataSet.DT_Transducer_Delete((int)transducerId);
+                            SQLiteManager.DatabaseManager.Instance.DataSet.DT_Transducer_Delete(transducerId);
                         }
                         else if (RBUSTanalyzerManagement.RBUAppMode == RBUSTanalyzerManagement.RBUApplicationModes.SQLConnected)
                         {
-                            StartSTanalyserManagement.STAProtocol.DeleteTransducer((int)transducerId);
+                            StartSTanalyserManagement.STAProtocol.DeleteTransducer(transducerId);
                         }
                         DeleteTreeNode(transducerId);
                     }
@@ -500,15 +500,15 @@ namespace STanalyser.General
 
                         if (RBUSTanalyzerManagement.RBUAppMode == RBUSTanalyzerManagement.RBUApplicationModes.Volatile)
                         {
-                            SQLiteManager.DatabaseManager.Instance.DataSet.DT_Pset_Delete((int)psetId);
+                            SQLiteManager.DatabaseManager.Instance.DataSet.DT_Pset_Delete(psetId);
                             // In the local store the pset-device link is deleted by its own call.
                             // The pset delete above does not remove it.
-                            SQLiteManager.DatabaseManager.Instance.DataSet.DT_PsetDevice_DeleteByPset((int)psetId);//delete pset link to the device
+                            SQLiteManager.DatabaseManager.Instance.DataSet.DT_PsetDevice_DeleteByPset(psetId);//delete pset link to the device
 
                         }
                         else if (RBUSTanalyzerManagement.RBUAppMode == RBUSTanalyzerManagement.RBUApplicationModes.SQLConnected)
                         {
-                            StartSTanalyserManagement.STAProtocol.DeletePset((int)psetId);
+                            StartSTanalyserManagement.STAProtocol.DeletePset(psetId);
                         }
 
                         DeleteTreeNode(psetId);
@@ -610,9 +610,9 @@ namespace STanalyser.General
                         {
                             // Link rows are deleted before the tool itself, then the device link.
                             // The ISO psets found above follow.
-                            SQLiteManager.DatabaseManager.Instance.DataSet.DT_PsetTool_Delete((int)toolId);
-                            SQLiteManager.DatabaseManager.Instance.DataSet.DT_Tool_Delete((int)toolId);
-                            SQLiteManager.DatabaseManager.Instance.DataSet.DT_ToolDevice_DeleteByTool((int)toolId);
+                            SQLiteManager.DatabaseManager.Instance.DataSet.DT_PsetTool_Delete(toolId);
+                            SQLiteManager.DatabaseManager.Instance.DataSet.DT_Tool_Delete(toolId);
+                            SQLiteManager.DatabaseManager.Instance.DataSet.DT_ToolDevice_DeleteByTool(toolId);
                             
                             if (deviceFamily == Convert.ToByte(DeviceFamilyType.Cart2))
                             {
@@ -628,7 +628,7 @@ namespace STanalyser.General
                         }
                         else if (RBUSTanalyzerManagement.RBUAppMode == RBUSTanalyzerManagement.RBUApplicationModes.SQLConnected)
                         {
-                            StartSTanalyserManagement.STAProtocol.DeleteTool((int)toolId);
+                            StartSTanalyserManagement.STAProtocol.DeleteTool(toolId);
                         }
 
                         // The tree nodes of the psets removed with the tool are dropped as well,
@@ -684,9 +684,9 @@ namespace STanalyser.General
                         // table and the tree change.
                         if (RBUSTanalyzerManagement.RBUAppMode == RBUSTanalyzerManagement.RBUApplicationModes.Volatile)
                         {
-                            SQLiteManager.DatabaseManager.Instance.DataSet.DT_PsetCampaign_DeleteByCampaign((int)campaignId);
-                            SQLiteManager.DatabaseManager.Instance.DataSet.DT_ToolCampaign_Delete((int)campaignId);
-                            SQLiteManager.DatabaseManager.Instance.DataSet.DT_Campaign_Delete((int)campaignId);
+                            SQLiteManager.DatabaseManager.Instance.DataSet.DT_PsetCampaign_DeleteByCampaign(campaignId);
+                            SQLiteManager.DatabaseManager.Instance.DataSet.DT_ToolCampaign_Delete(campaignId);
+                            SQLiteManager.DatabaseManager.Instance.DataSet.DT_Campaign_Delete(campaignId);
                         }
 
                         // The tree node is removed whether or not an in-memory row was found.

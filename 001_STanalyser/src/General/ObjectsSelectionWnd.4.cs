@@ -87,7 +87,7 @@ namespace STanalyser.General
                             dataGridViewObjects.Rows[counter].Cells[3].Value = toolRow.DF_Description;
                             //Device Family
 
-                            if (toolRow.DF_DeviceFamilyType == (byte)DeviceGroupsID.DeviceFamilyType.DELTA)
+                            if (toolRow.DF_DeviceFamilyType == (byte)DeviceFamilyType.Delta)
                             {
                                 // deviceFamily is not reset for each row: a tool whose family is
                                 // neither DELTA nor CART2 keeps the previous row's family, and for
@@ -96,7 +96,7 @@ namespace STanalyser.General
                                 deviceFamily = Properties.Settings.Default.DeviceFamilyTypeDelta;
                                 dataGridViewObjects.Rows[counter].Cells[4].Value = Properties.Settings.Default.DeviceFamilyTypeDelta;
                             }
-                            else if (toolRow.DF_DeviceFamilyType == (byte)DeviceGroupsID.DeviceFamilyType.CART2)
+                            else if (toolRow.DF_DeviceFamilyType == (byte)DeviceFamilyType.Cart2)
                             {
                                 deviceFamily = Properties.Settings.Default.DeviceFamilyTypeCart2;
                                 dataGridViewObjects.Rows[counter].Cells[4].Value = Properties.Settings.Default.DeviceFamilyTypeCart2;
@@ -265,31 +265,31 @@ namespace STanalyser.General
                             //Description
                             dataGridViewObjects.Rows[counter].Cells[3].Value = campaignRow.DF_Description;
                             //Device Family
-                            if (campaignRow.DF_DeviceFamilyType == (byte)DeviceGroupsID.DeviceFamilyType.DELTA)
+                            if (campaignRow.DF_DeviceFamilyType == (byte)DeviceFamilyType.Delta)
                             {
                                 // As with tools, an unrecognised family keeps the previous row's
                                 // value, because deviceFamily is not cleared per row.
                                 deviceFamily = Properties.Settings.Default.DeviceFamilyTypeDelta;
                                 dataGridViewObjects.Rows[counter].Cells[4].Value = Properties.Settings.Default.DeviceFamilyTypeDelta;
                             }
-                            else if (campaignRow.DF_DeviceFamilyType == (byte)DeviceGroupsID.DeviceFamilyType.TENSIONING)
+                            else if (campaignRow.DF_DeviceFamilyType == (byte)DeviceFamilyType.DeltaWrench)
                             {
                                 // TENSIONING maps to the Dwta setting, while QS maps to its own
                                 // QShield setting, unlike device groups where both map to Dwta.
                                 deviceFamily = Properties.Settings.Default.DeviceFamilyTypeDwta;
                                 dataGridViewObjects.Rows[counter].Cells[4].Value = Properties.Settings.Default.DeviceFamilyTypeDwta;
                             }
-                            else if (campaignRow.DF_DeviceFamilyType == (byte)DeviceGroupsID.DeviceFamilyType.QS)
+                            else if (campaignRow.DF_DeviceFamilyType == (byte)DeviceFamilyType.QShield)
                             {
                                 deviceFamily = Properties.Settings.Default.DeviceFamilyTypeQShield;
                                 dataGridViewObjects.Rows[counter].Cells[4].Value = Properties.Settings.Default.DeviceFamilyTypeQShield;
                             }
-                            else if (campaignRow.DF_DeviceFamilyType == (byte)DeviceGroupsID.DeviceFamilyType.CART1)
+                            else if (campaignRow.DF_DeviceFamilyType == (byte)DeviceFamilyType.Cart)
                             {
                                 deviceFamily = Properties.Settings.Default.DeviceFamilyTypeCart;
                                 dataGridViewObjects.Rows[counter].Cells[4].Value = Properties.Settings.Default.DeviceFamilyTypeCart;
                             }
-                            else if (campaignRow.DF_DeviceFamilyType == (byte)DeviceGroupsID.DeviceFamilyType.CART2)
+                            else if (campaignRow.DF_DeviceFamilyType == (byte)DeviceFamilyType.Cart2)
                             {
                                 deviceFamily = Properties.Settings.Default.DeviceFamilyTypeCart2;
                                 dataGridViewObjects.Rows[counter].Cells[4].Value = Properties.Settings.Default.DeviceFamilyTypeCart2;
@@ -463,12 +463,12 @@ namespace STanalyser.General
                     foreach (DocumentDataCollector.DT_DeviceRow deviceRow in _importDataSetObjects.DT_Device)
                     {
                         //Device Family
-                        if (deviceRow.DF_DeviceFamilyType == (byte)DeviceGroupsID.DeviceFamilyType.DELTA)
+                        if (deviceRow.DF_DeviceFamilyType == (byte)DeviceFamilyType.Delta)
                         {
                             deviceFamily = Properties.Settings.Default.DeviceFamilyTypeDelta;
                         }
-                        else if (deviceRow.DF_DeviceFamilyType == (byte)DeviceGroupsID.DeviceFamilyType.TENSIONING
-                            || deviceRow.DF_DeviceFamilyType == (byte)DeviceGroupsID.DeviceFamilyType.QS)
+                        else if (deviceRow.DF_DeviceFamilyType == (byte)DeviceFamilyType.DeltaWrench
+                            || deviceRow.DF_DeviceFamilyType == (byte)DeviceFamilyType.QShield)
                         {
                             deviceFamily = Properties.Settings.Default.DeviceFamilyTypeDwta;
                         }
@@ -489,8 +489,8 @@ namespace STanalyser.General
                             //Device Type
                             dataGridViewObjects.Rows[counter].Cells[3].Value = 
                                 Utilities.GetLocalizedStringResource(String.Format("IDS_KNOWN_DEVICE_{0}", deviceRow.DF_DeviceType));
-                            if (deviceRow.DF_DeviceFamilyType == (byte)DeviceGroupsID.DeviceFamilyType.TENSIONING
-                            || deviceRow.DF_DeviceFamilyType == (byte)DeviceGroupsID.DeviceFamilyType.QS)
+                            if (deviceRow.DF_DeviceFamilyType == (byte)DeviceFamilyType.DeltaWrench
+                            || deviceRow.DF_DeviceFamilyType == (byte)DeviceFamilyType.QShield)
                             {
                                 //Add current torque limit
                                 DeviceParamsWrench deviceParam = new DeviceParamsWrench();

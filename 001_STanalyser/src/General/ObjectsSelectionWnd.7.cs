@@ -686,5 +686,113 @@ namespace STanalyser.General
 			}
 			return result;
 		}
+		/// <summary>
+		/// Check the objects linked to an imported device: importing the device replaces the local
+		/// device of the same name with its objects, so a linked object whose name (serial number
+		/// for tools) is held by another local object would be duplicated.
+		/// </summary>
+		/// <param name="deviceId">Device identifier in the imported file</param>
+		/// <param name="deviceIdLocalDatabase">Local device the import replaces (0 for none)</param>
+		/// <returns>New, or the kind of linked object found duplicated</returns>
+		private ObjectStatus CheckDeviceObjects(Int16 deviceId, Int16 deviceIdLocalDatabase)
+		{
+			DocumentDataCollector local = DataSourceManager.GetCurrentDataSource;
+			if (IsLinkedObjectDuplicated(this._importDataSetObjects.DT_PsetDevice, this._importDataSetObjects.DT_Pset, local.DT_Pset, local.DT_PsetDevice, "DF_Number", "DF_Name", deviceId, deviceIdLocalDatabase))
+			{
+				return ObjectStatus.LinkedPsetsDuplicated;
+			}
+			if (IsLinkedObjectDuplicated(this._importDataSetObjects.DT_ToolDevice, this._importDataSetObjects.DT_Tool, local.DT_Tool, local.DT_ToolDevice, "DF_ToolId", "DF_SerialNumber", deviceId, deviceIdLocalDatabase))
+			{
+				return ObjectStatus.LinkedToolsDuplicated;
+			}
+			if (IsLinkedObjectDuplicated(this._importDataSetObjects.DT_CampaignDevice, this._importDataSetObjects.DT_Campaign, local.DT_Campaign, local.DT_CampaignDevice, "DF_CampaignId", "DF_Name", deviceId, deviceIdLocalDatabase))
+			{
+				return ObjectStatus.LinkedCampaignsDuplicated;
+			}
+			return ObjectStatus.New;
+		}
+		/// <summary>
+		/// True when an object linked to the imported device has the name of a local object that is
+		/// not linked to the local device being replaced.
+		/// </summary>
+		private bool IsLinkedObjectDuplicated(DataTable importLinks, DataTable importObjects, DataTable localObjects, DataTable localLinks,
+		                                      string idColumn, string nameColumn, Int16 deviceId, Int16 deviceIdLocalDatabase)
+		{
+			foreach (DataRow link in importLinks.Select("DF_DeviceId = " + deviceId.ToString()))
+			{
+				foreach (DataRow importObject in importObjects.Select(idColumn + " = " + link[idColumn].ToString()))
+				{
+					foreach (DataRow localObject in localObjects.Select(nameColumn + " = '" + importObject[nameColumn].ToString().Replace("'", "''") + "'"))
+					{
+						if (localLinks.Select("DF_DeviceId = " + deviceIdLocalDatabase.ToString() + " and " + idColumn + " = " + localObject[idColumn].ToString()).Length == 0)
+						{
+							return true;
+						}
+					}
+				}
+			}
+			return false;
+		}
+		/// <summary>
+		/// Check the database has free identifiers for the checked devices and their linked psets,
+		/// tools and campaigns, less those of the local devices the import replaces.
+		/// </summary>
+		/// <returns>True when everything fits</returns>
+		private bool CheckDatabaseImportCapacity()
+		{
+			DocumentDataCollector local = DataSourceManager.GetCurrentDataSource;
+			Int16 deviceIdLocalDatabase = 0;
+			int devices = 0, psets = 0, tools = 0, campaigns = 0;
+			foreach (DataGridViewRow dataGridViewRow in this.dataGridViewObjects.Rows)
+			{
+				if (dataGridViewRow.Cells[0].ReadOnly == false && Convert.ToBoolean(dataGridViewRow.Cells[0].EditedFormattedValue))
+				{
+					DocumentDataCollector.DT_DeviceRow deviceRow = (DocumentDataCollector.DT_DeviceRow)dataGridViewRow.Tag;
+					string filter = "DF_DeviceId = " + deviceRow.DF_DeviceId.ToString();
+					devices++;
+					psets += this._importDataSetObjects.DT_PsetDevice.Select(filter).Length;
+					tools += this._importDataSetObjects.DT_ToolDevice.Select(filter).Length;
+					campaigns += this._importDataSetObjects.DT_CampaignDevice.Select(filter).Length;
+					if (CheckDeviceName(deviceRow.DF_DeviceName, deviceRow.DF_DeviceType, deviceRow.DF_DeviceFamilyType, out deviceIdLocalDatabase) == ObjectStatus.Existent)
+					{
+						filter = "DF_DeviceId = " + deviceIdLocalDatabase.ToString();
+						devices--;
+						psets -= local.DT_PsetDevice.Select(filter).Length;
+						tools -= local.DT_ToolDevice.Select(filter).Length;
+						campaigns -= local.DT_CampaignDevice.Select(filter).Length;
+					}
+				}
+			}
+			return devices <= FreeIdCount(local.DT_Device, "DF_DeviceId", Settings.Default.MaxDeviceCountDb) &&
+			       psets <= FreeIdCount(local.DT_Pset, "DF_Number", Settings.Default.MaxPSetCountDb) &&
+			       tools <= FreeIdCount(local.DT_Tool, "DF_ToolId", Settings.Default.MaxToolCountDb) &&
+			       campaigns <= FreeIdCount(local.DT_Campaign, "DF_CampaignId", Settings.Default.MaxCampaignCountDb);
+		}
+		/// <summary>
+		/// Identifiers still free from 1 to maxCount - 1, the range the DT_*_GetFirstFreeId methods use.
+		/// </summary>
+		private static int FreeIdCount(DataTable table, string idColumn, int maxCount)
+		{
+			return maxCount - 1 - table.Select(idColumn + " > 0 and " + idColumn + " < " + maxCount.ToString()).Length;
+		}
+		/// <summary>
+		/// Import status of an object, shown in the grid's notes column.
+		/// </summary>
+		private enum ObjectStatus
+		{
+			New,
+			Existent,
+			Duplicated,
+			StrategyChanged,
+			DeviceMismatch,
+			ISO5393,
+			ISO6789,
+			LinkedPsetsDuplicated,
+			LinkedPsetsDeviceMismatch,
+			LinkedPsetsStrategyChanged,
+			LinkedToolsDuplicated,
+			LinkedToolsDeviceMismatch,
+			LinkedCampaignsDuplicated
+		}
 	}
 }

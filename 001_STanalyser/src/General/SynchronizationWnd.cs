@@ -11,7 +11,7 @@ using CommunicationManagerBLM;
 using static CommunicationManagerBLM.Common;
 using SQLiteManager;
 using System.Drawing;
-using STanalyser.DataCollectorStrategySource;
+using DataCollectorStrategySource;
 using CommonSignatureEventsBLM;
 using System.Threading;
 
@@ -2152,7 +2152,7 @@ namespace STanalyser.General
             if (Utilities.IsDeltaWrenchFamily((byte)RBUSTanalyzerManagement.DeviceType) || Utilities.IsQShieldFamily((byte)RBUSTanalyzerManagement.DeviceType))
             {
                 row.DF_Identifier = GetNominalTorqueNm();
-                row.DF_UtilizationMode = (byte)(ManufacturingMode.Residual);
+                row.DF_UtilizationMode = (byte)(Utilities.WrenchProgramCategory.Residual);
                 // Reads DF_UnitOfMeasure assigned above, so this line must stay after that
                 // assignment.
                 row.DF_Class = row.DF_UnitOfMeasure;

@@ -9,6 +9,7 @@ using System.Drawing;
 using SQLiteManager;
 using DataCollectorStrategySource;
 using BaseObjectsUIBLM;
+using static CommunicationManagerBLM.Common;
 using CommonSignatureEventsBLM;
 using OfficeOpenXml;
 using OfficeOpenXml.Style;
@@ -369,10 +370,10 @@ namespace STanalyser.Results
                     // repeated at each of those places.
                     if (!result.IsDeviceTypeNull())
                     {
-                        if (Convert.ToByte(result.DeviceType) == (byte)Utilities.DeviceType.DWTA_MONITORING ||
-                            Convert.ToByte(result.DeviceType) == (byte)Utilities.DeviceType.DWTA_TIGHTENING ||
-                            Convert.ToByte(result.DeviceType) == (byte)Utilities.DeviceType.DWTA_TIGHTENING_PSET_EXT ||
-                            Convert.ToByte(result.DeviceType) == (byte)Utilities.DeviceType.DWTA_PULSE_TIGHTENING)
+                        if (Convert.ToByte(result.DeviceType) == (byte)KnownDevices.DWTA_MONITORING ||
+                            Convert.ToByte(result.DeviceType) == (byte)KnownDevices.DWTA_TIGHTENING ||
+                            Convert.ToByte(result.DeviceType) == (byte)KnownDevices.DWTA_TIGHTENING_PSET_EXT ||
+                            Convert.ToByte(result.DeviceType) == (byte)KnownDevices.DWTA_PULSE_TIGHTENING)
                         {
                             this.dataGridViewResults.Rows[i].Cells["columnStrategy"].Value = Utilities.DWTA_GetStrategyDescription(Convert.ToByte(result.DeviceType), result.StrategyID);
                             this.dataGridViewResults.Rows[i].Cells["columnTestType"].Value = string.Empty;
@@ -393,7 +394,7 @@ namespace STanalyser.Results
                     {
                         if (result.PSetMSID > 0)
                         {
-                            if (result.StatisticalID == (uint)Elaboration.StatisticalFunctionName.ToolChecking)
+                            if (result.StatisticalID == (uint)TestTypes.SPC)
                             {
                                 this.dataGridViewResults.Rows[i].Cells["columnTestType"].Value = Utilities.GetLocalizedStringResource("TEST_TYPE_1");
                             }
@@ -478,10 +479,10 @@ namespace STanalyser.Results
 
                         if (!result.IsDeviceTypeNull())
                         {
-                            if (Convert.ToByte(result.DeviceType) == (byte)Utilities.DeviceType.DWTA_MONITORING ||
-                                Convert.ToByte(result.DeviceType) == (byte)Utilities.DeviceType.DWTA_TIGHTENING ||
-                                Convert.ToByte(result.DeviceType) == (byte)Utilities.DeviceType.DWTA_TIGHTENING_PSET_EXT ||
-                                Convert.ToByte(result.DeviceType) == (byte)Utilities.DeviceType.DWTA_PULSE_TIGHTENING)
+                            if (Convert.ToByte(result.DeviceType) == (byte)KnownDevices.DWTA_MONITORING ||
+                                Convert.ToByte(result.DeviceType) == (byte)KnownDevices.DWTA_TIGHTENING ||
+                                Convert.ToByte(result.DeviceType) == (byte)KnownDevices.DWTA_TIGHTENING_PSET_EXT ||
+                                Convert.ToByte(result.DeviceType) == (byte)KnownDevices.DWTA_PULSE_TIGHTENING)
                             {
                                 // The ISO 6789 text is used when available. An empty result falls
                                 // back to three decimals.
@@ -522,10 +523,10 @@ namespace STanalyser.Results
                         {
                             if (!result.IsDeviceTypeNull())
                             {
-                                if (Convert.ToByte(result.DeviceType) == (byte)Utilities.DeviceType.DWTA_MONITORING ||
-                                    Convert.ToByte(result.DeviceType) == (byte)Utilities.DeviceType.DWTA_TIGHTENING ||
-                                    Convert.ToByte(result.DeviceType) == (byte)Utilities.DeviceType.DWTA_TIGHTENING_PSET_EXT ||
-                                    Convert.ToByte(result.DeviceType) == (byte)Utilities.DeviceType.DWTA_PULSE_TIGHTENING)
+                                if (Convert.ToByte(result.DeviceType) == (byte)KnownDevices.DWTA_MONITORING ||
+                                    Convert.ToByte(result.DeviceType) == (byte)KnownDevices.DWTA_TIGHTENING ||
+                                    Convert.ToByte(result.DeviceType) == (byte)KnownDevices.DWTA_TIGHTENING_PSET_EXT ||
+                                    Convert.ToByte(result.DeviceType) == (byte)KnownDevices.DWTA_PULSE_TIGHTENING)
                                 {
                                     localizedString1 = Utilities.GetTorqueValueISO6789(result.ResidualTorqueMax);
                                     if (string.IsNullOrEmpty(localizedString1) == false)
@@ -550,7 +551,7 @@ namespace STanalyser.Results
                         }
 
                     SKIP_TORQUE_PEAK:
-                        if (result.StrategyID == (byte)Elaboration.Strategy.YIELD_POINT_PLUS)
+                        if (result.StrategyID == (byte)DataCollectorStrategies.YIELD_POINT_PLUS)
                         {
                             this.dataGridViewResults.Rows[i].Cells["columnPeakDetection"].Value = Utilities.GetLocalizedStringResource("IDS_PEAK_DETECTION_" + result.MaxCoherentNOK.ToString());
                         }
@@ -576,7 +577,7 @@ namespace STanalyser.Results
                         {
                             // UWTA_NE greys the minimum torque even when the strategy requires it.
                             // The maximum at 527 follows the same rule.
-                            if (!result.IsDeviceTypeNull() && Convert.ToByte(result.DeviceType) == (byte)Utilities.DeviceType.UWTA_NE)
+                            if (!result.IsDeviceTypeNull() && Convert.ToByte(result.DeviceType) == (byte)KnownDevices.UWTA_NE)
                             {
                                 this.dataGridViewResults.Rows[i].Cells["columnTorqueMin"].Value = string.Empty;
                                 this.dataGridViewResults.Rows[i].Cells["columnTorqueMin"].Style.BackColor = Color.Gainsboro;
@@ -606,7 +607,7 @@ namespace STanalyser.Results
 
                         if (currentStrategyDetail.GetParameterDetail("maxtorque").Required == true)
                         {
-                            if (!result.IsDeviceTypeNull() && Convert.ToByte(result.DeviceType) == (byte)Utilities.DeviceType.UWTA_NE)
+                            if (!result.IsDeviceTypeNull() && Convert.ToByte(result.DeviceType) == (byte)KnownDevices.UWTA_NE)
                             {
                                 this.dataGridViewResults.Rows[i].Cells["columnTorqueMax"].Value = string.Empty;
                                 this.dataGridViewResults.Rows[i].Cells["columnTorqueMax"].Style.BackColor = Color.Gainsboro;
@@ -842,7 +843,7 @@ namespace STanalyser.Results
                             // and LoadResult unscaled. Other devices use PrevailingAngleMin and
                             // PrevailingAngleMax divided by ten. The other VDI strategies grey
                             // thresholds 3 and 4.
-                            if (result.StrategyID == (byte)Elaboration.Strategy.VDI_2645_2)
+                            if (result.StrategyID == (byte)DataCollectorStrategies.VDI_2645_2)
                             {
                                 if (Convert.ToByte(result.DeviceType) == (byte)RBUSTanalyzerManagement.RBUDeviceTypesTable.QC3000)
                                 {
@@ -932,15 +933,15 @@ namespace STanalyser.Results
 
                     if (!result.IsDeviceTypeNull())
                     {
-                        if (Convert.ToByte(result.DeviceType) == (byte)Utilities.DeviceType.DWTA_MONITORING ||
-                            Convert.ToByte(result.DeviceType) == (byte)Utilities.DeviceType.DWTA_TIGHTENING ||
-                            Convert.ToByte(result.DeviceType) == (byte)Utilities.DeviceType.DWTA_TIGHTENING_PSET_EXT ||
-                            Convert.ToByte(result.DeviceType) == (byte)Utilities.DeviceType.DWTA_PULSE_TIGHTENING)
+                        if (Convert.ToByte(result.DeviceType) == (byte)KnownDevices.DWTA_MONITORING ||
+                            Convert.ToByte(result.DeviceType) == (byte)KnownDevices.DWTA_TIGHTENING ||
+                            Convert.ToByte(result.DeviceType) == (byte)KnownDevices.DWTA_TIGHTENING_PSET_EXT ||
+                            Convert.ToByte(result.DeviceType) == (byte)KnownDevices.DWTA_PULSE_TIGHTENING)
                         {
                             // Breakaway values apply only to DWTA devices running PRE_BREAK_CHECK
                             // whose detailed status contains the VDI2461InternalError code. Every
                             // other path greys both breakaway columns.
-                            if (result.StrategyID == (byte)Elaboration.Strategy.PRE_BREAK_CHECK)
+                            if (result.StrategyID == (byte)DataCollectorStrategies.PRE_BREAK_CHECK)
                             {
                                 isInternalVDIError = false;
                                 string[] split = null;
@@ -954,7 +955,7 @@ namespace STanalyser.Results
                                     {
                                         for (j = 0; j < split.Length; j++)
                                         {
-                                            if (split[j].Equals(((byte)DWTAResultDetailedStatus.VDI2461InternalError).ToString()))
+                                            if (split[j].Equals(((byte)DataCollectorResultDetailedStatus.VDI2461InternalError).ToString()))
                                             {
                                                 isInternalVDIError = true;
                                                 break;
@@ -1103,12 +1104,12 @@ namespace STanalyser.Results
                     {
                         // UWTA_NE, the DWTA types and WRT never show tool serial number or
                         // description.
-                        if (Convert.ToByte(result.DeviceType) == (byte)Utilities.DeviceType.UWTA_NE ||
-                            Convert.ToByte(result.DeviceType) == (byte)Utilities.DeviceType.DWTA_MONITORING ||
-                            Convert.ToByte(result.DeviceType) == (byte)Utilities.DeviceType.DWTA_TIGHTENING ||
-                            Convert.ToByte(result.DeviceType) == (byte)Utilities.DeviceType.DWTA_TIGHTENING_PSET_EXT ||
-                            Convert.ToByte(result.DeviceType) == (byte)Utilities.DeviceType.DWTA_PULSE_TIGHTENING ||
-                            Convert.ToByte(result.DeviceType) == (byte)Utilities.DeviceType.WRT)
+                        if (Convert.ToByte(result.DeviceType) == (byte)KnownDevices.UWTA_NE ||
+                            Convert.ToByte(result.DeviceType) == (byte)KnownDevices.DWTA_MONITORING ||
+                            Convert.ToByte(result.DeviceType) == (byte)KnownDevices.DWTA_TIGHTENING ||
+                            Convert.ToByte(result.DeviceType) == (byte)KnownDevices.DWTA_TIGHTENING_PSET_EXT ||
+                            Convert.ToByte(result.DeviceType) == (byte)KnownDevices.DWTA_PULSE_TIGHTENING ||
+                            Convert.ToByte(result.DeviceType) == (byte)KnownDevices.WRT)
                         {
                             this.dataGridViewResults.Rows[i].Cells["columnToolSN"].Value = string.Empty;
                             this.dataGridViewResults.Rows[i].Cells["columnToolSN"].Style.BackColor = Color.Gainsboro;
@@ -1124,9 +1125,9 @@ namespace STanalyser.Results
                     {
                         // QC3000, QC430 and DTWA never show a tool description. The serial number
                         // is shown unless the strategy is a delta production strategy.
-                        if (Convert.ToByte(result.DeviceType) == (byte)Utilities.DeviceType.QC3000 ||
-                            Convert.ToByte(result.DeviceType) == (byte)Utilities.DeviceType.QC430 ||
-                            Convert.ToByte(result.DeviceType) == (byte)Utilities.DeviceType.DTWA)
+                        if (Convert.ToByte(result.DeviceType) == (byte)KnownDevices.QC3000 ||
+                            Convert.ToByte(result.DeviceType) == (byte)KnownDevices.QC430 ||
+                            Convert.ToByte(result.DeviceType) == (byte)KnownDevices.DTWA)
                         {
                             this.dataGridViewResults.Rows[i].Cells["columnToolDescription"].Value = string.Empty;
                             this.dataGridViewResults.Rows[i].Cells["columnToolDescription"].Style.BackColor = Color.Gainsboro;
@@ -1175,11 +1176,11 @@ namespace STanalyser.Results
                     if (!result.IsDeviceTypeNull())
                     {
                         // UWTA_NE and the DWTA types grey both the barcode and the VIN columns.
-                        if (Convert.ToByte(result.DeviceType) == (byte)Utilities.DeviceType.UWTA_NE ||
-                            Convert.ToByte(result.DeviceType) == (byte)Utilities.DeviceType.DWTA_MONITORING ||
-                            Convert.ToByte(result.DeviceType) == (byte)Utilities.DeviceType.DWTA_TIGHTENING ||
-                            Convert.ToByte(result.DeviceType) == (byte)Utilities.DeviceType.DWTA_TIGHTENING_PSET_EXT ||
-                            Convert.ToByte(result.DeviceType) == (byte)Utilities.DeviceType.DWTA_PULSE_TIGHTENING)
+                        if (Convert.ToByte(result.DeviceType) == (byte)KnownDevices.UWTA_NE ||
+                            Convert.ToByte(result.DeviceType) == (byte)KnownDevices.DWTA_MONITORING ||
+                            Convert.ToByte(result.DeviceType) == (byte)KnownDevices.DWTA_TIGHTENING ||
+                            Convert.ToByte(result.DeviceType) == (byte)KnownDevices.DWTA_TIGHTENING_PSET_EXT ||
+                            Convert.ToByte(result.DeviceType) == (byte)KnownDevices.DWTA_PULSE_TIGHTENING)
                         {
                             this.dataGridViewResults.Rows[i].Cells["columnBarcode"].Value = string.Empty;
                             this.dataGridViewResults.Rows[i].Cells["columnBarcode"].Style.BackColor = Color.Gainsboro;
@@ -1205,8 +1206,8 @@ namespace STanalyser.Results
                     if (!result.IsDeviceTypeNull())
                     {
                         // QTWB and QIN keep the barcode but grey the VIN column.
-                        if (Convert.ToByte(result.DeviceType) == (byte)Utilities.DeviceType.QTWB ||
-                            Convert.ToByte(result.DeviceType) == (byte)Utilities.DeviceType.QIN)
+                        if (Convert.ToByte(result.DeviceType) == (byte)KnownDevices.QTWB ||
+                            Convert.ToByte(result.DeviceType) == (byte)KnownDevices.QIN)
                         {
                             this.dataGridViewResults.Rows[i].Cells["columnVinNumber"].Value = string.Empty;
                             this.dataGridViewResults.Rows[i].Cells["columnVinNumber"].Style.BackColor = Color.Gainsboro;
@@ -1253,11 +1254,11 @@ namespace STanalyser.Results
                     
                     // Calibration is shown only for these transducer types, for device
                     // descriptions starting with "QShield", and for UWTA_NE.
-                    if (result.TransducerType == (byte)Elaboration.TransducerType.KAP_S ||
-                        result.TransducerType == (byte)Elaboration.TransducerType.TOHNICHI_BTG || 
-                        result.TransducerType == (byte)Elaboration.TransducerType.QShield3203000_1 || 
+                    if (result.TransducerType == (byte)DataCollectorTransducerTypes.KAP_S ||
+                        result.TransducerType == (byte)DataCollectorTransducerTypes.TOHNICHI_BTG || 
+                        result.TransducerType == (byte)DataCollectorTransducerTypes.QShield3203000_1 || 
                         result.DeviceTypeDescr.StartsWith("QShield") == true ||
-                        (!result.IsDeviceTypeNull() && Convert.ToByte(result.DeviceType) == (byte)Utilities.DeviceType.UWTA_NE)
+                        (!result.IsDeviceTypeNull() && Convert.ToByte(result.DeviceType) == (byte)KnownDevices.UWTA_NE)
                         )
                     {
                         this.dataGridViewResults.Rows[i].Cells["columnTransducerCalibration"].Value = result.TransducerCalibration.ToString("F3", actualCultureInfo)+ localizedString2;
@@ -1291,7 +1292,7 @@ namespace STanalyser.Results
                     }
 
                     // The user column applies only to QIN.
-                    if (Convert.ToByte(result.DeviceType) == (byte)Utilities.DeviceType.QIN)
+                    if (Convert.ToByte(result.DeviceType) == (byte)KnownDevices.QIN)
                     {
                         if (result.IsUserNull() == true)
                         {
@@ -1387,10 +1388,10 @@ namespace STanalyser.Results
 
                 if (!result.IsDeviceTypeNull())
                 {
-                    if (Convert.ToByte(result.DeviceType) == (byte)Utilities.DeviceType.UWTA_NE ||
-                        Convert.ToByte(result.DeviceType) == (byte)Utilities.DeviceType.DWTA_MONITORING ||
-                        Convert.ToByte(result.DeviceType) == (byte)Utilities.DeviceType.DTWA ||
-                        Convert.ToByte(result.DeviceType) == (byte)Utilities.DeviceType.QTWB)
+                    if (Convert.ToByte(result.DeviceType) == (byte)KnownDevices.UWTA_NE ||
+                        Convert.ToByte(result.DeviceType) == (byte)KnownDevices.DWTA_MONITORING ||
+                        Convert.ToByte(result.DeviceType) == (byte)KnownDevices.DTWA ||
+                        Convert.ToByte(result.DeviceType) == (byte)KnownDevices.QTWB)
                     {
                         retValue = false;
                         goto SKIP;
@@ -1460,7 +1461,7 @@ namespace STanalyser.Results
                 // string, which would throw a FormatException. Null, empty or UWTA_NE device types
                 // never manage pulses.
                 if (string.IsNullOrEmpty(deviceType) ||
-                    Convert.ToByte(deviceType) == (byte)Utilities.DeviceType.UWTA_NE ||
+                    Convert.ToByte(deviceType) == (byte)KnownDevices.UWTA_NE ||
                     Utilities.IsPulseToolStrategy(strategyID) == false)
                 {
                     retValue = false;
@@ -1483,7 +1484,7 @@ namespace STanalyser.Results
                 // Same guard order as IsPulseManaged. Load values apply only to pulse tool
                 // preloaded strategies.
                 if (string.IsNullOrEmpty(deviceType) ||
-                    Convert.ToByte(deviceType) == (byte)Utilities.DeviceType.UWTA_NE ||
+                    Convert.ToByte(deviceType) == (byte)KnownDevices.UWTA_NE ||
                     Utilities.IsPulseToolPreloadedStrategy(strategyID) == false)
                 {
                     retValue = false;
@@ -1514,10 +1515,10 @@ namespace STanalyser.Results
 
                 if (!result.IsDeviceTypeNull())
                 {
-                    if (Convert.ToByte(result.DeviceType) == (byte)Utilities.DeviceType.DWTA_MONITORING ||
-                        Convert.ToByte(result.DeviceType) == (byte)Utilities.DeviceType.DWTA_TIGHTENING ||
-                        Convert.ToByte(result.DeviceType) == (byte)Utilities.DeviceType.DWTA_TIGHTENING_PSET_EXT ||
-                        Convert.ToByte(result.DeviceType) == (byte)Utilities.DeviceType.DWTA_PULSE_TIGHTENING)
+                    if (Convert.ToByte(result.DeviceType) == (byte)KnownDevices.DWTA_MONITORING ||
+                        Convert.ToByte(result.DeviceType) == (byte)KnownDevices.DWTA_TIGHTENING ||
+                        Convert.ToByte(result.DeviceType) == (byte)KnownDevices.DWTA_TIGHTENING_PSET_EXT ||
+                        Convert.ToByte(result.DeviceType) == (byte)KnownDevices.DWTA_PULSE_TIGHTENING)
                     {
                         // For DWTA devices the target is shown only when DWTA_GetParameterDetail
                         // reports it. Otherwise the text stays empty.
@@ -1529,7 +1530,7 @@ namespace STanalyser.Results
                     }
                 }
 
-                if (!result.IsDeviceTypeNull() && Convert.ToByte(result.DeviceType) == (byte)Utilities.DeviceType.QIN)
+                if (!result.IsDeviceTypeNull() && Convert.ToByte(result.DeviceType) == (byte)KnownDevices.QIN)
                 {
                     // A QIN result with no stored target but a positive minimum shows the midpoint
                     // of the limits. For example, minimum 10 and maximum 20 show "15.000".
@@ -1543,7 +1544,7 @@ namespace STanalyser.Results
                     }
                     retValue = torqueTarget.ToString("F3", actualCultureInfo);
                 }
-                else if (!result.IsDeviceTypeNull() && Convert.ToByte(result.DeviceType) == (byte)Utilities.DeviceType.UWTA_NE)
+                else if (!result.IsDeviceTypeNull() && Convert.ToByte(result.DeviceType) == (byte)KnownDevices.UWTA_NE)
                 {
                     retValue = string.Empty;
                 }
@@ -2278,12 +2279,12 @@ namespace STanalyser.Results
             bool retValue = false;
             string descr = string.Empty;
 
-            if (deviceType == (byte)Utilities.DeviceType.DWTA_TIGHTENING ||
-                deviceType == (byte)Utilities.DeviceType.DWTA_TIGHTENING_PSET_EXT ||
-                deviceType == (byte)Utilities.DeviceType.DWTA_PULSE_TIGHTENING ||
+            if (deviceType == (byte)KnownDevices.DWTA_TIGHTENING ||
+                deviceType == (byte)KnownDevices.DWTA_TIGHTENING_PSET_EXT ||
+                deviceType == (byte)KnownDevices.DWTA_PULSE_TIGHTENING ||
                 deviceType == (byte)RBUSTanalyzerManagement.RBUDeviceTypesTable.WRT ||
-                transducerType == (byte)Elaboration.TransducerType.KAP_S ||
-                transducerType == (byte)Elaboration.TransducerType.QShield3203000_1)
+                transducerType == (byte)DataCollectorTransducerTypes.KAP_S ||
+                transducerType == (byte)DataCollectorTransducerTypes.QShield3203000_1)
             {
                 retValue = true;
             }

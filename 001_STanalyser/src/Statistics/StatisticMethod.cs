@@ -25,7 +25,26 @@ namespace STanalyser.Statistics
         Undefined,
         CmCmkLow,
         SPCRuleUnsatisfied,
-        TestNotPassed
+        TestNotPassed,
+        // StatisticsComputation's name for a statistic type it has no standard for.
+        ExceptionError = Undefined
+    }
+
+    /// <summary>
+    /// Statistic type stored with each result (the pset's PsetStatisticTypeId code): the standard
+    /// that judges the result's batch.
+    /// </summary>
+    public enum StatisticType : byte
+    {
+        Standard_ISO_6915_2005_Process_Capability_Result = 0,
+        Standard_ISO_6916_1987_Standard_Deviations_Result = 1,
+        Standard_ISO_6916_1987_Tolerances_Result = 2,
+        Standard_CNOMO_E_41_38_Process_Capability_Result = 3,
+        Standard_NF_E62_161_Process_Capability_And_Bias_Checking_Result = 4,
+        NormalDistribution_Shapiro_Wilk_Result = 5,
+        NormalDistribution_Chi_Square_Result = 6,
+        Standard_Q5_440_00_1990_Cm_Cmk_Result = 7,
+        Standard_Q5_440_00_2004_Cm_Cmk_Result = 8
     }
 
     /// <summary>

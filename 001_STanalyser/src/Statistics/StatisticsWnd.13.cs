@@ -154,6 +154,16 @@ namespace STanalyser.Statistics
       Q544000_2004
     }
 
+    /// <summary>
+    /// Statistic types judged by the pass flag of their test alone, not by Cm/Cmk minimums: the
+    /// normality tests, whose flag GetStatistics returns.
+    /// </summary>
+    public enum StatisticsAnalysis
+    {
+      OnlyCM    = (int)StatisticType.NormalDistribution_Shapiro_Wilk_Result,
+      OnlyCK    = (int)StatisticType.NormalDistribution_Chi_Square_Result
+    }
+
     private enum CheckTypes
     {
       OnlyTorque  = 0,

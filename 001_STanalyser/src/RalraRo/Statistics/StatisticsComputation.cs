@@ -17,7 +17,7 @@ namespace STanalyser.Statistics
         /// </summary>
         public int GetStatistics(byte statisticType, List<double> measurements, double maxTolerance, double minTolerance, out double cm, out double cmk, out bool homogeneousCheck, out bool normalDistributionTest) 
         {
-            int result = (int)StstisticsCalculationErrors.ExceptionError;
+            int result = (int)StatisticsErrorCodes.ExceptionError;
             IStatisticStandard statisticStandardInstance = null;
             List<double> measurementsCorrectlyRounded = new List<double>();
 
@@ -65,7 +65,7 @@ namespace STanalyser.Statistics
             {
                 result = statisticStandardInstance.CalculateStatistics(measurementsCorrectlyRounded, maxTolerance, minTolerance, EXPECTED_PROCESS_CAPABILITY);
 
-                if (result == (int)StstisticsCalculationErrors.NoError)
+                if (result == (int)StatisticsErrorCodes.NoError)
                 {
                     // The normality types only set normalDistributionTest; cm, cmk and
                     // homogeneousCheck stay at their reset values. The casts hold because these
