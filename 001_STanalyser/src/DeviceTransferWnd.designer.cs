@@ -3701,7 +3701,7 @@ namespace STanalyser
             {
                 if (!this._duplicatedPsetMap.ContainsKey(Convert.ToInt16(pset["DF_Number"])))
                 {
-                    psetId = DatabaseManager.Instance.DataSet.DT_Pset_GetFirstFreeId((int)STanalyser.Properties.Settings.Default.MaxPSetCountDb);
+                    psetId = DatabaseManager.Instance.DataSet.DT_Pset_GetFirstFreeId((short)STanalyser.Properties.Settings.Default.MaxPSetCountDb);
 
                     if (psetId > 0)
                     {
@@ -3881,7 +3881,7 @@ namespace STanalyser
                 }
                 else
                 {
-                    transducerId = DatabaseManager.Instance.DataSet.DT_Transducer_GetFirstFreeId((int)STanalyser.Properties.Settings.Default.MaxTransducerCountDb);
+                    transducerId = DatabaseManager.Instance.DataSet.DT_Transducer_GetFirstFreeId((short)STanalyser.Properties.Settings.Default.MaxTransducerCountDb);
 
                     if (transducerId > 0)
                     {

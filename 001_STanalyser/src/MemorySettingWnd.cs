@@ -128,7 +128,7 @@ namespace STanalyser
                         DataSourceManager.GetCurrentDataSource.DT_PsetTool.Clear();
 
                         // Delete all psets
-                        if (oMWAsyncProtocol.DeleteAllObjects(CommunicationManagerBLM.Common.DataCollectorMemoryResetAction.Psets) == CommunicationManagerBLM.Common.CallResult.OK)
+                        if (((STanalyserCommonCalls)oMWAsyncProtocol).DeleteAllObjects(CommunicationManagerBLM.Common.DataCollectorMemoryResetAction.Psets) == CommunicationManagerBLM.Common.CallResult.OK)
                         {
                             // Memory reset
                             Utilities.InfoMessage((string)NotStandardResources.GetNotStandardResource("ID_OK_RESET_PSET"));
@@ -205,7 +205,7 @@ namespace STanalyser
                         // tool erase also drops the local pset-tool rows.
                         DataSourceManager.GetCurrentDataSource.DT_Tool.Clear();
 
-                        if (oMWAsyncProtocol.DeleteAllObjects(CommunicationManagerBLM.Common.DataCollectorMemoryResetAction.Tools) == CommunicationManagerBLM.Common.CallResult.OK)
+                        if (((STanalyserCommonCalls)oMWAsyncProtocol).DeleteAllObjects(CommunicationManagerBLM.Common.DataCollectorMemoryResetAction.Tools) == CommunicationManagerBLM.Common.CallResult.OK)
                         {
                             Utilities.InfoMessage((string)NotStandardResources.GetNotStandardResource("ID_OK_RESET_TOOL"));
                             oBtnDelTool.Enabled = false;
@@ -273,7 +273,7 @@ namespace STanalyser
 
                         // The transducer table was cleared before this call, so it stays cleared
                         // whether the instrument reports OK or not.
-                        if (oMWAsyncProtocol.DeleteAllObjects(CommunicationManagerBLM.Common.DataCollectorMemoryResetAction.Transducers) == CommunicationManagerBLM.Common.CallResult.OK)
+                        if (((STanalyserCommonCalls)oMWAsyncProtocol).DeleteAllObjects(CommunicationManagerBLM.Common.DataCollectorMemoryResetAction.Transducers) == CommunicationManagerBLM.Common.CallResult.OK)
                         {
                             Utilities.InfoMessage((string)NotStandardResources.GetNotStandardResource("ID_OK_RESET_TRANSDUCER"));
                             oBtnDelTransducer.Enabled = false;
@@ -338,7 +338,7 @@ namespace STanalyser
 
                         // The results erase clears no local table here. Any local refresh is left
                         // to the ResetMemoryTerminated listener.
-                        if (oMWAsyncProtocol.DeleteAllObjects(CommunicationManagerBLM.Common.DataCollectorMemoryResetAction.Results) == CommunicationManagerBLM.Common.CallResult.OK)
+                        if (((STanalyserCommonCalls)oMWAsyncProtocol).DeleteAllObjects(CommunicationManagerBLM.Common.DataCollectorMemoryResetAction.Results) == CommunicationManagerBLM.Common.CallResult.OK)
                         {
                             Utilities.InfoMessage((string)NotStandardResources.GetNotStandardResource("ID_OK_RESET_RESULT"));
                             oBtnDelResult.Enabled = false;
@@ -468,7 +468,7 @@ namespace STanalyser
 
                         // The curves button maps to the Traces reset action, and to
                         // ResetTarget.Traces in the event below.
-                        if (oMWAsyncProtocol.DeleteAllObjects(CommunicationManagerBLM.Common.DataCollectorMemoryResetAction.Traces) == CommunicationManagerBLM.Common.CallResult.OK)
+                        if (((STanalyserCommonCalls)oMWAsyncProtocol).DeleteAllObjects(CommunicationManagerBLM.Common.DataCollectorMemoryResetAction.Traces) == CommunicationManagerBLM.Common.CallResult.OK)
                         {
                             Utilities.InfoMessage((string)NotStandardResources.GetNotStandardResource("ID_OK_RESET_CURVES"));
                             oBtnDelCurves.Enabled = false;

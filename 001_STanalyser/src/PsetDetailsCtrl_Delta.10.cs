@@ -81,6 +81,66 @@ namespace STanalyser
       Delete,
     }
 
+    // Names the editor reads from the lists of other analyser families. Each stands for the member
+    // of this program's lists with the same meaning; a name with no counterpart here takes a value
+    // none of those lists holds, so its branch does not run.
+
+    /// <summary>
+    /// The two group statistic types, which LoadStatisticTypeList names GroupsOnly.
+    /// </summary>
+    enum StatisticType : byte
+    {
+      ExtendedToleranceRange = (byte)Utilities.PsetStatisticTypeId.GroupsOnlyInelegible,
+      TorqueRedTorqueGreenAngle = (byte)Utilities.PsetStatisticTypeId.GroupsOnlyLocked,
+    }
+
+    /// <summary>
+    /// Positions of the statistic list; the list (PSET_STATISTIC_TYPE_0 to 8) offers none of them.
+    /// </summary>
+    enum StatisticTypes
+    {
+      ExtendedrDoubleSidedToleranceRange = 9,
+      ExtendedrSingleSidedToleranceRange,
+      TorqueRedAngleGreenCompensated,
+      TorqueRedCompensatedAngleGreen,
+    }
+
+    enum Strategies : byte
+    {
+      PrevailingTorque = (byte)CommunicationManagerBLM.Common.DataCollectorStrategies.PrevailingTorque,
+      ResidualTorqueAngleAuto = (byte)CommunicationManagerBLM.Common.DataCollectorStrategies.ResidualTorqueAngleAutomatic,
+      User1 = 0xFF,
+    }
+
+    /// <summary>
+    /// Device types (DF_DeviceType) a device is registered with.
+    /// </summary>
+    enum RegistrationType : byte
+    {
+      Delta = (byte)CommunicationManagerBLM.Common.KnownDevices.Delta1D,
+      Tensor = 0xFF,
+    }
+
+    static class AnalyserManagement
+    {
+      internal enum Strategies : byte
+      {
+        STANALYSER_ID_ANGLE = (byte)CommunicationManagerBLM.Common.DataCollectorStrategies.FreeAngle,
+        STANALYSER_ID_ASSEMBLY_RESIDUAL_ANGLE = (byte)CommunicationManagerBLM.Common.DataCollectorStrategies.ResidualTorqueAngle,
+      }
+    }
+
+    static class Kappa
+    {
+      internal static class DataCollectorManager
+      {
+        internal enum TransducerFamilyLabel : byte
+        {
+          Cart3 = 0xFF,
+        }
+      }
+    }
+
     #endregion
   }
 }

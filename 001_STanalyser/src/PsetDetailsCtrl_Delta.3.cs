@@ -259,14 +259,14 @@ namespace STanalyser
                     // These enum values are used directly as list positions, so they must match
                     // the order of the items that LoadTestTypes added.
                     oTestType.SelectedIndex = Convert.ToInt32(TestTypes.SPC);
-                    LoadCheckTypes();
+                    LoadCheckTypes(false);
                     oCheckType.SelectedIndex = Convert.ToInt32(CheckTypes.OnlyTorque);
                     oCheckType.Enabled = false;
                     oCheckBoxCalibrationRequired.Checked = false;
                     oCheckBoxCalibrationRequired.Enabled = false;
                     oTextBoxCalibrationDate.Text = string.Empty;
                     oTextBoxCalibrationDate.Enabled = false;
-                    LoadStrategyUserCtrl();
+                    LoadStrategyUserCtrl(false);
                     oAbortTime.Enabled = false;
                     oBatchCount.CheckState = CheckState.Checked;
                     oBatchCount.Enabled = false;
@@ -277,13 +277,13 @@ namespace STanalyser
                     oCuttingFrequency.Enabled = false;
                     LoadPeakMonitors();
                     oPeakMin.Enabled = false;
-                    ManagePeakDetectionOption();
+                    ManagePeakDetectionOption(false);
                     LoadResultMonitors();
                     oAngleResultAt.Enabled = false;
                     oCheckAngle.CheckState = CheckState.Unchecked;
                     oCheckAngle.Enabled = false;
                     oCheckAngleValue.Enabled = false;
-                    LoadRotationDirections();
+                    LoadRotationDirections(false);
                     oRotationDirection.SelectedIndex = (int)RotationDirections.CW;
                 }
                 else
@@ -306,7 +306,7 @@ namespace STanalyser
                     oCheckBoxCalibrationRequired.Enabled = true;
                     oTextBoxCalibrationDate.Text = string.Empty;
                     oTextBoxCalibrationDate.Enabled = false;
-                    LoadStrategyUserCtrl();
+                    LoadStrategyUserCtrl(false);
                     oAbortTime.Enabled = false;
                     oBatchSize.Enabled = false;
                     oMinPulse.Enabled = false;

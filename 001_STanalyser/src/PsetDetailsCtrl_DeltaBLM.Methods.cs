@@ -313,7 +313,7 @@ namespace STanalyser
 
             #region Checks type control load
 
-            ManageStrategy.StrategyParameterDetail strategyParameterDetail = strategyInfo.GetParameterDetail("minangle");
+            ManageStrategy.SingleStrategyParameter strategyParameterDetail = strategyInfo.GetParameterDetail("minangle");
             // Check type can be edited only when the strategy requires a min angle, the family is
             // Delta or Cart2, and the strategy is not one of those whose check type is fixed by
             // the strategy itself.

@@ -6,7 +6,6 @@ using System.Threading;
 using System.Windows.Forms;
 using BaseObjectsUIBLM;
 using CommonSignatureEventsBLM;
-using CommunicationManagerBLM;
 using static CommunicationManagerBLM.Common;
 using LogManagementBLM;
 
@@ -191,8 +190,8 @@ namespace STanalyser
                 ManageStrategyList();
                 LoadPsetNameList();
                 ShowPsetInfo();
-                // Until here the change handlers only enable the save button, as in the Delta
-                // editor.
+                // Until here SetActionButtonState ignores the change handlers, so filling the
+                // controls marks nothing as changed.
                 _uiLoaded = true;
             }
             else

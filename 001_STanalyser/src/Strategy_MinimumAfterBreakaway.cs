@@ -393,7 +393,7 @@ namespace STanalyser
                             // gets through. Partial input typed between keystrokes would make the
                             // TorqueCorrectionCoefficient property throw inside
                             // SetTorqueLimits_DWTA.
-                            if (Utilities.IsValidInputValue(this.oTorqueCorrectionCoefficient.Text.Trim(), ToolsTalkTellenorTextBox.E_ValidationType.Base10Real, 2, false))
+                            if (Utilities.IsValidInputValue(this.oTorqueCorrectionCoefficient.Text.Trim(), 3, 2, false))
                             {
                                 // false makes the limits use the coefficient in the text box
                                 // rather than the value stored in the row.

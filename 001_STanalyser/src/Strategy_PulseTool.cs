@@ -471,7 +471,7 @@ namespace STanalyser
             // Each registry string is parsed with the current culture. List positions must match
             // the combo items and RegistryInfo.ClassIndex, because ApplyClassTypeRestrictions
             // indexes the list with the combo selection.
-            string[] classTypeList = RegistryInfo.GetPsetClassTypes();
+            List<string> classTypeList = RegistryInfo.GetPsetClassTypes();
             foreach (string classType in classTypeList)
             {
                 _classTypeList.Add(Convert.ToDouble(classType));

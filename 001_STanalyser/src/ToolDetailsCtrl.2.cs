@@ -153,11 +153,11 @@ namespace STanalyser
             System.Collections.Generic.List<short> list2 = new System.Collections.Generic.List<short>();
             // Collects the strategies that have a linked tool whose ToolId equals the selected
             // tool type index. These are passed to the dialog.
-            System.Collections.Generic.List<DataCollectorStrategySource.ManageStrategy.StrategyDetail> allStrategies = DataCollectorStrategySource.ManageStrategy.GetAllStrategies(new System.Globalization.CultureInfo("en-GB"));
+            DataCollectorStrategySource.ManageStrategy.StrategyDetail[] allStrategies = DataCollectorStrategySource.ManageStrategy.GetAllStrategies(new System.Globalization.CultureInfo("en-GB"));
             foreach (DataCollectorStrategySource.ManageStrategy.StrategyDetail current in allStrategies)
             {
                 DataCollectorStrategySource.ManageStrategy.LinkedTool[] linkedTools = current.LinkedTools;
-                if (linkedTools.Length != 0)
+                if (linkedTools != null && linkedTools.Length != 0)
                 {
                     num = 0;
                     while (num < linkedTools.Length)

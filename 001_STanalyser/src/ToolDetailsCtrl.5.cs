@@ -344,7 +344,7 @@ namespace STanalyser
                         oNewRow.DF_Name = oListViewPsets.Items[index].SubItems[1].Text;
                         oNewRow.DF_StrategyId = Convert.ToByte(DataCollectorStrategies.ClickWrench);
                         oNewRow.DF_UnitOfMeasure = Convert.ToByte(comboBoxUnitOfMeasure.SelectedIndex);
-                        oNewRow.DF_TestType = (byte)TestTechnologyType.None;
+                        oNewRow.DF_TestType = (Byte)0;
                         oNewRow.DF_StatisticType = Convert.ToByte(Utilities.ToolStatisticTypeId.Cart2);
                         oNewRow.DF_DeviceFamilyType = Convert.ToByte(DeviceFamilyType.Cart2);
                         oNewRow.DF_Min_CM = 1.67;

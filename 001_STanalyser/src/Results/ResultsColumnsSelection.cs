@@ -58,7 +58,7 @@ namespace STanalyser.Results
         {
             for (int i = 0; i < this.listViewColumns.Items.Count; i++)
             {
-                this.Columns[i].IsVisible = this.listViewColumns.Items[i].Checked;
+                this.Columns[i].IsVisible = this.listViewColumns.Items[i].Checked || this.Columns[i].IsMandatory;
             }
         }
         #endregion
