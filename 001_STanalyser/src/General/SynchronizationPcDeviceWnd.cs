@@ -31,7 +31,6 @@ namespace STanalyser.General
             Result
         }
 
-        private MainFrame _mainFrame;
         private DocumentLTAWnd _documentLTAWnd;
         private KnownDevices _knownDevice;
 
@@ -46,7 +45,6 @@ namespace STanalyser.General
         {
             InitializeComponent();
 
-            _mainFrame = (MainFrame)mainFrame;
             _documentLTAWnd = (DocumentLTAWnd)documentLTAWnd;
             _knownDevice = KnownDevices.Undefined;
         }
