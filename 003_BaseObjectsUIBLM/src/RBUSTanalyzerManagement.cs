@@ -87,7 +87,28 @@ namespace BaseObjectsUIBLM
             Strategy_8 = 17,
             Strategy_9 = 20,
             Strategy_10 = 22,
-            OnlyAPIManagement = 29
+            OnlyAPIManagement = 29,
+            // Names 001 Utilities.IsStrategyAvailableStatus reads for strategies 0 to 10.
+            STATUS_PUMP_OFF = Strategy_0,
+            STATUS_PUMP_FLOW_0_3_L_MIN = Strategy_1,
+            STATUS_PUMP_PD_0_1_MPA = Strategy_2,
+            STATUS_PUMP_PD_0_1_MPA_FLOW_0_3_L_MIN = Strategy_3,
+            STATUS_DELTA_P = Strategy_4,
+            WIRELESS_3G = Strategy_5,
+            WIRELESS_LEARNING = Strategy_6,
+            WIRELESS_LAN = Strategy_7,
+            ON_BOARD = Strategy_8,
+            STATUS_PUMP_FLOW_5_L_MIN_LTA = Strategy_9,
+            STATUS_PUMP_FLOW_5_L_MIN_FTA = Strategy_10
+        }
+
+        /// <summary>
+        /// Device type codes the results viewer compares DeviceType with (the KnownDevices codes).
+        /// </summary>
+        public enum RBUDeviceTypesTable
+        {
+            WRT = (int)CommunicationManagerBLM.Common.KnownDevices.WRT,
+            QC3000 = (int)CommunicationManagerBLM.Common.KnownDevices.QC3000
         }
         #endregion
 

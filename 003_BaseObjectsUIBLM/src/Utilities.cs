@@ -17,18 +17,6 @@ namespace BaseObjectsUIBLM
     using CommonSignatureEventsBLM;
 
     /// <summary>
-    /// Units of torque by their IDS_UNIT_MEASURE_n index, the id GetUnitOfMeasureCoefficient takes.
-    /// </summary>
-    public enum UnitOfMeasures
-    {
-        Nm = 0,
-        Kpm = 1,
-        Tf = 2,
-        LbfFt = 3,
-        LbfIn = 4
-    }
-
-    /// <summary>
     /// Another set of utilities.
     /// </summary>
     public class Utilities

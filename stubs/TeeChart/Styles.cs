@@ -27,7 +27,8 @@ namespace Steema.TeeChart.Styles
     public enum PointerStyles
     {
         Rectangle,
-        Circle
+        Circle,
+        DiagCross
     }
 
     public enum MarksStyles

@@ -244,11 +244,11 @@ namespace STanalyser.RealTime
             // Maps the controller's unit codes to the application's unit enum, for the coefficient
             // lookup in DecodeResult. Unknown has no entry, so it yields coefficient 0.
             this._unitOfMeasureMap = new Dictionary<UnitOfMeasureId, int>();
-            this._unitOfMeasureMap.Add(UnitOfMeasureId.Nm, (int)BaseObjectsTELLENOR.UnitOfMeasures.Nm);
-            this._unitOfMeasureMap.Add(UnitOfMeasureId.Lbfft, (int)BaseObjectsTELLENOR.UnitOfMeasures.LbfFt);
-            this._unitOfMeasureMap.Add(UnitOfMeasureId.Lbfin, (int)BaseObjectsTELLENOR.UnitOfMeasures.LbfIn);
-            this._unitOfMeasureMap.Add(UnitOfMeasureId.Kpm, (int)BaseObjectsTELLENOR.UnitOfMeasures.Kpm);
-            this._unitOfMeasureMap.Add(UnitOfMeasureId.Kgfcm, (int)BaseObjectsTELLENOR.UnitOfMeasures.Tf);
+            this._unitOfMeasureMap.Add(UnitOfMeasureId.Nm, (int)CommunicationManagerBLM.Common.DataCollectorUnitOfMeasurements.Nm);
+            this._unitOfMeasureMap.Add(UnitOfMeasureId.Lbfft, (int)CommunicationManagerBLM.Common.DataCollectorUnitOfMeasurements.LbfFt);
+            this._unitOfMeasureMap.Add(UnitOfMeasureId.Lbfin, (int)CommunicationManagerBLM.Common.DataCollectorUnitOfMeasurements.LbfIn);
+            this._unitOfMeasureMap.Add(UnitOfMeasureId.Kpm, (int)CommunicationManagerBLM.Common.DataCollectorUnitOfMeasurements.Kpm);
+            this._unitOfMeasureMap.Add(UnitOfMeasureId.Kgfcm, (int)CommunicationManagerBLM.Common.DataCollectorUnitOfMeasurements.Tf);
         }
 
         #endregion

@@ -505,6 +505,7 @@ namespace CommunicationManagerBLM
         {
             OK = 0x00,
             OK_NOK = 0x01,
+            Complete = OK,
         }
 
         /// <summary>
@@ -517,7 +518,8 @@ namespace CommunicationManagerBLM
             /// Numeric values are sent on the wire and must not be renumbered.
             /// </summary>
             ResetMode = 0x00,
-            RestoreMode = 0x01
+            RestoreMode = 0x01,
+            StrategyComplete = ResetMode
         }
 
         /// <summary>
@@ -531,11 +533,40 @@ namespace CommunicationManagerBLM
             /// </summary>
             Success = 0,
             OK = Success,
+            All_OK = Success,
+            CALL_RESULT_OK = Success,
+            CallResult_OK = Success,
+            CommOk = Success,
+            Common_NoError = Success,
+            E_DELTA_OK = Success,
+            NOERROR = Success,
+            NO_ERROR = Success,
+            NoError = Success,
+            Ok = Success,
+            PASSED = Success,
+            RESULT_OK = Success,
+            STA_OK = Success,
+            SUCCESS = Success,
+            TRXStatus_OK = Success,
+            WIN_API_SUCCESS = Success,
+            ecrSuccess = Success,
+            successful = Success,
 
             /// <summary>
             /// Comando non valido.
             /// </summary>
             BadCommand = -1,
+            // Starting values the callers give a result before the call replaces it ("not done").
+            DataNotFound = BadCommand,
+            Error = BadCommand,
+            ErrorParameters = BadCommand,
+            LibraryError = BadCommand,
+            Protocol_Command_NotExecuted = BadCommand,
+            STA_ERR_CANT_MANAGE = BadCommand,
+            STA_USAGE_ERROR = BadCommand,
+            Unknown = BadCommand,
+            Unknownwp = BadCommand,
+            falseh = BadCommand,
 
             /// <summary>
             /// Apertura porta fallito.
@@ -556,6 +587,7 @@ namespace CommunicationManagerBLM
             /// E' stato inviato un dato non valido.
             /// </summary>
             BadData = -5,
+            ProtocolFormatError = BadData,
 
             /// <summary>
             /// Checksum non corretto.
@@ -588,11 +620,21 @@ namespace CommunicationManagerBLM
             /// Apparecchiatura occupata (ad esempio WEL impegnato nell'impostare un pset rende indisponibile l'operabilità).
             /// </summary>
             DeviceBusy = -11,
+            // Callers show ID_ERROR_DEVICE_BUSY for these.
+            CALL_RESULT_SYSTEM_ERROR = DeviceBusy,
+            STA_ERR_DEVICE_BUSY = DeviceBusy,
+            falseDevicemode = DeviceBusy,
 
             /// <summary>
             /// Messaggio inviato non riconosciuto.
             /// </summary>
-            UnknownCommand = -12
+            UnknownCommand = -12,
+            // The device answers ER;<MID>;16 to a command it does not have: battery info, feedback type, TLS info...
+            ERROR_NOT_SUPPORTED_FEATURE = UnknownCommand,
+            E_DELTA_NO_BATTERY = UnknownCommand,
+            ParameterNotSupported = UnknownCommand,
+            Protocol_Command_NotAvLbl = UnknownCommand,
+            STA_DEVICE_NOT_MANAGED = UnknownCommand
         }
 
         /// <summary>
@@ -608,7 +650,12 @@ namespace CommunicationManagerBLM
             Disabled = 0x01,
             EnabledUnlocked = 0x02,
             EnabledLocked = 0x03,
-            Unknown = 0x04
+            Unknown = 0x04,
+            CIPHER_LAYER_STATUS_NOT_PRESENT = NotPresent,
+            CIPHER_LAYER_STATUS_PRESENT_AND_INACTIVE = Disabled,
+            // Active = enabled and locked; only EnabledUnlocked leaves the device managed (DocumentLTAWnd.IsDeviceManaged).
+            CIPHER_LAYER_STATUS_PRESENT_AND_ACTIVE = EnabledLocked,
+            CIPHER_LAYER_STATUS_UNKNOWN = Unknown
         }
 
         /// <summary>
@@ -636,6 +683,15 @@ namespace CommunicationManagerBLM
             /// Modalità di comunicazione tramite socket da Sender.
             /// </summary>
             SocketSender,
+
+            ModeSerial = SerialPort,
+            SERIALPORT = SerialPort,
+            ModeEthernetServer = SocketListener,
+            // The PC connects to the device as TCP client (registry STALastEthernetConfig).
+            ModeEthernetSender = SocketSender,
+            CM_ETH = SocketSender,
+            Ethernet = SocketSender,
+            TCPIPCLIENT = SocketSender,
         }
 
         /// <summary>
@@ -744,7 +800,10 @@ namespace CommunicationManagerBLM
             Tools,
             Transducers,
             Traces,
-            Routes
+            Routes,
+            Pset = Psets,
+            Tool = Tools,
+            Transducer = Transducers
         }
 
         /// <summary>
@@ -845,7 +904,13 @@ namespace CommunicationManagerBLM
             HighSnugTorqueIssue = 0x1B,
             HighSnugAngleIssue = 0x1C,
             TorqueToAbortIssue = 0x1D,
-            NotEnoughDegreesIssue = 0x1E
+            NotEnoughDegreesIssue = 0x1E,
+            // The status of a plain tightening: the only kept sample of a Dwta/QShield batch (StatisticsControlWnd).
+            DataCollectorResultDetailedStatus_Ok = Dwta_Tightening,
+            // Marks a result that carries breakaway values (ResultsViewerWnd).
+            VDI2461InternalError = BreakawayResult,
+            // Another family's status (head slip shown as not detected); the analyser sends no such code.
+            RESULT_DETAIL_STATUS_HEAD_SLIP_BUT_NOT_DETECTED = 0x1F
         }
 
         /// <summary>
@@ -989,7 +1054,87 @@ namespace CommunicationManagerBLM
             SlopeChange = 0x15,
             // Names 003 Utilities reads: the power tool strategy and the peak torque strategy.
             PowerTool = Nutrunner,
-            PeakTorque = ResidualTorquePeak
+            PeakTorque = ResidualTorquePeak,
+            // Other names 001 reads for the same ids (002's catalogue holds only the ids above).
+            // The pset editor's groups (PsetDetailsCtrl_DeltaBLM.Methods) are the 18 Delta strategies: Cmcm_* = tool checking,
+            // VDI_* = production (VDI_10Percent the torque-only one), the other eight = quality; DeltaCart maps Pulse/AngleThreshold.
+            TorqueTime = Torque,
+            TighteningTorque = Torque,
+            Target = Torque,
+            Pwct = Torque,
+            TorqueAngle = TorqueAndAngle,
+            TighteningAngleAndTorque = TorqueAndAngle,
+            Torque_Prevailing = TorqueAndAngle,
+            VDI_15Percent = TorqueAndAngle,
+            TighteningAngle = TorquePlusAngle,
+            Threshold_Target = TorquePlusAngle,
+            VDI_20Percent = TorquePlusAngle,
+            AutoHighTorque = PrevailingTorqueAC,
+            TorqueAngleStop_16_using_yield = YieldPoint,
+            BulkPt = YieldPoint,
+            PRE_BREAK_CHECK = YieldPoint,
+            TorqueAtResidual = ResidualTorqueAngleAutomatic,
+            FreeAngle_WithResidualCheck = ResidualTorqueAngleAutomatic,
+            Ft_MTID = ResidualTorqueAngleAutomatic,
+            AngleAtResidual = ResidualTorqueAngle,
+            FreeAngle_WithAngleCheck = ResidualTorqueAngle,
+            Ft_Countdown = ResidualTorqueAngle,
+            Pulse_PeakTorque = ResidualTorquePeak,
+            VDI_10Percent = ResidualTorquePeak,
+            LooseTighten = LooseAndTightening,
+            Pt = LooseAndTightening,
+            DragTorqueTime = DragTorque,
+            FastTightening = DragTorque,
+            Click_TorqueTime = ClickWrench,
+            Cmcm_RightHandAccess = ClickWrench,
+            AngleThreshold = Nutrunner,
+            YIELD_POINT_PLUS = Nutrunner,
+            Iso5393 = Nutrunner,
+            CART_MISALIGNMENT = Nutrunner,
+            Cmcm_RightHandAccess2 = Nutrunner,
+            PeakPower = PeakWrench,
+            Click_ConstantPeakTorque = PeakWrench,
+            CART_PEAK = PeakWrench,
+            Quality = PeakWrench,
+            Cmcm_RightHandAccess3 = PeakWrench,
+            Pulse = PulseTool,
+            Pulse_TorqueAndAngle = PulseTool,
+            CART_PRELOAD = PulseTool,
+            Cmcm_RightHandAccess4 = PulseTool,
+            Torque_ThenPrevailingCheck = PrevailingTorque,
+            VDI_30Percent = PrevailingTorque,
+            FreeAngleStrategy = FreeAngle,
+            FREE_ANGLE = FreeAngle,
+            Cmcm_HandAngleDefinedByVin = FreeAngle,
+            CART2_CORKSCREW_SIMULZR = FreeAngle,
+            PT5 = PulseToolPreloaded,
+            PTP = PulseToolPreloaded,
+            SoftJoint = PulseToolPreloaded,
+            Cmcm_FractionalThread = PulseToolPreloaded,
+            Breakaway = MinimumAfterBreakaway,
+            CVI3 = MinimumAfterBreakaway,
+            TorqueControlForDC = ResidualIntersection,
+            VDI_2645_2 = ResidualIntersection,
+            TrafoStarter = ResidualIntersection,
+            SlopeChangeTorque = SlopeChange,
+            Ft_CurveIntegral = SlopeChange,
+            // Strategies of other families: ids of their own, not in the catalogue.
+            AnglePtp = 0x40,
+            PulseToBreakaway = 0x41,
+            Motor = 0x42,
+            Shutoff = 0x43,
+            Snug = 0x44,
+            Soft = 0x45,
+            Click_TorqueAndAngle = 0x46,
+            Track = 0x47,
+            Torque_ThenDryPrevailingCheck = 0x48,
+            Click_TorqueTimePlusPrevailingCheck = 0x49,
+            Click_TorqueFlankAndPrevailingCheck = 0x4A,
+            TorqueCorrection = 0x4B,
+            Compensation = 0x4C,
+            MVAS_Strategy = 0x4D,
+            MVAS_THD_Strategy = 0x4E,
+            MVAS_THD_FFT_Strategy = 0x4F
         }
 
         /// <summary>
@@ -1174,7 +1319,11 @@ namespace CommunicationManagerBLM
             FCT100 = 209,
             QAUDIT = 210,
             FCT150 = 211,
-            CUSTOM = 254
+            CUSTOM = 254,
+            // Names the results viewer reads: the wrench transducers and the QShield's own one (no code of its own here).
+            KAP_S = DWTA_D,
+            TOHNICHI_BTG = DWT_D,
+            QShield3203000_1 = 0xF0
         }
 
         /// <summary>
@@ -1192,7 +1341,12 @@ namespace CommunicationManagerBLM
             Kpm = 0x07,
             dNm = 0x08,
             cNm = 0x09,
-            mNm = 0x0A
+            mNm = 0x0A,
+            LbfFt = Lbfft,
+            LbfIn = Lbfin,
+            OzfFt = Ozfft,
+            OzfIn = Ozfin,
+            Tf = Kgfcm
         }
 
         /// <summary>
@@ -1219,7 +1373,7 @@ namespace CommunicationManagerBLM
         }
 
         /// <summary>
-        /// WRT is 0x0E (14). Values 0x0B to 0x0D have no name here.
+        /// WRT is 0x0E (14). Values 0x0B to 0x0D have no name here; 0x20 on are other families.
         /// </summary>
         public enum KnownDevices
         {
@@ -1239,7 +1393,209 @@ namespace CommunicationManagerBLM
             // Names 003 Utilities reads for the same devices.
             DELTA1D = Delta1D, DELTA6D = Delta6D, DELTA7D = Delta7D, DELTAWRENCH = DeltaWrenchT, DELTAWRENCH_A = DeltaWrenchTA,
             ALPHA1D = ALPHA, DELTACART = DeltaCart, DELTACART2 = DeltaCart2, QSHIELDS = QShield_S, QSHIELDC = QShield_C,
-            WirelessRatchet = WRT
+            WirelessRatchet = WRT,
+            // Other names 001 reads for these devices; each window names them its own way. The meaning comes from the
+            // branch: the Settings limit (MaxResultsCountDELTA/DWTA/QSHIELD/ALPHA/WRT), the family written (DeviceFamilyType),
+            // the tab or resource shown, and how the battery is read (Delta: online request; wrench, QShield, WRT: RB command).
+            UNKNOWN = Unknown,
+            NODevice = Undefined,
+            B_WR = Delta1D,
+            Category1 = Delta1D,
+            DELTA_BATTERY_BT = Delta1D,
+            Delta2 = Delta1D,
+            DeltaA = Delta1D,
+            HH_WellHeadTorque = Delta1D,
+            KD_STA_U = Delta1D,
+            KnownDeviceStbxxxyWithoutLGTM = Delta1D,
+            SIDE = Delta1D,
+            ST80 = Delta1D,
+            STICS = Delta1D,
+            ToolAnalyserBLM = Delta1D,
+            sTAnalyserResearch = Delta1D,
+            DS = Delta1D,
+            DTWA = Delta1D,
+            BL_WR = Delta6D,
+            Category2 = Delta6D,
+            DELTA_BATTERY_BT_PRO = Delta6D,
+            DELTA_CART = Delta6D,
+            DWT = Delta6D,
+            Delta3 = Delta6D,
+            DeltaC = Delta6D,
+            EmbeddedCVIBLM = Delta6D,
+            INSIDE = Delta6D,
+            KD_BL_GENERATOR = Delta6D,
+            KnownDeviceStbxxxyWithLGTM = Delta6D,
+            NUTRUNNER = Delta6D,
+            Pro = Delta6D,
+            ST100 = Delta6D,
+            ST1Delta = Delta6D,
+            STanalyser = Delta6D,
+            Take3 = Delta6D,
+            TorqueAngle_1832395201 = Delta6D,
+            QC430 = Delta6D,
+            BLT_WR = Delta7D,
+            Category3 = Delta7D,
+            DELTA = Delta7D,
+            DELTA_BATTERY_USB_BT = Delta7D,
+            DELTA_CART_ANGLE = Delta7D,
+            Delta5 = Delta7D,
+            DeltaF = Delta7D,
+            ELECTRIC_MOTOR = Delta7D,
+            EmbeddedCConBLM = Delta7D,
+            HH_BoltRunning = Delta7D,
+            KD_BL_ANALYSER = Delta7D,
+            KnownDeviceDwtaWithoutGyroScope = Delta7D,
+            SE = Delta7D,
+            ST3Delta = Delta7D,
+            ST500 = Delta7D,
+            Take4 = Delta7D,
+            TorqueAngle_1832395204 = Delta7D,
+            iBex = Delta7D,
+            DTM = Delta7D,
+            BLM3000 = Delta7D,
+            QC3000 = Delta7D,
+            ANGLE_DU = DeltaWrenchT,
+            BLM4000 = DeltaWrenchT,
+            CVI3DWTTL1 = DeltaWrenchT,
+            DELTA_DC_PLUS_BT = DeltaWrenchT,
+            DELTA_WRENCH = DeltaWrenchT,
+            DWTA = DeltaWrenchT,
+            DeltaATSB = DeltaWrenchT,
+            DeviceAnalyserSinglePoint1BLM = DeltaWrenchT,
+            Dwta5 = DeltaWrenchT,
+            ESP6000 = DeltaWrenchT,
+            EvolutionCT = DeltaWrenchT,
+            GsDataLogger = DeltaWrenchT,
+            KD_BLU = DeltaWrenchT,
+            KnownDeviceGha = DeltaWrenchT,
+            STwinDelta = DeltaWrenchT,
+            TorqueAngle_1891811100 = DeltaWrenchT,
+            VT400 = DeltaWrenchT,
+            sTAnalyserGP = DeltaWrenchT,
+            ADD64 = DeltaWrenchT,
+            DWTA_MONITORING = DeltaWrenchT,
+            ALPHA2 = DeltaWrenchTA,
+            BLM5000 = DeltaWrenchTA,
+            CVI3DWTPL1 = DeltaWrenchTA,
+            DELTA_DC_PLUS = DeltaWrenchTA,
+            DWTAPIN = DeltaWrenchTA,
+            DWTA_Mk2 = DeltaWrenchTA,
+            DWTwin = DeltaWrenchTA,
+            DeltaCTSB = DeltaWrenchTA,
+            DensoDA = DeltaWrenchTA,
+            DeviceAnalyserSinglePoint2BLM = DeltaWrenchTA,
+            Dwta8 = DeltaWrenchTA,
+            ESP6000Local = DeltaWrenchTA,
+            EvolutionCT_SoloCurve = DeltaWrenchTA,
+            KD_BL = DeltaWrenchTA,
+            KnownDeviceGtaWithGyroScope = DeltaWrenchTA,
+            RhoDataloggerGS = DeltaWrenchTA,
+            STAnalyserBCFHP = DeltaWrenchTA,
+            TorqueAngle_1891811101 = DeltaWrenchTA,
+            VT500 = DeltaWrenchTA,
+            ADD128 = DeltaWrenchTA,
+            DWTA_TIGHTENING = DeltaWrenchTA,
+            Alpha = ALPHA,
+            HH_ConnectionMake_Up = ALPHA,
+            KD_BLU_GPK = ALPHA,
+            KnownDeviceBenchWithGyroScope = ALPHA,
+            STAnalyserDeepCR = ALPHA,
+            UBRU = ALPHA,
+            ADT = ALPHA,
+            UWTA_NE = ALPHA,
+            BEAUTY_CONTROLLER = DeltaCart,
+            CART = DeltaCart,
+            Cart = DeltaCart,
+            CartDatalogger = DeltaCart,
+            DeviceAnalyserCartBLM = DeltaCart,
+            MC_TELLENOR000 = DeltaCart,
+            HiCAD_EA = DeltaCart,
+            QTWB = DeltaCart,
+            CART2 = DeltaCart2,
+            Cart2 = DeltaCart2,
+            DeviceAnalyserCart2BLM = DeltaCart2,
+            GS = DeltaCart2,
+            MC_TELLENOR002 = DeltaCart2,
+            Scanner_AZ8 = DeltaCart2,
+            TORQUE_600_BACK = DeltaCart2,
+            TELLENOR = DeltaCart2,
+            QIN = DeltaCart2,
+            BLM5000_TCP_IP = QShield_S,
+            BLTE_WR = QShield_S,
+            BOX_BT = QShield_S,
+            CVI3TTPURBAN = QShield_S,
+            EMU = QShield_S,
+            ESP6116 = QShield_S,
+            EvolutionBR = QShield_S,
+            KD_BLU_BURST = QShield_S,
+            KnownDeviceQShieldWithoutGyroScope = QShield_S,
+            QSH = QShield_S,
+            QSHIELD = QShield_S,
+            QShield = QShield_S,
+            Qc10DataAcquisition = QShield_S,
+            STAnalyserHP2MHZ_25MM = QShield_S,
+            STGTWIN = QShield_S,
+            TorqueAngle_1892811100 = QShield_S,
+            VA_TELLENOR000 = QShield_S,
+            eQShield = QShield_S,
+            XDL129 = QShield_S,
+            DWTA_TIGHTENING_PSET_EXT = QShield_S,
+            ACD_TCP_IP = QShield_C,
+            ANCAR_EBOX = QShield_C,
+            BATTERY_TEST_MODULE = QShield_C,
+            BE_WR = QShield_C,
+            CVI3 = QShield_C,
+            CVI3TTPUHF = QShield_C,
+            DqEMU = QShield_C,
+            ESP6116Local = QShield_C,
+            EvolutionBR_SoloCurve = QShield_C,
+            KD_BLU_COEX = QShield_C,
+            KnownDeviceQShieldWithGyroScope = QShield_C,
+            QSHIELD_Mk2 = QShield_C,
+            QSHPIN = QShield_C,
+            QShieldWrench = QShield_C,
+            RhoDataloggerQx = QShield_C,
+            STGTIO = QShield_C,
+            TorqueAngle_1892811101 = QShield_C,
+            VA_TELLENOR002 = QShield_C,
+            eQShield2 = QShield_C,
+            stAnalyserDiameter_2mhz = QShield_C,
+            XDL000 = QShield_C,
+            DWTA_PULSE_TIGHTENING = QShield_C,
+            ANCAR_PROW = WRT,
+            BLM5000_WIFI = WRT,
+            DeviceAnalyserWithCapabilitiesBLM = WRT,
+            HTT = WRT,
+            KD_TCE_TUC = WRT,
+            KnownDeviceBenchWithoutGyroScope = WRT,
+            PowerFocus_8 = WRT,
+            RBU_TALK = WRT,
+            RackDatalogger = WRT,
+            STAnalyserHPCR = WRT,
+            STB6000 = WRT,
+            VA_TELLENOR004 = WRT,
+            ePulse = WRT,
+            // Devices of other families (their own codes; the analyser never reports them).
+            LTB_Pro = 0x20,
+            STB2740 = 0x21,
+            STB2740B_NG = 0x22,
+            DELTA_NOA = 0x23,
+            Tensor = 0x24,
+            RFMT = 0x25,
+            RFMT_65Nm = 0x26,
+            RBU_4Ch = 0x27,
+            RBU_1Ch = 0x28,
+            RBU_FAMILY1_RBU1 = 0x29,
+            RBU_FAMILY2_RBU2 = 0x2A,
+            PowerTorq = 0x2B,
+            PowerTorq512 = 0x2C,
+            HighDynCtrl = 0x2D,
+            HighDynCtrl_W = 0x2E,
+            TorqCtrl = 0x2F,
+            TorqCtrl_K = 0x30,
+            LadaCtrl_W = 0x31,
+            AngleCtrl_K = 0x32,
+            DeltaFTSB = 0x33
         }
 
         /// <summary>
@@ -1251,13 +1607,35 @@ namespace CommunicationManagerBLM
             Undefined = 0x00,
             Free = 0x01,
             Licensed = 0x02,
-            Advanced = 0x03
+            Advanced = 0x03,
+            NotDefined = Undefined,
+            // Levels by what UpdateToolbarInterfaceLTA and DocumentManagement open: PSET (browse) < CAMPAIGNS < ALL.
+            // None of them is Undefined, the type the licence stand-in hands back, so nothing opens without a licence.
+            LICENCE_PSET = Free,
+            LicenceView = Free,
+            LEVEL_1_PLUS = Free,
+            LICENCE_CAMPAIGNS = Licensed,
+            LicenceBasic = Licensed,
+            LEVEL_1_COMPLETE = Licensed,
+            LICENCE_ALL = Advanced,
+            LicenceDeveloper = Advanced,
+            Cap10000 = Advanced,
+            // Licences of their own, with no counterpart above.
+            Trial = 0x04,
+            OBRITIA_AREA_LICENCE = 0x05,
+            TEST_SITE_LICENCE = 0x06,
+            RbuGuarPlus = 0x07,
+            Windows = 0x08
         }
 
         public enum OverSpeedMode
         {
             Disable = 0x00,
-            Enable = 0x01
+            Enable = 0x01,
+            Disabled = Disable,
+            Off = Disable,
+            Enabled = Enable,
+            On = Enable
         }
 
         /// <summary>
@@ -1283,7 +1661,9 @@ namespace CommunicationManagerBLM
         {
             Never = 0x00,
             Always = 0x01,
-            NotOKOnly = 0x02
+            NotOKOnly = 0x02,
+            Disable = Never,
+            OnlyUnderThreshold = NotOKOnly
         }
 
         /// <summary>
