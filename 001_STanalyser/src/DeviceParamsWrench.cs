@@ -7,6 +7,8 @@ namespace STanalyser
     [Serializable]
     public class DeviceParamsWrench
     {
+        // The option a wrench starts with: the constructor's ResultsConfirmationOption 0.
+        public const CommunicationManagerBLM.Common.ResultConfirmationOptions DEFAULT_RESULT_CONFIRMATION_OPTION = CommunicationManagerBLM.Common.ResultConfirmationOptions.Never;
         public string Capacity { set; get; }
         public int Language { set; get; }
         public bool DateTime { set; get; }
