@@ -177,6 +177,10 @@ namespace STanalyser
         public DocumentLTAWnd()
         {
             InitializeComponent();
+            // Mono's TreeNode deserialization drops the Name of the two roots the .resx holds; the
+            // FILE root's is upper-case (see oDocTree_AfterSelect).
+            oDocTree.Nodes[0].Name = Utilities.FILE_OBJECT.ToUpper();
+            oDocTree.Nodes[1].Name = Utilities.USB_OBJECT;
 
             // DocumentManagement receives this window only after InitializeComponent has created
             // every control.
@@ -2383,6 +2387,50 @@ namespace STanalyser
                     toolStripTextBoxAssemblyLineDetail.Text += " / " + e.Node.Parent.Text;
                     toolStripTextBoxAssemblyLineDetail.Text += " / " + e.Node.Text;
                 }
+                else if (e.Node.Name.Equals(Utilities.PARAMETERS_OBJECT) && e.Node.Tag != null && Convert.ToInt32(e.Node.Tag) > 0)
+                {
+                    splitContainerAsseblyLineDetail.Panel2.Controls.Clear();
+                    _psetDetailsCtrl_Dwta = null;
+                    _psetDetailsCtrl_Delta = null;
+                    _toolDetailsCtrl = null;
+                    _campaignDetailsCtrl = null;
+                    _transducerDetailsCtrl = null;
+                    _transducerDigitalCtrl = null;
+                    _deviceParamsCtrl_Dwta = null;
+                    _deviceParamsCtrl_Delta = null;
+                    _deviceTransducersCtrl_Delta = null;
+                    ((MainFrame)MdiParent).toolStripButtonTransducer.Enabled = false;
+                    ((MainFrame)MdiParent).toolStripButtonPset.Enabled = false;
+                    ((MainFrame)MdiParent).toolStripButtonTool.Enabled = false;
+                    ((MainFrame)MdiParent).toolStripButtonCampaign.Enabled = false;
+                    ((MainFrame)MdiParent).toolStripButtonPaste.Enabled = false;
+                    ((MainFrame)MdiParent).toolStripButtonSelect.Enabled = false;
+                    ((MainFrame)MdiParent).toolStripButtonExport.Enabled = false;
+                    ((MainFrame)MdiParent).toolStripButtonImport.Enabled = false;
+                    ((MainFrame)MdiParent).toolStripButtonCopy.Enabled = false;
+                    ((MainFrame)MdiParent).toolStripButtonDelete.Enabled = false;
+
+                    // The settings node of a device carries the device id; data collectors get
+                    // the Delta panel, wrenches (DeltaWrench, QShield) the Dwta one. A device just
+                    // made by NewDevice is marked NEW, so its first save inserts it.
+                    DataRow[] deviceRows = DataSourceManager.GetCurrentDataSource.DT_Device.Select("DF_DeviceId = " + e.Node.Tag.ToString());
+                    if (deviceRows.Length == 1 && Convert.ToByte(deviceRows[0]["DF_DeviceFamilyType"]) == Convert.ToByte(DeviceFamilyType.Delta))
+                    {
+                        _deviceParamsCtrl_Delta = new DeviceParamsCtrl_Delta(Convert.ToInt16(e.Node.Tag), e.Node.ToolTipText.Equals("NEW"), MdiParent, this);
+                        splitContainerAsseblyLineDetail.Panel2.Controls.Add(_deviceParamsCtrl_Delta);
+                    }
+                    else
+                    {
+                        _deviceParamsCtrl_Dwta = new DeviceParamsCtrl_Dwta(Convert.ToInt16(e.Node.Tag), e.Node.ToolTipText.Equals("NEW"), MdiParent, this);
+                        splitContainerAsseblyLineDetail.Panel2.Controls.Add(_deviceParamsCtrl_Dwta);
+                    }
+                    e.Node.ToolTipText = string.Empty;
+                    splitContainerAsseblyLineDetail.Panel2.Controls[0].Dock = DockStyle.Fill;
+
+                    toolStripTextBoxAssemblyLineDetail.Text = Utilities.GetLocalizedStringResource("IDS_ASSEMBLY_LINE_DETAILS");
+                    toolStripTextBoxAssemblyLineDetail.Text += " / " + e.Node.Parent.Text;
+                    toolStripTextBoxAssemblyLineDetail.Text += " / " + e.Node.Text;
+                }
                 else if (e.Node.Name.Equals(Utilities.TRANSDUCER_OBJECT) && e.Node.Tag != null && Convert.ToInt32(e.Node.Tag) > 0)
                 {
                     splitContainerAsseblyLineDetail.Panel2.Controls.Clear();
@@ -2418,8 +2466,8 @@ namespace STanalyser
                 }
                 else
                 {
-                    // Any other node clears the panel and disables every action, leaving only the
-                    // header with the node caption.
+                    // Any other node clears the panel and disables every action but the delete of a
+                    // device, leaving only the header with the node caption.
                     splitContainerAsseblyLineDetail.Panel2.Controls.Clear();
                     _psetDetailsCtrl_Dwta = null;
                     _psetDetailsCtrl_Delta = null;
@@ -2435,7 +2483,8 @@ namespace STanalyser
                     ((MainFrame)MdiParent).toolStripButtonTool.Enabled = false;
                     ((MainFrame)MdiParent).toolStripButtonCampaign.Enabled = false;
                     ((MainFrame)MdiParent).toolStripButtonCopy.Enabled = false;
-                    ((MainFrame)MdiParent).toolStripButtonDelete.Enabled = false;
+                    // A device of the database (Tag = its id) can be deleted from here.
+                    ((MainFrame)MdiParent).toolStripButtonDelete.Enabled = e.Node.Name.Equals(Utilities.DEVICE_OBJECT) && e.Node.Tag != null;
                     ((MainFrame)MdiParent).toolStripButtonPaste.Enabled = false;
                     ((MainFrame)MdiParent).toolStripButtonSelect.Enabled = false;
                     ((MainFrame)MdiParent).toolStripButtonExport.Enabled = false;

@@ -1186,6 +1186,7 @@ namespace STanalyser
                             oTreeNodeGroup.Name = Utilities.DEVICE_GROUP_OBJECT;
                             oTreeNodeGroup.Tag = 0;
                             oTreeNodeGroup.NodeFont = oFontForTransducer;
+                            oTreeNodeGroup.ContextMenuStrip = _formOwnerLTA.deviceGroupMenu;
 
                             // Stbxxxy - Radice della famiglia dei dispostivi
                             TreeNode oTreeNodeDevice = new TreeNode(BaseObjectsUIBLM.Utilities.GetLocalizedStringResource("IDS_DOCTREE_DELTAXD"),
@@ -1307,6 +1308,7 @@ namespace STanalyser
                             oTreeNodeCNotLGTM.Name = Utilities.DEVICE_GROUP_OBJECT;
                             oTreeNodeCNotLGTM.Tag = 0;
                             oTreeNodeCNotLGTM.NodeFont = oFontForTransducer;
+                            oTreeNodeCNotLGTM.ContextMenuStrip = _formOwnerLTA.deviceGroupMenu;
 
 
                             // Dwta - Radice della famiglia dei dispostivi

@@ -580,10 +580,10 @@ namespace STanalyser
                     // The preset configuration overwrites the default log config. If the preset
                     // file is missing, the item stays checked but neither the registry nor logging
                     // changes.
-                    if (File.Exists(Application.StartupPath + "\\" + (Utilities.CONGIF_LOG_WARNING)))
+                    if (File.Exists(Path.Combine(Application.StartupPath, Utilities.CONGIF_LOG_WARNING)))
                     {
-                        File.Copy(Application.StartupPath + "\\" + (Utilities.CONGIF_LOG_WARNING)
-                            , Application.StartupPath + "\\" + (Utilities.CONFIG_LOG_DEFAULT), true);
+                        File.Copy(Path.Combine(Application.StartupPath, Utilities.CONGIF_LOG_WARNING)
+                            , Path.Combine(Application.StartupPath, Utilities.CONFIG_LOG_DEFAULT), true);
                         // Unchecking the other level fires its handler, which writes None and
                         // turns logging off. That is why the registry and LogEnabled are set after
                         // this line, so Light is the final state.
@@ -608,10 +608,10 @@ namespace STanalyser
             {
                 if (oFullToolStripMenuItem.Checked)
                 {
-                    if (File.Exists(Application.StartupPath + "\\" + (Utilities.CONFIG_LOG_INFO)))
+                    if (File.Exists(Path.Combine(Application.StartupPath, Utilities.CONFIG_LOG_INFO)))
                     {
-                        File.Copy(Application.StartupPath + "\\" + (Utilities.CONFIG_LOG_INFO)
-                            , Application.StartupPath + "\\" + (Utilities.CONFIG_LOG_DEFAULT), true);
+                        File.Copy(Path.Combine(Application.StartupPath, Utilities.CONFIG_LOG_INFO)
+                            , Path.Combine(Application.StartupPath, Utilities.CONFIG_LOG_DEFAULT), true);
                         // As with the light level, the order matters: the other item's handler
                         // writes None first, and the Full setting below overrides it.
                         oLightToolStripMenuItem.Checked = false;

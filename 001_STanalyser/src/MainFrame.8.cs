@@ -532,11 +532,11 @@ namespace STanalyser
                     // The full path is what identifies our server, so a same-named process started
                     // from another folder does not count as running.
                     sAppName = Path.Combine(sAppName, sExeName);
-                    foreach (Process prs in Process.GetProcessesByName(sProcessToRun))
+                    foreach (Process prs in GetProgramProcesses(sProcessToRun))
                     {
                         // Reading MainModule can throw for processes this one may not inspect.
                         // Such an exception ends the handler through the catch below.
-                        if (prs.MainModule.FileName.Equals(sAppName))
+                        if (GetProgramPath(prs).Equals(sAppName))
                         {
                             bResult = true;
                             break;
@@ -618,13 +618,16 @@ namespace STanalyser
                 //Mouse shape changed
                 Cursor = Cursors.WaitCursor;
 
-                foreach (Process prs in Process.GetProcessesByName(sProcessToRun))
+                foreach (Process prs in GetProgramProcesses(sProcessToRun))
                 {
-                    if (prs.MainModule.FileName.Equals(sAppName))
+                    if (GetProgramPath(prs).Equals(sAppName))
                     {
                         // Only the first process at the exact path is killed. The loop exits
                         // afterwards.
                         prs.Kill();
+                        // Only the Windows shell has a notification area to sweep.
+                        if (Type.GetType("Mono.Runtime") == null)
+                        {
                         // The cursor is hidden because it is moved across the notification area
                         // below and restored afterwards.
                         System.Windows.Forms.Cursor.Hide();
@@ -662,6 +665,7 @@ namespace STanalyser
                         System.Windows.Forms.Cursor.Position = backupPosition;
                         System.Windows.Forms.Cursor.Show();
                         #endregion
+                        }
                         // Stops after the first kill, which matches the single-process search in
                         // the start handler.
                         break;
@@ -676,11 +680,11 @@ namespace STanalyser
                     System.Threading.Thread.Sleep(3000);
 
                     //Check that the process has really been closed
-                    foreach (Process prs in Process.GetProcessesByName(sProcessToRun))
+                    foreach (Process prs in GetProgramProcesses(sProcessToRun))
                     {
                         // The server counts as stopped only if no process from the exact path
                         // remains after the 3-second wait.
-                        if (prs.MainModule.FileName.Equals(sAppName))
+                        if (GetProgramPath(prs).Equals(sAppName))
                         {
                             bResult = false; 
                             break;
@@ -714,6 +718,26 @@ namespace STanalyser
             }
             //Mouse shape normalized
             Cursor = Cursors.Default;
+        }
+
+        /// <summary>
+        /// The processes that may run a program of the given name. Under Mono a started .exe runs
+        /// in a process of the runtime (mono-sgen), so those are the ones looked at there.
+        /// </summary>
+        private static Process[] GetProgramProcesses(string sProcessToRun)
+        {
+            return Type.GetType("Mono.Runtime") == null ? Process.GetProcessesByName(sProcessToRun)
+                : Process.GetProcessesByName(Path.GetFileNameWithoutExtension(Process.GetCurrentProcess().MainModule.FileName));
+        }
+
+        /// <summary>
+        /// The full path of the program a process runs: its main module, or under Mono the first
+        /// argument of the runtime's command line.
+        /// </summary>
+        private static string GetProgramPath(Process prs)
+        {
+            return Type.GetType("Mono.Runtime") == null ? prs.MainModule.FileName
+                : (File.ReadAllText("/proc/" + prs.Id + "/cmdline") + "\0").Split('\0')[1];
         }
 
         /// <summary>

@@ -509,10 +509,10 @@ namespace STanalyser
             // Check if application is registered.
             LicenceManagement(true);
 
-            if (File.Exists(Application.StartupPath + "\\" + Utilities.CONFIG_LOG_INFO))
+            if (File.Exists(Path.Combine(Application.StartupPath, Utilities.CONFIG_LOG_INFO)))
             {
                 // Set enable log menu option.
-                File.Copy(Application.StartupPath + "\\" + Utilities.CONFIG_LOG_INFO, Application.StartupPath + "\\" + Utilities.CONFIG_LOG_DEFAULT, true);
+                File.Copy(Path.Combine(Application.StartupPath, Utilities.CONFIG_LOG_INFO), Path.Combine(Application.StartupPath, Utilities.CONFIG_LOG_DEFAULT), true);
 
                 int intLogState = Convert.ToInt32(StartSTanalyserManagement.RegistryManagement.GetRegistryValue("ManageLog", -1));
                 if (intLogState < 0)

@@ -113,12 +113,13 @@ namespace STanalyser
     }
 
     /// <summary>
-    /// Device types (DF_DeviceType) a device is registered with.
+    /// Device types (DF_DeviceType) a data collector is registered with: the 7D takes the Delta
+    /// defaults, the 6D (tool checking only, ManageStrategyList) the tool-checking ones.
     /// </summary>
     enum RegistrationType : byte
     {
-      Delta = (byte)CommunicationManagerBLM.Common.KnownDevices.Delta1D,
-      Tensor = 0xFF,
+      Delta = (byte)CommunicationManagerBLM.Common.KnownDevices.Delta7D,
+      Tensor = (byte)CommunicationManagerBLM.Common.KnownDevices.Delta6D,
     }
 
     static class AnalyserManagement

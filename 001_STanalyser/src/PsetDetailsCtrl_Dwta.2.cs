@@ -172,8 +172,6 @@ namespace STanalyser
                         _currentPsetRow.DF_TorqueCorrectionCoefficient = strategy.TorqueCorrectionCoefficient;
                         _currentPsetRow.DF_AngleCorrectionCoefficient = strategy.AngleCorrectionCoefficient;
                         _currentPsetRow.DF_UnitOfMeasure = strategy.UnitOfMeasure;
-                        _currentPsetRow.DF_Min_CM = strategy.MinCm;
-                        _currentPsetRow.DF_Min_CMK = strategy.MinCmk;
                         if (_feedbackTypeVibro)
                         {
                             vibrationStartOption = strategy.VibrationStartOption;
@@ -197,10 +195,6 @@ namespace STanalyser
                         _currentPsetRow.DF_TorqueCorrectionCoefficient = strategy.TorqueCorrectionCoefficient;
                         _currentPsetRow.DF_AngleCorrectionCoefficient = strategy.AngleCorrectionCoefficient;
                         _currentPsetRow.DF_UnitOfMeasure = strategy.UnitOfMeasure;
-                        _currentPsetRow.DF_Min_CM = strategy.MinCm;
-                        _currentPsetRow.DF_Min_CMK = strategy.MinCmk;
-                        _currentPsetRow.DF_Min_CM_Angle = strategy.MinCmAngle;
-                        _currentPsetRow.DF_Min_CMK_Angle = strategy.MinCmkAngle;
                         if (_feedbackTypeVibro)
                         {
                             vibrationStartOption = strategy.VibrationStartOption;
@@ -224,10 +218,6 @@ namespace STanalyser
                         _currentPsetRow.DF_TorqueCorrectionCoefficient = strategy.TorqueCorrectionCoefficient;
                         _currentPsetRow.DF_AngleCorrectionCoefficient = strategy.AngleCorrectionCoefficient;
                         _currentPsetRow.DF_UnitOfMeasure = strategy.UnitOfMeasure;
-                        _currentPsetRow.DF_Min_CM = strategy.MinCm;
-                        _currentPsetRow.DF_Min_CMK = strategy.MinCmk;
-                        _currentPsetRow.DF_Min_CM_Angle = strategy.MinCmAngle;
-                        _currentPsetRow.DF_Min_CMK_Angle = strategy.MinCmkAngle;
                         if (_feedbackTypeVibro)
                         {
                             vibrationStartOption = strategy.VibrationStartOption;
@@ -279,8 +269,6 @@ namespace STanalyser
                         _currentPsetRow.DF_Max_Angle = strategy.MaxAngle;
                         _currentPsetRow.DF_ChangeScrew = strategy.ChangeScrew;
                         _currentPsetRow.DF_UnitOfMeasure = strategy.UnitOfMeasure;
-                        _currentPsetRow.DF_Min_CM = strategy.MinCm;
-                        _currentPsetRow.DF_Min_CMK = strategy.MinCmk;
                         _currentPsetRow.DF_TorqueCorrectionCoefficient = strategy.TorqueCorrectionCoefficient;
                         _currentPsetRow.DF_AngleCorrectionCoefficient = strategy.AngleCorrectionCoefficient;
                         // For YieldPoint, DF_Target_Torque carries the linear slope coefficient.
@@ -304,8 +292,6 @@ namespace STanalyser
                         _currentPsetRow.DF_Target_Angle_Float = strategy.TargetAngle;
                         _currentPsetRow.DF_ChangeScrew = strategy.ChangeScrew;
                         _currentPsetRow.DF_UnitOfMeasure = strategy.UnitOfMeasure;
-                        _currentPsetRow.DF_Min_CM = strategy.MinCm;
-                        _currentPsetRow.DF_Min_CMK = strategy.MinCmk;
                         _currentPsetRow.DF_TorqueCorrectionCoefficient = strategy.TorqueCorrectionCoefficient;
                         _currentPsetRow.DF_AngleCorrectionCoefficient = strategy.AngleCorrectionCoefficient;
                     }
@@ -322,8 +308,6 @@ namespace STanalyser
                         _currentPsetRow.DF_Target_Angle_Float = strategy.TargetAngle;
                         _currentPsetRow.DF_ChangeScrew = strategy.ChangeScrew;
                         _currentPsetRow.DF_UnitOfMeasure = strategy.UnitOfMeasure;
-                        _currentPsetRow.DF_Min_CM = strategy.MinCm;
-                        _currentPsetRow.DF_Min_CMK = strategy.MinCmk;
                         _currentPsetRow.DF_TorqueCorrectionCoefficient = strategy.TorqueCorrectionCoefficient;
                         _currentPsetRow.DF_AngleCorrectionCoefficient = strategy.AngleCorrectionCoefficient;
                         if (_feedbackTypeVibro)
@@ -343,8 +327,6 @@ namespace STanalyser
                         _currentPsetRow.DF_Max_Torque = strategy.MaxTorque;
                         _currentPsetRow.DF_ChangeScrew = strategy.ChangeScrew;
                         _currentPsetRow.DF_UnitOfMeasure = strategy.UnitOfMeasure;
-                        _currentPsetRow.DF_Min_CM = strategy.MinCm;
-                        _currentPsetRow.DF_Min_CMK = strategy.MinCmk;
                         _currentPsetRow.DF_TorqueCorrectionCoefficient = strategy.TorqueCorrectionCoefficient;
                     }
                 }
@@ -359,8 +341,6 @@ namespace STanalyser
                         _currentPsetRow.DF_Target_Angle = strategy.TargetAngle;
                         _currentPsetRow.DF_ChangeScrew = strategy.ChangeScrew;
                         _currentPsetRow.DF_UnitOfMeasure = strategy.UnitOfMeasure;
-                        _currentPsetRow.DF_Min_CM = strategy.MinCm;
-                        _currentPsetRow.DF_Min_CMK = strategy.MinCmk;
                         _currentPsetRow.DF_TorqueCorrectionCoefficient = strategy.TorqueCorrectionCoefficient;
                         _currentPsetRow.DF_AngleCorrectionCoefficient = strategy.AngleCorrectionCoefficient;
                         if (_feedbackTypeVibro)
@@ -403,16 +383,13 @@ namespace STanalyser
                         _currentPsetRow.DF_Min_Torque = strategy.MinTorque;
                         _currentPsetRow.DF_Max_Torque = strategy.MaxTorque;
                         _currentPsetRow.DF_ChangeScrew = strategy.ChangeScrew;
-                        // Angles from this control are stored in tenths.
-                        _currentPsetRow.DF_Min_Angle = (short)(strategy.MinAngle * 10);
-                        _currentPsetRow.DF_Max_Angle = (short)(strategy.MaxAngle * 10);
+                        // The wrench keeps the angle window in the Cm/Cmk angle columns, where the
+                        // control reads it.
+                        _currentPsetRow.DF_Min_CM_Angle = strategy.MinAngle;
+                        _currentPsetRow.DF_Min_CMK_Angle = strategy.MaxAngle;
                         _currentPsetRow.DF_TorqueCorrectionCoefficient = strategy.TorqueCorrectionCoefficient;
                         _currentPsetRow.DF_AngleCorrectionCoefficient = strategy.AngleCorrectionCoefficient;
                         _currentPsetRow.DF_UnitOfMeasure = strategy.UnitOfMeasure;
-                        _currentPsetRow.DF_Min_CM = strategy.MinCm;
-                        _currentPsetRow.DF_Min_CMK = strategy.MinCmk;
-                        _currentPsetRow.DF_Min_CM_Angle = strategy.MinCmAngle;
-                        _currentPsetRow.DF_Min_CMK_Angle = strategy.MinCmkAngle;
                     }
                 }
                 else if (_strategyUserCtrl is Strategy_ResidualIntersection)
@@ -425,19 +402,15 @@ namespace STanalyser
                         _currentPsetRow.DF_Min_Torque = strategy.MinTorque;
                         _currentPsetRow.DF_Max_Torque = strategy.MaxTorque;
                         _currentPsetRow.DF_ChangeScrew = strategy.ChangeScrew;
-                        // The two angle windows are stored in tenths; the second one takes the
-                        // check angle and target angle columns.
-                        _currentPsetRow.DF_Min_Angle = (short)(strategy.MinAngle1 * 10);
-                        _currentPsetRow.DF_Max_Angle = (short)(strategy.MaxAngle1 * 10);
-                        _currentPsetRow.DF_CheckAlreadyTighteningAngle = (short)(strategy.MinAngle2 * 10);
-                        _currentPsetRow.DF_Target_Angle = (short)(strategy.MaxAngle2 * 10);
+                        // The wrench keeps the two angle windows in the Cm/Cmk columns, where the
+                        // control reads them.
+                        _currentPsetRow.DF_Min_CM_Angle = strategy.MinAngle1;
+                        _currentPsetRow.DF_Min_CMK_Angle = strategy.MaxAngle1;
+                        _currentPsetRow.DF_Min_CM = strategy.MinAngle2;
+                        _currentPsetRow.DF_Min_CMK = strategy.MaxAngle2;
                         _currentPsetRow.DF_TorqueCorrectionCoefficient = strategy.TorqueCorrectionCoefficient;
                         _currentPsetRow.DF_AngleCorrectionCoefficient = strategy.AngleCorrectionCoefficient;
                         _currentPsetRow.DF_UnitOfMeasure = strategy.UnitOfMeasure;
-                        _currentPsetRow.DF_Min_CM = strategy.MinCm;
-                        _currentPsetRow.DF_Min_CMK = strategy.MinCmk;
-                        _currentPsetRow.DF_Min_CM_Angle = strategy.MinCmAngle;
-                        _currentPsetRow.DF_Min_CMK_Angle = strategy.MinCmkAngle;
                     }
                 }
                 else if (_strategyUserCtrl is Strategy_SlopeChange)
@@ -450,17 +423,13 @@ namespace STanalyser
                         _currentPsetRow.DF_Min_Torque = strategy.MinTorque;
                         _currentPsetRow.DF_Max_Torque = strategy.MaxTorque;
                         _currentPsetRow.DF_ChangeScrew = strategy.ChangeScrew;
-                        _currentPsetRow.DF_Min_Angle = (short)(strategy.MinAngle * 10);
-                        _currentPsetRow.DF_Max_Angle = (short)(strategy.MaxAngle * 10);
+                        _currentPsetRow.DF_Min_CM_Angle = strategy.MinAngle;
+                        _currentPsetRow.DF_Min_CMK_Angle = strategy.MaxAngle;
                         // For SlopeChange, DF_Target_Torque carries the slope change value.
                         _currentPsetRow.DF_Target_Torque = strategy.SlopeChange;
                         _currentPsetRow.DF_TorqueCorrectionCoefficient = strategy.TorqueCorrectionCoefficient;
                         _currentPsetRow.DF_AngleCorrectionCoefficient = strategy.AngleCorrectionCoefficient;
                         _currentPsetRow.DF_UnitOfMeasure = strategy.UnitOfMeasure;
-                        _currentPsetRow.DF_Min_CM = strategy.MinCm;
-                        _currentPsetRow.DF_Min_CMK = strategy.MinCmk;
-                        _currentPsetRow.DF_Min_CM_Angle = strategy.MinCmAngle;
-                        _currentPsetRow.DF_Min_CMK_Angle = strategy.MinCmkAngle;
                         SetGeneralFlag(SLOPE_VARIANT_POSITION, strategy.VaraintOption, 1);
                     }
                 }

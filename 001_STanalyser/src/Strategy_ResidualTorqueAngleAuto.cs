@@ -1414,11 +1414,9 @@ namespace STanalyser
                 this.oErrorProvider.SetError(oTargetAngle, oTargetAngle.ErrorMessage);
             }
             else if (this.oTargetAngle.Enabled &&
-                     (Convert.ToInt32(this.oTargetAngle.Text.Trim()) < oTargetAngle.ValueMajorEqual ||
-                      Convert.ToInt32(this.oTargetAngle.Text.Trim()) > oTargetAngle.ValueMinorEqual))
+                     (Convert.ToDouble(this.oTargetAngle.Text.Trim(), Thread.CurrentThread.CurrentUICulture) < oTargetAngle.ValueMajorEqual ||
+                      Convert.ToDouble(this.oTargetAngle.Text.Trim(), Thread.CurrentThread.CurrentUICulture) > oTargetAngle.ValueMinorEqual))
             {
-                // Target angle and angle coefficient are parsed as integers with the current
-                // culture, not as decimals with the UI culture.
                 rv = false;
 
                 //  Set user error message

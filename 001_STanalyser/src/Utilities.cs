@@ -505,9 +505,9 @@ namespace STanalyser
             // its resources are present.
             foreach (CultureInfo cultureInfo in CultureInfo.GetCultures(CultureTypes.SpecificCultures))
             {
-                if ((Directory.Exists(strPathApps + "\\" + cultureInfo.Name))
+                if ((Directory.Exists(Path.Combine(strPathApps, cultureInfo.Name)))
                     && (cultureInfo.Name.Equals("pt-PT")==false)
-                    && (File.Exists(strPathApps + "\\" + cultureInfo.Name + "\\AnalyserDeviceTELLENOR.resources.dll")))
+                    && (File.Exists(Path.Combine(strPathApps, cultureInfo.Name, "AnalyserDeviceTELLENOR.resources.dll"))))
                 {
                     arrAvailables.Add(cultureInfo);
                 }

@@ -146,7 +146,7 @@ namespace BaseObjectsUIBLM
         protected override void OnBindingContextChanged(EventArgs e)
         {
             DataTable DT_SourceTable;
-            if (!DesignMode)
+            if (!DesignMode && FindForm() != null)
             {
                 // With NotUse the control keeps whatever list was given to it by hand.
                 if (SourceType != DS_GeneralSettings.SourcesType.NotUse)
@@ -481,6 +481,20 @@ namespace BaseObjectsUIBLM
                     }
                 }
                 base.OnBindingContextChanged(e);
+            }
+        }
+
+        /// <summary>
+        /// Under Mono the binding context comes as soon as DisplayMember is set inside a control that
+        /// is not on a form yet, before SourceType is set, and no second one follows when the form
+        /// takes the control; the list is then built when the handle is created.
+        /// </summary>
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            if (DataSource == null && SourceType != DS_GeneralSettings.SourcesType.NotUse)
+            {
+                OnBindingContextChanged(EventArgs.Empty);
             }
         }
 

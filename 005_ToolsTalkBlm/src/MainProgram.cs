@@ -53,18 +53,26 @@ namespace ToolsTalkBlm
             try
             {
                 Process currentProcess = Process.GetCurrentProcess();
-                foreach (Process processEnCours in Process.GetProcessesByName(currentProcess.ProcessName))
+                // Other copies are looked up by the main module's name: under Mono it is the runtime's,
+                // as other Mono processes are listed, while the current one is listed by its program.
+                foreach (Process processEnCours in Process.GetProcessesByName(Path.GetFileNameWithoutExtension(currentProcess.MainModule.FileName)))
                 {
                     // The same process name alone is not enough; only a copy started from the same
                     // executable path counts as an open instance, and the current process is
                     // skipped by Id.
+                    // Under Mono the main module is the runtime itself, so on Linux the other
+                    // process must also have this program's file mapped.
                     if ((processEnCours.Id != currentProcess.Id)
-                        && (processEnCours.MainModule.FileName.Equals(currentProcess.MainModule.FileName)))
+                        && (processEnCours.MainModule.FileName.Equals(currentProcess.MainModule.FileName))
+                        && (!File.Exists("/proc/self/maps") || File.ReadAllText("/proc/" + processEnCours.Id + "/maps").Contains(Application.ExecutablePath)))
                     {
-                        // Maximizes and then raises the existing window, after which this copy
-                        // exits without starting any UI.
-                        ShowWindow(processEnCours.MainWindowHandle, MainProgram.SW_SHOWMAXIMIZED);
-                        SetForegroundWindow(processEnCours.MainWindowHandle);
+                        // Maximizes and then raises the existing window (user32: Windows only), after
+                        // which this copy exits without starting any UI.
+                        if (Type.GetType("Mono.Runtime") == null)
+                        {
+                            ShowWindow(processEnCours.MainWindowHandle, MainProgram.SW_SHOWMAXIMIZED);
+                            SetForegroundWindow(processEnCours.MainWindowHandle);
+                        }
                         return;
                     }
                 }                 
@@ -108,9 +116,9 @@ namespace ToolsTalkBlm
                 // is logged and shown.
                 errorMessage = errorMessage.Replace("ToolsTalkBlm", "CalleLor");
                
-                // The log path is built from the user name under C:\Users, so it does not follow a
-                // relocated profile; AppendAllText throws if the Log folder does not exist.
-                File.AppendAllText("C:\\Users\\" + Environment.UserName + "\\AppData\\Local\\Dorsania\\CalleLor\\Log\\CalleLor_START.log", errorMessage);
+                string startLogFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Dorsania", "CalleLor", "Log");
+                Directory.CreateDirectory(startLogFolder);
+                File.AppendAllText(Path.Combine(startLogFolder, "CalleLor_START.log"), errorMessage);
 
                 MessageBox.Show(errorMessage, Application.ProductName + " " + Application.ProductVersion);
                 // Reuses the variable for a second, localized exit notice; any culture outside the

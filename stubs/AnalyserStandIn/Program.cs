@@ -15,7 +15,13 @@
 //   ON  the answer to OR (battery;firmware;type;feature mask;software SN;SN)
 //   VE  the compatible firmware;  DT  the device type (hex);info length;[info]
 //   NG  the name and GL the language the device starts with (NS and SL replace them)
-//   IR  the results, read by position 1, 2... in file order; LR is made from them
+//   any other setting read with no id (RA, TA, BO, AD, IC, ur, BI, BR, GO, GS, TG, RT, sc, cl, ws, sp,
+//       KQ, BC, CG, GW, CE, lr): the value the device starts with; its setter (see _settings)
+//       replaces it with the data it is sent. A setting with no line is a command the device
+//       lacks (ER 16) until it is set. HT (threshold of counter <id>) is set by TH and starts at 0.
+//   RB, VB, EL, RI, FW, TD...  the device's own information, read as written
+//   II  the self-test runs, read by index 1, 2... in file order; DL is the last; CD erases them
+//   IR  the results, read by position 1, 2... in file order; LR and RR are made from them
 //   CP  curve parameters and GC curve data, read by curve number 1, 2... in file order; CL counts them
 using System;
 using System.Collections.Generic;
@@ -46,6 +52,16 @@ namespace AnalyserStandIn
         private static readonly SortedDictionary<int, string> _tools = new SortedDictionary<int, string>();
         private static readonly SortedDictionary<int, string> _transducers = new SortedDictionary<int, string>();
         private static TimeSpan _clockOffset = TimeSpan.Zero;
+        // Setting commands: the data a setter is sent becomes the reply of its getter (setter MID ->
+        // getter MID). WT (tag id), AT (curve confirmation) and SS (source type) share their MID with
+        // other commands and arrive here only in their setting shape.
+        private static readonly Dictionary<string, string> _settings = new Dictionary<string, string>
+        {
+            { "AR", "RA" }, { "AT", "TA" }, { "OB", "BO" }, { "DA", "AD" }, { "CI", "IC" }, { "ru", "ur" }, { "IB", "BI" },
+            { "BG", "BR" }, { "SO", "GO" }, { "SS", "GS" }, { "TS", "TG" }, { "WT", "RT" }, { "cs", "sc" }, { "lc", "cl" },
+            { "sw", "ws" }, { "ps", "sp" }, { "QK", "KQ" }, { "CB", "BC" }, { "CS", "CG" }, { "SW", "GW" }, { "FF", "CE" },
+            { "rl", "lr" }
+        };
 
         private static int Main(string[] args)
         {
@@ -169,17 +185,29 @@ namespace AnalyserStandIn
                             _transducers[Convert.ToInt32(id)] = string.Join(";", data);
                             return "OK;";
                         case "RT":
-                            if (data.Length != 1)
+                            if (data.Length != 1 || id.Length == 0)
                                 break;
                             return Read(_transducers, mid, id);
                         case "CT": _transducers.Remove(Convert.ToInt32(id)); return "OK;";
                         case "TP": return mid + ";" + Presence(_transducers, 1) + ";";
                         case "LR": return LastResult();
+                        case "RR": return ResultsStatus();
                         case "IR":
                         case "CP":
                         case "GC": return Stored(mid, Convert.ToInt32(id), mid);
                         case "CL": return "CL;" + Count("CP") + ";";
+                        case "TH": _replies["HT;" + id] = new List<string> { "HT;" + data[1] + ";" }; return "OK;";
+                        case "HT": return Count("HT;" + id) > 0 ? _replies["HT;" + id][0] : "HT;0;";
+                        case "II": return Stored(mid, Convert.ToInt32(id), mid);
+                        case "DL": return Count("II") > 0 ? "DL" + _replies["II"][Count("II") - 1].Substring(2) : Error(mid, ERR_NOT_IN_MEMORY);
+                        case "CD": _replies.Remove("II"); return "OK;";
+                        case "XX": return Erase(Convert.ToInt32(id));
                     }
+                    if (_settings.ContainsKey(mid))
+                        return Replace(_settings[mid], _settings[mid] + ";" + string.Join(";", data) + ";");
+                    // Any other request without an id reads what the device holds under its MID.
+                    if (id.Length == 0 && Count(mid) > 0)
+                        return _replies[mid][0];
                 }
                 catch (Exception e)
                 {
@@ -203,6 +231,23 @@ namespace AnalyserStandIn
         private static string Stored(string mid, int n, string requestMid)
         {
             return n >= 1 && n <= Count(mid) ? _replies[mid][n - 1] : Error(requestMid, ERR_NOT_IN_MEMORY);
+        }
+
+        /// <summary>
+        /// XX: erases one kind of object (004's DataCollectorMemoryResetAction: 0 results, 1 psets,
+        /// 2 tools, 3 transducers, 4 curves, 5 routes, which this device does not keep).
+        /// </summary>
+        private static string Erase(int action)
+        {
+            switch (action)
+            {
+                case 0: _replies.Remove("IR"); break;
+                case 1: _psets.Clear(); break;
+                case 2: _tools.Clear(); break;
+                case 3: _transducers.Clear(); break;
+                case 4: _replies.Remove("CP"); _replies.Remove("GC"); break;
+            }
+            return "OK;";
         }
 
         private static string Replace(string mid, string reply)
@@ -247,6 +292,23 @@ namespace AnalyserStandIn
         {
             string[] last = Count("IR") > 0 ? _replies["IR"][Count("IR") - 1].Split(';') : null;
             return "LR;" + Count("IR") + ";" + (last != null ? last[2] : "0") + ";0;0;0;0;0;" + (last != null ? last[8] : Clock()) + ";";
+        }
+
+        /// <summary>
+        /// RR: the map of the results in memory (hex bytes, result 1 in the most significant bit of
+        /// the first byte), then the date of each result present, DDMMYYYYhhmmss.
+        /// </summary>
+        private static string ResultsStatus()
+        {
+            string bits = new string('1', Count("IR"));
+            bits = bits.PadRight(Math.Max(8, (bits.Length + 7) / 8 * 8), '0');
+            StringBuilder reply = new StringBuilder("RR;");
+            for (int i = 0; i < bits.Length; i += 8)
+                reply.Append(Convert.ToInt32(bits.Substring(i, 8), 2).ToString("X2"));
+            reply.Append(";");
+            for (int n = 1; n <= Count("IR"); n++)
+                reply.Append(DateTime.ParseExact(_replies["IR"][n - 1].Split(';')[8], "HH:mm:ss dd/MM/yyyy", CultureInfo.InvariantCulture).ToString("ddMMyyyyHHmmss")).Append(";");
+            return reply.ToString();
         }
     }
 }

@@ -469,7 +469,7 @@ namespace STanalyser.Curves
                     CommonSignatureEventsBLM.DS_Curve.SingleCurveDetailRow row = SQLiteManager.DatabaseManager.Instance.DataSet.DT_Curve_Detail(id);
 
                     // An id with no database row is skipped. The progress bar still steps for it.
-                    if (row != null)
+                    if (row != null && row.CurveID == id)
                     {
                         CommunicationManagerBLM.CommonExchangingClasses.CurveParametersStructure curveParameters = new CommunicationManagerBLM.CommonExchangingClasses.CurveParametersStructure();
 
@@ -515,6 +515,8 @@ namespace STanalyser.Curves
                         else curveParameters.GeneralFlags = curveParameters.GeneralFlags + "0";
                         curveParameters.GeneralFlags = curveParameters.GeneralFlags + Convert.ToString(row.DragTorqueMode, 2).PadLeft(1, '0');
                         curveParameters.GeneralFlags = curveParameters.GeneralFlags + Convert.ToString(row.DragTorqueOption, 2).PadLeft(2, '0');
+                        // The device sends the flags as a decimal number, which CurveDetails reads.
+                        curveParameters.GeneralFlags = Convert.ToInt32(curveParameters.GeneralFlags, 2).ToString();
 
                         curveParameters.PrevailingTorqueMin = row.PrevailingTorqueMin.ToString(cult);
                         curveParameters.PrevailingTorqueMax = row.PrevailingTorqueMax.ToString(cult);

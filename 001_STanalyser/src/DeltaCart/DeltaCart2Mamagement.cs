@@ -825,7 +825,7 @@ namespace STanalyser.DeltaCart
                 listViewCampaign.Items.Clear();
                 // This collection wraps listViewCampaign, so adding to it adds items to the list
                 // view.
-                System.Windows.Forms.ListView.ListViewItemCollection listViewItemCollection = new ListView.ListViewItemCollection(listViewCampaign);
+                System.Windows.Forms.ListView.ListViewItemCollection listViewItemCollection = listViewCampaign.Items;
 
                 strSortExpression = "DF_CampaignId";
                 strFilterExpression = "DF_CampaignId > 0 and ";
@@ -913,7 +913,7 @@ namespace STanalyser.DeltaCart
                 listViewPset.Items.Clear();
                 // The pset list shows every pset of every tool on the route. A pset shared by two
                 // tools appears once per tool, with that tool's serial number.
-                System.Windows.Forms.ListView.ListViewItemCollection listViewItemCollection = new ListView.ListViewItemCollection(listViewPset);
+                System.Windows.Forms.ListView.ListViewItemCollection listViewItemCollection = listViewPset.Items;
 
                 foreach (ToolInfo oTool in routeInfo.LinkedToolList)
                 {
@@ -1236,7 +1236,7 @@ namespace STanalyser.DeltaCart
                 foreach (string strFullPathFileName in Directory.GetFiles(_exchangeFolder, IMPORT_FILE_RESULTS_FILTER, SearchOption.TopDirectoryOnly))
                 {
                     // The sort key is derived from the file name. The folder, the prefix, the
-                    // ".xml" suffix, every "_" and "-" and a leading backslash are removed, and
+                    // ".xml" suffix, every "_" and "-" and a leading separator are removed, and
                     // the remaining digits are parsed as a double. For example,
                     // "<prefix>12-34_56.xml" gives 123456. The SortedDictionary then feeds the
                     // files to compaction in ascending key order.
@@ -1244,7 +1244,7 @@ namespace STanalyser.DeltaCart
                     strFilePart = strFilePart.Replace(IMPORT_FILE_RESULTS_PREFIX, string.Empty);
                     strFilePart = strFilePart.Replace(IMPORT_FILE_SUFFIX, string.Empty);
                     strFilePart = strFilePart.Replace("_", string.Empty).Replace("-", string.Empty);
-                    strFilePart = strFilePart.Trim(new char[] { '\\' });
+                    strFilePart = strFilePart.Trim(new char[] { '\\', '/' });
 
                     importDataSetResults = new CommonSignatureEventsBLM.DS_ResultDataCollector();
                     importDataSetResults.ReadXml(strFullPathFileName);
@@ -1261,7 +1261,7 @@ namespace STanalyser.DeltaCart
                     strFilePart = strFilePart.Replace(IMPORT_FILE_CURVES_PREFIX, string.Empty);
                     strFilePart = strFilePart.Replace(IMPORT_FILE_SUFFIX, string.Empty);
                     strFilePart = strFilePart.Replace("_", string.Empty).Replace("-", string.Empty);
-                    strFilePart = strFilePart.Trim(new char[] { '\\' });
+                    strFilePart = strFilePart.Trim(new char[] { '\\', '/' });
 
                     importDataSetCurves = new CommonSignatureEventsBLM.DS_Curve();
                     importDataSetCurves.ReadXml(strFullPathFileName);
@@ -1276,7 +1276,7 @@ namespace STanalyser.DeltaCart
                     strFilePart = strFilePart.Replace(IMPORT_FILE_OBJECTS_PREFIX, string.Empty);
                     strFilePart = strFilePart.Replace(IMPORT_FILE_SUFFIX, string.Empty);
                     strFilePart = strFilePart.Replace("_", string.Empty).Replace("-", string.Empty);
-                    strFilePart = strFilePart.Trim(new char[] { '\\' });
+                    strFilePart = strFilePart.Trim(new char[] { '\\', '/' });
 
                     importDataSetObjects = new CommonSignatureEventsBLM.DocumentDataCollector();
                     importDataSetObjects.ReadXml(strFullPathFileName);
@@ -2803,7 +2803,7 @@ namespace STanalyser.DeltaCart
                 foreach (string strFullPathFileName in _importFileList)
                 {
                     strFileName = strFullPathFileName.Replace(_exchangeFolder, string.Empty);
-                    strFileName = strFileName.Trim(new char[] { '\\' });
+                    strFileName = strFileName.Trim(new char[] { '\\', '/' });
                     // A failed copy or delete ends the loop through the empty catch, and the
                     // remaining files stay in place.
                     File.Copy(strFullPathFileName, Path.Combine(strBackupFolder, strFileName), true);

@@ -1057,7 +1057,7 @@ namespace STanalyser.DeltaCart
 			this.listViewCampaign.Items.Clear();
 			// This collection wraps the list view's own items, so Add goes straight into the
 			// control.
-			ListView.ListViewItemCollection campaignItems = new ListView.ListViewItemCollection(this.listViewCampaign);
+			ListView.ListViewItemCollection campaignItems = this.listViewCampaign.Items;
 			sort = "DF_CampaignId";
 			// Id 0 is excluded, and only Cart routes are listed.
 			filterExpression = "DF_CampaignId > 0 and DF_DeviceFamilyType = " + Convert.ToByte(DeviceFamilyType.Cart).ToString();
@@ -1089,7 +1089,7 @@ namespace STanalyser.DeltaCart
 			List<string> list = new List<string>();
 			this.Cursor = Cursors.WaitCursor;
 			this.listViewPset.Items.Clear();
-			ListView.ListViewItemCollection psetItems = new ListView.ListViewItemCollection(this.listViewPset);
+			ListView.ListViewItemCollection psetItems = this.listViewPset.Items;
 			foreach (int num2 in this.listViewCampaign.CheckedIndices)
 			{
 				sort = "DF_Number";
@@ -1221,12 +1221,11 @@ namespace STanalyser.DeltaCart
             headerRow.date_time = DateTime.Now;
             testData.Header.AddHeaderRow(headerRow);
             xmlText = testData.GetXml();
-            // These replacements expect a one-row GetXml result to look like "<TestData>", CRLF,
-            // two spaces, the row element, CRLF, "</TestData>". They strip that wrapper and turn
-            // the indent into tabs. If GetXml formats differently, the wrapper ends up inside the
-            // file.
-            xmlText = xmlText.Replace("<TestData>\r\n  ", "\t");
-            xmlText = xmlText.Replace("\r\n</TestData>", "");
+            // These replacements expect a one-row GetXml result to look like "<TestData>", a line
+            // break, two spaces, the row element, a line break, "</TestData>". They strip that
+            // wrapper and turn the indent into tabs.
+            xmlText = xmlText.Replace("<TestData>" + Environment.NewLine + "  ", "\t");
+            xmlText = xmlText.Replace(Environment.NewLine + "</TestData>", "");
             stringBuilder.AppendLine(xmlText);
             // Clearing and accepting the table after each row keeps the next GetXml call down to a
             // single row.
@@ -1243,8 +1242,8 @@ namespace STanalyser.DeltaCart
                     routeRow.name = this.listViewCampaign.Items[num2].SubItems[Convert.ToInt32(DeltaCartMamagement.CampaignColumnIndex.Name)].Text;
                     testData.Route.AddRouteRow(routeRow);
                     xmlText = testData.GetXml();
-                    xmlText = xmlText.Replace("<TestData>\r\n  ", "\t");
-                    xmlText = xmlText.Replace("\r\n</TestData>", "");
+                    xmlText = xmlText.Replace("<TestData>" + Environment.NewLine + "  ", "\t");
+                    xmlText = xmlText.Replace(Environment.NewLine + "</TestData>", "");
                     // Turning " />" into ">" leaves Route open, and "\t</Route>" is appended after
                     // its tests. Test and Step are opened the same way and closed at the end of
                     // each test, while Header and Measure stay self-closed.
@@ -1341,8 +1340,8 @@ namespace STanalyser.DeltaCart
                                 testRow.remote_id = testRow.short_num;
                                 testData.Test.AddTestRow(testRow);
                                 xmlText = testData.GetXml();
-                                xmlText = xmlText.Replace("<TestData>\r\n  ", "\t\t");
-                                xmlText = xmlText.Replace("\r\n</TestData>", "");
+                                xmlText = xmlText.Replace("<TestData>" + Environment.NewLine + "  ", "\t\t");
+                                xmlText = xmlText.Replace(Environment.NewLine + "</TestData>", "");
                                 xmlText = xmlText.Replace(" />", ">");
                                 stringBuilder.AppendLine(xmlText);
                                 testData.Test.Clear();
@@ -1355,8 +1354,8 @@ namespace STanalyser.DeltaCart
                                 stepRow.duration = 0;
                                 testData.Step.AddStepRow(stepRow);
                                 xmlText = testData.GetXml();
-                                xmlText = xmlText.Replace("<TestData>\r\n  ", "\t\t\t");
-                                xmlText = xmlText.Replace("\r\n</TestData>", "");
+                                xmlText = xmlText.Replace("<TestData>" + Environment.NewLine + "  ", "\t\t\t");
+                                xmlText = xmlText.Replace(Environment.NewLine + "</TestData>", "");
                                 xmlText = xmlText.Replace(" />", ">");
                                 stringBuilder.AppendLine(xmlText);
                                 testData.Step.Clear();
@@ -1492,8 +1491,8 @@ namespace STanalyser.DeltaCart
                                 measureRow.first_peak_perc_desc = Convert.ToInt32(array2[0]["DF_IIThr"]);
                                 testData.Measure.AddMeasureRow(measureRow);
                                 xmlText = testData.GetXml();
-                                xmlText = xmlText.Replace("<TestData>\r\n  ", "\t\t\t\t");
-                                xmlText = xmlText.Replace("\r\n</TestData>", "");
+                                xmlText = xmlText.Replace("<TestData>" + Environment.NewLine + "  ", "\t\t\t\t");
+                                xmlText = xmlText.Replace(Environment.NewLine + "</TestData>", "");
                                 stringBuilder.AppendLine(xmlText);
                                 testData.Measure.Clear();
                                 testData.Measure.AcceptChanges();
@@ -1588,8 +1587,8 @@ namespace STanalyser.DeltaCart
                                     }
                                     testData.Measure.AddMeasureRow(measureRow2);
                                     xmlText = testData.GetXml();
-                                    xmlText = xmlText.Replace("<TestData>\r\n  ", "\t\t\t\t");
-                                    xmlText = xmlText.Replace("\r\n</TestData>", "");
+                                    xmlText = xmlText.Replace("<TestData>" + Environment.NewLine + "  ", "\t\t\t\t");
+                                    xmlText = xmlText.Replace(Environment.NewLine + "</TestData>", "");
                                     stringBuilder.AppendLine(xmlText);
                                     testData.Measure.Clear();
                                     testData.Measure.AcceptChanges();

@@ -126,7 +126,7 @@ namespace STanalyser.General
                 // The startup folder holds the live database, so it is refused as a destination.
                 // Trailing backslashes are trimmed on both sides so "C:\App\" and "C:\App" compare
                 // equal.
-                if (!folderBrowserDialog.SelectedPath.TrimEnd('\\').Equals(this._mainFrame.GetApplicationStartupPath().TrimEnd('\\')))
+                if (!folderBrowserDialog.SelectedPath.TrimEnd('\\', '/').Equals(this._mainFrame.GetApplicationStartupPath().TrimEnd('\\', '/')))
                 {
                     this.richTextBoxDestinationFolder.Text = folderBrowserDialog.SelectedPath;
 

@@ -98,7 +98,7 @@ namespace STanalyser.General
 				_logInfo += System.IO.Path.Combine(destPath, destFile + "_*.db") + CRLF;
 				foreach (string fName in System.IO.Directory.GetFiles(destPath, "*.db"))
 				{
-					backupFile = fName.Replace(destPath, "").TrimStart('\\');
+					backupFile = fName.Replace(destPath, "").TrimStart('\\', '/');
 					// The match is a plain substring test on the bare file name, so any .db file
 					// whose name contains the prefix counts, and the first hit ends the scan.
 					if (backupFile.Contains(destFile))

@@ -160,10 +160,10 @@ namespace STanalyser.General
             string[] files = Directory.GetFiles(_backupPath, "*.db");
             foreach (string fileName in files)
             {
-                // This strips the folder part and any leading backslash so the list shows bare
+                // This strips the folder part and any leading separator so the list shows bare
                 // file names. Replace removes every occurrence of the folder text, not just the
                 // prefix.
-                file = fileName.Replace(_backupPath, "").TrimStart('\\');
+                file = fileName.Replace(_backupPath, "").TrimStart('\\', '/');
 
                 // This is a case-sensitive substring test, so the compatible name may appear
                 // anywhere in the file name.

@@ -115,7 +115,7 @@ namespace STanalyser.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("50")]
+        [global::System.Configuration.DefaultSettingValueAttribute("5")]
         public short MaxPsetCountForTool {
             get {
                 return ((short)(this["MaxPsetCountForTool"]));

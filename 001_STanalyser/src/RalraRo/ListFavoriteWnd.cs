@@ -302,7 +302,7 @@ namespace STanalyser
                     if (File.Exists(newFile))
                     {
                         result = Utilities.ConfirmationWithWarning(NotStandardResources.GetNotStandardResource("IDS_Q_OVERWRITEFILESOURCE").Replace("[file_name]", newFile));
-                        if (result == DialogResult.OK)
+                        if (result == DialogResult.Yes)
                         {
                             // The old file is deleted at once, before the new data set is ever
                             // saved.
@@ -421,7 +421,7 @@ namespace STanalyser
                     if (File.Exists(oOpenFileDialog.FileName))
                     {
                         result = Utilities.ConfirmationWithWarning(NotStandardResources.GetNotStandardResource("IDS_Q_OVERWRITEFILESOURCE").Replace("[file_name]", oOpenFileDialog.FileName));
-                        if (result == DialogResult.OK)
+                        if (result == DialogResult.Yes)
                         {
                             File.Delete(oOpenFileDialog.FileName);
                             retValue = true;

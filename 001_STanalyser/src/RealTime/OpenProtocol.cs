@@ -1426,8 +1426,9 @@ namespace STanalyser.RealTime
                         errorEntity.Length = command.Substring(COMMAND_ERROR_LENGTH_INDEX, COMMAND_ERROR_LENGTH_LENGTH).Trim();
                         errorEntity.Mid = command.Substring(COMMAND_ERROR_MID_INDEX, COMMAND_ERROR_MID_LENGTH).Trim();
                         errorEntity.Revison = command.Substring(COMMAND_ERROR_REVISION_INDEX, COMMAND_ERROR_REVISION_LENGTH).Trim();
-                        // Error data starts at 0x14 = 20, just after the 20-character header.
-                        errorEntity.Error = command.Substring(COMMAND_ERROR_DATA_INDEX, COMMAND_ERROR_DATA_LENGTH).Trim();
+                        // Error data starts at 0x14 = 20, just after the 20-character header: the
+                        // MID that failed, then the two-digit error number kept here.
+                        errorEntity.Error = command.Substring(COMMAND_ERROR_DATA_INDEX + COMMAND_ERROR_MID_LENGTH, COMMAND_ERROR_DATA_LENGTH - COMMAND_ERROR_MID_LENGTH).Trim();
 
                         CommandReceivedEvent(errorEntity, commandCode);
                     }

@@ -201,7 +201,7 @@ namespace STanalyser.RealTime
             {
                 // write data to server
                 NetworkStream stream = _tcpClient.GetStream();
-                stream.ReadTimeout = DATA_TX_TIMEOUT;
+                stream.WriteTimeout = DATA_TX_TIMEOUT;
                 stream.Write(Encoding.ASCII.GetBytes(dataTx), 0, dataTx.Length);
             }
             catch

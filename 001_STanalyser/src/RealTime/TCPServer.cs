@@ -320,7 +320,7 @@ namespace STanalyser.RealTime
                 {
                     // write data to client
                     NetworkStream stream = client.GetStream();
-                    stream.ReadTimeout = DATA_TX_TIMEOUT;
+                    stream.WriteTimeout = DATA_TX_TIMEOUT;
                     // The text is ASCII-encoded, so characters outside ASCII each become '?', one
                     // byte each.
                     stream.Write(Encoding.ASCII.GetBytes(dataTx), 0, dataTx.Length);

@@ -843,6 +843,16 @@ namespace STanalyser.RealTime
             try
             {
                 bool deviceFound = false;
+                // Mono never raises DataReceived, so the tick also reads what the device sent, one
+                // reply (up to its ETX) at a time as the event would hand them over.
+                if (SerialPort.IsOpen && SerialPort.BytesToRead > 0)
+                {
+                    foreach (string reply in SerialPort.ReadExisting().Split(new char[] { Convert.ToChar(ETX) }, StringSplitOptions.RemoveEmptyEntries))
+                    {
+                        _rxBuffer = reply + Convert.ToChar(ETX).ToString() + CR + LF;
+                        ReadData();
+                    }
+                }
                 ScanPorts();
                 foreach (COMInfo CI in _comInfoList)
                 {

@@ -1574,7 +1574,7 @@ namespace STanalyser.Statistics
             oListViewRules.BeginUpdate();
 
             // The collection wraps the list view's own items, so each Add lands in oListViewRules.
-            ListView.ListViewItemCollection listViewRuleItems = new ListView.ListViewItemCollection(oListViewRules);
+            ListView.ListViewItemCollection listViewRuleItems = oListViewRules.Items;
             
             //Rule 0: Combination of seven rules
             var values = new ListViewItem(Utilities.GetLocalizedStringResource("IDS_MSG_STAT_SPC_RULE_8"), -1);

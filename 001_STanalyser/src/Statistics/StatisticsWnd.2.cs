@@ -109,11 +109,9 @@ namespace STanalyser.Statistics
                         this.oComboBoxDeviceType.SelectedIndex = 2;
                         break;
                     case (int)KnownDevices.PowerFocus_8:
-                        // Index 5 is the sixth combo entry, which exists only when the WRT entry
-                        // was added above. The indices in this switch follow the Add order
-                        // starting at 96, so reordering those calls changes which family each
-                        // device selects.
-                        this.oComboBoxDeviceType.SelectedIndex = 5;
+                        // The WRT entry exists only when it was added above; without it nothing
+                        // is selected, as for an unknown device.
+                        this.oComboBoxDeviceType.SelectedIndex = this.oComboBoxDeviceType.Items.IndexOf(Settings.Default.DeviceFamilyTypeWRT);
                         break;
                     default:
                         // -1 leaves no family selected, so none of the family-specific loaders

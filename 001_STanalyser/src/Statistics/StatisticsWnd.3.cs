@@ -261,7 +261,7 @@ namespace STanalyser.Statistics
                 oListViewTools.BeginUpdate();
                 // This collection wraps the list view itself, so items added through it appear
                 // directly in oListViewTools.
-                ListView.ListViewItemCollection items = new ListView.ListViewItemCollection(oListViewTools);
+                ListView.ListViewItemCollection items = oListViewTools.Items;
                 foreach (DS_ResultDataCollector.SingleResultDataCollectorRow row in DataSourceManager.GetCurrentResultsDataSource.SingleResultDataCollector.Rows)
                 {
                     // Results with a null or empty serial number cannot be tied to a tool and are
@@ -313,7 +313,7 @@ namespace STanalyser.Statistics
             {
                 tools.Clear();
                 oListViewTools.BeginUpdate();
-                ListView.ListViewItemCollection items = new ListView.ListViewItemCollection(oListViewTools);
+                ListView.ListViewItemCollection items = oListViewTools.Items;
                 foreach (DS_ResultDataCollector.SingleResultDataCollectorRow row in DataSourceManager.GetCurrentResultsDataSource.SingleResultDataCollector.Rows)
                 {
                     // Filter with tool serial number
@@ -369,7 +369,7 @@ namespace STanalyser.Statistics
             {
                 resultList.Clear();
                 oListViewPsets.BeginUpdate();
-                ListView.ListViewItemCollection items = new ListView.ListViewItemCollection(oListViewPsets);
+                ListView.ListViewItemCollection items = oListViewPsets.Items;
                 foreach (DS_ResultDataCollector.SingleResultDataCollectorRow row in DataSourceManager.GetCurrentResultsDataSource.SingleResultDataCollector.Rows)
                 {
                     // A row counts as a process result only when it has no tool serial. Rows with
@@ -472,7 +472,7 @@ namespace STanalyser.Statistics
             {
                 resultList.Clear();
                 oListViewPsets.BeginUpdate();
-                ListView.ListViewItemCollection items = new ListView.ListViewItemCollection(oListViewPsets);
+                ListView.ListViewItemCollection items = oListViewPsets.Items;
                 foreach (DS_ResultDataCollector.SingleResultDataCollectorRow row in DataSourceManager.GetCurrentResultsDataSource.SingleResultDataCollector.Rows)
                 {
                     // Filter on strategy applied
@@ -536,7 +536,7 @@ namespace STanalyser.Statistics
             {
                 resultList.Clear();
                 oListViewPsets.BeginUpdate();
-                ListView.ListViewItemCollection items = new ListView.ListViewItemCollection(oListViewPsets);
+                ListView.ListViewItemCollection items = oListViewPsets.Items;
                 foreach (DS_ResultDataCollector.SingleResultDataCollectorRow row in DataSourceManager.GetCurrentResultsDataSource.SingleResultDataCollector.Rows)
                 {
                     // Filter on device used
@@ -647,7 +647,7 @@ namespace STanalyser.Statistics
             {
                 resultList.Clear();
                 oListViewPsets.BeginUpdate();
-                ListView.ListViewItemCollection items = new ListView.ListViewItemCollection(oListViewPsets);
+                ListView.ListViewItemCollection items = oListViewPsets.Items;
                 foreach (DS_ResultDataCollector.SingleResultDataCollectorRow row in DataSourceManager.GetCurrentResultsDataSource.SingleResultDataCollector.Rows)
                 {
                     // Filter on device used

@@ -52,7 +52,7 @@ namespace STanalyser.Statistics
                 oListViewPsets.BeginUpdate();
                 // The collection wraps the live list view, so items added to it appear in
                 // oListViewPsets immediately. BeginUpdate defers repainting until EndUpdate.
-                ListView.ListViewItemCollection psetCollection = new ListView.ListViewItemCollection(oListViewPsets);
+                ListView.ListViewItemCollection psetCollection = oListViewPsets.Items;
 
                 // Through all results
                 foreach (CommonSignatureEventsBLM.DS_ResultDataCollector.SingleResultDataCollectorRow dr in DataSourceManager.GetCurrentResultsDataSource.SingleResultDataCollector.Rows)
@@ -160,7 +160,7 @@ namespace STanalyser.Statistics
                     oListViewValues.Enabled = true;
                     oListViewValues.Items.Clear();
                     oListViewValues.BeginUpdate();
-                    ListView.ListViewItemCollection valueCollection = new ListView.ListViewItemCollection(oListViewValues);
+                    ListView.ListViewItemCollection valueCollection = oListViewValues.Items;
                     foreach (int index in resultCollection)
                     {
                         // If this result is used for computation
@@ -436,7 +436,7 @@ namespace STanalyser.Statistics
 
             // Activate graphic update
             oListViewPsets.BeginUpdate();
-            ListView.ListViewItemCollection psetCollection = new ListView.ListViewItemCollection(oListViewPsets);
+            ListView.ListViewItemCollection psetCollection = oListViewPsets.Items;
 
             // Though all tool selection
             foreach (int index in oListViewTools.SelectedIndices)
@@ -585,7 +585,7 @@ namespace STanalyser.Statistics
 
             // Activate graphic update
             oListViewPsets.BeginUpdate();
-            ListView.ListViewItemCollection psetCollection = new ListView.ListViewItemCollection(oListViewPsets);
+            ListView.ListViewItemCollection psetCollection = oListViewPsets.Items;
 
             // Though all tool selection
             foreach (int index in oListViewTools.SelectedIndices)
@@ -715,7 +715,7 @@ namespace STanalyser.Statistics
 
             // Activate graphic update
             oListViewBatches.BeginUpdate();
-            ListView.ListViewItemCollection batchCollection = new ListView.ListViewItemCollection(oListViewBatches);
+            ListView.ListViewItemCollection batchCollection = oListViewBatches.Items;
 
             // Though all pset selection
             foreach (int index in oListViewPsets.SelectedIndices)

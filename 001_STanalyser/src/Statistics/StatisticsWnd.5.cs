@@ -37,7 +37,7 @@ namespace STanalyser.Statistics
             oListViewBatches.BeginUpdate();
             // This collection wraps the batch list view's own items, so every Add below puts an
             // item straight into oListViewBatches.
-            var lv = new ListView.ListViewItemCollection(oListViewBatches);
+            var lv = oListViewBatches.Items;
 
             // Each selected pset runs its own query, and the matches are merged into one list.
             // With no pset selected, the batch list is left empty.
@@ -122,7 +122,7 @@ namespace STanalyser.Statistics
             oListViewResults.Items.Clear();
 
             oListViewBatches.BeginUpdate();
-            var lv = new ListView.ListViewItemCollection(oListViewBatches);
+            var lv = oListViewBatches.Items;
 
             foreach (int selectedIndex in oListViewPsets.SelectedIndices)
             {
@@ -209,7 +209,7 @@ namespace STanalyser.Statistics
             oListViewResults.Items.Clear();
 
             oListViewBatches.BeginUpdate();
-            var lv = new ListView.ListViewItemCollection(oListViewBatches);
+            var lv = oListViewBatches.Items;
 
             foreach (int selectedIndex in oListViewPsets.SelectedIndices)
             {
@@ -304,7 +304,7 @@ namespace STanalyser.Statistics
             oListViewResults.Items.Clear();
 
             oListViewBatches.BeginUpdate();
-            var lv = new ListView.ListViewItemCollection(oListViewBatches);
+            var lv = oListViewBatches.Items;
 
             foreach (int selectedIndex in oListViewPsets.SelectedIndices)
             {
@@ -391,7 +391,7 @@ namespace STanalyser.Statistics
             oListViewResults.Items.Clear();
 
             oListViewBatches.BeginUpdate();
-            var lv = new ListView.ListViewItemCollection(oListViewBatches);
+            var lv = oListViewBatches.Items;
 
             // The filter string is rebuilt from scratch for each pset, so no condition carries
             // over between psets. After the loop, _selectedPsetName holds the name of the last

@@ -49,7 +49,7 @@ namespace STanalyser.Statistics
       oListViewResults.BeginUpdate();
       // This collection wraps oListViewResults, so each Add below lands directly in the visible
       // list, inside the BeginUpdate/EndUpdate pair.
-      ListView.ListViewItemCollection listItems = new ListView.ListViewItemCollection(oListViewResults);
+      ListView.ListViewItemCollection listItems = oListViewResults.Items;
       foreach (int i in oListViewBatches.CheckedIndices)
       {
         // The strategy is read from the parameter set's Tag, not from the result rows. It decides
@@ -256,7 +256,7 @@ namespace STanalyser.Statistics
       }
 
       oListViewResults.BeginUpdate();
-      ListView.ListViewItemCollection listItems = new ListView.ListViewItemCollection(oListViewResults);
+      ListView.ListViewItemCollection listItems = oListViewResults.Items;
       foreach (int i in oListViewBatches.CheckedIndices)
       {
         rBatchId = ((List<string>)oListViewBatches.Items[i].Tag)[Convert.ToInt32(BatchTagIndex.BatchId)].ToString();
@@ -393,7 +393,7 @@ namespace STanalyser.Statistics
       }
 
       oListViewResults.BeginUpdate();
-      ListView.ListViewItemCollection listItems = new ListView.ListViewItemCollection(oListViewResults);
+      ListView.ListViewItemCollection listItems = oListViewResults.Items;
       foreach (int i in oListViewBatches.CheckedIndices)
       {
         var strategyTool = Convert.ToByte(((List<double>)oListViewPsets.Items[pIndex].Tag)[Convert.ToInt32(PsetTagIndex.Strategy)]);

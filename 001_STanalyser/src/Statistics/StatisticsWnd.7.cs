@@ -45,7 +45,7 @@ namespace STanalyser.Statistics
 
             // This collection is bound to oListViewResults, so each Add below puts the item
             // straight into the results list.
-            ListView.ListViewItemCollection _LVResultsSubItems = new ListView.ListViewItemCollection(oListViewResults);
+            ListView.ListViewItemCollection _LVResultsSubItems = oListViewResults.Items;
 
             foreach (int _CheckedIndex in oListViewBatches.CheckedIndices)
             {
@@ -256,7 +256,7 @@ namespace STanalyser.Statistics
             oListViewResults.BeginUpdate();
 
             // Adding to this collection adds directly to oListViewResults.
-            ListView.ListViewItemCollection _LVResultsSubItems = new ListView.ListViewItemCollection(oListViewResults);
+            ListView.ListViewItemCollection _LVResultsSubItems = oListViewResults.Items;
 
             foreach (int _CheckedIndex in oListViewBatches.CheckedIndices)
             {

@@ -57,7 +57,7 @@ namespace STanalyser.Statistics
                 oListViewResults.BeginUpdate();
                 // This collection wraps oListViewResults, so adding to it adds rows straight to
                 // the visible list.
-                var lvsic = new ListView.ListViewItemCollection(oListViewResults);
+                var lvsic = oListViewResults.Items;
                 // Only checked batches contribute rows. Each checked batch adds its own results to
                 // the list, which was cleared once above.
                 foreach (int selectedBatch in oListViewBatches.CheckedIndices)
