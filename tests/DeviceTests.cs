@@ -1,15 +1,153 @@
 using System;
+using System.Diagnostics;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using BaseObjectsUIBLM;
+using CommunicationManagerBLM;
+using CommunicationManagerBLM.STanalyser.NET;
+using Microsoft.Win32;
+using SQLiteManager;
+using STanalyser;
+using STanalyser.General;
+using Utilities = STanalyser.Utilities;
 using Xunit;
+using static CommunicationManagerBLM.Common;
+using static CommunicationManagerBLM.CommonExchangingClasses;
 
 namespace CalleLor.Tests
 {
-    public class DeviceTests
+    /// <summary>
+    /// Jobs 2, 3 and 10: the main window reaches the analyser stand-in (started with
+    /// tests/DeviceTests.txt) through its registry's STALastConnMode E and STALastEthernetConfig; its
+    /// database is a fresh CalleLor.db.new put where MainFrame looks for it, beside the running program.
+    /// </summary>
+    public class DeviceTests : IDisposable
     {
-        [Fact]
-        public void Probe()
+        private static readonly string[] Settings = { "STALastConnMode", "STALastEthernetConfig" };
+        private readonly CustomRegistry _registry = new CustomRegistry();
+        private readonly string _database = Path.Combine(Application.StartupPath, "CalleLor.db");
+        private readonly object[] _savedSettings;
+        private readonly Process _standIn;
+        private readonly int _port;
+        private readonly MainFrame _mainFrame;
+        private readonly DocumentLTAWnd _document;
+
+        public DeviceTests()
         {
-            Console.WriteLine("STARTUP " + Application.StartupPath + " | " + AppDomain.CurrentDomain.BaseDirectory + " | " + Environment.GetCommandLineArgs()[0]);
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            _standIn = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(dir, "AnalyserStandIn.exe") + "\" 0 \"" + Path.Combine(dir, "..", "DeviceTests.txt") + "\"")
+                { UseShellExecute = false, RedirectStandardOutput = true });
+            _port = Convert.ToInt32(_standIn.StandardOutput.ReadLine().Split(':')[1]);
+            _savedSettings = Settings.Select(name => _registry.GetRegistryValue(name, null)).ToArray();
+            _registry.SetRegistryValue(Settings[0], "E");
+            _registry.SetRegistryValue(Settings[1], "127.0.0.1:" + _port);
+            File.Copy(Path.Combine(dir, "..", "..", "bin", "CalleLor.db.new"), _database, true);
+            _mainFrame = (MainFrame)new StartSTanalyserManagement("CalleLor", "1.0").OpenDeviceManagement(CultureInfo.GetCultureInfo("en-GB"));
+            _mainFrame.Show();
+            _document = (DocumentLTAWnd)_mainFrame._documentWnd;
+        }
+
+        public void Dispose()
+        {
+            StartSTanalyserManagement.STAConn?.Disconnect();
+            _mainFrame.Dispose();
+            _standIn.Kill();
+            RegistryKey key = (RegistryKey)typeof(CustomRegistry).GetField("m_oKey", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_registry);
+            for (int i = 0; i < Settings.Length; i++)
+            {
+                if (_savedSettings[i] == null)
+                    key.DeleteValue(Settings[i], false);
+                else
+                    key.SetValue(Settings[i], _savedSettings[i]);
+            }
+            DatabaseManager.Instance.CloseConnection();
+            File.Delete(_database);
+        }
+
+        // A pset put on the device as the PC does, over a second connection.
+        private void SendPset(string name)
+        {
+            STanalyserConnection connection = new STanalyserConnection(new STanalyzerSenderSocketConnectionSettings("127.0.0.1", _port, false));
+            STanalyserAPI api = new STanalyserAPI(connection);
+            Assert.True(connection.Connect());
+            Assert.Equal(CallResult.Success, api.SetPset(new DataCollectorPsetStructure { PsetNumber = 1, PsetName = name, StrategyId = 1, TargetTorque = 10, GenericParams = "" }, false, out string buffer));
+            connection.Disconnect();
+        }
+
+        private T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        private GeneralSettingWnd OpenSettings()
+        {
+            GeneralSettingWnd settings = new GeneralSettingWnd { ObjOpener = _document };
+            settings.InitWnd(StartSTanalyserManagement.STAProtocol);
+            settings.Show();
+            Application.DoEvents();
+            return settings;
+        }
+
+        [Fact]
+        public void ConnectingReadsTheDeviceTypeAndFillsTheDeviceTree()
+        {
+            SendPset("Wheel nut");
+            Assert.True(_document.ManDocUI.LTA_OpenUSB(false));
+            Assert.Equal((short)KnownDevices.Delta7D, RBUSTanalyzerManagement.DeviceType);
+            Assert.NotEmpty(_document.oDocTree.Nodes[Utilities.USB_OBJECT].Nodes.Find("Wheel nut", true));
+        }
+
+        [Fact]
+        public void NameWrittenInGeneralSettingsIsReadBackFromTheDevice()
+        {
+            Assert.True(_document.ManDocUI.LTA_OpenUSB(false));
+            GeneralSettingWnd settings = OpenSettings();
+            Find<TextBox>(settings, "textBoxName").Text = "Line 4";
+            Find<Button>(settings, "buttonDeviceName").PerformClick();
+            settings.Dispose();
+            settings = OpenSettings();
+            Assert.Equal("Line 4", Find<TextBox>(settings, "textBoxName").Text);
+            settings.Dispose();
+        }
+
+        [Fact]
+        public void PsetOnTheDeviceIsSavedInTheDatabase()
+        {
+            SendPset("Door hinge");
+            Assert.True(_document.ManDocUI.LTA_OpenUSB(false));
+            SynchronizationWnd synchronization = new SynchronizationWnd(_mainFrame, _document, false);
+            synchronization.Show();
+            Find<Button>(synchronization, "oButtonSave").PerformClick();
+            synchronization.Dispose();
+            Assert.True(DatabaseManager.Instance.DataSet.DT_Pset_Select("Door hinge", out short family, out byte calibration, out short date, out short strategy) > 0);
+        }
+
+        // The device has no radio module: it refuses the radio information, and the Wi-Fi window says so and closes.
+        [Fact]
+        public void RefusedRadioInformationShowsItsError()
+        {
+            string shown = null;
+            Assert.True(_document.ManDocUI.LTA_OpenUSB(false));
+            WiFiSettingWnd wifi = new WiFiSettingWnd(_mainFrame, _document, (int)Utilities.WirelessConnectionType.WLAN);
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                    if (box != null)
+                    {
+                        shown = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+                        box.Close();
+                    }
+                };
+                timer.Start();
+                wifi.Show();
+            }
+            Assert.Equal(Utilities.GetLocalizedStringResource("IDS_WIFI_RADIO_INFO_READ_ERROR"), shown);
+            Assert.True(wifi.IsDisposed);
         }
     }
 }

@@ -615,7 +615,7 @@ namespace STanalyser
             else if (action == TreeViewAction.Delete)
             {
                 TreeNode parentNode = node.Parent;
-                _documentLTAWnd.oDocTree.Nodes.Remove(node);
+                node.Remove();
                 _documentLTAWnd.oDocTree.SelectedNode = parentNode;
             }
         }

@@ -561,7 +561,7 @@ namespace STanalyser
                 // The grandparent is captured before the removal, because the selected node leaves
                 // the tree together with its parent.
                 TreeNode parentNode = _documentLTAWnd.oDocTree.SelectedNode.Parent.Parent;
-                _documentLTAWnd.oDocTree.Nodes.Remove(_documentLTAWnd.oDocTree.SelectedNode.Parent);
+                _documentLTAWnd.oDocTree.SelectedNode.Parent.Remove();
                 _documentLTAWnd.oDocTree.SelectedNode = parentNode;
             }
         }

@@ -774,7 +774,7 @@ namespace STanalyser
                 // SelectedNode.Parent is no longer reachable once the node is gone; selection then
                 // moves up one level.
                 parentNode = this._documentLTAWnd.oDocTree.SelectedNode.Parent.Parent;
-                this._documentLTAWnd.oDocTree.Nodes.Remove(this._documentLTAWnd.oDocTree.SelectedNode.Parent);
+                this._documentLTAWnd.oDocTree.SelectedNode.Parent.Remove();
                 this._documentLTAWnd.oDocTree.SelectedNode = parentNode;
             }
         }

@@ -362,7 +362,7 @@ namespace STanalyser
 				// The grandparent is captured before its child is removed so that the selection
 				// can move to it.
 				TreeNode rootNode = _documentLTAWnd.oDocTree.SelectedNode.Parent.Parent;
-				_documentLTAWnd.oDocTree.Nodes.Remove(_documentLTAWnd.oDocTree.SelectedNode.Parent);
+				_documentLTAWnd.oDocTree.SelectedNode.Parent.Remove();
 				_documentLTAWnd.oDocTree.SelectedNode = rootNode;
 			}
 		}

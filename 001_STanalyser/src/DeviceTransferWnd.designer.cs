@@ -1010,6 +1010,7 @@ namespace STanalyser
             try
             {
                 stAnalyserConnection = new STanalyserConnection(new STanalyzerSerialPortConnectionSettings("COM0", StartSTanalyserManagement.LogEnabled));
+                stAnalyserConnection = new STanalyserConnection(new STanalyzerSerialPortConnectionSettings(comName, StartSTanalyserManagement.LogEnabled));
                 analyserManager = new STanalyserAPI(stAnalyserConnection);
                 analyserManager.PortName = comName;
 
@@ -1089,6 +1090,7 @@ namespace STanalyser
             try
             {
                 stAnalyserConnection = new STanalyserConnection(new STanalyzerSerialPortConnectionSettings("COM0", StartSTanalyserManagement.LogEnabled));
+                stAnalyserConnection = new STanalyserConnection(new STanalyzerSerialPortConnectionSettings(comName, StartSTanalyserManagement.LogEnabled));
                 analyserManager = new STanalyserAPI(stAnalyserConnection);
                 analyserManager.PortName = comName;
 

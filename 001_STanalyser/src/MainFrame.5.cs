@@ -177,7 +177,7 @@ namespace STanalyser
                     else
                     {
                         TreeNode prevNode = ((DocumentLTAWnd)_documentWnd).oDocTree.SelectedNode.Parent;
-                        ((DocumentLTAWnd)_documentWnd).oDocTree.Nodes.Remove(((DocumentLTAWnd)_documentWnd).oDocTree.SelectedNode);
+                        ((DocumentLTAWnd)_documentWnd).oDocTree.SelectedNode.Remove();
                         ((DocumentLTAWnd)_documentWnd).oDocTree.SelectedNode = prevNode;
                     }
                 }
@@ -458,7 +458,7 @@ namespace STanalyser
                     }
 
                     TreeNode prevNode = ((DocumentLTAWnd)_documentWnd).oDocTree.SelectedNode.Parent;
-                    ((DocumentLTAWnd)_documentWnd).oDocTree.Nodes.Remove(((DocumentLTAWnd)_documentWnd).oDocTree.SelectedNode);
+                    ((DocumentLTAWnd)_documentWnd).oDocTree.SelectedNode.Remove();
                     ((DocumentLTAWnd)_documentWnd).oDocTree.SelectedNode = prevNode;
                     if (StartSTanalyserManagement.LogEnabled)
                     {

@@ -326,7 +326,7 @@ namespace STanalyser
                     // back to the group node.
                     TreeNode auxNode = ((DocumentLTAWnd)_documentWnd).oDocTree.SelectedNode.Parent;
 
-                    ((DocumentLTAWnd)_documentWnd).oDocTree.Nodes.Remove(((DocumentLTAWnd)_documentWnd).oDocTree.SelectedNode);
+                    ((DocumentLTAWnd)_documentWnd).oDocTree.SelectedNode.Remove();
 
                     ((DocumentLTAWnd)_documentWnd).oDocTree.SelectedNode = auxNode;
 

@@ -726,7 +726,7 @@ namespace STanalyser
 
                         // Delete the node of the transducer
                         TreeNode parent = ((DocumentLTAWnd)_documentWnd).oDocTree.SelectedNode.Parent;
-                        ((DocumentLTAWnd)_documentWnd).oDocTree.Nodes.Remove(((DocumentLTAWnd)_documentWnd).oDocTree.SelectedNode);
+                        ((DocumentLTAWnd)_documentWnd).oDocTree.SelectedNode.Remove();
                         ((DocumentLTAWnd)_documentWnd).oDocTree.SelectedNode = parent;
                     }
                     else

@@ -535,7 +535,7 @@ namespace STanalyser
             {
                 TreeNode oPsetEdited = _documentLTAWnd.oDocTree.SelectedNode.Parent;
 
-                _documentLTAWnd.oDocTree.Nodes.Remove(_documentLTAWnd.oDocTree.SelectedNode);
+                _documentLTAWnd.oDocTree.SelectedNode.Remove();
                 _documentLTAWnd.oDocTree.SelectedNode = oPsetEdited;
             }
         }

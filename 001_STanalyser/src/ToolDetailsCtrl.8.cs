@@ -296,7 +296,7 @@ namespace STanalyser
                 // delete.
                 TreeNode parentNode = _documentLTAWnd.oDocTree.SelectedNode.Parent;
 
-                _documentLTAWnd.oDocTree.Nodes.Remove(_documentLTAWnd.oDocTree.SelectedNode);
+                _documentLTAWnd.oDocTree.SelectedNode.Remove();
                 _documentLTAWnd.oDocTree.SelectedNode = parentNode;
             }
             

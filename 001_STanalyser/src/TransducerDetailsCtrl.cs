@@ -2209,7 +2209,7 @@ namespace STanalyser
                 // The parent is captured before removal because a removed node no longer has a
                 // parent. It is then selected so the tree keeps a valid selection.
                 TreeNode elemZero = _documentLTAWnd.oDocTree.SelectedNode.Parent;
-                this._documentLTAWnd.oDocTree.Nodes.Remove(this._documentLTAWnd.oDocTree.SelectedNode);
+                this._documentLTAWnd.oDocTree.SelectedNode.Remove();
                 this._documentLTAWnd.oDocTree.SelectedNode = elemZero;
             }
         }
@@ -2391,10 +2391,7 @@ namespace STanalyser
             this.tabPageTransducerGeneral.BackColor = Color.WhiteSmoke;
             this.tabPageTransducerGeneral.BackgroundImage = null;
             this.tabPageTransducerGeneral.Controls.Add(this.groupBoxTransducerGeneral);
-            this.oErrorProvider.SetError(this.tabPageTransducerGeneral, resources.GetString("tabPageTransducerGeneral.Error"));
             this.tabPageTransducerGeneral.Font = null;
-            this.oErrorProvider.SetIconAlignment(this.tabPageTransducerGeneral, ((ErrorIconAlignment)(resources.GetObject("tabPageTransducerGeneral.IconAlignment"))));
-            this.oErrorProvider.SetIconPadding(this.tabPageTransducerGeneral, ((int)(resources.GetObject("tabPageTransducerGeneral.IconPadding"))));
             this.tabPageTransducerGeneral.Name = "tabPageTransducerGeneral";
             // 
             // groupBoxTransducerGeneral
@@ -2570,10 +2567,7 @@ namespace STanalyser
             this.tabPageTransducerSettings.BackColor = Color.WhiteSmoke;
             this.tabPageTransducerSettings.BackgroundImage = null;
             this.tabPageTransducerSettings.Controls.Add(this.groupBoxTransducerSettings);
-            this.oErrorProvider.SetError(this.tabPageTransducerSettings, resources.GetString("tabPageTransducerSettings.Error"));
             this.tabPageTransducerSettings.Font = null;
-            this.oErrorProvider.SetIconAlignment(this.tabPageTransducerSettings, ((ErrorIconAlignment)(resources.GetObject("tabPageTransducerSettings.IconAlignment"))));
-            this.oErrorProvider.SetIconPadding(this.tabPageTransducerSettings, ((int)(resources.GetObject("tabPageTransducerSettings.IconPadding"))));
             this.tabPageTransducerSettings.Name = "tabPageTransducerSettings";
             // 
             // groupBoxTransducerSettings

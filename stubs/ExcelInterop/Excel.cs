@@ -56,11 +56,34 @@ namespace Microsoft.Office.Interop.Excel
 
         internal List<Workbook> Items { get; private set; }
 
-        /// <summary>Adds a new workbook; a worksheet template gives it one sheet, else it gets SheetsInNewWorkbook sheets.</summary>
+        /// <summary>
+        /// Adds a new workbook; a worksheet template gives it one sheet, a file name a copy of that file's sheets and
+        /// cell values (a file saved by SaveAs), else it gets SheetsInNewWorkbook sheets.
+        /// </summary>
         public Workbook Add(object template)
         {
-            int sheetCount = (template is XlWBATemplate) ? 1 : _application.SheetsInNewWorkbook;
+            string file = template as string;
+            int sheetCount = (template is XlWBATemplate) ? 1 : (file != null) ? 0 : _application.SheetsInNewWorkbook;
             Workbook workbook = new Workbook(this, sheetCount);
+            if (file != null)
+            {
+                if (!File.Exists(file))
+                {
+                    throw new FileNotFoundException("Workbook not found", file);
+                }
+                using (ExcelPackage package = new ExcelPackage(new FileInfo(file)))
+                {
+                    foreach (ExcelWorksheet source in package.Workbook.Worksheets)
+                    {
+                        Worksheet sheet = new Worksheet(source.Name);
+                        foreach (ExcelRangeBase cell in source.Cells)
+                        {
+                            ((Range)sheet.Cells[cell.Start.Row, cell.Start.Column]).Value2 = cell.Value;
+                        }
+                        workbook.Sheets.Items.Add(sheet);
+                    }
+                }
+            }
             Items.Add(workbook);
             return workbook;
         }

@@ -916,7 +916,7 @@ namespace STanalyser.Curves
 
                 // Exports the chart as a .jpeg file
                 tc.Export.Image.JPEG.Save(imageFilename);
-                imageFilename = "file:///" + imageFilename;
+                imageFilename = new Uri(imageFilename).AbsoluteUri;
 
                 // The report receives the parameters as shown on screen, not the raw device or
                 // database values.
@@ -1679,7 +1679,7 @@ namespace STanalyser.Curves
                     // Exports the chart as a .jpeg file
                     tc.Export.Image.JPEG.Save(imageFilename);
 
-                    imageFilename = "file:///" + imageFilename;
+                    imageFilename = new Uri(imageFilename).AbsoluteUri;
 
                     // A comparison report has no single curve, so no parameter set is passed.
                     CurveReportWnd crw = new CurveReportWnd(null, curvePath, imageFilename);

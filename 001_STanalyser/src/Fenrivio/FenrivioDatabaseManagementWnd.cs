@@ -332,7 +332,9 @@ namespace STanalyser.Fenrivio
 
             OleDbCommand cmd = null;
             OleDbDataReader rd = null;
-            OleDbConnection connectDB = new OleDbConnection();
+            // Mono has no OleDb, and a connection made there ends the program from its finalizer (see
+            // FenrivioDataBaseTools): none is made there, and the import fails at its first use.
+            OleDbConnection connectDB = Type.GetType("Mono.Runtime") == null ? new OleDbConnection() : null;
             List<FenrivioPSet> fenrivioPsetList = new List<FenrivioPSet>();
             List<FenrivioRoute> fenrivioRouteList = new List<FenrivioRoute>();
             List<FenrivioRoutePSet> fenrivioRoutePsetList = new List<FenrivioRoutePSet>();
@@ -566,7 +568,7 @@ namespace STanalyser.Fenrivio
             {
                 // Closing covers a failure while the connection is open. Close on a connection
                 // that is already closed doesn't throw.
-                connectDB.Close();
+                connectDB?.Close();
                 // A failed import resets the bar to its minimum rather than leaving it partly
                 // filled.
                 progressBarImport.Value = progressBarImport.Minimum;

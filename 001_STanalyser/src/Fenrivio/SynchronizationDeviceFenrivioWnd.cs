@@ -1165,6 +1165,19 @@ namespace STanalyser.Fenrivio
             }
         }
 
+        /// <summary>
+        /// Marshal.ReleaseComObject as this window calls it, for Excel objects that are not COM
+        /// objects too (those of the Excel stand-in under Mono): they need no release, and the
+        /// framework's call throws ArgumentException on them.
+        /// </summary>
+        private static class Marshal
+        {
+            public static int ReleaseComObject(object excelObject)
+            {
+                return System.Runtime.InteropServices.Marshal.IsComObject(excelObject) ? System.Runtime.InteropServices.Marshal.ReleaseComObject(excelObject) : 0;
+            }
+        }
+
         /// <summary>Initializes the Excel interop for further use.</summary>
         private void InitializeExcelInterop()
         {

@@ -230,7 +230,7 @@ namespace STanalyser.General
                 {
                     // The loop stops after the first match, so at most one node is removed for
                     // each id.
-                    _documentLTAWnd.oDocTree.Nodes.Remove(node);
+                    node.Remove();
                     break;
                 }
             }
@@ -305,15 +305,15 @@ namespace STanalyser.General
 
                 //Removing Pset nodes
                 if (nodeToDelete1 != null)
-                    _documentLTAWnd.oDocTree.Nodes.Remove(nodeToDelete1);
+                    nodeToDelete1.Remove();
                 // Nodes are removed after the scan, because removing them while the Nodes
                 // collection is being enumerated would throw.
                 if (nodeToDelete2 != null)
-                    _documentLTAWnd.oDocTree.Nodes.Remove(nodeToDelete2);
+                    nodeToDelete2.Remove();
                 if (nodeToDelete3 != null)
-                    _documentLTAWnd.oDocTree.Nodes.Remove(nodeToDelete3);
+                    nodeToDelete3.Remove();
                 if (nodeToDelete4 != null)
-                    _documentLTAWnd.oDocTree.Nodes.Remove(nodeToDelete4);
+                    nodeToDelete4.Remove();
             }
         }
 

@@ -2052,7 +2052,7 @@ namespace STanalyser.Statistics
             chartControlXR.SaveImage(reportParamChart, ChartImageFormat.Png);
 
             //Get image file path (local file => use URI format)
-            reportParamChart = "file:///" + reportParamChart;
+            reportParamChart = new Uri(reportParamChart).AbsoluteUri;
 
             //Launch report form
             var statReportWnd = new StatisticsReportWnd(_statWnd, this, reportParamChart, _statWnd.ValueList);

@@ -138,7 +138,7 @@ namespace STanalyser.Statistics
 
             displayChart.SaveImage(fName, ChartImageFormat.Png);
             // The report receives a file URI, not a plain path.
-            fName = "file:///" + fName;
+            fName = new Uri(fName).AbsoluteUri;
             StatisticsReportWnd reportWnd = new StatisticsReportWnd(_statWnd, null, fName, _statWnd.ValueList);
             reportWnd.ShowDialog();
         }

@@ -144,7 +144,7 @@ namespace STanalyser.Statistics
             this.oListViewTools.Dispose();
             this.oListViewPsets.Dispose();
             this.oListViewBatches.Dispose();
-            this.oLabelResults.Dispose();
+            this.oListViewResults.Dispose();
             this.oListViewValues.Dispose();
 
             // Dispose runs inside FormClosing, after the list views have been disposed one by one.

@@ -253,10 +253,14 @@ public partial class StatisticsWnd : Form {
     public string ExpectedCpk         {get {return this.oTextBoxExpectedCpk.Text;}}
     public string ExpectedCam         {get {return this.oTextBoxExpectedCam.Text;}}
     public string ExpectedCap         {get {return this.oTextBoxExpectedCap.Text;}}
-    public bool ExpectedCmkEnabled    {get {return this.oTextBoxExpectedCmk.Enabled;}}
-    public bool ExpectedCpkEnabled    {get {return this.oTextBoxExpectedCpk.Enabled;}}
-    public bool ExpectedCamEnabled    {get {return this.oTextBoxExpectedCam.Enabled;}}
-    public bool ExpectedCapEnabled    {get {return this.oTextBoxExpectedCap.Enabled;}}
+    // The rule SetExpectedValues enables the boxes by, not the boxes' Enabled: under Mono a modal
+    // chart window disables this window, and so the boxes, while its report reads these.
+    public bool ExpectedCmkEnabled    {get {return ExpectedValuesUsed && TestTool;}}
+    public bool ExpectedCpkEnabled    {get {return ExpectedValuesUsed && TestQuality;}}
+    public bool ExpectedCamEnabled    {get {return ExpectedValuesUsed && TestTool;}}
+    public bool ExpectedCapEnabled    {get {return ExpectedValuesUsed && TestQuality;}}
+    private bool ExpectedValuesUsed   {get {return CheckCMK && StatisticStandard >= 0 &&
+        StatisticStandard != (int)StatisticsStandard.ShapiroWilk && StatisticStandard != (int)StatisticsStandard.ChiSquared;}}
     public string SelectedTool        {get {return _selectedToolSN;}}
     public string SelectedPset        {get {return _selectedPsetName;}}
     public byte StrategyId       {

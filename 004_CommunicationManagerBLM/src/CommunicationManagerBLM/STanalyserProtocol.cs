@@ -768,16 +768,15 @@ namespace CommunicationManagerBLM
 						if (this.DataCollectorErrorMessageSent != null)
 						{
 							DataCollectorErrorMessageEventArgs.DataCollectorErrorMessageCode errorCode = DataCollectorErrorMessageEventArgs.DataCollectorErrorMessageCode.UnknownError;
-							// The error code is tested against the enum as a decimal number, but
-							// the raw code passed in the event args is parsed as hex. For example,
-							// "43" is enum value 43 but raw value 0x43 = 67.
+							// The device sends its error code in decimal, as the enum and the raw
+							// code passed in the event args both read it.
 							if (Enum.IsDefined(errorCode.GetType(), Convert.ToInt32(data[2])))
 							{
-								this.DataCollectorErrorMessageSent(this, new DataCollectorErrorMessageEventArgs(data[1], (DataCollectorErrorMessageEventArgs.DataCollectorErrorMessageCode)Convert.ToInt32(data[2]), Convert.ToInt32(data[2], 16)));
+								this.DataCollectorErrorMessageSent(this, new DataCollectorErrorMessageEventArgs(data[1], (DataCollectorErrorMessageEventArgs.DataCollectorErrorMessageCode)Convert.ToInt32(data[2]), Convert.ToInt32(data[2])));
 							}
 							else
 							{
-								this.DataCollectorErrorMessageSent(this, new DataCollectorErrorMessageEventArgs(data[1], errorCode, Convert.ToInt32(data[2], 16)));
+								this.DataCollectorErrorMessageSent(this, new DataCollectorErrorMessageEventArgs(data[1], errorCode, Convert.ToInt32(data[2])));
 							}							
 						}
 						// A device error in reply to a write command is reported as WriteFail, not
@@ -814,11 +813,11 @@ namespace CommunicationManagerBLM
 							DataCollectorErrorMessageEventArgs.DataCollectorErrorMessageCode errorCode = DataCollectorErrorMessageEventArgs.DataCollectorErrorMessageCode.UnknownError;
 							if (Enum.IsDefined(errorCode.GetType(), Convert.ToInt32(data[2])))
 							{
-								this.DataCollectorErrorMessageSent(this, new DataCollectorErrorMessageEventArgs(data[1], (DataCollectorErrorMessageEventArgs.DataCollectorErrorMessageCode)Convert.ToInt32(data[2]), Convert.ToInt32(data[2], 16)));
+								this.DataCollectorErrorMessageSent(this, new DataCollectorErrorMessageEventArgs(data[1], (DataCollectorErrorMessageEventArgs.DataCollectorErrorMessageCode)Convert.ToInt32(data[2]), Convert.ToInt32(data[2])));
 							}
 							else
 							{
-								this.DataCollectorErrorMessageSent(this, new DataCollectorErrorMessageEventArgs(data[1], errorCode, Convert.ToInt32(data[2], 16)));
+								this.DataCollectorErrorMessageSent(this, new DataCollectorErrorMessageEventArgs(data[1], errorCode, Convert.ToInt32(data[2])));
 							}
 						}
 						return Common.CallResult.BadData;
@@ -936,12 +935,12 @@ namespace CommunicationManagerBLM
 					}
 					else
 					{
-						this.DataCollectorErrorMessageSent(this, new DataCollectorErrorMessageEventArgs(parDeviceErrorMessage[1], (DataCollectorErrorMessageEventArgs.DataCollectorErrorMessageCode)Convert.ToInt32(parDeviceErrorMessage[2]), Convert.ToInt32(parDeviceErrorMessage[2],16)));
+						this.DataCollectorErrorMessageSent(this, new DataCollectorErrorMessageEventArgs(parDeviceErrorMessage[1], (DataCollectorErrorMessageEventArgs.DataCollectorErrorMessageCode)Convert.ToInt32(parDeviceErrorMessage[2]), Convert.ToInt32(parDeviceErrorMessage[2])));
 					}
 				}
 				else
 				{
-					this.DataCollectorErrorMessageSent(this, new DataCollectorErrorMessageEventArgs(parDeviceErrorMessage[1], errorCode, Convert.ToInt32(parDeviceErrorMessage[2], 16)));
+					this.DataCollectorErrorMessageSent(this, new DataCollectorErrorMessageEventArgs(parDeviceErrorMessage[1], errorCode, Convert.ToInt32(parDeviceErrorMessage[2])));
 				}
 			}
 		}

@@ -265,7 +265,7 @@ namespace STanalyser.Statistics
             charHistograms.SaveImage(fileName, ChartImageFormat.Png);
 
             // The report window receives the image as a file URI.
-            curveImage = "file:///" + fileName;
+            curveImage = new Uri(fileName).AbsoluteUri;
 
             StatisticsReportWnd reportWnd = new StatisticsReportWnd(_statWnd, null, curveImage, _statWnd.ValueList);
             reportWnd.ShowDialog();

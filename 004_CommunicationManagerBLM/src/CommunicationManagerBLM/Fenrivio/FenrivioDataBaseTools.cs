@@ -211,11 +211,16 @@ namespace CommunicationManagerBLM.Fenrivio
 
         /// <summary>
         /// The connection is created here but not opened. The FenrivioConnection property opens it on
-        /// first use.
+        /// first use. Mono has no OleDb: a connection made there throws, and throws again from its
+        /// finalizer, which ends the program; so none is made there and every query fails, as where
+        /// the Jet provider is missing.
         /// </summary>
         public FenrivioDataBaseTools()
         {
-            _fenrivioConnection = new OleDbConnection(_connectionString);
+            if (Type.GetType("Mono.Runtime") == null)
+            {
+                _fenrivioConnection = new OleDbConnection(_connectionString);
+            }
         }
 
         /// <summary>
@@ -285,6 +290,10 @@ namespace CommunicationManagerBLM.Fenrivio
         {
             get
             {
+                if (_fenrivioConnection == null)
+                {
+                    throw new NotSupportedException("OleDb is not available here: " + _databasePath + " cannot be opened");
+                }
                 if (_fenrivioConnection.State != ConnectionState.Open)
                 {
                     _fenrivioConnection.Open();

@@ -1,0 +1,258 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CommonSignatureEventsBLM;
+using Microsoft.Win32;
+using SQLiteManager;
+using STanalyser;
+using STanalyser.DeltaCart;
+using STanalyser.General;
+using Xunit;
+
+namespace CalleLor.Tests
+{
+    // Database backup, restore and migration, and the DeltaCart exchanges, run from the main window
+    // as its handlers run them (a file picker's answer is put where the window reads it). The
+    // database is a fresh CalleLor.db in the program's folder, which under the runner is the
+    // runner's. The DeltaCart windows sit behind the licence check: they are opened directly.
+    public class DatabaseJobsTests : IDisposable
+    {
+        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+        private static readonly string Template = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "bin", "CalleLor.db.new");
+        private readonly string _dir = Application.StartupPath;
+        private readonly string _tmp = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+        private readonly DatabaseManager.DeltaPCDataSet _db = DatabaseManager.Instance.DataSet;
+        private readonly MainFrame _main;
+        private readonly DocumentLTAWnd _doc;
+
+        public DatabaseJobsTests()
+        {
+            DatabaseManager.Instance.CloseConnection();
+            File.Copy(Template, Path.Combine(_dir, "CalleLor.db"), true);
+            File.Copy(Template, Path.Combine(_dir, "CalleLor.db.new"), true);
+            _main = (MainFrame)new StartSTanalyserManagement("CalleLor", "11.00").OpenDeviceManagement(CultureInfo.GetCultureInfo("en-GB"));
+            _doc = (DocumentLTAWnd)_main._documentWnd;
+        }
+
+        public void Dispose()
+        {
+            _main.Dispose();
+            DatabaseManager.Instance.CloseConnection();
+            foreach (string file in Directory.GetFiles(_dir, "CalleLor*.db*").Concat(Directory.GetFiles(_dir, "DatabaseMigrationLog_*.txt")))
+                File.Delete(file);
+            foreach (string dir in new[] { _tmp, Path.Combine(_dir, "DatabaseBackup") }.Where(Directory.Exists))
+                Directory.Delete(dir, true);
+        }
+
+        private static object Call(object o, string method, params object[] args) => o.GetType().GetMethod(method, Any).Invoke(o, args);
+
+        private static T Get<T>(object o, string field) => (T)o.GetType().GetField(field, Any).GetValue(o);
+
+        // Runs a call, closing each message box it shows.
+        private static void Dismissed(Action call)
+        {
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                        box.Close();
+                };
+                timer.Start();
+                call();
+            }
+        }
+
+        // Pumps the window's messages until its worker has ended.
+        private static void WaitFor(Form form, string worker)
+        {
+            DateTime end = DateTime.Now.AddSeconds(30);
+            Application.DoEvents();
+            while (Get<System.ComponentModel.BackgroundWorker>(form, worker).IsBusy && DateTime.Now < end)
+                Application.DoEvents();
+            Application.DoEvents();
+        }
+
+        private short PsetNumber(string name)
+        {
+            short family, date, strategy;
+            byte required;
+            return _db.DT_Pset_Select(name, out family, out required, out date, out strategy);
+        }
+
+        private void AddPset(short number, string name, DeviceFamilyType family)
+        {
+            DocumentDataCollector.DT_PsetRow pset = new DocumentDataCollector().DT_Pset.NewDT_PsetRow();
+            pset.DF_Number = number;
+            pset.DF_Name = name;
+            pset.DF_StrategyId = 13;
+            pset.DF_DeviceFamilyType = (byte)family;
+            Assert.Equal(1, _db.DT_Pset_Insert(pset));
+        }
+
+        [Fact]
+        public void ABackupThenARestoreBringsBackADeletedPset()
+        {
+            AddPset(1, "P1", DeviceFamilyType.Delta);
+            DatabaseExport export = new DatabaseExport(_main);
+            export.Show();
+            Get<RichTextBox>(export, "richTextBoxDestinationFolder").Text = _tmp;
+            Dismissed(() => Call(export, "ExportDatabaseFile"));
+            Assert.Equal(1, _db.DT_Pset_Delete(1));
+
+            DatabaseImport import = new DatabaseImport(_main, _doc);
+            import.Show();
+            Get<RichTextBox>(import, "richTextBoxDatabaseFile").Text = Path.Combine(_tmp, "CalleLor.db");
+            Assert.True((bool)Call(import, "GetImportVersion") && (bool)Call(import, "CheckImportVersion"));
+            Dismissed(() => Call(import, "ImportDatabaseFile"));
+
+            Assert.Equal(1, PsetNumber("P1"));
+            Assert.Single(Directory.GetFiles(Path.Combine(_dir, "DatabaseBackup"), "CalleLor_BCK_v11-00_*.db"));
+        }
+
+        [Fact]
+        public void AnOlderDatabaseIsMigratedWithItsRows()
+        {
+            DatabaseMigration migration = new DatabaseMigration("9.00", "11.00", _main, _doc);
+            migration.Show();
+            object map = Get<IList>(migration, "_oldDatabaseMaps").Cast<object>().First(m => (string)m.GetType().GetProperty("Version").GetValue(m) == "9.00");
+            Dictionary<string, List<string>> tables = (Dictionary<string, List<string>>)map.GetType().GetProperty("ColumnList").GetValue(map);
+            DatabaseManager.Instance.CloseConnection();
+            File.Delete(Path.Combine(_dir, "CalleLor.db"));
+            using (SQLiteConnection old = new SQLiteConnection("DataSource=" + Path.Combine(_dir, "CalleLor.db")))
+            {
+                old.Open();
+                new SQLiteCommand("create table DT_VersionInfo (DF_Version); insert into DT_VersionInfo values ('9.00')", old).ExecuteNonQuery();
+                foreach (KeyValuePair<string, List<string>> table in tables)
+                    new SQLiteCommand("create table " + table.Key + " (" + string.Join(", ", table.Value) + ")", old).ExecuteNonQuery();
+                // One transducer and one pset, every column 1 but the names.
+                foreach (string table in new[] { "DT_Transducer", "DT_Pset" })
+                {
+                    SQLiteCommand insert = new SQLiteCommand("insert into " + table + " values (" + string.Join(", ", tables[table].Select(c => "@" + c)) + ")", old);
+                    foreach (string column in tables[table])
+                        insert.Parameters.AddWithValue("@" + column, column == "DF_Name" ? "P9" : column == "DF_SerialNumber" ? "T9" : (object)1);
+                    insert.ExecuteNonQuery();
+                }
+            }
+
+            Call(migration, "StartMigration");
+            WaitFor(migration, "backgroundWorker");
+            Assert.True(Get<Button>(migration, "buttonClose").Enabled);
+            migration.Dispose();
+
+            DatabaseManager.Instance.ConnectionString = _main.GetDbConnectionString();
+            DatabaseManager.Instance.OpenConnection();
+            Assert.Equal("11.00", _db.GetVersionInfo());
+            Assert.Equal(1, PsetNumber("P9"));
+            Assert.Equal(1, _db.DT_Transducer_Select("T9"));
+            Assert.Single(Directory.GetFiles(Path.Combine(_dir, "DatabaseBackup"), "CalleLor_BCK_v9-00_*.db"));
+        }
+        [Fact]
+        public void ADeltaCart2ExportThenImportRoundTripsAPset()
+        {
+            DocumentDataCollector set = new DocumentDataCollector();
+            AddPset(1, "C2", DeviceFamilyType.Cart2);
+            DocumentDataCollector.DT_ToolRow tool = set.DT_Tool.NewDT_ToolRow();
+            tool.DF_ToolId = 1;
+            tool.DF_SerialNumber = "TL2";
+            tool.DF_DeviceFamilyType = (byte)DeviceFamilyType.Cart2;
+            tool.DF_PurchaseDate = tool.DF_LastCheck = tool.DF_NextCheck = tool.DF_LastMaintenance = tool.DF_NextMaintenance = DateTime.Today;
+            Assert.Equal(1, _db.DT_Tool_Insert(tool));
+            DocumentDataCollector.DT_PsetToolRow link = set.DT_PsetTool.NewDT_PsetToolRow();
+            link.DF_ToolId = link.DF_Number = link.DF_SequenceOrder = 1;
+            Assert.Equal(1, _db.DT_PsetTool_Insert(link));
+            DocumentDataCollector.DT_CampaignRow route = set.DT_Campaign.NewDT_CampaignRow();
+            route.DF_CampaignId = 1;
+            route.DF_Name = "R2";
+            route.DF_DeviceFamilyType = (byte)DeviceFamilyType.Cart2;
+            Assert.Equal(1, _db.DT_Campaign_Insert(route));
+            Assert.Equal(1, _db.DT_ToolCampaign_Insert(set.DT_ToolCampaign.AddDT_ToolCampaignRow(1, 1, 1)));
+            _doc.ManDocUI.LTA_LoadDataFromDb();
+            using (RegistryKey settings = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Dorsania\CalleLor\FTPSettings"))
+            {
+                object folder = settings.GetValue("ExchangeFolder");
+                settings.SetValue("ExchangeFolder", _tmp);
+                try
+                {
+                    RoundTrip();
+                }
+                finally
+                {
+                    if (folder == null)
+                        settings.DeleteValue("ExchangeFolder");
+                    else
+                        settings.SetValue("ExchangeFolder", folder);
+                }
+            }
+            Assert.Equal(1, PsetNumber("C2"));
+        }
+
+        // Exports the route, sends the file back as the cart would, deletes the pset and imports.
+        private void RoundTrip()
+        {
+            DeltaCart2Mamagement export = new DeltaCart2Mamagement(ActionIndex.Export, _main, _doc);
+            export.Show();
+            Application.DoEvents();
+            Get<ListView>(export, "listViewCampaign").Items[0].Checked = true;
+            Get<ComboBox>(export, "comboBoxSnList").Text = "77";
+            Dismissed(() => Call(export, "ExportObjects"));
+            export.Close();
+            // The cart answers with the same objects, as DocumentDataCollector XML.
+            string sent = Path.Combine(_tmp, "CalleLor_To_DeltaCart2_ExportObjects_77.xml");
+            File.WriteAllText(Path.Combine(_tmp, "DeltaCart2_To_CalleLor_ExportObjects_1.xml"), File.ReadAllText(sent).Replace("DeltaCart2DataSet", "DocumentDataCollector"));
+            File.Delete(sent);
+            _db.DT_PsetTool_Delete(1);
+            Assert.Equal(1, _db.DT_Pset_Delete(1));
+            _doc.ManDocUI.LTA_LoadDataFromDb();
+
+            DeltaCart2Mamagement import = new DeltaCart2Mamagement(ActionIndex.Import, _main, _doc);
+            Dismissed(() =>
+            {
+                import.Show();
+                WaitFor(import, "backgroundWorkerImport");
+                Call(import, "buttonImport_Click", null, EventArgs.Empty);
+                WaitFor(import, "backgroundWorkerImport");
+            });
+            import.Close();
+            Assert.True(File.Exists(Path.Combine(_tmp, "ImportedFiles", "DeltaCart2_To_CalleLor_ExportObjects_1.xml")));
+        }
+
+        [Fact]
+        public void ADeltaCart1ImportStoresItsResults()
+        {
+            using (RegistryKey setup = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Dorsania\FTPServer\Setup"))
+            {
+                object root = setup.GetValue("RootUserDir");
+                setup.SetValue("RootUserDir", _tmp);
+                try
+                {
+                    string cycle = "<Cycle cycle_pos='{0}' res_date_time='2021-05-06T07:08:0{0}'><Measure position='1' res_value='{1}' res_nom='10' res_min='9' res_max='12' res_unit_id='1' res_unit='Nm' /></Cycle>";
+                    File.WriteAllText(Path.Combine(_tmp, "B5KRS_1.xml"), "<s5040data><Header source='CART-7' /><Route name='R1'><TestList><test_op>Nut1</test_op></TestList>"
+                        + "<Test short_num='1' test_type='100' number_of_cycles='2' transducer_id='5' operation='Nut1' tool='TL1'>"
+                        + string.Format(cycle, 1, "10.5") + string.Format(cycle, 2, "12.5") + "</Test></Route></s5040data>");
+                    DeltaCartMamagement import = new DeltaCartMamagement(ActionIndex.Import, _main, _doc);
+                    import.Show();
+                    Dismissed(() => Call(import, "buttonImport_Click", null, EventArgs.Empty));
+                    import.Close();
+
+                    Assert.Equal(new[] { 10.5, 12.5 }, _db.DT_Results_Fill().Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToDouble(r["TorqueResult"])).OrderBy(v => v));
+                    Assert.True(PsetNumber("Nut1") > 0);
+                    Assert.True(File.Exists(Path.Combine(_tmp, "ImportedFiles", "B5KRS_1.xml")));
+                }
+                finally
+                {
+                    if (root == null)
+                        setup.DeleteValue("RootUserDir");
+                    else
+                        setup.SetValue("RootUserDir", root);
+                }
+            }
+        }
+    }
+}
