@@ -4,6 +4,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using BaseObjectsUIBLM;
 using CommunicationManagerBLM;
@@ -52,8 +53,8 @@ namespace CalleLor.Tests
 
         public void Dispose()
         {
-            StartSTanalyserManagement.STAConn?.Disconnect();
             _mainFrame.Dispose();
+            StartSTanalyserManagement.STAConn?.Disconnect();
             _standIn.Kill();
             RegistryKey key = (RegistryKey)typeof(CustomRegistry).GetField("m_oKey", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_registry);
             for (int i = 0; i < Settings.Length; i++)
@@ -77,6 +78,19 @@ namespace CalleLor.Tests
             connection.Disconnect();
         }
 
+        // Opens the device as the user's confirmed switch from the database does; its status then reaches the
+        // main window by Invoke, which puts the window online.
+        private void Connect()
+        {
+            RBUSTanalyzerManagement.ResetRBUSettings();
+            Assert.True(_document.ManDocUI.LTA_OpenUSB(false));
+            for (int i = 0; i < 300 && RBUSTanalyzerManagement.RBUAppMode != RBUSTanalyzerManagement.RBUApplicationModes.RBUAppMode_Online; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
         private T Find<T>(Form form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true)[0];
@@ -95,7 +109,7 @@ namespace CalleLor.Tests
         public void ConnectingReadsTheDeviceTypeAndFillsTheDeviceTree()
         {
             SendPset("Wheel nut");
-            Assert.True(_document.ManDocUI.LTA_OpenUSB(false));
+            Connect();
             Assert.Equal((short)KnownDevices.Delta7D, RBUSTanalyzerManagement.DeviceType);
             Assert.NotEmpty(_document.oDocTree.Nodes[Utilities.USB_OBJECT].Nodes.Find("Wheel nut", true));
         }
@@ -103,7 +117,7 @@ namespace CalleLor.Tests
         [Fact]
         public void NameWrittenInGeneralSettingsIsReadBackFromTheDevice()
         {
-            Assert.True(_document.ManDocUI.LTA_OpenUSB(false));
+            Connect();
             GeneralSettingWnd settings = OpenSettings();
             Find<TextBox>(settings, "textBoxName").Text = "Line 4";
             Find<Button>(settings, "buttonDeviceName").PerformClick();
@@ -117,7 +131,7 @@ namespace CalleLor.Tests
         public void PsetOnTheDeviceIsSavedInTheDatabase()
         {
             SendPset("Door hinge");
-            Assert.True(_document.ManDocUI.LTA_OpenUSB(false));
+            Connect();
             SynchronizationWnd synchronization = new SynchronizationWnd(_mainFrame, _document, false);
             synchronization.Show();
             Find<Button>(synchronization, "oButtonSave").PerformClick();
@@ -130,9 +144,9 @@ namespace CalleLor.Tests
         public void RefusedRadioInformationShowsItsError()
         {
             string shown = null;
-            Assert.True(_document.ManDocUI.LTA_OpenUSB(false));
+            Connect();
             WiFiSettingWnd wifi = new WiFiSettingWnd(_mainFrame, _document, (int)Utilities.WirelessConnectionType.WLAN);
-            using (Timer timer = new Timer { Interval = 100 })
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
             {
                 timer.Tick += (s, e) =>
                 {

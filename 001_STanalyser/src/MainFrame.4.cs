@@ -439,7 +439,7 @@ namespace STanalyser
                     // longer leads to it afterwards. Selection then moves back to the containing
                     // folder.
                     TreeNode parentNode = ((DocumentLTAWnd)_documentWnd).oDocTree.SelectedNode.Parent;
-                    (((DocumentLTAWnd)_documentWnd).oDocTree).Nodes.Remove(((DocumentLTAWnd)_documentWnd).oDocTree.SelectedNode);
+                    ((DocumentLTAWnd)_documentWnd).oDocTree.SelectedNode.Remove();
                     ((DocumentLTAWnd)_documentWnd).oDocTree.SelectedNode = parentNode;
                 }
                 else

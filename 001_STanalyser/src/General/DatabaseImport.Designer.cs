@@ -67,6 +67,7 @@ namespace STanalyser.General
             // buttonDatabaseFile
             // 
             resources.ApplyResources(this.buttonDatabaseFile, "buttonDatabaseFile");
+            this.buttonDatabaseFile.Enabled = false;
             this.buttonDatabaseFile.Name = "buttonDatabaseFile";
             this.buttonDatabaseFile.UseVisualStyleBackColor = true;
             this.buttonDatabaseFile.Click += new System.EventHandler(this.buttonDatabaseFile_Click);
@@ -74,6 +75,7 @@ namespace STanalyser.General
             // buttonImport
             // 
             resources.ApplyResources(this.buttonImport, "buttonImport");
+            this.buttonImport.Enabled = false;
             this.buttonImport.Name = "buttonImport";
             this.buttonImport.UseVisualStyleBackColor = true;
             this.buttonImport.Click += new System.EventHandler(this.buttonImport_Click);
