@@ -27,7 +27,7 @@ namespace CalleLor.Tests
     /// </summary>
     public class DeviceTests : IDisposable
     {
-        private static readonly string[] Settings = { "STALastConnMode", "STALastEthernetConfig" };
+        private static readonly string[] Settings = { "STALastConnMode", "STALastEthernetConfig", "CommPort" };
         private readonly CustomRegistry _registry = new CustomRegistry();
         private readonly string _database = Path.Combine(Application.StartupPath, "CalleLor.db");
         private readonly object[] _savedSettings;
@@ -162,6 +162,27 @@ namespace CalleLor.Tests
             }
             Assert.Equal(Utilities.GetLocalizedStringResource("IDS_WIFI_RADIO_INFO_READ_ERROR"), shown);
             Assert.True(wifi.IsDisposed);
+        }
+
+        // The serial line: the stand-in on a pseudo-terminal, its port stored as CommPortsWnd stores the one chosen.
+        [Fact]
+        public void ConnectingOverSerialReadsTheDeviceType()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            Process line = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(dir, "AnalyserStandIn.exe") + "\" pty \"" + Path.Combine(dir, "..", "DeviceTests.txt") + "\"")
+                { UseShellExecute = false, RedirectStandardOutput = true });
+            try
+            {
+                _registry.SetRegistryValue(Settings[0], "S");
+                _registry.SetRegistryValue(Settings[2], line.StandardOutput.ReadLine().Split(' ')[1]);
+                Connect();
+                Assert.Equal((short)KnownDevices.Delta7D, RBUSTanalyzerManagement.DeviceType);
+            }
+            finally
+            {
+                StartSTanalyserManagement.STAConn?.Disconnect();
+                line.Kill();
+            }
         }
     }
 }

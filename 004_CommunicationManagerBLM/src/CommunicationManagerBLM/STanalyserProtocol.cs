@@ -163,14 +163,18 @@ namespace CommunicationManagerBLM
 			this.BaudRate = 57600;
 			this.DataBits = 8;
 			// Starts false. SendMessage switches it to true before the first serial write, and it
-			// stays true from then on.
-			this.DiscardNull = false;
+			// stays true from then on. Mono implements neither DiscardNull, ParityReplace nor
+			// ReceivedBytesThreshold (their setters throw): it keeps its defaults there.
+			if (Type.GetType("Mono.Runtime") == null)
+				this.DiscardNull = false;
 			this.DtrEnable = false;
 			this.Handshake = System.IO.Ports.Handshake.None;
 			this.Parity = System.IO.Ports.Parity.None;
-			this.ParityReplace = 63;
+			if (Type.GetType("Mono.Runtime") == null)
+				this.ParityReplace = 63;
 			this.ReadBufferSize = 4096;
-			this.ReceivedBytesThreshold = 1;
+			if (Type.GetType("Mono.Runtime") == null)
+				this.ReceivedBytesThreshold = 1;
 			this.RtsEnable = false;
 			this.StopBits = System.IO.Ports.StopBits.One;
 			this.ReadTimeout = 3000;
@@ -364,7 +368,8 @@ namespace CommunicationManagerBLM
 					// From this point the port discards NUL bytes on receive for the rest of its
 					// life. The constructor's setting of false only holds until the first serial
 					// send.
-					DiscardNull = true;
+					if (Type.GetType("Mono.Runtime") == null)
+						DiscardNull = true;
 					Write(sMessage);
 				}
 				else if (this._connDColl.ConnectionModality == Common.ConnectionModalities.SocketSender)

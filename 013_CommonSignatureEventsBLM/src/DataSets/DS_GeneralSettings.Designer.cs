@@ -5031,7 +5031,7 @@ namespace CommonSignatureEventsBLM {
                 this.Rows.Add(row);
             }
             
-            public DT_Wrench_LanguageRow AddDT_Wrench_LanguageRow(byte DF_Id, string DF_Descr) {
+            public DT_Wrench_LanguageRow AddDT_Wrench_LanguageRow(int DF_Id, string DF_Descr) {
                 DT_Wrench_LanguageRow rowDT_Wrench_LanguageRow = ((DT_Wrench_LanguageRow)(this.NewRow()));
                 rowDT_Wrench_LanguageRow.ItemArray = new object[] {
                         DF_Id,
@@ -5060,7 +5060,7 @@ namespace CommonSignatureEventsBLM {
             }
             
             private void InitClass() {
-                this.columnDF_Id = new System.Data.DataColumn("DF_Id", typeof(byte), null, System.Data.MappingType.Element);
+                this.columnDF_Id = new System.Data.DataColumn("DF_Id", typeof(int), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnDF_Id);
                 this.columnDF_Descr = new System.Data.DataColumn("DF_Descr", typeof(string), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnDF_Descr);
@@ -5121,10 +5121,10 @@ namespace CommonSignatureEventsBLM {
                 this.tableDT_Wrench_Language = ((DT_Wrench_LanguageDataTable)(this.Table));
             }
             
-            public byte DF_Id {
+            public int DF_Id {
                 get {
                     try {
-                        return ((byte)(this[this.tableDT_Wrench_Language.DF_IdColumn]));
+                        return ((int)(this[this.tableDT_Wrench_Language.DF_IdColumn]));
                     }
                     catch (System.InvalidCastException e) {
                         throw new System.Data.StrongTypingException("StrongTyping_CananotAccessDBNull", e);
