@@ -49,6 +49,7 @@ namespace CalleLor.Tests
         public void Dispose()
         {
             _main.Dispose();
+            StartSTanalyserManagement.STAConn?.Disconnect();
             DatabaseManager.Instance.CloseConnection();
             _standIn.Kill();
             Set(_fenrivio, "Password", _saved[0]);

@@ -103,7 +103,6 @@ namespace STanalyser.General
             this.ColumnSelection.FillWeight = 10.14872F;
             this.ColumnSelection.Frozen = true;
             this.ColumnSelection.Name = "ColumnSelection";
-            this.ColumnSelection.ReadOnly = true;
             // 
             // ColumnField1
             // 

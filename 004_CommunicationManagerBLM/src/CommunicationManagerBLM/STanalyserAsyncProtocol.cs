@@ -252,8 +252,13 @@ namespace CommunicationManagerBLM
                 }
 
                 // This runs after the worker has acknowledged the stop or has already ended, so it
-                // only guarantees the thread is gone.
-                _workerThread.Abort();
+                // only guarantees the thread is gone. Mono's runtime can abort itself when it aborts a
+                // thread still inside Invoke, so there the worker is let end, pumping its Invoke.
+                if (Type.GetType("Mono.Runtime") == null)
+                    _workerThread.Abort();
+                else
+                    while (!_workerThread.Join(10))
+                        Application.DoEvents();
 
                 if (ConnDColl.ConnectionModality == ConnectionModalities.SerialPort ||
                     ConnDColl.ConnectionModality == ConnectionModalities.SocketSender)
