@@ -233,15 +233,23 @@ namespace CalleLor.Tests
                 try
                 {
                     string cycle = "<Cycle cycle_pos='{0}' res_date_time='2021-05-06T07:08:0{0}'><Measure position='1' res_value='{1}' res_nom='10' res_min='9' res_max='12' res_unit_id='1' res_unit='Nm' /></Cycle>";
+                    // A held result with no device type (as a Delta Cart 2 file may leave) is passed over when the batch is numbered.
+                    DS_ResultDataCollector.SingleResultDataCollectorRow held = new DS_ResultDataCollector().SingleResultDataCollector.NewSingleResultDataCollectorRow();
+                    held.DateTimeResult = DateTime.Today;
+                    _db.DT_Results_Insert(held);
+                    _doc.ManDocUI.LTA_LoadDataFromDb();
                     File.WriteAllText(Path.Combine(_tmp, "B5KRS_1.xml"), "<s5040data><Header source='CART-7' /><Route name='R1'><TestList><test_op>Nut1</test_op></TestList>"
                         + "<Test short_num='1' test_type='100' number_of_cycles='2' transducer_id='5' operation='Nut1' tool='TL1'>"
                         + string.Format(cycle, 1, "10.5") + string.Format(cycle, 2, "12.5") + "</Test></Route></s5040data>");
                     DeltaCartMamagement import = new DeltaCartMamagement(ActionIndex.Import, _main, _doc);
-                    import.Show();
-                    Dismissed(() => Call(import, "buttonImport_Click", null, EventArgs.Empty));
+                    Dismissed(() =>
+                    {
+                        import.Show();
+                        Call(import, "buttonImport_Click", null, EventArgs.Empty);
+                    });
                     import.Close();
 
-                    Assert.Equal(new[] { 10.5, 12.5 }, _db.DT_Results_Fill().Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToDouble(r["TorqueResult"])).OrderBy(v => v));
+                    Assert.Equal(new[] { 0, 10.5, 12.5 }, _db.DT_Results_Fill().Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToDouble(r["TorqueResult"])).OrderBy(v => v));
                     Assert.True(PsetNumber("Nut1") > 0);
                     Assert.True(File.Exists(Path.Combine(_tmp, "ImportedFiles", "B5KRS_1.xml")));
                 }

@@ -127,6 +127,28 @@ namespace CalleLor.Tests
             settings.Dispose();
         }
 
+        // The device starts with rules 1 and 3 (list items 0 and 2); the seven items go out as one flag byte.
+        [Fact]
+        public void SpcRulesWrittenInGeneralSettingsAreReadBack()
+        {
+            Connect();
+            GeneralSettingWnd settings = OpenSettings();
+            Find<CheckedListBox>(settings, "checkedListBoxStatistics").SetItemChecked(1, true);
+            Find<Button>(settings, "buttonSPCRules").PerformClick();
+            settings.Dispose();
+            settings = OpenSettings();
+            Assert.Equal(new[] { 0, 1, 2 }, Find<CheckedListBox>(settings, "checkedListBoxStatistics").CheckedIndices.Cast<int>());
+            settings.Dispose();
+        }
+
+        // The address boxes show their status bar text on focus (a missing one threw and ended the program).
+        [Fact]
+        public void IpAddressBoxHasItsStatusBarText()
+        {
+            using (IPConfigWnd ip = new IPConfigWnd())
+                Assert.Equal("IP address", ((ToolsTalkTellenorMaskedEditBox)ip.Controls.Find("oIpAddress", true)[0]).GetFormattedStatusBarMessage());
+        }
+
         [Fact]
         public void PsetOnTheDeviceIsSavedInTheDatabase()
         {

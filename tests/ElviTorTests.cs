@@ -27,7 +27,7 @@ namespace CalleLor.Tests
 
         // The SQL Server file comes from the HKLM application path, the SQLite one from the local application data.
         [Fact]
-        public void ThePrecheckRefusesWhenTheSourceOrTheTargetFileIsMissing()
+        public void ThePrecheckRefusesWhenTheSourceOrTheTargetFileIsMissingAndTheMigratedFileIsRenamedInItsFolder()
         {
             string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
             string xdg = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
@@ -41,6 +41,11 @@ namespace CalleLor.Tests
                 Assert.StartsWith("SQLite database file NOT existing", Precheck());
                 File.Move(Path.Combine(dir, "CalleLor.mdf"), Path.Combine(dir, "Dorsania", "CalleLor", "CalleLor.db"));
                 Assert.StartsWith("SQL Server database file NOT existing", Precheck());
+                // The migrated file is renamed in its own folder.
+                File.WriteAllText(Path.Combine(dir, "CalleLor.mdf"), "");
+                using (DatabaseMigrationTool tool = new DatabaseMigrationTool())
+                    Call(tool, "RenameSQLServerDatabaseFiles");
+                Assert.Single(Directory.GetFiles(dir, "CalleLor.mdf_migrated_*"));
             }
             finally
             {

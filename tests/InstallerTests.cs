@@ -58,6 +58,51 @@ namespace CalleLor.Tests
             Assert.Equal(new[] { Path.Combine(folder, "CalleLor.db") }, Directory.GetFileSystemEntries(folder));
         }
 
+        // Mono has no Start Menu folder: the links go to the per-user applications folder, not the current one, and are removed from there.
+        [Fact]
+        public void StartMenuLinksAreMadeAndRemovedInTheApplicationsFolder()
+        {
+            string data = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", _dir);
+            try
+            {
+                string link = Path.Combine(_dir, "applications", "Dorsania", "CalleLor - Removal.lnk");
+                _setup.CreateShortcuts(_dir, false, false, true);
+                Assert.Contains("CalleLorInstaller.exe\" 2", File.ReadAllText(link));
+                _setup.DeleteShortcuts(SetupType.Uninstall);
+                Assert.False(File.Exists(link));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("XDG_DATA_HOME", data);
+            }
+        }
+
+        // Under Mono a running CalleLor is a process of the runtime; it is found by the program file it has mapped.
+        [Fact]
+        public void ACalleLorRunningFromTheInstallationFolderIsFound()
+        {
+            string data = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+            string exe = Path.Combine(_dir, "Dorsania", "CalleLor", "CalleLor.exe");
+            Directory.CreateDirectory(Path.GetDirectoryName(exe));
+            // A program that keeps running (the analyser stand-in on a free port) stands for CalleLor.
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AnalyserStandIn.exe"), exe);
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", _dir);
+            Process calleLor = Process.Start("mono", "\"" + exe + "\" 0");
+            try
+            {
+                for (int i = 0; i < 50 && _setup.CheckProcessStatus() == ProcessStatus.NotRunning; i++)
+                    System.Threading.Thread.Sleep(100);
+                Assert.Equal(ProcessStatus.Running, _setup.CheckProcessStatus());
+            }
+            finally
+            {
+                calleLor.Kill();
+                calleLor.WaitForExit();
+                Environment.SetEnvironmentVariable("XDG_DATA_HOME", data);
+            }
+        }
+
         [Theory]
         [InlineData(1, VersionStatus.Older)]
         [InlineData(0, VersionStatus.Current)]

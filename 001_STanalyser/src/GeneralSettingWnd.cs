@@ -1802,7 +1802,7 @@ namespace STanalyser
       string message=string.Empty;
       CallResult csResult=CallResult.STA_ERR_CANT_MANAGE;
       CheckedListBox.CheckedIndexCollection checkedIndex=checkedListBoxStatistics.CheckedIndices;
-      SPCRuleSetting [] rules=new SPCRuleSetting [SPC_RULES_COUNT + 1];
+      SPCRuleSetting [] rules=new SPCRuleSetting [SPC_RULES_COUNT];
 
       if (StartSTanalyserManagement.LogEnabled)
         LogManagementBLM.Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Setting statistic options ...");
@@ -1814,8 +1814,7 @@ namespace STanalyser
           rules [index]=new SPCRuleSetting ();
           rules [index].IsActive=false;
           // Each identifier is list position + 1, so the first item (labelled rule 3) is sent with
-          // identifier 1. The array has SPC_RULES_COUNT + 1 slots, and only the first seven are
-          // filled.
+          // identifier 1.
           rules [index].SPCRuleIdentifier=(SPCRulesIdentifiers)(byte)(index + 1);
         }
 

@@ -447,6 +447,10 @@ namespace STanalyser
                             ((DataTable)DataSourceManager.GetCurrentDataSource.DT_CampaignDevice).AcceptChanges();
                         }
                     }
+                    // The route's pset and tool links go from memory too, or they would still block
+                    // deleting those psets.
+                    foreach (DataRow link in DataSourceManager.GetCurrentDataSource.DT_PsetCampaign.Select(selectString).Concat(DataSourceManager.GetCurrentDataSource.DT_ToolCampaign.Select(selectString)))
+                        link.Table.Rows.Remove(link);
 
                     //EDIT GESTIONE DATABASE ---------------------------------------------------------------------
                     if (RBUSTanalyzerManagement.RBUAppMode == RBUSTanalyzerManagement.RBUApplicationModes.RBUSTA)

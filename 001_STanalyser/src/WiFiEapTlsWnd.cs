@@ -397,12 +397,12 @@ namespace STanalyser
         // Manage read certificate file
         private bool ReadCertificateFile()
         {
-            // Takes the file name after the last backslash and the whole file content. A name over
+            // Takes the file name after the last path separator and the whole file content. A name over
             // 50 characters or content over _fileMaxLength clears the box and returns false.
             // Example: with the 5 KB limit, 5120 bytes is accepted and 5121 is rejected.
             bool retvalue = false;
             string message = string.Empty;
-            string[] partialText = textBoxCertificate.Text.Replace(@"\", "#").Split('#');
+            string[] partialText = textBoxCertificate.Text.Replace(Path.DirectorySeparatorChar.ToString(), "#").Split('#');
             if (partialText != null && partialText.Length > 0)
             {
                 if (partialText[partialText.Length - 1].Length > FILE_NAME_MAX_LEGTH)
@@ -438,7 +438,7 @@ namespace STanalyser
             // Same rules as ReadCertificateFile, applied to the key box and the key fields.
             bool retvalue = false;
             string message = string.Empty;
-            string[] partialText = textBoxKey.Text.Replace(@"\", "#").Split('#');
+            string[] partialText = textBoxKey.Text.Replace(Path.DirectorySeparatorChar.ToString(), "#").Split('#');
             if (partialText != null && partialText.Length > 0)
             {
                 if (partialText[partialText.Length - 1].Length > FILE_NAME_MAX_LEGTH)

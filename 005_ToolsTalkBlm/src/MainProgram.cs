@@ -104,6 +104,10 @@ namespace ToolsTalkBlm
                 // when it closes, so the UI culture must already be set from the registry before
                 // this call.
                 _currentDeviceUILoaded = lightTool.OpenDeviceManagement(Thread.CurrentThread.CurrentUICulture);
+                // Mono counts no session as interactive, so an error a window leaves unhandled would end
+                // the program without a word; it gets the error dialog .NET shows.
+                if (Type.GetType("Mono.Runtime") != null)
+                    Application.ThreadException += (s, e) => { if (new ThreadExceptionDialog(e.Exception).ShowDialog() == DialogResult.Abort) Application.Exit(); };
                 
                 Application.Run(_currentDeviceUILoaded);
             }

@@ -304,10 +304,10 @@ namespace ElviTor
                 // The date suffix keeps renamed files apart from different days; a second run on
                 // the same day overwrites the earlier copy because Copy is called with overwrite
                 // set to true.
-                newPath = oldPath + "_migrated_" + DateTime.Now.ToShortDateString();
+                newPath = "_migrated_" + DateTime.Now.ToShortDateString();
                 // Culture date separators such as "/" would be read as directory separators, so
                 // they are swapped for "_".
-                newPath = newPath.Replace("/", "_");
+                newPath = oldPath + newPath.Replace("/", "_");
                 if (File.Exists(oldPath))
                 {
                     // Copy then delete instead of a move: the original is removed only once the
@@ -320,8 +320,8 @@ namespace ElviTor
                 // The log file is handled the same way, but only if the data file step did not
                 // throw.
                 oldPathLog = GetSQLServerDatabaseLogPath();
-                newPathLog = oldPathLog + "_migrated_" + DateTime.Now.ToShortDateString();
-                newPathLog = newPathLog.Replace("/", "_");
+                newPathLog = "_migrated_" + DateTime.Now.ToShortDateString();
+                newPathLog = oldPathLog + newPathLog.Replace("/", "_");
                 if (File.Exists(oldPathLog))
                 {
                     File.Copy(oldPathLog, newPathLog, true);

@@ -556,14 +556,20 @@ namespace CalleLorInstaller
         {
             ProcessStatus processStatus = ProcessStatus.NotRunning;
 
+            // Under Mono CalleLor runs in a process of the runtime, as this setup does; such a
+            // process counts when it has the program's file mapped.
+            string sRuntime = Path.GetFileNameWithoutExtension(Process.GetCurrentProcess().MainModule.FileName);
+
             foreach (Process p in System.Diagnostics.Process.GetProcesses())
             {
-                if (p.ProcessName.Equals(PROCESS_NAME))
+                string sMaps = "/proc/" + p.Id + "/maps";
+                if (p.ProcessName.Equals(PROCESS_NAME) || (p.ProcessName.Equals(sRuntime) && p.Id != Process.GetCurrentProcess().Id && File.Exists(sMaps)))
                 {
                     // Only a CalleLor process started from the default folder counts as running; a
                     // copy running from any other path is ignored. The path comparison is
                     // case-sensitive.
-                    if (p.MainModule.FileName.Equals(Path.Combine(GetDefualtFolder(), EXECUTABLE_NAME)))
+                    if (File.Exists(sMaps) ? File.ReadAllText(sMaps).Contains(Path.Combine(GetDefualtFolder(), EXECUTABLE_NAME))
+                                           : p.MainModule.FileName.Equals(Path.Combine(GetDefualtFolder(), EXECUTABLE_NAME)))
                     {
                         processStatus = ProcessStatus.Running;
 
@@ -610,6 +616,17 @@ namespace CalleLorInstaller
             folder = Path.Combine(folder, PRODUCT_NAME);
 
             return folder; 
+        }
+
+        /// <summary>
+        /// Geting the Start Menu programs folder; Mono has none, so the per-user applications folder stands for it
+        /// </summary>
+        /// <returns></returns>
+        internal string GetProgramsFolder()
+        {
+            string folder = Environment.GetFolderPath(Environment.SpecialFolder.Programs);
+
+            return folder.Length > 0 ? folder : Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "applications");
         }
 
         /// <summary>
@@ -905,12 +922,12 @@ namespace CalleLorInstaller
             {
                 IWshRuntimeLibrary.WshShell shell = new IWshRuntimeLibrary.WshShell();
 
-                sProgramFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Programs), MANUFACTURER);
+                sProgramFolder = Path.Combine(GetProgramsFolder(), MANUFACTURER);
                 // These three paths must match the ones in DeleteShortcuts, or old links survive a
                 // reinstall or an uninstall.
                 sDesktopLink   = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory), "CalleLor.lnk");
-                sProgramLink   = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Programs), "Dorsania\\CalleLor.lnk");
-                sUninstallLink = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Programs), "Dorsania\\CalleLor - Removal.lnk");
+                sProgramLink   = Path.Combine(GetProgramsFolder(), "Dorsania\\CalleLor.lnk");
+                sUninstallLink = Path.Combine(GetProgramsFolder(), "Dorsania\\CalleLor - Removal.lnk");
 
                 if (desktop)
                 {
@@ -1028,8 +1045,8 @@ namespace CalleLorInstaller
             try
             {
                 sDesktopLink   = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory), "CalleLor.lnk");
-                sProgramLink   = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Programs), "Dorsania\\CalleLor.lnk");
-                sUninstallLink = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Programs), "Dorsania\\CalleLor - Removal.lnk");
+                sProgramLink   = Path.Combine(GetProgramsFolder(), "Dorsania\\CalleLor.lnk");
+                sUninstallLink = Path.Combine(GetProgramsFolder(), "Dorsania\\CalleLor - Removal.lnk");
 
                 if (File.Exists(sDesktopLink))
                     File.Delete(sDesktopLink);

@@ -5,8 +5,8 @@
 // (4), revision (3), then the no-ack flag or spaces) and the data, each field preceded by its
 // two-digit number, at the offsets OpenProtocol reads. One connection is served per client.
 //
-// Usage: RealTimePeer.exe <port> <data file> [pause before each tightening, ms (default 2000)]
-//   (port 0: a free port; the first line printed is "listening on 127.0.0.1:<port>").
+// Usage: RealTimePeer.exe [<loopback address>:]<port> <data file> [pause before each tightening, ms (default 2000)]
+//   (port 0: a free port; the first line printed is "listening on <address>:<port>").
 //
 // Answers: 0001 -> 0002 (name, software, serial number), again -> 0004 error 96;  7424 -> 7425
 //   (battery %);  0014 -> 0005 and 0015 (the selected pset), again -> 0004 error 13;  0060 -> 0005,
@@ -80,7 +80,7 @@ namespace RealTimePeer
         {
             if (args.Length < 2)
             {
-                Console.Error.WriteLine("usage: RealTimePeer.exe <port> <data file> [pause before each tightening, ms]");
+                Console.Error.WriteLine("usage: RealTimePeer.exe [<loopback address>:]<port> <data file> [pause before each tightening, ms]");
                 return 1;
             }
             if (args.Length > 2)
@@ -88,9 +88,11 @@ namespace RealTimePeer
             Load(args[1]);
             _selected = Psets.FirstOrDefault();
 
-            TcpListener listener = new TcpListener(IPAddress.Loopback, Convert.ToInt32(args[0]));
+            // "127.0.0.2:5251" listens on another loopback address: the monitor wants a distinct address per device.
+            string[] at = args[0].Split(':');
+            TcpListener listener = new TcpListener(at.Length == 2 ? IPAddress.Parse(at[0]) : IPAddress.Loopback, Convert.ToInt32(at[at.Length - 1]));
             listener.Start();
-            Console.WriteLine("listening on 127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port);
+            Console.WriteLine("listening on " + listener.LocalEndpoint);
             while (true)
             {
                 TcpClient client = listener.AcceptTcpClient();

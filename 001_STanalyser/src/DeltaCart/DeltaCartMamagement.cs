@@ -2863,7 +2863,7 @@ namespace STanalyser.DeltaCart
 		{
 			int num = 0;
 			string sort = "BatchID desc";
-			string filterExpression = "DeviceType = " + Convert.ToByte(KnownDevices.Cart).ToString();
+			string filterExpression = "DeviceType = '" + Convert.ToByte(KnownDevices.Cart).ToString() + "'";
 			DataRow[] array = DataSourceManager.GetCurrentResultsDataSource.SingleResultDataCollector.Select(filterExpression, sort);
 			if (array.Length != 0)
 			{

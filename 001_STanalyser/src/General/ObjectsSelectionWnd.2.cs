@@ -678,6 +678,10 @@ namespace STanalyser.General
                             DataSourceManager.GetCurrentDataSource.DT_Campaign.RemoveDT_CampaignRow((DocumentDataCollector.DT_CampaignRow)source[0]);
                             DataSourceManager.GetCurrentDataSource.DT_Campaign.AcceptChanges();
                         }
+                        // The route's pset and tool links go from memory too, or they would still
+                        // block deleting those psets.
+                        foreach (DataRow link in System.Linq.Enumerable.Concat(DataSourceManager.GetCurrentDataSource.DT_PsetCampaign.Select(strFilter), DataSourceManager.GetCurrentDataSource.DT_ToolCampaign.Select(strFilter)))
+                            link.Table.Rows.Remove(link);
 
                         // Route links to psets and tools go before the route itself. This branch
                         // has no connected-mode call, so outside Volatile mode only the in-memory

@@ -541,9 +541,6 @@ namespace STanalyser.RealTime
 
         private void numericUpDownPort1_TextChanged(object sender, EventArgs e)
         {
-            decimal value = numericUpDownPort1.Value;
-            string text = numericUpDownPort1.Text;
-
             if (string.IsNullOrEmpty(numericUpDownPort1.Text.Trim()))
             {
                 numericUpDownPort1.BackColor = Color.Red;
@@ -619,9 +616,6 @@ namespace STanalyser.RealTime
 
         private void numericUpDownPort2_TextChanged(object sender, EventArgs e)
         {
-            decimal value = numericUpDownPort2.Value;
-            string text = numericUpDownPort2.Text;
-
             if (string.IsNullOrEmpty(numericUpDownPort2.Text.Trim()))
             {
                 numericUpDownPort2.BackColor = Color.Red;
@@ -697,9 +691,6 @@ namespace STanalyser.RealTime
 
         private void numericUpDownPort3_TextChanged(object sender, EventArgs e)
         {
-            decimal value = numericUpDownPort3.Value;
-            string text = numericUpDownPort3.Text;
-
             if (string.IsNullOrEmpty(numericUpDownPort3.Text.Trim()))
             {
                 numericUpDownPort3.BackColor = Color.Red;
@@ -775,9 +766,6 @@ namespace STanalyser.RealTime
 
         private void numericUpDownPort4_TextChanged(object sender, EventArgs e)
         {
-            decimal value = numericUpDownPort4.Value;
-            string text = numericUpDownPort4.Text;
-
             if (string.IsNullOrEmpty(numericUpDownPort4.Text.Trim()))
             {
                 numericUpDownPort4.BackColor = Color.Red;
@@ -1610,8 +1598,8 @@ namespace STanalyser.RealTime
                 }
             }
 
-            // Run only when the fields are filled, since duplicate detection reads Value and would
-            // compare stale numbers behind an emptied field.
+            // Run only when the fields are filled, since duplicate detection compares the typed text
+            // (read as text: Mono loses every other keystroke of a box whose Value is read while typing).
             if (result)
             {
                 result = CheckIPAddressList();
@@ -1628,20 +1616,20 @@ namespace STanalyser.RealTime
 
             if (checkBoxDevice1.Checked)
             {
-                ipAddress = numericUpDownIp11.Value.ToString() + ".";
-                ipAddress += numericUpDownIp12.Value.ToString() + ".";
-                ipAddress += numericUpDownIp13.Value.ToString() + ".";
-                ipAddress += numericUpDownIp14.Value.ToString();
+                ipAddress = numericUpDownIp11.Text + ".";
+                ipAddress += numericUpDownIp12.Text + ".";
+                ipAddress += numericUpDownIp13.Text + ".";
+                ipAddress += numericUpDownIp14.Text;
 
                 ipAddressCkList.Add(ipAddress);
             }
 
             if (checkBoxDevice2.Checked)
             {
-                ipAddress = numericUpDownIp21.Value.ToString() + ".";
-                ipAddress += numericUpDownIp22.Value.ToString() + ".";
-                ipAddress += numericUpDownIp23.Value.ToString() + ".";
-                ipAddress += numericUpDownIp24.Value.ToString();
+                ipAddress = numericUpDownIp21.Text + ".";
+                ipAddress += numericUpDownIp22.Text + ".";
+                ipAddress += numericUpDownIp23.Text + ".";
+                ipAddress += numericUpDownIp24.Text;
 
                 // Earlier duplicates are recoloured white/black here, so the colours follow the
                 // current values on every CanApply call.
@@ -1677,10 +1665,10 @@ namespace STanalyser.RealTime
 
             if (checkBoxDevice3.Checked)
             {
-                ipAddress = numericUpDownIp31.Value.ToString() + ".";
-                ipAddress += numericUpDownIp32.Value.ToString() + ".";
-                ipAddress += numericUpDownIp33.Value.ToString() + ".";
-                ipAddress += numericUpDownIp34.Value.ToString();
+                ipAddress = numericUpDownIp31.Text + ".";
+                ipAddress += numericUpDownIp32.Text + ".";
+                ipAddress += numericUpDownIp33.Text + ".";
+                ipAddress += numericUpDownIp34.Text;
 
                 if (!ipAddressCkList.Contains(ipAddress))
                 {
@@ -1714,10 +1702,10 @@ namespace STanalyser.RealTime
 
             if (checkBoxDevice4.Checked)
             {
-                ipAddress = numericUpDownIp41.Value.ToString() + ".";
-                ipAddress += numericUpDownIp42.Value.ToString() + ".";
-                ipAddress += numericUpDownIp43.Value.ToString() + ".";
-                ipAddress += numericUpDownIp44.Value.ToString();
+                ipAddress = numericUpDownIp41.Text + ".";
+                ipAddress += numericUpDownIp42.Text + ".";
+                ipAddress += numericUpDownIp43.Text + ".";
+                ipAddress += numericUpDownIp44.Text;
 
                 if (!ipAddressCkList.Contains(ipAddress))
                 {

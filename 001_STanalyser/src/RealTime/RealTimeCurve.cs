@@ -687,6 +687,7 @@ namespace STanalyser.RealTime
             this._openProtocol.FlushBuffers();
             this._deviceInfo.ConnectionStatus = Utilities.GetLocalizedStringResource("LABEL_DISCONNECTED");
             this.propertyGridParameters.SelectedObject = this._deviceInfo;
+            this.propertyGridParameters.Refresh();
 
             // Only a watchdog timeout sets _connnectionLost. The worker then restarts at once,
             // which gives automatic reconnection. A user Stop leaves it stopped.
