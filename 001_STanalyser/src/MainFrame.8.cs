@@ -299,7 +299,8 @@ namespace STanalyser
 
         /// <summary>
         /// Builds a fresh context menu on every right click so the enabled states reflect the
-        /// current list and selection.
+        /// current list and selection. It runs on mouse down: Mono shows a control's context menu
+        /// before it raises MouseClick, so a menu attached then would only open on the next click.
         /// </summary>
         private void listViewLog_MouseClick(object sender, MouseEventArgs e)
         {

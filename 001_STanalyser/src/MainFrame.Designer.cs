@@ -1247,7 +1247,7 @@ namespace STanalyser
             this.listViewLog.SmallImageList = this.oImageListLog;
             this.listViewLog.UseCompatibleStateImageBehavior = false;
             this.listViewLog.View = System.Windows.Forms.View.Details;
-            this.listViewLog.MouseClick += new System.Windows.Forms.MouseEventHandler(this.listViewLog_MouseClick);
+            this.listViewLog.MouseDown += new System.Windows.Forms.MouseEventHandler(this.listViewLog_MouseClick);
             // 
             // columnHeaderDateTime
             // 

@@ -843,16 +843,6 @@ namespace STanalyser.RealTime
             try
             {
                 bool deviceFound = false;
-                // Mono never raises DataReceived, so the tick also reads what the device sent, one
-                // reply (up to its ETX) at a time as the event would hand them over.
-                if (SerialPort.IsOpen && SerialPort.BytesToRead > 0)
-                {
-                    foreach (string reply in SerialPort.ReadExisting().Split(new char[] { Convert.ToChar(ETX) }, StringSplitOptions.RemoveEmptyEntries))
-                    {
-                        _rxBuffer = reply + Convert.ToChar(ETX).ToString() + CR + LF;
-                        ReadData();
-                    }
-                }
                 ScanPorts();
                 foreach (COMInfo CI in _comInfoList)
                 {
@@ -869,6 +859,17 @@ namespace STanalyser.RealTime
                     TimerCom.Stop();
                     MessageBox.Show("Device disconnected!", Application.ProductName + " - " + Application.ProductVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     buttonStart.Enabled = true;
+                }
+                // Mono never raises DataReceived, so the tick also reads what the device sent, one
+                // reply (up to its ETX) at a time as the event would hand them over; only while the
+                // device is listed, as reading a port whose device has gone fails on every tick.
+                else if (SerialPort.IsOpen && SerialPort.BytesToRead > 0)
+                {
+                    foreach (string reply in SerialPort.ReadExisting().Split(new char[] { Convert.ToChar(ETX) }, StringSplitOptions.RemoveEmptyEntries))
+                    {
+                        _rxBuffer = reply + Convert.ToChar(ETX).ToString() + CR + LF;
+                        ReadData();
+                    }
                 }
             }
             catch (Exception ex)
