@@ -558,12 +558,13 @@ namespace CalleLorInstaller
 
             // Under Mono CalleLor runs in a process of the runtime, as this setup does; such a
             // process counts when it has the program's file mapped.
-            string sRuntime = Path.GetFileNameWithoutExtension(Process.GetCurrentProcess().MainModule.FileName);
+            Process currentProcess = Process.GetCurrentProcess();
+            string sRuntime = Path.GetFileNameWithoutExtension(currentProcess.MainModule.FileName);
 
             foreach (Process p in System.Diagnostics.Process.GetProcesses())
             {
                 string sMaps = "/proc/" + p.Id + "/maps";
-                if (p.ProcessName.Equals(PROCESS_NAME) || (p.ProcessName.Equals(sRuntime) && p.Id != Process.GetCurrentProcess().Id && File.Exists(sMaps)))
+                if (p.ProcessName.Equals(PROCESS_NAME) || (p.ProcessName.Equals(sRuntime) && p.Id != currentProcess.Id && File.Exists(sMaps)))
                 {
                     // Only a CalleLor process started from the default folder counts as running; a
                     // copy running from any other path is ignored. The path comparison is
