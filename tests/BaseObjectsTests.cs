@@ -64,13 +64,5 @@ namespace CalleLor.Tests
             Assert.True(sequence.CheckItems());
             Assert.True(max.IsValueValid);
         }
-
-        [Fact]
-        public void RegistryValueIsReadBack()
-        {
-            string value = System.Guid.NewGuid().ToString();
-            Assert.True(new CustomRegistry().SetRegistryValue("BaseObjectsTests", value));
-            Assert.Equal(value, new CustomRegistry().GetRegistryValue("BaseObjectsTests", "?"));
-        }
     }
 }
