@@ -114,6 +114,15 @@ namespace CalleLor.Tests
             Assert.NotEmpty(_document.oDocTree.Nodes[Utilities.USB_OBJECT].Nodes.Find("Wheel nut", true));
         }
 
+        // The licence stand-in refuses (licence type 0): connected, the copy gets no traces and no transfer from the device.
+        [Fact]
+        public void RefusedLicenceKeepsTracesAndDeviceTransferOffOnline()
+        {
+            Connect();
+            Assert.All(new[] { "oTracesLTABtn", "transferDeviceToolStripMenuItem" },
+                name => Assert.False(((ToolStripItem)typeof(MainFrame).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_mainFrame)).Enabled, name));
+        }
+
         [Fact]
         public void NameWrittenInGeneralSettingsIsReadBackFromTheDevice()
         {

@@ -1610,9 +1610,9 @@ namespace CommunicationManagerBLM
             Advanced = 0x03,
             NotDefined = Undefined,
             // Levels by what UpdateToolbarInterfaceLTA and DocumentManagement open: PSET (browse) < CAMPAIGNS < ALL.
-            // None of them is Undefined, the type the licence stand-in hands back, so nothing opens without a licence.
-            LICENCE_PSET = Free,
-            LicenceView = Free,
+            // The code opens things for "not PSET/View", so these two are Undefined, the type a refused licence leaves.
+            LICENCE_PSET = Undefined,
+            LicenceView = Undefined,
             LEVEL_1_PLUS = Free,
             LICENCE_CAMPAIGNS = Licensed,
             LicenceBasic = Licensed,
