@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ElviTor;
@@ -84,6 +85,41 @@ namespace CalleLor.Tests
                 Assert.False(maps[1].ContainsColumn("DT_Pset", "DF_Joker_1"));
                 Assert.Equal("JobID", ((DataColumn)Call(tool, "GetSQLiteColumn", Call(tool, "GetSQLiteTable", "DT_Results"), "DF_CampaignID")).ColumnName);
                 Assert.Equal("CurveData", ((DataColumn)Call(tool, "GetSQLiteColumn", Call(tool, "GetSQLiteTable", "DT_Curves"), "DF_CurveData_String")).ColumnName);
+            }
+        }
+
+        // A 0.00 tool (its map lists 8 columns) and a 7.00 tool whose dates are NULL: the dates the insert reads take today's.
+        [Fact]
+        public void ToolsWithoutDatesAreWrittenWithTodaysDate()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "bin", "CalleLor.db.new"), file);
+            SQLiteManager.DatabaseManager.Instance.CloseConnection();
+            SQLiteManager.DatabaseManager.Instance.ConnectionString = "DataSource=" + file;
+            Assert.Equal(ConnectionState.Open, SQLiteManager.DatabaseManager.Instance.OpenConnection());
+            try
+            {
+                using (DatabaseMigrationTool tool = new DatabaseMigrationTool())
+                {
+                    Call(tool, "FillSQLServerDatabaseMaps");
+                    List<DatabaseMap> maps = Field<List<DatabaseMap>>(tool, "_sqlServerDatabaseMaps");
+                    foreach (DatabaseMap map in new[] { maps[0], maps[7] })
+                    {
+                        DataTable sqlServerTable = new DataTable("DT_Tool");
+                        map.ColumnList["DT_Tool"].ForEach(column => sqlServerTable.Columns.Add(column));
+                        sqlServerTable.Rows.Add(map.Version == "0.00" ? 1 : 7);
+                        tool.GetType().GetField("_sqlServerDatabaseMap", Private).SetValue(tool, map);
+                        Assert.Equal(1, Call(tool, "WriteSQLiteRow", Call(tool, "GetSQLiteTable", "DT_Tool"), "DT_Tool", sqlServerTable.Rows[0]));
+                    }
+                }
+                string today = DateTime.Today.ToString("yyyy-MM-dd HH:mm:ss");
+                List<List<string>> rows = SQLiteManager.DatabaseManager.Instance.ExecuteQuery("select DF_ToolId, DF_PurchaseDate, DF_NextMaintenance from DT_Tool order by DF_ToolId");
+                Assert.Equal(new[] { "1", today, today, "7", today, today }, rows.SelectMany(row => row));
+            }
+            finally
+            {
+                SQLiteManager.DatabaseManager.Instance.CloseConnection();
+                File.Delete(file);
             }
         }
     }

@@ -43,7 +43,6 @@ namespace ElviTor
             string version = string.Empty;
             string query = string.Empty;
             DataTable sqliteTable = null;
-            DataRow newRow = null;
 
             _state = (int)WorkingState.Failure;
 
@@ -132,19 +131,7 @@ namespace ElviTor
 
                         try
                         {
-                            // Columns the map does not list, or holding no value, keep the typed row's default;
-                            // the unversioned Pset columns the SQLite schema dropped are not copied.
-                            newRow = sqliteTable.NewRow();
-                            foreach (string columnName in _sqlServerDatabaseMap.ColumnList[sqlServerTable.TableName])
-                            {
-                                DataColumn column = GetSQLiteColumn(sqliteTable, columnName);
-                                if (column != null && sqlServerRow.IsNull(columnName) == false)
-                                {
-                                    newRow[column] = Convert.ChangeType(sqlServerRow[columnName], column.DataType);
-                                }
-                            }
-
-                            if (InsertSQLiteRow(sqlServerTable.TableName, newRow) < 0)
+                            if (WriteSQLiteRow(sqliteTable, sqlServerTable.TableName, sqlServerRow) < 0)
                                 errors++;
                         }
                         catch (Exception ex)
@@ -283,6 +270,31 @@ namespace ElviTor
                 return table.Columns["JobID"];
             columnName = columnName.Replace("_String", "");
             return table.Columns[columnName] ?? table.Columns[columnName.Substring(3)];
+        }
+
+        /// <summary>
+        /// Copies one SQL Server row into a new typed row and inserts it. Columns the map does not list,
+        /// or holding no value, keep the typed row's default, and a date left empty takes today's date,
+        /// as the program gives a new tool; the unversioned Pset columns the SQLite schema dropped are not copied.
+        /// </summary>
+        private int WriteSQLiteRow(DataTable sqliteTable, string tableName, DataRow sqlServerRow)
+        {
+            DataRow newRow = sqliteTable.NewRow();
+            foreach (string columnName in _sqlServerDatabaseMap.ColumnList[tableName])
+            {
+                DataColumn column = GetSQLiteColumn(sqliteTable, columnName);
+                if (column != null && sqlServerRow.IsNull(columnName) == false)
+                {
+                    newRow[column] = Convert.ChangeType(sqlServerRow[columnName], column.DataType);
+                }
+            }
+            foreach (DataColumn column in sqliteTable.Columns)
+            {
+                if (column.DataType == typeof(DateTime) && newRow.IsNull(column))
+                    newRow[column] = DateTime.Today;
+            }
+
+            return InsertSQLiteRow(tableName, newRow);
         }
 
         private int InsertSQLiteRow(string tableName, DataRow row)

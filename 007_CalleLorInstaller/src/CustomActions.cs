@@ -564,18 +564,25 @@ namespace CalleLorInstaller
             foreach (Process p in System.Diagnostics.Process.GetProcesses())
             {
                 string sMaps = "/proc/" + p.Id + "/maps";
-                if (p.ProcessName.Equals(PROCESS_NAME) || (p.ProcessName.Equals(sRuntime) && p.Id != currentProcess.Id && File.Exists(sMaps)))
+                try
                 {
-                    // Only a CalleLor process started from the default folder counts as running; a
-                    // copy running from any other path is ignored. The path comparison is
-                    // case-sensitive.
-                    if (File.Exists(sMaps) ? File.ReadAllText(sMaps).Contains(Path.Combine(GetDefualtFolder(), EXECUTABLE_NAME))
-                                           : p.MainModule.FileName.Equals(Path.Combine(GetDefualtFolder(), EXECUTABLE_NAME)))
+                    if (p.ProcessName.Equals(PROCESS_NAME) || (p.ProcessName.Equals(sRuntime) && p.Id != currentProcess.Id && File.Exists(sMaps)))
                     {
-                        processStatus = ProcessStatus.Running;
+                        // Only a CalleLor process started from the default folder counts as running; a
+                        // copy running from any other path is ignored. The path comparison is
+                        // case-sensitive.
+                        if (File.Exists(sMaps) ? File.ReadAllText(sMaps).Contains(Path.Combine(GetDefualtFolder(), EXECUTABLE_NAME))
+                                               : p.MainModule.FileName.Equals(Path.Combine(GetDefualtFolder(), EXECUTABLE_NAME)))
+                        {
+                            processStatus = ProcessStatus.Running;
 
-                        break;
+                            break;
+                        }
                     }
+                }
+                // A process that has ended runs no CalleLor: the check goes on with the next one.
+                catch (Exception) when (p.HasExited)
+                {
                 }
             }
 
