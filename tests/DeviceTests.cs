@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Diagnostics;
 using System.Globalization;
 using System.IO;
@@ -193,6 +194,31 @@ namespace CalleLor.Tests
             }
             Assert.Equal(Utilities.GetLocalizedStringResource("IDS_WIFI_RADIO_INFO_READ_ERROR"), shown);
             Assert.True(wifi.IsDisposed);
+        }
+
+        // A new favourite, its dialog opened as New item opens it, its addresses typed key by key (WM_CHAR, as the
+        // keyboard sends them): the boxes' mask puts the dots, and OK adds the favourite with them.
+        [Fact]
+        public void FavouriteTypedIntoItsDialogIsSavedWithItsAddress()
+        {
+            DataSet favourites = new DataSet();
+            DataTable devices = favourites.Tables.Add("Devices");
+            foreach (string column in new[] { "DeviceName", "IPAddress", "SubnetMask", "DefaultGateway" })
+                devices.Columns.Add(column);
+            devices.Columns.Add("Port", typeof(int));
+            using (FavoriteDetailWnd detail = new FavoriteDetailWnd(favourites, -1))
+            {
+                detail.Show();
+                Find<TextBox>(detail, "oDeviceName").Text = "Bench";
+                foreach (string[] box in new[] { new[] { "oIpAddress", "127000000001" }, new[] { "oSubnetMask", "255255255000" }, new[] { "oDefaultGateway", "127000000254" } })
+                {
+                    MaskedTextBox field = Find<MaskedTextBox>(detail, box[0]);
+                    foreach (char key in box[1])
+                        typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(field, new object[] { Message.Create(field.Handle, 0x0102, (IntPtr)key, IntPtr.Zero) });
+                }
+                Find<Button>(detail, "oOkBtn").PerformClick();
+            }
+            Assert.Equal(new object[] { "Bench", "127.000.000.001", "255.255.255.000", "127.000.000.254" }, devices.Rows[0].ItemArray.Take(4));
         }
 
         // The serial line: the stand-in on a pseudo-terminal, its port stored as CommPortsWnd stores the one chosen.
