@@ -123,6 +123,10 @@ namespace STanalyser
                         }
                         //Cancello anche l'eventuale riferimento nella tabella devices ....................................................
                         selectString = "DF_ToolId = " + toolId.ToString();
+                        // The tool's pset links go from memory too, or they would still block
+                        // deleting those psets.
+                        foreach (DataRow link in DataSourceManager.GetCurrentDataSource.DT_PsetTool.Select(selectString))
+                            link.Table.Rows.Remove(link);
                         DataRow[] toolDeviceToDel = DataSourceManager.GetCurrentDataSource.DT_ToolDevice.Select(selectString);
                         if (toolDeviceToDel.Length == 1)
                         {

@@ -480,7 +480,7 @@ namespace STanalyser
                 }
                 else if (RBUSTanalyzerManagement.RBUAppMode == RBUSTanalyzerManagement.RBUApplicationModes.Connected)
                 {
-                    CallResult ret = StartSTanalyserManagement.STAProtocol.SetPset(_documentLTAWnd.CopyPsetToDataCollectorStructure(_currentPsetRow), false, out _deviceRepsonse);
+                    CallResult ret = StartSTanalyserManagement.STAProtocol.SetPset(_documentLTAWnd.CopyPsetToDataCollectorStructure(_currentPsetRow), true, out _deviceRepsonse);
 
                     if (ret == CallResult.Success)
                         updateDataSource = true;

@@ -83,8 +83,13 @@ namespace STanalyser
             _transducerSerialNumberList = new List<string>();
 
             // Codes at or above the offset are turned into a combo index: type 8 gives index 2.
+            // The custom code gives the custom entry, which Load appends after the listed types.
             // Lower values are used as the index unchanged.
-            if (transducerType >= TRANSDUCER_TYPE_OFFSET)
+            if (transducerType == TRANSDUCER_TYPE_CUSTOM)
+            {
+                _transducerType = Convert.ToByte(comboBoxTransducerType.Items.Count);
+            }
+            else if (transducerType >= TRANSDUCER_TYPE_OFFSET)
             {
                 _transducerType = Convert.ToByte(transducerType - TRANSDUCER_TYPE_OFFSET);
             }

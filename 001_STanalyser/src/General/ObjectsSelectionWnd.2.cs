@@ -579,6 +579,10 @@ namespace STanalyser.General
                             // Rebuilds the tool filter, because the pset loop above overwrote
                             // strFilter with a pset filter.
                             strFilter = "DF_ToolId = " + toolId.ToString();
+                            // The tool's pset links go from memory too, or they would still block
+                            // deleting those psets.
+                            foreach (DataRow link in DataSourceManager.GetCurrentDataSource.DT_PsetTool.Select(strFilter))
+                                link.Table.Rows.Remove(link);
                             DataRow[] rows = DataSourceManager.GetCurrentDataSource.DT_ToolDevice.Select(strFilter);
                             // The device link is removed only when exactly one link row exists.
                             if (rows.Length == 1)

@@ -77,9 +77,8 @@ namespace STanalyser.General {
                             }
                         }
 
-                        // A file links campaigns either straight to psets or to tools that carry
-                        // psets. The tool branch runs only when the file has no pset-campaign rows
-                        // at all, so one file never mixes both layouts.
+                        // A file links campaigns straight to psets and to tools that carry psets;
+                        // each kind of link is imported when the file has it.
                         if (_importDataSetObjects.DT_PsetCampaign.Rows.Count > 0) {
                             psets.Clear();
                             // The filter uses the campaign id from the file, because the link rows
@@ -134,7 +133,7 @@ namespace STanalyser.General {
                                 DatabaseManager.Instance.DataSet.DT_PsetCampaign_Insert(newRow);
                             }
                         }
-                        else if (_importDataSetObjects.DT_ToolCampaign.Rows.Count > 0) {
+                        if (_importDataSetObjects.DT_ToolCampaign.Rows.Count > 0) {
                             tools.Clear();
                             psetstool.Clear();
                             // As above, the file's own campaign id selects its tool links.
