@@ -241,5 +241,30 @@ namespace CalleLor.Tests
                 line.Kill();
             }
         }
+
+        // Transfer -> Transfer Device -> Transfer Device Copy, Start, Close, then a forced collection: the window is
+        // gone and this run goes on (under Mono an error on the finalizer thread would end it).
+        [Fact]
+        public void DeviceCopyWindowClosedSurvivesACollection()
+        {
+            WeakReference shown = null;
+            Connect();
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 300 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    DeviceTransferWnd copy = Application.OpenForms.OfType<DeviceTransferWnd>().FirstOrDefault();
+                    if (copy == null)
+                        return;
+                    Find<Button>(copy, shown == null ? "buttonStartTransfer" : "buttonClose").PerformClick();
+                    shown = shown ?? new WeakReference(copy);
+                };
+                timer.Start();
+                ((ToolStripMenuItem)typeof(MainFrame).GetField("transferMenuItemDeviceCopy", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_mainFrame)).PerformClick();
+            }
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            Assert.False(shown.IsAlive);
+        }
     }
 }

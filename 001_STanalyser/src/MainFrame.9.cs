@@ -395,6 +395,7 @@ namespace STanalyser
                 {
                     DeviceTransferWnd transferWnd = new DeviceTransferWnd(Convert.ToInt16(rows[0]["DF_DeviceId"]), Convert.ToByte(rows[0]["DF_DeviceType"]), this, (DocumentLTAWnd)_documentWnd);
                     transferWnd.ShowDialog();
+                    transferWnd.Dispose();
                 }
             }
         }
@@ -413,6 +414,7 @@ namespace STanalyser
                 {
                     DeviceTransferWnd transferWnd = new DeviceTransferWnd(Convert.ToInt16(rows[0]["DF_DeviceId"]), Convert.ToByte(rows[0]["DF_DeviceType"]), this, (DocumentLTAWnd)_documentWnd);
                     transferWnd.ShowDialog();
+                    transferWnd.Dispose();
                 }
             }
         }
@@ -427,6 +429,7 @@ namespace STanalyser
             {
                 DeviceTransferWnd transferWnd = new DeviceTransferWnd(-1, (byte)RBUSTanalyzerManagement.DeviceType, this, (DocumentLTAWnd)_documentWnd);
                 transferWnd.ShowDialog();
+                transferWnd.Dispose();
             }
         }
 
@@ -456,6 +459,7 @@ namespace STanalyser
             {
                 DeviceTransferWnd transferWnd = new DeviceTransferWnd(-1, (byte)RBUSTanalyzerManagement.DeviceType, this, (DocumentLTAWnd)_documentWnd);
                 transferWnd.ShowDialog();
+                transferWnd.Dispose();
             }
         }
 
@@ -493,6 +497,7 @@ namespace STanalyser
             {
                 DeviceTransferWnd transferWnd = new DeviceTransferWnd(-1, (byte)RBUSTanalyzerManagement.DeviceType, this, (DocumentLTAWnd)_documentWnd);
                 transferWnd.ShowDialog();
+                transferWnd.Dispose();
             }
         }
 
@@ -538,6 +543,7 @@ namespace STanalyser
                             {
                                 DeviceTransferWnd transferWnd = new DeviceTransferWnd(Convert.ToInt16(rows[0]["DF_DeviceId"]), Convert.ToByte(rows[0]["DF_DeviceType"]), this, (DocumentLTAWnd)_documentWnd);
                                 transferWnd.ShowDialog();
+                                transferWnd.Dispose();
                             }
                         }
                     }
