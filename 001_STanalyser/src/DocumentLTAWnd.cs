@@ -499,6 +499,7 @@ namespace STanalyser
 
                     //Open the window
                     ipConfigWnd.ShowDialog();
+                    ipConfigWnd.Dispose();
 
                     if (StartSTanalyserManagement.LogEnabled)
                         Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Opened the ethernet configuration form");
