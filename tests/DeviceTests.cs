@@ -242,12 +242,12 @@ namespace CalleLor.Tests
             }
         }
 
-        // Transfer -> Transfer Device -> Transfer Device Copy, Start, Close, then a forced collection: the window is
-        // gone and this run goes on (under Mono an error on the finalizer thread would end it).
+        // Transfer -> Transfer Device -> Transfer Device Copy, Start, Close: the window is disposed as it closes, so a
+        // forced collection leaves nothing of it to Mono's finalizer thread, where an error would end this run.
         [Fact]
         public void DeviceCopyWindowClosedSurvivesACollection()
         {
-            WeakReference shown = null;
+            DeviceTransferWnd shown = null;
             Connect();
             using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 300 })
             {
@@ -257,14 +257,14 @@ namespace CalleLor.Tests
                     if (copy == null)
                         return;
                     Find<Button>(copy, shown == null ? "buttonStartTransfer" : "buttonClose").PerformClick();
-                    shown = shown ?? new WeakReference(copy);
+                    shown = shown ?? copy;
                 };
                 timer.Start();
                 ((ToolStripMenuItem)typeof(MainFrame).GetField("transferMenuItemDeviceCopy", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_mainFrame)).PerformClick();
             }
+            Assert.True(shown.IsDisposed);
             GC.Collect();
             GC.WaitForPendingFinalizers();
-            Assert.False(shown.IsAlive);
         }
     }
 }
