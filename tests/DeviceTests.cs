@@ -97,13 +97,21 @@ namespace CalleLor.Tests
             return (T)form.Controls.Find(name, true)[0];
         }
 
-        private GeneralSettingWnd OpenSettings()
+        // Types the keys one by one as the keyboard sends them (WM_CHAR).
+        private static void TypeKeys(Control field, string keys)
         {
-            GeneralSettingWnd settings = new GeneralSettingWnd { ObjOpener = _document };
-            settings.InitWnd(StartSTanalyserManagement.STAProtocol);
-            settings.Show();
+            foreach (char key in keys)
+                typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(field, new object[] { Message.Create(field.Handle, 0x0102, (IntPtr)key, IntPtr.Zero) });
+        }
+
+        // A device window opened as the device menu opens it: its opener and protocol set, then shown.
+        private T Open<T>() where T : BaseWnd, new()
+        {
+            T window = new T { ObjOpener = _document };
+            typeof(T).GetMethod("InitWnd", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, new object[] { StartSTanalyserManagement.STAProtocol });
+            window.Show();
             Application.DoEvents();
-            return settings;
+            return window;
         }
 
         [Fact]
@@ -128,11 +136,11 @@ namespace CalleLor.Tests
         public void NameWrittenInGeneralSettingsIsReadBackFromTheDevice()
         {
             Connect();
-            GeneralSettingWnd settings = OpenSettings();
+            GeneralSettingWnd settings = Open<GeneralSettingWnd>();
             Find<TextBox>(settings, "textBoxName").Text = "Line 4";
             Find<Button>(settings, "buttonDeviceName").PerformClick();
             settings.Dispose();
-            settings = OpenSettings();
+            settings = Open<GeneralSettingWnd>();
             Assert.Equal("Line 4", Find<TextBox>(settings, "textBoxName").Text);
             settings.Dispose();
         }
@@ -142,11 +150,11 @@ namespace CalleLor.Tests
         public void SpcRulesWrittenInGeneralSettingsAreReadBack()
         {
             Connect();
-            GeneralSettingWnd settings = OpenSettings();
+            GeneralSettingWnd settings = Open<GeneralSettingWnd>();
             Find<CheckedListBox>(settings, "checkedListBoxStatistics").SetItemChecked(1, true);
             Find<Button>(settings, "buttonSPCRules").PerformClick();
             settings.Dispose();
-            settings = OpenSettings();
+            settings = Open<GeneralSettingWnd>();
             Assert.Equal(new[] { 0, 1, 2 }, Find<CheckedListBox>(settings, "checkedListBoxStatistics").CheckedIndices.Cast<int>());
             settings.Dispose();
         }
@@ -211,14 +219,56 @@ namespace CalleLor.Tests
                 detail.Show();
                 Find<TextBox>(detail, "oDeviceName").Text = "Bench";
                 foreach (string[] box in new[] { new[] { "oIpAddress", "127000000001" }, new[] { "oSubnetMask", "255255255000" }, new[] { "oDefaultGateway", "127000000254" } })
-                {
-                    MaskedTextBox field = Find<MaskedTextBox>(detail, box[0]);
-                    foreach (char key in box[1])
-                        typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(field, new object[] { Message.Create(field.Handle, 0x0102, (IntPtr)key, IntPtr.Zero) });
-                }
+                    TypeKeys(Find<MaskedTextBox>(detail, box[0]), box[1]);
                 Find<Button>(detail, "oOkBtn").PerformClick();
             }
             Assert.Equal(new object[] { "Bench", "127.000.000.001", "255.255.255.000", "127.000.000.254" }, devices.Rows[0].ItemArray.Take(4));
+        }
+
+        // The device has no address yet (its read error is closed as the user closes it); one typed key by key into
+        // the address box's mask and stored is read from the device when the window opens again.
+        [Fact]
+        public void AddressTypedIntoIpConfigurationIsStoredOnTheDevice()
+        {
+            Connect();
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == "MessageBoxForm")?.Close();
+                timer.Start();
+                using (IPConfigWnd ip = Open<IPConfigWnd>())
+                {
+                    TypeKeys(Find<MaskedTextBox>(ip, "oIpAddress"), "192168001050");
+                    Find<Button>(ip, "oStoreBtn").PerformClick();
+                }
+                using (IPConfigWnd ip = Open<IPConfigWnd>())
+                    Assert.Equal("192.168.001.050", Find<MaskedTextBox>(ip, "oIpAddress").Text);
+            }
+        }
+
+        // No favourites file yet: the item buttons are off until New file (its file dialog given a name) makes one.
+        [Fact]
+        public void NewItemIsOffUntilNewFileMakesTheFavouritesFile()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            using (ListFavoriteWnd list = new ListFavoriteWnd(""))
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                list.Show();
+                ToolStripItemCollection items = Find<ToolStrip>(list, "oToolStrip").Items;
+                Assert.All(new[] { "oToolStripButtonNewItem", "oToolStripButtonOpenItem", "oToolStripButtonDeleteItem" }, name => Assert.False(items[name].Enabled, name));
+                timer.Tick += (s, e) =>
+                {
+                    Form top = Application.OpenForms[Application.OpenForms.Count - 1];
+                    if (top.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(top) is FileDialog dialog)
+                    {
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = file;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).PerformClick();
+                    }
+                };
+                timer.Start();
+                items["oToolStripButtonNewFile"].PerformClick();
+                Assert.True(items["oToolStripButtonNewItem"].Enabled);
+            }
         }
 
         // The serial line: the stand-in on a pseudo-terminal, its port stored as CommPortsWnd stores the one chosen.
