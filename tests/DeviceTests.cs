@@ -259,11 +259,8 @@ namespace CalleLor.Tests
                 timer.Tick += (s, e) =>
                 {
                     Form top = Application.OpenForms[Application.OpenForms.Count - 1];
-                    if (top.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(top) is FileDialog dialog)
-                    {
-                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = file;
-                        ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).PerformClick();
-                    }
+                    if (top.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(top) is FileDialog)
+                        ObjectTests.FileName(file)(top);
                 };
                 timer.Start();
                 items["oToolStripButtonNewFile"].PerformClick();
