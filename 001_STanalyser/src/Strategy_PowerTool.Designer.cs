@@ -117,7 +117,7 @@ namespace STanalyser
             //
             // checkBoxUseFirstPeak
             //
-            checkBoxUseFirstPeak.Location = new Point(330, 12 + 8 * 28);
+            checkBoxUseFirstPeak.Location = new Point(8, 12 + 16 * 28);
             checkBoxUseFirstPeak.Name = "checkBoxUseFirstPeak";
             checkBoxUseFirstPeak.Size = new Size(260, 20);
             checkBoxUseFirstPeak.Text = "Use first peak";
@@ -133,7 +133,8 @@ namespace STanalyser
             //
             BackColor = Color.WhiteSmoke;
             Name = "Strategy_PowerTool";
-            Size = new Size(640, 340);
+            AutoScroll = true;
+            Size = new Size(340, 547);
             Load += new System.EventHandler(Strategy_PowerTool_Load);
             ((System.ComponentModel.ISupportInitialize)(oErrorProvider)).EndInit();
             ResumeLayout(false);
@@ -144,10 +145,10 @@ namespace STanalyser
         /// </summary>
         private void AddField(Label label, Control field, string text, int column, int row)
         {
-            label.Location = new Point(10 + column * 320, 15 + row * 28);
+            label.Location = new Point(8, 15 + (row + column * 8) * 28);
             label.Size = new Size(150, 20);
             label.Text = text;
-            field.Location = new Point(165 + column * 320, 12 + row * 28);
+            field.Location = new Point(170, 12 + (row + column * 8) * 28);
             field.Size = new Size(130, 20);
             Controls.Add(label);
             Controls.Add(field);
