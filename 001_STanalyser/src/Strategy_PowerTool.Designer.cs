@@ -54,9 +54,8 @@ namespace STanalyser
         #endregion
 
         /// <summary>
-        /// Two columns of label and field: the torque window with its unit and class on the left,
-        /// thresholds, angles and capability indexes on the right; the first-peak fields (Cart)
-        /// below the indexes.
+        /// One column of label and field: the torque window with its unit and class first, then
+        /// thresholds, angles and capability indexes; the first-peak fields (Cart) below the indexes.
         /// </summary>
         private void InitializeComponent()
         {
@@ -141,7 +140,7 @@ namespace STanalyser
         }
 
         /// <summary>
-        /// Places a label and its field in a row of column 0 (left) or 1 (right).
+        /// Places a label and its field in a row of group 0 (rows 0-7) or 1 (rows 8 on) of the one column.
         /// </summary>
         private void AddField(Label label, Control field, string text, int column, int row)
         {
