@@ -98,6 +98,7 @@ namespace STanalyser
             //
             oImageList.ColorDepth = ColorDepth.Depth32Bit;
             oImageList.ImageSize = new Size(16, 16);
+            oImageList.Images.Add("alreadyLinked", new Bitmap(16, 16));
             //
             // oControlStrategy
             //
