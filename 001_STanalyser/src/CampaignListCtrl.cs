@@ -223,6 +223,29 @@ namespace STanalyser
             else if (!string.IsNullOrEmpty(numericUpDownFindId.Text) && numericUpDownFindId.Value > 0) buttonFind.Enabled = true;
             else buttonFind.Enabled = false;
         }
+        private static string EscapeLikeValue(string value)
+        {
+            System.Text.StringBuilder sb = new System.Text.StringBuilder(value.Length);
+            foreach (char c in value)
+            {
+                switch (c)
+                {
+                    case '[':
+                    case ']':
+                    case '%':
+                    case '*':
+                        sb.Append('[').Append(c).Append(']');
+                        break;
+                    case '\'':
+                        sb.Append("''");
+                        break;
+                    default:
+                        sb.Append(c);
+                        break;
+                }
+            }
+            return sb.ToString();
+        }
         private void comboBoxFindDeviceType_SelectedIndexChanged(object sender, EventArgs e)
         {
         }
@@ -267,7 +290,7 @@ namespace STanalyser
             else
             {
                 if (!string.IsNullOrEmpty(textBoxFindName.Text)) 
-                    sFilter += "DF_Name like '%" + textBoxFindName.Text.Replace("'", "''") + "%' and ";
+                    sFilter += "DF_Name like '%" + EscapeLikeValue(textBoxFindName.Text) + "%' and ";
             
                 if (!string.IsNullOrEmpty(comboBoxFindDeviceType.Text)) 
                 {
