@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Text;
 using System.Windows.Forms;
 
 using CommunicationManagerBLM;
@@ -206,11 +207,11 @@ namespace STanalyser
                             // Single quotes are doubled so the name stays one string literal in
                             // the DataTable expression. The % on both sides makes this a contains
                             // match.
-                            searchString += "AND DF_Name LIKE '%" + oToolStripTextBoxDescription.Text.Trim().Replace("'","''") + "%'";
+                            searchString += "AND DF_Name LIKE '%" + EscapeLikeValue(oToolStripTextBoxDescription.Text.Trim()).Replace("'","''") + "%'";
                         }
                         else
                         {
-                            searchString += "DF_Name LIKE '%" + oToolStripTextBoxDescription.Text.Trim().Replace("'", "''") + "%'";
+                            searchString += "DF_Name LIKE '%" + EscapeLikeValue(oToolStripTextBoxDescription.Text.Trim()).Replace("'", "''") + "%'";
                         }
                     }
                 }
@@ -241,6 +242,26 @@ namespace STanalyser
             }
 
             this.Cursor = Cursors.Default;
+        }
+
+        /// <summary>
+        /// Wrap LIKE wildcard and bracket characters in brackets so they match literally.
+        /// </summary>
+        private static string EscapeLikeValue(string value)
+        {
+            StringBuilder sb = new StringBuilder(value.Length);
+            foreach (char c in value)
+            {
+                if (c == '[' || c == ']' || c == '*' || c == '%')
+                {
+                    sb.Append('[').Append(c).Append(']');
+                }
+                else
+                {
+                    sb.Append(c);
+                }
+            }
+            return sb.ToString();
         }
 
         /// <summary>
@@ -304,7 +325,7 @@ namespace STanalyser
                         SelectedString += oneItm.ToString() + ",";
                     }
                     SelectedString = SelectedString.TrimEnd(',') + ")";
-                    searchString += SelectedString;
+                    searchString += (searchString.Length > 0) ? SelectedString : SelectedString.Substring(" AND ".Length);
                 }
 
                 short number = 0;
@@ -334,11 +355,11 @@ namespace STanalyser
                         oListViewCampaigns.Columns[1].ImageIndex = 1;
                         if (searchString.Length > 0)
                         {
-                            searchString += "AND DF_Name LIKE '%" + oToolStripTextBoxDescription.Text.Trim().Replace("'", "''") + "%'";
+                            searchString += "AND DF_Name LIKE '%" + EscapeLikeValue(oToolStripTextBoxDescription.Text.Trim()).Replace("'", "''") + "%'";
                         }
                         else
                         {
-                            searchString += "DF_Name LIKE '%" + oToolStripTextBoxDescription.Text.Trim().Replace("'", "''") + "%'";
+                            searchString += "DF_Name LIKE '%" + EscapeLikeValue(oToolStripTextBoxDescription.Text.Trim()).Replace("'", "''") + "%'";
                         }
                     }
                 }
