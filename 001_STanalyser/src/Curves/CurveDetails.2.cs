@@ -457,8 +457,8 @@ namespace STanalyser.Curves
 					dForceTargetTorque = Convert.ToDouble(this._curveInfo.CurveParameters.TorqueTarget, cultureInfo_enUS);
 
 					// When no target is stored but a minimum is, the target shown is the midpoint
-					// of min and max. For example, min 10 and max 20 give 15.00. This value is not
-					// multiplied by the unit coefficient.
+					// of min and max. For example, min 10 and max 20 give 15.00. Like the limits,
+					// this value is multiplied by the unit coefficient.
 					if ((dForceTargetTorque == 0) && (dForceMinTorque > dForceTargetTorque))
 					{
 						dForceTorque = (dForceMinTorque + dForceMaxTorque) / 2;
@@ -467,6 +467,8 @@ namespace STanalyser.Curves
 					{
 						dForceTorque = dForceTargetTorque;
 					}
+
+					dForceTorque = dForceTorque * Convert.ToDouble(unitOfMeasureCoeff);
 
 					this._curveInfo.CurveParametersDisplayed.TorqueTarget = dForceTorque.ToString("F2", currCulture);
 				}
@@ -728,13 +730,13 @@ namespace STanalyser.Curves
 						// rate.
 						if (this._deviceId == Convert.ToByte(KnownDevices.HTT))
 						{
-							flResultTime = ((Convert.ToInt64(this._curveInfo.CurveParameters.TimeIndexAngle)) + 1)
-								/ Convert.ToInt64(this._curveInfo.CurveParameters.TimeSampling);
+							flResultTime = ((Convert.ToSingle(this._curveInfo.CurveParameters.TimeIndexAngle)) + 1)
+								/ Convert.ToSingle(this._curveInfo.CurveParameters.TimeSampling);
 						}
 						else
 						{
-							flResultTime = (Convert.ToInt64(this._curveInfo.CurveParameters.TimeIndexAngle))
-								/ Convert.ToInt64(this._curveInfo.CurveParameters.TimeSampling);
+							flResultTime = (Convert.ToSingle(this._curveInfo.CurveParameters.TimeIndexAngle))
+								/ Convert.ToSingle(this._curveInfo.CurveParameters.TimeSampling);
 						}
 
 						// If no positive time can be computed, the X coordinate of the processed
