@@ -552,15 +552,16 @@ namespace STanalyser.Curves
                     // Only for LTB_Pro devices: a zero target with a positive minimum is read as a
                     // residual-torque setting, so the line is drawn at the midpoint of min and
                     // max. Example: min 8, max 12 and target 0 give a line at 10. This midpoint is
-                    // not multiplied by the conversion factor.
+                    // then multiplied by the conversion factor like any other target.
                     if ((dTorqueMethodFinalTarget == 0) && (dTorqueMethodMin > dTorqueMethodFinalTarget))//Residual torque
                     {
                         dTorqueMethodFinalTarget = (dTorqueMethodMin + dTorqueMethodMax) / 2;
                     }
+                    dTorqueMethodFinalTarget *= dTorqueConversion;
                 }
                 else
                 {
-                    // Only the non-LTB_Pro branch scales the target into the displayed unit. If
+                    // This branch also scales the target into the displayed unit. If
                     // the coefficient lookup failed, dTorqueConversion is still 0, so the target
                     // line sits at 0.
                     dTorqueMethodFinalTarget *= dTorqueConversion;
