@@ -211,12 +211,14 @@ namespace STanalyser.Curves
 
         /// <summary>
         /// Draws or hides the target angle line. Unlike the other limits the parse is outside a
-        /// try, so an unparsable AngleTarget throws here even when plot is false.
+        /// try, so an unparsable AngleTarget throws here when plot is true.
         /// </summary>
         private void PlotAngleTargetLimit(bool plot)
         {
             var ciAusa = new CultureInfo("en-GB");
-            var angleTarget = Convert.ToDouble(_curveInfo.CurveParameters.AngleTarget, ciAusa);
+            var angleTarget = 0.0;
+            if (plot)
+                angleTarget = Convert.ToDouble(_curveInfo.CurveParameters.AngleTarget, ciAusa);
             if (radioButtonTorqueAngleTime.Checked)
             {
                 teeChartCurve.Series[Convert.ToInt32(SeriesIndex.AngleTarget)].VertAxis = VerticalAxis.Right;
