@@ -773,8 +773,8 @@ namespace STanalyser.Curves
                             // and the point stays enabled only if that is at least the
                             // coefficient. A sampling of 0 gives infinity, or NaN for 0/0, which
                             // fails the comparison.
-                            float timeIndexDensified = Convert.ToSingle(_curveInfo.CurveParameters.TimeIndex) / Convert.ToSingle( _curveInfo.CurveParameters.TimeSampling);
-                            checkBoxTorqueResult.Enabled = timeIndexDensified >= Convert.ToSingle(_curveInfo.CurveParameters.LoadKCoefficient);
+                            float timeIndexDensified = Convert.ToSingle(_curveInfo.CurveParameters.TimeIndex, CultureInfo.InvariantCulture) / Convert.ToSingle( _curveInfo.CurveParameters.TimeSampling, CultureInfo.InvariantCulture);
+                            checkBoxTorqueResult.Enabled = timeIndexDensified >= Convert.ToSingle(_curveInfo.CurveParameters.LoadKCoefficient, CultureInfo.InvariantCulture);
                         }
                     }
                 }
