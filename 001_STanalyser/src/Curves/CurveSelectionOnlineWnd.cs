@@ -96,6 +96,7 @@ namespace STanalyser.Curves
 
         private void ShowCurves(int count)
         {
+            comboBoxShowCount.Enabled = false;
             this.Cursor = Cursors.WaitCursor;
             this.UseWaitCursor = true;
             Application.DoEvents();
@@ -137,6 +138,7 @@ namespace STanalyser.Curves
 
             this.UseWaitCursor = false;
             this.Cursor = Cursors.Default;
+            comboBoxShowCount.Enabled = true;
             Application.DoEvents();
         }
 
