@@ -1505,7 +1505,7 @@ namespace STanalyser.DeltaCart
                             if (oPsetRows.Length == 1)
                             {
                                 psetNumber = ((CommonSignatureEventsBLM.DocumentDataCollector.DT_PsetRow)oPsetRows[0]).DF_Number;
-                                oPsetRows[0] = GetPsetRowToImport(importDataSetPset, psetNumber);
+                                oPsetRows[0].ItemArray = GetPsetRowToImport(importDataSetPset, psetNumber).ItemArray;
                                 _importDataSetObjects.DT_Pset.AcceptChanges();
                             }
                             else
@@ -1534,7 +1534,7 @@ namespace STanalyser.DeltaCart
                             if (oToolRows.Length == 1)
                             {
                                 toolId = ((CommonSignatureEventsBLM.DocumentDataCollector.DT_ToolRow)oToolRows[0]).DF_ToolId;
-                                oToolRows[0] = GetToolRowToImport(importDataSetTool, toolId);
+                                oToolRows[0].ItemArray = GetToolRowToImport(importDataSetTool, toolId).ItemArray;
                                 _importDataSetObjects.DT_Tool.AcceptChanges();
                             }
                             else
@@ -1593,7 +1593,7 @@ namespace STanalyser.DeltaCart
                             if (oRouteRows.Length == 1)
                             {
                                 toolId2 = ((CommonSignatureEventsBLM.DocumentDataCollector.DT_CampaignRow)oRouteRows[0]).DF_CampaignId;
-                                oRouteRows[0] = GetCampaignRowToImport(oImportDataSetRoute, toolId2);
+                                oRouteRows[0].ItemArray = GetCampaignRowToImport(oImportDataSetRoute, toolId2).ItemArray;
                                 _importDataSetObjects.DT_Campaign.AcceptChanges();
                             }
                             else
@@ -1647,7 +1647,7 @@ namespace STanalyser.DeltaCart
                             if (oTransducerRows.Length == 1)
                             {
                                 transducerId = ((CommonSignatureEventsBLM.DocumentDataCollector.DT_TransducerRow)oTransducerRows[0]).DF_TransducerId;
-                                oTransducerRows[0] = GetTransducerRowToImport(oImportDataSetTransducer, transducerId);
+                                oTransducerRows[0].ItemArray = GetTransducerRowToImport(oImportDataSetTransducer, transducerId).ItemArray;
                                 _importDataSetObjects.DT_Transducer.AcceptChanges();
                             }
                             else
@@ -2451,8 +2451,9 @@ namespace STanalyser.DeltaCart
                                 // used.
                                 try
                                 {
-                                    index = usedResultIds.Find(x => usedResultIds[x + 1] - usedResultIds[x] > 1);
-                                    new_id = usedResultIds[index] + 1;
+                                    usedResultIds.Sort();
+                                    index = Enumerable.Range(0, usedResultIds.Count).Where(p => usedResultIds[p] != p + 1).DefaultIfEmpty(-1).First();
+                                    new_id = (index >= 0) ? index + 1 : usedResultIds.Max() + 1;
                                 }
                                 catch
                                 {
@@ -2679,7 +2680,8 @@ namespace STanalyser.DeltaCart
                 // The dictionary is keyed by the row object itself. The lookup only works with the
                 // exact DT_ToolRow instances that were stored in the grid tags when the lists were
                 // built.
-                _importingLinkedPsetList.TryGetValue(toolRow, out importingLinkedPsetList);
+                if (!_importingLinkedPsetList.TryGetValue(toolRow, out importingLinkedPsetList))
+                    importingLinkedPsetList = new Dictionary<string, short>();
 
                 toolId = SQLiteManager.DatabaseManager.Instance.DataSet.DT_Tool_Select(toolRow.DF_SerialNumber, out toolTypeId);
                 if (toolId > 0)
@@ -2742,7 +2744,8 @@ namespace STanalyser.DeltaCart
             {
                 // This is the same reference-keyed lookup as for tools, using the DT_CampaignRow
                 // objects taken from the route grid tags.
-                _importingLinkedToolList.TryGetValue(routeRow, out importingLinkedToolList);
+                if (!_importingLinkedToolList.TryGetValue(routeRow, out importingLinkedToolList))
+                    importingLinkedToolList = new Dictionary<string, short>();
 
                 campaignId = SQLiteManager.DatabaseManager.Instance.DataSet.DT_Campaign_Select(routeRow.DF_Name);
                 if (campaignId > 0)
