@@ -1901,10 +1901,17 @@ namespace STanalyser.DeltaCart
 						testObject.Header = newHeaderRow;
 						testObject.Test = testRow;
 						// A batch id is given only to tests with a cycle count. It is one past the
-						// highest cart BatchID in the in-memory results.
+						// highest cart BatchID in the in-memory results and the tests already read.
 						if (testObject.Test.number_of_cycles > 0)
 						{
 							testObject.BatchId = this.GetLastBatchId() + 1;
+							foreach (DeltaCartMamagement.TestObject listedTest in this._testList)
+							{
+								if (listedTest.BatchId >= testObject.BatchId)
+								{
+									testObject.BatchId = listedTest.BatchId + 1;
+								}
+							}
 							if (testObject.BatchId > 2147483647)
 							{
 								testObject.BatchId = 1;
