@@ -698,6 +698,9 @@ namespace STanalyser
         {
             bool retVal = false;
 
+            object savedDeviceName = _currentDeviceRow["DF_DeviceName"];
+            object savedDeviceParameters = _currentDeviceRow["DF_DeviceParameters"];
+
             _currentDeviceRow.DF_DeviceName = this.textBoxName.Text.Trim();
 
             _deviceParams.Language = this.comboBoxLanguage.SelectedIndex;
@@ -733,8 +736,8 @@ namespace STanalyser
 
 
             // The database insert or update, and a true result, happen only in RBUAPP_DEVELOPMENT
-            // mode. In any other mode the row and _deviceParams have already been changed in
-            // memory and false is returned, so Save shows the error.
+            // mode. In any other mode _deviceParams has already been changed in memory, the row
+            // gets its previous values back, and false is returned, so Save shows the error.
             if (RBUSTanalyzerManagement.RBUAppMode == RBUSTanalyzerManagement.RBUApplicationModes.RBUAPP_DEVELOPMENT)
             {
                 if (_newDevice == true)
@@ -746,6 +749,11 @@ namespace STanalyser
                     DatabaseManager.Instance.DataSet.DT_Device_Update(_currentDeviceRow);
                 }
                 retVal = true;
+            }
+            else
+            {
+                _currentDeviceRow["DF_DeviceName"] = savedDeviceName;
+                _currentDeviceRow["DF_DeviceParameters"] = savedDeviceParameters;
             }
 
             return retVal;
