@@ -978,7 +978,7 @@ namespace STanalyser
             {
                 foreach (string key in this.DevicesMap.Keys)
                 {
-                    if (this.comboBoxDeviceSelection.Text.StartsWith(key))
+                    if (this.comboBoxDeviceSelection.Text.StartsWith(key + " - "))
                     {
                         comName = key;
                         break;
@@ -1079,6 +1079,7 @@ namespace STanalyser
         {
             STanalyserConnection stAnalyserConnection = null;
             KnownDeviceConnected knownDevice = null;
+            bool stepFailed = false;
             STanalyserAPI analyserManager = null;
 
             this.UseWaitCursor = true;
@@ -1120,6 +1121,7 @@ namespace STanalyser
                                 this.pictureBoxParameters.Image = global::STanalyser.Properties.Resources.little_ball_green_16x16;
                             }
 
+                            stepFailed |= this._errorCode != DeviceTransferWnd.ErrorCode.None;
                             this.TransferPsets(analyserManager);
 
                             this.pictureBoxPsetError.Visible = this._errorCode == DeviceTransferWnd.ErrorCode.Psets;
@@ -1135,6 +1137,7 @@ namespace STanalyser
 
                             if (this._deviceType == 2 || this._deviceType == 3)
                             {
+                                stepFailed |= this._errorCode != DeviceTransferWnd.ErrorCode.None;
                                 this.TransferTools(analyserManager);
 
                                 this.pictureBoxToolError.Visible = this._errorCode == DeviceTransferWnd.ErrorCode.Tools || this._errorCode == DeviceTransferWnd.ErrorCode.LinkedPset;
@@ -1148,6 +1151,7 @@ namespace STanalyser
                                     this.pictureBoxTools.Image = global::STanalyser.Properties.Resources.little_ball_green_16x16;
                                 }
 
+                                stepFailed |= this._errorCode != DeviceTransferWnd.ErrorCode.None;
                                 this.TransferTransducers(analyserManager);
 
                                 this.pictureBoxTransducerError.Visible = this._errorCode == DeviceTransferWnd.ErrorCode.Transducers;
@@ -1160,6 +1164,11 @@ namespace STanalyser
                                 {
                                     this.pictureBoxTransducers.Image = global::STanalyser.Properties.Resources.little_ball_green_16x16;
                                 }
+                            }
+
+                            if (stepFailed && this._errorCode == DeviceTransferWnd.ErrorCode.None)
+                            {
+                                this._errorCode = DeviceTransferWnd.ErrorCode.Unknown;
                             }
                         }
                         else
@@ -1181,6 +1190,8 @@ namespace STanalyser
             }
             catch (Exception e)
             {
+                this._errorCode = DeviceTransferWnd.ErrorCode.Unknown;
+
                 if (StartSTanalyserManagement.LogEnabled)
                 {
                     Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - An error is occurred transferring device settings!");
@@ -2026,6 +2037,8 @@ namespace STanalyser
                         DataCollectorToolStructure tool = new DataCollectorToolStructure();
                         tool = this._documentLTA.CopyToolToDataCollectorStructure((DocumentDataCollector.DT_ToolRow)rows[0]);
                         tool.ToolNumber = toolId;
+                        DeviceTransferWnd.ErrorCode previousErrorCode = this._errorCode;
+                        this._errorCode = DeviceTransferWnd.ErrorCode.None;
 
                         if (tool.IdPset1 > 0)
                         {
@@ -2101,6 +2114,8 @@ namespace STanalyser
 
                             continue;
                         }
+
+                        this._errorCode = previousErrorCode;
 
                         if (commandManager.SetTool(tool) != CallResult.Success)
                         {
@@ -3490,6 +3505,7 @@ namespace STanalyser
             this.pictureBoxPsets.Image = global::STanalyser.Properties.Resources.little_ball_white_15x15;
             this.pictureBoxTools.Image = global::STanalyser.Properties.Resources.little_ball_white_15x15;
             this.pictureBoxTransducers.Image = global::STanalyser.Properties.Resources.little_ball_white_15x15;
+            bool saveFailed = false;
 
             try
             {
@@ -3542,6 +3558,7 @@ namespace STanalyser
                             }
                             else
                             {
+                                saveFailed |= this._errorCode != DeviceTransferWnd.ErrorCode.None;
                                 this.SaveTools();
 
                                 this.pictureBoxToolError.Visible = this._errorCode == DeviceTransferWnd.ErrorCode.Tools;
@@ -3556,6 +3573,7 @@ namespace STanalyser
                                 }
                             }
 
+                            saveFailed |= this._errorCode != DeviceTransferWnd.ErrorCode.None;
                             this.SaveTransducers();
 
                             this.pictureBoxTransducerError.Visible = this._errorCode == DeviceTransferWnd.ErrorCode.Transducers;
@@ -3571,9 +3589,15 @@ namespace STanalyser
                         }
                     }
                 }
+
+                if (saveFailed && this._errorCode == DeviceTransferWnd.ErrorCode.None)
+                {
+                    this._errorCode = DeviceTransferWnd.ErrorCode.Unknown;
+                }
             }
             catch (Exception e)
             {
+                this._errorCode = DeviceTransferWnd.ErrorCode.Unknown;
                 this.pictureBoxParameters.Image = global::STanalyser.Properties.Resources.little_ball_red_16x16;
                 this.pictureBoxPsets.Image = global::STanalyser.Properties.Resources.little_ball_red_16x16;
                 this.pictureBoxTools.Image = global::STanalyser.Properties.Resources.little_ball_red_16x16;
