@@ -234,6 +234,8 @@ namespace STanalyser.Fenrivio
             // Path for a safety copy of the live database during restore, e.g. "Tools.mdb" becomes
             // "Tools.mdb.tmp".
             string origenDB = _dataBaseTool.DatabasePath + ".tmp";
+            bool connectionClosed = false;
+            bool liveReplaced = false;
 
             try
             {
@@ -251,16 +253,20 @@ namespace STanalyser.Fenrivio
                         // The connection is closed before the file copies, so the live .mdb can be
                         // read and then overwritten while nothing is holding it open.
                         _dataBaseTool.CloseConnection();
+                        connectionClosed = true;
                         // The current database is kept as .tmp so it can be put back if the chosen
                         // file turns out to have another version.
                         File.Copy(_dataBaseTool.DatabasePath, origenDB, true);
+                        liveReplaced = true;
                         File.Copy(dialog.FileName, _dataBaseTool.DatabasePath, true);
                         _dataBaseTool.OpenConnection();
+                        connectionClosed = false;
                         // Only a backup with the same version as the one shown at load is
                         // accepted. GetDatabaseVersion now reads the restored file through the
                         // reopened connection.
                         if (_dataBaseTool.GetDatabaseVersion().Equals(textBoxInfoVersion.Text))
                         {
+                            liveReplaced = false;
                             // Builds a suffix of the form "_yyyy-MM-dd_HH-mm-ss", with a 24-hour
                             // clock and every field but the year padded to two digits. The names
                             // therefore sort by time and stay unique to the second.
@@ -308,15 +314,39 @@ namespace STanalyser.Fenrivio
                             // back over the live file, then the .tmp is deleted and the connection
                             // reopened.
                             _dataBaseTool.CloseConnection();
+                            connectionClosed = true;
                             File.Copy(origenDB, _dataBaseTool.DatabasePath, true);
+                            liveReplaced = false;
                             File.Delete(origenDB);
                             _dataBaseTool.OpenConnection();
+                            connectionClosed = false;
                         }
                     }
                 }
             }
             catch (Exception ex)
             {
+                try
+                {
+                    if (liveReplaced)
+                    {
+                        if (!connectionClosed)
+                        {
+                            _dataBaseTool.CloseConnection();
+                            connectionClosed = true;
+                        }
+                        File.Copy(origenDB, _dataBaseTool.DatabasePath, true);
+                        File.Delete(origenDB);
+                    }
+                    if (connectionClosed)
+                    {
+                        _dataBaseTool.OpenConnection();
+                    }
+                }
+                catch (Exception rollbackEx)
+                {
+                    MessageBox.Show(rollbackEx.Message, Application.ProductName + " - " + Application.ProductVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                }
                 MessageBox.Show(ex.Message, Application.ProductName + " - " + Application.ProductVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
@@ -642,10 +672,16 @@ namespace STanalyser.Fenrivio
                 if (_dataBaseTool.GetOperatorID(fenrivioOperator.OperatorName) < 0)
                 {
                     // If the imported ID is already taken, the operator is inserted under the
-                    // current count plus one. For example, with 4 operators the new one gets ID 5.
+                    // first free ID from the current count plus one upward. For example, with 4
+                    // operators the new one gets ID 5 if that ID is free.
                     if (_dataBaseTool.GetOperatorIDs().Contains(fenrivioOperator.ID))
                     {
-                        _dataBaseTool.InsertOperator(_dataBaseTool.GetOperatorCount() + 1, fenrivioOperator.OperatorName);
+                        int newID = _dataBaseTool.GetOperatorCount() + 1;
+                        while (_dataBaseTool.GetOperatorIDs().Contains(newID))
+                        {
+                            newID++;
+                        }
+                        _dataBaseTool.InsertOperator(newID, fenrivioOperator.OperatorName);
                     }
                     else
                     {
