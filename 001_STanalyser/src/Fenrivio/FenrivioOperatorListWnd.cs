@@ -108,6 +108,7 @@ namespace STanalyser.Fenrivio
         {
             if (oListViewOperators.SelectedItems.Count == 1)
             {
+                _newItem = false;
                 this.textBoxOperator.ReadOnly = false;
                 textBoxOperator.Focus();
             }
@@ -279,9 +280,9 @@ namespace STanalyser.Fenrivio
         {
             _operatorList.Clear();
             oListViewOperators.Items.Clear();
-            // After this, OperatorList returns the reloaded list and no longer the one passed to
-            // the constructor.
-            _operatorList = _dataBaseTool.LoadOperators();
+            // The reloaded entries are put back in place, so OperatorList still returns the list
+            // passed to the constructor.
+            _operatorList.AddRange(_dataBaseTool.LoadOperators());
             LoadList();
         }
 
