@@ -191,6 +191,13 @@ namespace STanalyser.General
             {
                 this._exporting = false;
 
+                // Reopen the database connection closed before the copy
+                if (DatabaseManager.Instance.ConnectionState != ConnectionState.Open)
+                {
+                    DatabaseManager.Instance.ConnectionString = this._mainFrame.GetDbConnectionString();
+                    DatabaseManager.Instance.OpenConnection();
+                }
+
                 icon = MessageBoxIcon.Error;
                 message = exc.Message;
 
