@@ -248,6 +248,12 @@ namespace STanalyser.General
             {
                 this.Cursor = Cursors.Default;
                 this.UseWaitCursor = false;
+
+                // Open database connection for software files
+                DatabaseManager.Instance.CloseConnection();
+                DatabaseManager.Instance.ConnectionString = this._mainFrame.GetDbConnectionString();
+                DatabaseManager.Instance.OpenConnection();
+
                 MessageBox.Show(exc.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
@@ -418,6 +424,13 @@ namespace STanalyser.General
                 // retrying.
                 this.Cursor = Cursors.Default;
                 this.UseWaitCursor = false;
+
+                // Reopen the application database connection
+                if (DatabaseManager.Instance.ConnectionState != ConnectionState.Open)
+                {
+                    DatabaseManager.Instance.ConnectionString = this._mainFrame.GetDbConnectionString();
+                    DatabaseManager.Instance.OpenConnection();
+                }
                 MessageBox.Show(exc.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
