@@ -498,8 +498,8 @@ namespace STanalyser.General
 
             try
             {
-                // The outcome is taken from the last code the worker reported, not from the event
-                // arguments. Rename failures leave only Exit enabled and do not set _formClosing.
+                // The outcome is taken from the last code the worker reported and from any exception
+                // the worker threw. Rename failures leave only Exit enabled and do not set _formClosing.
                 if (_workingState == (int)WokingStateIndex.OldDatabaseFileNotRenamed ||
                     _workingState == (int)WokingStateIndex.NewDatabaseFileNotRenamed ||
                     _workingState == (int)WokingStateIndex.DatabaseFileRenamingError)
@@ -546,17 +546,23 @@ namespace STanalyser.General
                 }
                 else if (_workingState == (int)WokingStateIndex.NewDatabaseConnectionError ||
                          _workingState == (int)WokingStateIndex.NewDatabaseNotConnected ||
-                         _workingState == (int)WokingStateIndex.NewDatabaseWritingError)
+                         _workingState == (int)WokingStateIndex.NewDatabaseWritingError ||
+                         _workingState == (int)WokingStateIndex.Error ||
+                         e.Error != null)
                 {
-                    // New-database failures offer no restore.
+                    // New-database failures, generic errors and worker exceptions offer no restore.
+                    if (e.Error != null)
+                    {
+                        _logInfo += "ERROR - " + e.Error.Message + CRLF;
+                    }
                     this._formClosing = true;
                     MigrationError();
                     buttonClose.Enabled = true;
                 }
                 else
                 {
-                    // Any other final code counts as success, including a non-error code such as
-                    // PercentageStep or OldDatabaseRead if it was the last one reported.
+                    // Any other final code without a worker exception counts as success, including a
+                    // non-error code such as PercentageStep or OldDatabaseRead if it was the last one reported.
                     this._formClosing = true;
                     MigrationSuccess();
                     buttonClose.Enabled = true;
