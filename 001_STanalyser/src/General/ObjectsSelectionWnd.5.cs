@@ -112,10 +112,15 @@ namespace STanalyser.General {
                         }
                     }
                     // remove unselected preset with ToolId
-                    strGroupBy = "DF_ToolId not in (";
-                    foreach (int selectedToolId in toolIds)
-                        strGroupBy = strGroupBy + selectedToolId.ToString() + ",";
-                    strGroupBy = strGroupBy.TrimEnd(',') + ")";
+                    if (toolIds.Count > 0)
+                    {
+                        strGroupBy = "DF_ToolId not in (";
+                        foreach (int selectedToolId in toolIds)
+                            strGroupBy = strGroupBy + selectedToolId.ToString() + ",";
+                        strGroupBy = strGroupBy.TrimEnd(',') + ")";
+                    }
+                    else
+                        strGroupBy = "DF_ToolId > 0";
 
                     foreach (System.Data.DataRow filterDataRow in dtPsetToolTable.Select(strGroupBy))
                     {
@@ -162,7 +167,7 @@ namespace STanalyser.General {
                     dtPsetTable.WriteXml(stringWriter);
                     // The pset table must be written first, because only its output carries the
                     // export line start and the root tag start.
-                    strXML = EXPORT_LINE_START + stringWriter.ToString();
+                    strXML = EXPORT_LINE_START + (dtPsetTable.Rows.Count > 0 ? stringWriter.ToString() : "<DocumentElement>");
                     strXML = strXML.Replace("<DocumentElement>", EXPORT_ROOT_TAG_START);
                     strXML = strXML.Replace("</DocumentElement>", string.Empty);
 
@@ -373,10 +378,15 @@ namespace STanalyser.General {
                     }
 
                     // remove unselected campaign
-                    strGroupBy = "DF_CampaignId not in (";
-                    foreach (int selectedCampaignId in campaignIds)
-                        strGroupBy = strGroupBy + selectedCampaignId.ToString() + ",";
-                    strGroupBy = strGroupBy.TrimEnd(',') + ")";
+                    if (campaignIds.Count > 0)
+                    {
+                        strGroupBy = "DF_CampaignId not in (";
+                        foreach (int selectedCampaignId in campaignIds)
+                            strGroupBy = strGroupBy + selectedCampaignId.ToString() + ",";
+                        strGroupBy = strGroupBy.TrimEnd(',') + ")";
+                    }
+                    else
+                        strGroupBy = "DF_CampaignId > 0";
 
                     // remove unselected tool-campaign
                     foreach (System.Data.DataRow filterDataRow in dtToolCampaignTable.Select(strGroupBy))
@@ -440,8 +450,8 @@ namespace STanalyser.General {
                     }
 
                     // Unlike the tool export, empty tables are left out here. When the pset table
-                    // is empty, no export line start or root tag start is written, and the file
-                    // begins with the next table's rows.
+                    // is empty, only the export line start and root tag start are written before
+                    // the next table's rows.
                     if (dtPsetTable.Rows.Count > 0)
                     {
                         dtPsetTable.WriteXml(stringWriter);
@@ -449,6 +459,8 @@ namespace STanalyser.General {
                         strXML = strXML.Replace("<DocumentElement>", EXPORT_ROOT_TAG_START);
                         strXML = strXML.Replace("</DocumentElement>", string.Empty);
                     }
+                    else
+                        strXML = EXPORT_LINE_START + EXPORT_ROOT_TAG_START;
 
                     // append tables
                     if (dtToolTable.Rows.Count > 0)
