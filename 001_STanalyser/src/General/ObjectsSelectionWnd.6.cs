@@ -400,11 +400,16 @@ namespace STanalyser.General {
 
                     // deviceids holds every checked row, so this filter keeps exactly the chosen
                     // devices and their link rows.
-                    filter = "DF_DeviceId not in (";
-                    foreach (int idx in deviceids) {
-                        filter += idx.ToString() + ",";
+                    if (deviceids.Count > 0) {
+                        filter = "DF_DeviceId not in (";
+                        foreach (int idx in deviceids) {
+                            filter += idx.ToString() + ",";
+                        }
+                        filter = filter.TrimEnd(new char[] { ',' }) + ")";
                     }
-                    filter = filter.TrimEnd(new char[] { ',' }) + ")";
+                    else {
+                        filter = "DF_DeviceId > 0";
+                    }
 
                     foreach (DataRow r in campaigndevicedt.Select(filter)) {
                         campdeviceR = ((DocumentDataCollector.DT_CampaignDeviceRow)r);
