@@ -473,7 +473,8 @@ namespace STanalyser.General
 					}
 				}
 				// Check linked tool
-				else if (this._importDataSetObjects.DT_ToolCampaign.Rows.Count > 0)
+				if ((campaignStatus == ObjectStatus.New || campaignStatus == ObjectStatus.Existent) &&
+				    this._importDataSetObjects.DT_ToolCampaign.Rows.Count > 0)
 				{
 					foreach (DocumentDataCollector.DT_ToolRow toolRow in this._importDataSetObjects.DT_Tool.Rows)
 					{
