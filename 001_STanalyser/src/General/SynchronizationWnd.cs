@@ -1737,8 +1737,9 @@ namespace STanalyser.General
                             {
                                 try
                                 {
-                                    freePos = usedResultIds.Find(x => usedResultIds[x + 1] - usedResultIds[x] > 1);
-                                    freeRowId = usedResultIds[freePos] + 1;
+                                    usedResultIds.Sort();
+                                    freePos = Enumerable.Range(0, usedResultIds.Count).Where(p => usedResultIds[p] != p + 1).DefaultIfEmpty(-1).First();
+                                    freeRowId = (freePos >= 0) ? freePos + 1 : usedResultIds.Max() + 1;
                                 }
                                 catch
                                 {
