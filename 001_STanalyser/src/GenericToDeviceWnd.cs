@@ -1169,6 +1169,12 @@ namespace STanalyser
 			}
 			catch (Exception ex)
 			{
+				// Reopen the database connection closed before the copy
+				if (DatabaseManager.Instance.ConnectionState != ConnectionState.Open)
+				{
+					DatabaseManager.Instance.ConnectionString = _mainFrame.GetDbConnectionString();
+					DatabaseManager.Instance.OpenConnection();
+				}
 				if (StartSTanalyserManagement.LogEnabled)
 				{
 					Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - An error is occurred creating database backup!");
