@@ -186,6 +186,20 @@ namespace STanalyser
 
             catch
             {
+                pictureBoxZero.Image = Resources.little_ball_white_15x15;
+                pictureBoxOverload.Image = Resources.little_ball_white_15x15;
+                pictureBoxSupercap.Image = Resources.little_ball_white_15x15;
+                pictureBoxBattery.Image = Resources.little_ball_white_15x15;
+                pictureBoxCalibration.Image = Resources.little_ball_white_15x15;
+                pictureBoxWLAN.Image = Resources.little_ball_white_15x15;
+                pictureBoxRTC.Image = Resources.little_ball_white_15x15;
+                pictureBoxRotor.Image = Resources.little_ball_white_15x15;
+                pictureBoxEEPROM.Image = Resources.little_ball_white_15x15;
+                pictureBoxMMC.Image = Resources.little_ball_white_15x15;
+                pictureBoxFileSystem.Image = Resources.little_ball_white_15x15;
+                pictureBoxGyroscope.Image = Resources.little_ball_white_15x15;
+                pictureBoxEncoder.Image = Resources.little_ball_white_15x15;
+                pictureBoxCalibrationExpired.Image = Resources.little_ball_white_15x15;
             }
         }
 
