@@ -74,10 +74,11 @@ namespace STanalyser
                     //Ricerco il tool che vogliono cancellare
                     selectString = "DF_ToolId = " + toolId.ToString();
                     DataRow[] toolToDel = DataSourceManager.GetCurrentDataSource.DT_Tool.Select(selectString);
-                    // All local table edits run only when exactly one tool row matches; with zero
-                    // or several matches nothing is removed locally, yet the database or device
-                    // deletion below still runs for toolId.
-                    if (toolToDel.Length == 1)
+                    // All local table edits run only when exactly one tool row matches and the
+                    // device accepted the deletion; with zero or several matches nothing is removed
+                    // locally, yet the database or device deletion still runs for toolId.
+                    bool deviceDeleteFailed = RBUSTanalyzerManagement.RBUAppMode == RBUSTanalyzerManagement.RBUApplicationModes.STA && StartSTanalyserManagement.STAProtocol.DeleteTool(toolId) != CallResult.OK;
+                    if (toolToDel.Length == 1 && !deviceDeleteFailed)
                     {
                         //Cancello dalla tabella dei Tool ..............................................
                         serialNumber = ((DT_ToolRow)toolToDel[0]).DF_SerialNumber;
@@ -155,7 +156,7 @@ namespace STanalyser
                     }
                     else if (RBUSTanalyzerManagement.RBUAppMode == RBUSTanalyzerManagement.RBUApplicationModes.STA)
                     {
-                        if (StartSTanalyserManagement.STAProtocol.DeleteTool(toolId) == CallResult.OK)
+                        if (!deviceDeleteFailed)
                         {
                             if (StartSTanalyserManagement.LogEnabled)
                             {
@@ -169,6 +170,7 @@ namespace STanalyser
                                 Log.InfoMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - TOOL OBJECT deletion ERROR!");
                             }
                             BaseObjectsUIBLM.Utilities.Critical(BaseObjectsUIBLM.Utilities.GetLocalizedStringResource("ID_ERROR_TOOL_SAVE"));
+                            return;
                         }
 
                     }
