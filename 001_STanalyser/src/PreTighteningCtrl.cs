@@ -36,7 +36,7 @@ namespace STanalyser
 
         #region Constructors
         /// <summary>
-        /// If torqueTarget is 0 or less, the dialog falls back to a quarter of the device capacity.
+        /// If torqueTarget is 0 or less, the dialog falls back to a quarter of the upper limit.
         /// </summary>
         public PreTighteningCtrl(double lowerLimit, double upperLimit, double deviceCapacity, string unitOfMrasure, bool residualStrategy, bool onlyTorque, double torqueTarget = 0)
         {

@@ -25,7 +25,7 @@ namespace STanalyser
         {
             InitializeComponent();
             LowerLimit = lowerLimit;
-            UpperLimit = deviceCapacity;
+            UpperLimit = upperLimit;
             DeviceCapacity = deviceCapacity;
             AngleThreshold = 0;
             TorqueMin = 0;
