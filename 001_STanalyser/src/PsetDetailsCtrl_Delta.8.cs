@@ -28,6 +28,7 @@ namespace STanalyser
             double _oldtemporaryvalue;
             double _newtemporaryvalue;
             double _currentvalue;
+            double _textvalue;
 
             if (groupBoxToleranceTorque.Enabled)
             {
@@ -36,11 +37,11 @@ namespace STanalyser
                     if (!string.IsNullOrEmpty(comboBoxToleranceTorque.Tag.ToString()))
                     {
                         // Tag keeps the unrounded value in the current unit, and Text shows it
-                        // rounded to two decimals. When Text still equals the rounded Tag, the
-                        // user has not edited it, so the full-precision Tag is converted. This
+                        // rounded to two decimals. When Text still equals the rounded Tag, or is
+                        // not a number, the full-precision Tag is converted. This
                         // keeps repeated unit switches from piling up rounding error.
                         _currentvalue = Math.Round(Convert.ToDouble(comboBoxToleranceTorque.Tag), 2);
-                        if (_currentvalue == Convert.ToDouble(comboBoxToleranceTorque.Text.Trim(), Thread.CurrentThread.CurrentUICulture))
+                        if (!double.TryParse(comboBoxToleranceTorque.Text.Trim(), System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, Thread.CurrentThread.CurrentUICulture, out _textvalue) || _currentvalue == _textvalue)
                         {
                             _oldtemporaryvalue = Convert.ToDouble(comboBoxToleranceTorque.Tag) / coeffConvOld;
                         }
@@ -49,7 +50,7 @@ namespace STanalyser
                             // Text differs from the rounded Tag, so the user typed a new value and
                             // it replaces the stored one. Parsing uses the UI culture, so the
                             // decimal separator follows the interface language.
-                            _oldtemporaryvalue = Convert.ToDouble(comboBoxToleranceTorque.Text.Trim(), Thread.CurrentThread.CurrentUICulture) / coeffConvOld;
+                            _oldtemporaryvalue = _textvalue / coeffConvOld;
                         }
                         // The value is divided by the old coefficient and multiplied by the new
                         // one. With Tag 10.004, old coefficient 1 and new coefficient 2, Tag
