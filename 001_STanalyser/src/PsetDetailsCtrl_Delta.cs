@@ -670,10 +670,11 @@ namespace STanalyser
                     LoadCheckTypes(false);
                     if (oBatchCount.CheckState != CheckState.Checked)
                         oBatchCount.CheckState = CheckState.Checked;
-                    // Convert.ToInt32 throws when the batch size text is empty or not a number.
-                    if (Convert.ToInt32(oBatchSize.Text) < SPC_MIN_BATCH_SIZE)
+                    // A batch size text that is empty or not a number is treated as below the minimum.
+                    int batchSize;
+                    if (!int.TryParse(oBatchSize.Text, out batchSize) || batchSize < SPC_MIN_BATCH_SIZE)
                         oBatchSize.Text = SPC_MIN_BATCH_SIZE.ToString();
-                    else if (Convert.ToInt32(oBatchSize.Text) > SPC_MAX_BATCH_SIZE)
+                    else if (batchSize > SPC_MAX_BATCH_SIZE)
                         oBatchSize.Text = SPC_MAX_BATCH_SIZE.ToString();
                     oBatchCount.Enabled = false;
                     comboBoxStatisticType.Enabled = false;
