@@ -46,6 +46,10 @@ namespace STanalyser
 
             #region Control Visibility and comboBox loading by selected control strategy
 
+            // The end-time lower limit is reset from the value stored in the Tag, so that the
+            // 2.0 limit set for fractional thread does not carry over to other strategies.
+            oEndTime.ValueMinorEqual = Convert.ToDouble(this.oEndTime.Tag);
+
             // VDI strategies: calibration and test type are locked, and the check-angle option is
             // available. With defaults, VDI_10Percent is torque only and the other VDI levels are
             // torque and angle.
@@ -176,13 +180,14 @@ namespace STanalyser
                     }
 
                     // The hand-angle-by-VIN strategy forces batch counting on and clamps the batch
-                    // size to the range 10..FREE_ANGLE_MAX_BATCH_SIZE. Convert.ToInt32 throws if
-                    // the box text is empty or not numeric.
-                    if (Convert.ToInt32(oBatchSize.Text) < 10)
+                    // size to the range 10..FREE_ANGLE_MAX_BATCH_SIZE. Empty or non-numeric box
+                    // text is treated as below the range.
+                    int batchSize;
+                    if (!int.TryParse(oBatchSize.Text, out batchSize) || batchSize < 10)
                     {
                         this.oBatchSize.Text = 10.ToString();
                     }
-                    else if (Convert.ToInt32(oBatchSize.Text) > FREE_ANGLE_MAX_BATCH_SIZE)
+                    else if (batchSize > FREE_ANGLE_MAX_BATCH_SIZE)
                     {
                         this.oBatchSize.Text = FREE_ANGLE_MAX_BATCH_SIZE.ToString();
                     }
@@ -193,10 +198,6 @@ namespace STanalyser
                 {
                     oBatchCount.Enabled = true;
                 }
-
-                // The end-time lower limit is reset from the value stored in the Tag, so that the
-                // 2.0 limit set for fractional thread does not carry over to other strategies.
-                oEndTime.ValueMinorEqual = Convert.ToDouble(this.oEndTime.Tag);
 
                 if (strategyInfo.StrategyId == Convert.ToInt16(DataCollectorStrategies.Cmcm_FractionalThread))
                 {
