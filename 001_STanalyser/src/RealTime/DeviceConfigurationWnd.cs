@@ -1110,14 +1110,14 @@ namespace STanalyser.RealTime
                         minimumRTT = _roundTripTimeList.Min();
 
                         // Both bounds are -1 only when no ping got a reply. Otherwise the run is
-                        // adequate only if the slowest round trip is within
-                        // DIAGNOSTIC_PING_TIMEOUT (10 ms). Example: a maximum of 12 ms is reported
-                        // as inadequate.
+                        // adequate only if every ping got a reply and the slowest round trip is
+                        // within DIAGNOSTIC_PING_TIMEOUT (10 ms). Example: a maximum of 12 ms, or
+                        // any ping without a reply, is reported as inadequate.
                         if ((minimumRTT == -1) && (maximumRTT == -1))
                         {
                             message = Utilities.GetLocalizedStringResource("NETWORK_QUALITY_CHECK_KO");
                         }
-                        else if (maximumRTT <= DIAGNOSTIC_PING_TIMEOUT)
+                        else if ((minimumRTT >= 0) && (maximumRTT <= DIAGNOSTIC_PING_TIMEOUT))
                         {
                             message = Utilities.GetLocalizedStringResource("NETWORK_QUALITY_OUTCOME_ADEQUATE");
                         }
