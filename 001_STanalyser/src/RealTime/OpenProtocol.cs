@@ -1238,6 +1238,8 @@ namespace STanalyser.RealTime
                         // the frame was recognised.
                         if (dataRx[i] == OpenProtocol.NUL)
                         {
+                            try
+                            {
                             // we received a whole message
                             rawCommand = Encoding.ASCII.GetString(_inputBytes.ToArray());
                             // commandStart is the offset of the matched header inside the frame.
@@ -1258,7 +1260,7 @@ namespace STanalyser.RealTime
                                     // field, so offsets in ParseCommand count from the frame
                                     // start. This assumes the header was found at index 4 or later
                                     // and that at least 66 characters follow. Otherwise Substring
-                                    // throws and the catch below ends processing of this read.
+                                    // throws and the catch below drops this frame.
                                     command = rawCommand.Substring(commandStart - 4, currentLength);
                                     // The loop stops one short of Count to skip the terminating
                                     // NUL. It also makes _inputBytes[j + 1] always a valid index
@@ -1307,9 +1309,17 @@ namespace STanalyser.RealTime
 
                                 ParseCommand(command, commandCode);
                             }
+                            }
+                            catch (Exception ex)
+                            {
+                                LoggerAppendLine(ex.ToString());
+                            }
+                            finally
+                            {
                             // The buffer is reset after every NUL, recognised or not, so the next
                             // message starts from an empty buffer.
                             _inputBytes.Clear();
+                            }
                         }
                     }
                 }
