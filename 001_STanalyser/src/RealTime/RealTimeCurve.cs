@@ -323,8 +323,8 @@ namespace STanalyser.RealTime
         /// <summary>
         /// Runs on the worker thread as a polling state machine. ManageCommandReceived, on the
         /// protocol's own thread, advances status when replies arrive. Stop() sets Stopped from the
-        /// UI thread. Status is shared without a lock, which is why the DataTx and DataRx steps
-        /// check it before changing it.
+        /// UI thread, so the DataTx and DataRx steps check and change status under a lock that
+        /// Stop() also takes.
         /// </summary>
         private void backgroundWorker_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -506,9 +506,12 @@ namespace STanalyser.RealTime
                             // meantime. A reply handled on the protocol thread (for example
                             // Started or PsetSubscribed), or Stopped set by Stop(), must not be
                             // overwritten with DataRx.
-                            if (this._workingObject.status == WorkingStatus.DataTx)
+                            lock (this._workingObject)
                             {
-                                this._workingObject.status = WorkingStatus.DataRx;
+                                if (this._workingObject.status == WorkingStatus.DataTx)
+                                {
+                                    this._workingObject.status = WorkingStatus.DataRx;
+                                }
                             }
                             break;
                         case WorkingStatus.DataRx:
@@ -522,9 +525,12 @@ namespace STanalyser.RealTime
                             // Same guard as the transmit step: a status set by
                             // ManageCommandReceived while bytes were parsed wins over the switch
                             // back to DataTx.
-                            if (this._workingObject.status == WorkingStatus.DataRx)
+                            lock (this._workingObject)
                             {
-                                this._workingObject.status = WorkingStatus.DataTx;
+                                if (this._workingObject.status == WorkingStatus.DataRx)
+                                {
+                                    this._workingObject.status = WorkingStatus.DataTx;
+                                }
                             }
                             break;
                     }
@@ -959,7 +965,10 @@ namespace STanalyser.RealTime
                 
                 if (this.backgroundWorker.IsBusy)
                 {
-                    this._workingObject.status = WorkingStatus.Stopped;
+                    lock (this._workingObject)
+                    {
+                        this._workingObject.status = WorkingStatus.Stopped;
+                    }
                     this.backgroundWorker.CancelAsync();
                 }
             }
@@ -1676,7 +1685,7 @@ namespace STanalyser.RealTime
 
         /// <summary>
         /// Torque values and the angle threshold arrive in hundredths: "5000" becomes 50.00. Angle
-        /// min, max and target are parsed with the current UI culture; the others use en-GB. A
+        /// min, max and target are parsed with en-GB, like the others. A
         /// target at or below zero is replaced by the midpoint, so min 40.00 and max 60.00 give
         /// 50.00. On any exception every field shows the undefined text.
         /// </summary>
@@ -1692,9 +1701,9 @@ namespace STanalyser.RealTime
 
             try
             {
-                angleMin = Math.Round(Convert.ToDouble(this._psetSelected.AngleMin, this._currentCulture), 1);
-                angleMax = Math.Round(Convert.ToDouble(this._psetSelected.AngleMax, this._currentCulture), 1);
-                angleTarget = Math.Round(Convert.ToDouble(this._psetSelected.AngleTarget, this._currentCulture), 1);
+                angleMin = Math.Round(Convert.ToDouble(this._psetSelected.AngleMin, this._deviceCulture), 1);
+                angleMax = Math.Round(Convert.ToDouble(this._psetSelected.AngleMax, this._deviceCulture), 1);
+                angleTarget = Math.Round(Convert.ToDouble(this._psetSelected.AngleTarget, this._deviceCulture), 1);
                 angleThreshold = Math.Round(Convert.ToDouble(this._psetSelected.AngleThreshold, this._deviceCulture) / 100.0, 2);
                 torqueMin = Math.Round(Convert.ToDouble(this._psetSelected.TorqueMin, this._deviceCulture) / 100.0, 2);
                 torqueMax = Math.Round(Convert.ToDouble(this._psetSelected.TorqueMax, this._deviceCulture) / 100.0, 2);
