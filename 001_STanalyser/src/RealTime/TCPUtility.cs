@@ -56,7 +56,7 @@ namespace STanalyser.RealTime
                     }
 
                     // duration/life time
-                    reply += "duration<" + pingReply.RoundtripTime.ToString() + "ms TTL=" + pingReply.Options.Ttl.ToString() + "> ";
+                    reply += "duration<" + pingReply.RoundtripTime.ToString() + "ms TTL=" + (pingReply.Options != null ? pingReply.Options.Ttl.ToString() : string.Empty) + "> ";
 
                     // Only this branch sets success.
                     success = true;
@@ -119,7 +119,7 @@ namespace STanalyser.RealTime
                     }
 
                     // duration/life time
-                    reply += "duration<" + pingReply.RoundtripTime.ToString() + "ms TTL=" + pingReply.Options.Ttl.ToString() + "> ";
+                    reply += "duration<" + pingReply.RoundtripTime.ToString() + "ms TTL=" + (pingReply.Options != null ? pingReply.Options.Ttl.ToString() : string.Empty) + "> ";
 
                     roundTripTime = pingReply.RoundtripTime;
                     success = true;
