@@ -122,7 +122,7 @@ namespace STanalyser.RealTime
             SerialPort.Parity = Parity.None;
             SerialPort.StopBits = StopBits.One;
             _comInfoList = new List<COMInfo>();
-            // DataRx is raised through Invoke from serialPort_DataReceived, so ReadData always
+            // DataRx is raised through BeginInvoke from serialPort_DataReceived, so ReadData always
             // runs on the UI thread.
             this.DataRx += ReadData;
             _lastCmd = CmdIndex.None;
@@ -308,9 +308,14 @@ namespace STanalyser.RealTime
                             // handshake is OR, then DT, then BP, with no user action in between.
                             SendData(CmdIndex.DeviceType);
                         }
+                        else
+                        {
+                            buttonStart.Enabled = true;
+                        }
                     }
                     else
                     {
+                        buttonStart.Enabled = true;
                         MessageBox.Show("Device answered in wrong mode to OR command", Application.ProductName + " - " + Application.ProductVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
 
@@ -335,9 +340,14 @@ namespace STanalyser.RealTime
                                 MessageBox.Show("The connected device is NOT WRT!", Application.ProductName + " - " + Application.ProductVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             }
                         }
+                        else
+                        {
+                            buttonStart.Enabled = true;
+                        }
                     }
                     else
                     {
+                        buttonStart.Enabled = true;
                         MessageBox.Show("Device answered in wrong mode to DT command", Application.ProductName + " - " + Application.ProductVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
 
@@ -400,7 +410,7 @@ namespace STanalyser.RealTime
                     break;
 
                 case CmdIndex.LastResult:
-                    if (result.Length != 0)
+                    if (result.Length >= 8)
                     {
                         if (result[0].TrimStart(Convert.ToChar(STX)).StartsWith("LR"))
                         {
@@ -668,6 +678,7 @@ namespace STanalyser.RealTime
                 numericUpDownBS.Minimum = 3;
                 numericUpDownBS.Maximum = 99;
             }
+            comboBoxCuttingFrequency.Enabled = true;
             if (comboBoxControlStrategy.SelectedIndex == (int)StrategyIndex.Peak)
             {
                 // Each strategy fills its own list of filter frequencies and default. The selected
@@ -799,24 +810,25 @@ namespace STanalyser.RealTime
         /// </summary>
         private void serialPort_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
-            // This handler runs on the serial port's worker thread. Invoke runs ReadData on the UI
-            // thread so it can touch the controls.
+            // This handler runs on the serial port's worker thread. BeginInvoke runs ReadData on the
+            // UI thread so it can touch the controls.
             try
             {
                 // The buffer is cleared on every event. A reply split across two DataReceived
                 // events is therefore parsed as two separate fragments.
-                this._rxBuffer = string.Empty;
+                string received = string.Empty;
                 foreach (char Car in this.SerialPort.ReadExisting().ToCharArray())
                 {
-                    this._rxBuffer += Car.ToString();
+                    received += Car.ToString();
                     // CR LF after each ETX only breaks the log display into lines. Convert.ToByte
                     // throws for a char above 255, and the catch below reports it.
                     if (Convert.ToByte(Car) == ETX)
                     {
-                        this._rxBuffer = this._rxBuffer + CR + LF;
+                        received = received + CR + LF;
                     }
                 }
-                this.Invoke(DataRx);
+                // ReadData runs later, so it gets this event's text, not what the next event reads.
+                this.BeginInvoke((MethodInvoker)delegate { this._rxBuffer = received; DataRx(); });
             }
             catch (Exception ex)
             {
