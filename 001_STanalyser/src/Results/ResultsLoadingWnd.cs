@@ -72,6 +72,11 @@ namespace STanalyser.Results
         private readonly Boolean _resultsStatus;
 
         /// <summary>
+        /// True when the last device status reply was read in full, with a date for every flagged result.
+        /// </summary>
+        private Boolean _deviceStatusComplete;
+
+        /// <summary>
         /// Required designer variable.
         /// </summary>
         private IContainer components;
@@ -138,9 +143,12 @@ namespace STanalyser.Results
             if (this._resultsStatus)
             {
                 deviceResults = this.GetDeviceResultsByStatus();
-                // Every memory row whose ID is not a key of deviceResults is removed. An empty
-                // dictionary therefore clears all rows held in memory.
-                this.DeleteMemoryResults(deviceResults);
+                // Every memory row whose ID is not a key of deviceResults is removed, but only when
+                // the device status was read in full.
+                if (this._deviceStatusComplete)
+                {
+                    this.DeleteMemoryResults(deviceResults);
+                }
 
                 foreach (Int32 resultId in deviceResults.Keys)
                 {
@@ -255,6 +263,8 @@ namespace STanalyser.Results
             String statusList = String.Empty;
             DateTime newTime = DateTime.Now;
             Dictionary<Int32, DateTime> deviceResults = new Dictionary<int, DateTime>();
+            Boolean complete = true;
+            this._deviceStatusComplete = false;
             
             try
             {
@@ -298,12 +308,18 @@ namespace STanalyser.Results
                                 DateTime dateTime = new DateTime(Convert.ToInt32(results[index].Substring(4, 4)), Convert.ToInt32(results[index].Substring(2, 2)), Convert.ToInt32(results[index].Substring(0, 2)), Convert.ToInt32(results[index].Substring(8, 2)), Convert.ToInt32(results[index].Substring(10, 2)), Convert.ToInt32(results[index].Substring(12, 2)));
                                 deviceResults.Add(i + 1, dateTime);
                             }
+                            else
+                            {
+                                complete = false;
+                            }
 
                             index++;
                         }
 
                         i++;
                     }
+
+                    this._deviceStatusComplete = complete;
                 }
             }
             catch (Exception ex)
