@@ -70,6 +70,7 @@ namespace STanalyser.Results
             string[] resultsStatus = null;
             string bitVal = string.Empty;
             RBUStructure conn = new RBUStructure();
+            _count = 0;
 
             try
             {
@@ -117,8 +118,8 @@ namespace STanalyser.Results
                                         // takes up its bit.
                                         if (resultsStatus[a].Length == 14)
                                         {
-                                            // _count is never reset in this method, so it adds to
-                                            // whatever value the field already held.
+                                            // _count is reset at the start of this method, so it
+                                            // holds only the registers counted in this call.
                                             _count++;
                                         }
                                         a++;
@@ -135,8 +136,7 @@ namespace STanalyser.Results
                 // still decides the return value.
                 MessageBox.Show(ex.Message, Application.ProductName + " - " + Application.ProductVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
-            // True when at least one 14-character result register has been counted, in this call
-            // or an earlier one.
+            // True when at least one 14-character result register has been counted in this call.
             return (_count > 0) ? true : false;
         }
         /// <summary>
