@@ -1192,9 +1192,9 @@ namespace STanalyser.Statistics
             consideredValue = maximumConsideredValue / _intrinsicStandardDeviation;
             // The homogeneity flag is set only when at least three sets exist, the set count is at
             // most 51 and the ratio of the largest squared deviation to the summed set variances
-            // is within the table entry at index (number of sets - 3); otherwise it keeps the
+            // is within the table entry indexed by the number of sets; otherwise it keeps the
             // false set by ResetValues.
-            if ((_measurements.Count >= _minNumberOfSet * _defaultSizeOfSet) && (_numberOfSets <= _fCoefficientMaxLimit) && (consideredValue <= _fCoefficient[_numberOfSets - _minNumberOfSet]))
+            if ((_measurements.Count >= _minNumberOfSet * _defaultSizeOfSet) && (_numberOfSets <= _fCoefficientMaxLimit) && (consideredValue <= _fCoefficient[_numberOfSets]))
             {
                 _homogeneousCheck = true;
             }
