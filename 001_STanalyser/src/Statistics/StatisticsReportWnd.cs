@@ -276,20 +276,20 @@ namespace STanalyser.Statistics
 
                 // String.Replace swaps every occurrence of a token and matches case, so token
                 // spellings must match the template exactly.
-                reportRDLC = reportRDLC.Replace("#CARD#", _freeAngleCardNumber);
+                reportRDLC = reportRDLC.Replace("#CARD#", System.Security.SecurityElement.Escape(_freeAngleCardNumber));
                 // The date and time come from two separate reads of the clock, formatted in the
                 // thread's current culture.
                 reportRDLC = reportRDLC.Replace("#DATE#", DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToShortTimeString());
-                reportRDLC = reportRDLC.Replace("#TOOL_MANUF#", _freeAngleToolManufacturer);
-                reportRDLC = reportRDLC.Replace("#TOOL_MODEL#", _freeAngleToolModel);
-                reportRDLC = reportRDLC.Replace("#TOOL_SN#", _freeAngleToolSN);
-                reportRDLC = reportRDLC.Replace("#CALIB_CERTIF#", _freeAngleTransducerCertificate);
-                reportRDLC = reportRDLC.Replace("#CALIB_VALID#", _freeAngleTransducerValidity);
-                reportRDLC = reportRDLC.Replace("#TRANS_MANUF#", _freeAngleTransducerManufacturer);
-                reportRDLC = reportRDLC.Replace("#TRANS_MODEL#", _freeAngleTransducerModel);
-                reportRDLC = reportRDLC.Replace("#TRANS_SN#", _freeAngleTransducerSN);
-                reportRDLC = reportRDLC.Replace("#LINE#", _freeAngleStationLine);
-                reportRDLC = reportRDLC.Replace("#NOTE#", _freeAngleStationNotes);
+                reportRDLC = reportRDLC.Replace("#TOOL_MANUF#", System.Security.SecurityElement.Escape(_freeAngleToolManufacturer));
+                reportRDLC = reportRDLC.Replace("#TOOL_MODEL#", System.Security.SecurityElement.Escape(_freeAngleToolModel));
+                reportRDLC = reportRDLC.Replace("#TOOL_SN#", System.Security.SecurityElement.Escape(_freeAngleToolSN));
+                reportRDLC = reportRDLC.Replace("#CALIB_CERTIF#", System.Security.SecurityElement.Escape(_freeAngleTransducerCertificate));
+                reportRDLC = reportRDLC.Replace("#CALIB_VALID#", System.Security.SecurityElement.Escape(_freeAngleTransducerValidity));
+                reportRDLC = reportRDLC.Replace("#TRANS_MANUF#", System.Security.SecurityElement.Escape(_freeAngleTransducerManufacturer));
+                reportRDLC = reportRDLC.Replace("#TRANS_MODEL#", System.Security.SecurityElement.Escape(_freeAngleTransducerModel));
+                reportRDLC = reportRDLC.Replace("#TRANS_SN#", System.Security.SecurityElement.Escape(_freeAngleTransducerSN));
+                reportRDLC = reportRDLC.Replace("#LINE#", System.Security.SecurityElement.Escape(_freeAngleStationLine));
+                reportRDLC = reportRDLC.Replace("#NOTE#", System.Security.SecurityElement.Escape(_freeAngleStationNotes));
                 
                 i = 0;
                 // SortedDictionary yields its keys in ascending time order, so slot 01 is the
@@ -340,7 +340,7 @@ namespace STanalyser.Statistics
                     reportRDLC = reportRDLC.Replace("#OK#", "X");
                 }
 
-                reportRDLC = reportRDLC.Replace("#SIGNATURE#", _freeAngleSignature);
+                reportRDLC = reportRDLC.Replace("#SIGNATURE#", System.Security.SecurityElement.Escape(_freeAngleSignature));
 
                 // Blanks every token the fill steps above did not reach, so the viewer never shows
                 // raw placeholders. This must stay after all the fills, or it would erase tokens
