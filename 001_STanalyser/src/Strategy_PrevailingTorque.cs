@@ -1138,12 +1138,12 @@ namespace STanalyser
                 this.oErrorProvider.SetIconPadding(this.oMinCMKAngle, 4);
                 this.oErrorProvider.SetError(this.oMinCMKAngle, this.oMinCMKAngle.ErrorMessage);
             }
-            else if (Convert.ToDouble(this.oCycleStart.Text.Trim(), Thread.CurrentThread.CurrentUICulture) > Convert.ToDouble(this.oStartFinalAngle.Text.Trim(), Thread.CurrentThread.CurrentUICulture))
+            else if (this.oStartFinalAngle.Enabled && Convert.ToDouble(this.oCycleStart.Text.Trim(), Thread.CurrentThread.CurrentUICulture) > Convert.ToDouble(this.oStartFinalAngle.Text.Trim(), Thread.CurrentThread.CurrentUICulture))
             {
                 // The ordering rules are reached only when every field passed its own tests: cycle
-                // start ≤ start final angle ≤ min torque ≤ max torque ≤ change screw, then min
-                // angle ≤ target angle ≤ max angle. Equal values pass, and both fields of a
-                // failing pair get the icon.
+                // start ≤ start final angle (only while start final angle is enabled) ≤ min torque
+                // ≤ max torque ≤ change screw, then min angle ≤ target angle ≤ max angle. Equal
+                // values pass, and both fields of a failing pair get the icon.
                 ok = false;
                 this.oErrorProvider.BlinkStyle = ErrorBlinkStyle.BlinkIfDifferentError;
                 this.oErrorProvider.SetIconAlignment(this.oCycleStart, ErrorIconAlignment.MiddleLeft);
