@@ -589,9 +589,9 @@ namespace STanalyser
                 if (((PsetDetailsCtrl_Dwta)_parentUserCtrl).CurrentPsetRow.DF_Class != ((PsetDetailsCtrl_Dwta)_parentUserCtrl).CurrentPsetRow.DF_UnitOfMeasure)
                 {
                     // Afterwards DF_Class is set to DF_UnitOfMeasure, so the next load does not
-                    // convert again. AcceptChanges commits every pending change on the row and
-                    // leaves it Unchanged. Only DF_Class is written back; the converted torques
-                    // are held in the text boxes.
+                    // convert again. The converted torques and vibration value are written back
+                    // with it, and AcceptChanges commits every pending change on the row and
+                    // leaves it Unchanged.
                     this.oCycleStart.Text = ((PsetDetailsCtrl_Dwta)_parentUserCtrl).ApplyTorqueValueConversion(((PsetDetailsCtrl_Dwta)_parentUserCtrl).CurrentPsetRow.DF_Cycle_Start,
                                                                                                                ((PsetDetailsCtrl_Dwta)_parentUserCtrl).CurrentPsetRow.DF_Class,
                                                                                                                ((PsetDetailsCtrl_Dwta)_parentUserCtrl).CurrentPsetRow.DF_UnitOfMeasure,
@@ -623,6 +623,13 @@ namespace STanalyser
                                                                                                                 oChangeScrew.ValueMinorEqual).ToString("F2", Thread.CurrentThread.CurrentUICulture);
 
                     ((PsetDetailsCtrl_Dwta)_parentUserCtrl).CurrentPsetRow.DF_Class = ((PsetDetailsCtrl_Dwta)_parentUserCtrl).CurrentPsetRow.DF_UnitOfMeasure;
+                    ((PsetDetailsCtrl_Dwta)_parentUserCtrl).CurrentPsetRow.DF_Cycle_Start = CycleStart;
+                    ((PsetDetailsCtrl_Dwta)_parentUserCtrl).CurrentPsetRow.DF_Min_Torque = MinTorque;
+                    ((PsetDetailsCtrl_Dwta)_parentUserCtrl).CurrentPsetRow.DF_Target_Torque = TargetTorque;
+                    ((PsetDetailsCtrl_Dwta)_parentUserCtrl).CurrentPsetRow.DF_Max_Torque = MaxTorque;
+                    ((PsetDetailsCtrl_Dwta)_parentUserCtrl).CurrentPsetRow.DF_ChangeScrew = ChangeScrew;
+                    if (groupBoxVibrationStart.Visible && textBoxVibrationStartValue.Enabled && !String.IsNullOrEmpty(((PsetDetailsCtrl_Dwta)_parentUserCtrl).CurrentPsetRow.DF_TransducerSN.Trim()))
+                        ((PsetDetailsCtrl_Dwta)_parentUserCtrl).CurrentPsetRow.DF_TransducerSN = VibrationStartValue.ToString(new System.Globalization.CultureInfo("en-GB"));
                     ((PsetDetailsCtrl_Dwta)_parentUserCtrl).CurrentPsetRow.AcceptChanges();
                 }
                 else
@@ -1777,10 +1784,12 @@ namespace STanalyser
                 // only when needed to keep the order CheckSettings requires. Example: cycle start
                 // 5 with a new min of 3.00 becomes 3.00; change screw 40 with a new max of 45
                 // becomes 45.00.
-                if (this.CycleStart > ((PreTighteningCtrl)this.groupBoxPretightening.Controls[0]).TorqueMin)
+                double dCycleStart;
+                if (Double.TryParse(this.oCycleStart.Text, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, Thread.CurrentThread.CurrentUICulture, out dCycleStart) && dCycleStart > ((PreTighteningCtrl)this.groupBoxPretightening.Controls[0]).TorqueMin)
                     this.oCycleStart.Text = this.oMinTorque.Text;
 
-                if (this.ChangeScrew < ((PreTighteningCtrl)this.groupBoxPretightening.Controls[0]).TorqueMax)
+                double dChangeScrew;
+                if (Double.TryParse(this.oChangeScrew.Text, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, Thread.CurrentThread.CurrentUICulture, out dChangeScrew) && dChangeScrew < ((PreTighteningCtrl)this.groupBoxPretightening.Controls[0]).TorqueMax)
                     this.oChangeScrew.Text = this.oMaxTorque.Text;
             }
         }
