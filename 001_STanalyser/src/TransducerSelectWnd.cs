@@ -242,6 +242,7 @@ namespace STanalyser
             oListViewTransducers.Columns[2].ImageIndex = -1;
 
             //Clear the list of transducers
+            this._checkedCount -= oListViewTransducers.CheckedItems.Count;
             oListViewTransducers.Items.Clear();
             // Lets the cleared list repaint before the table is filtered.
             Application.DoEvents();
@@ -350,6 +351,7 @@ namespace STanalyser
 
             ListViewItem item = null;
 
+            this._checkedCount -= oListViewTransducers.CheckedItems.Count;
             oListViewTransducers.Items.Clear();
 
             cmdText = "DF_DeviceId = " + this._deviceId.ToString();
