@@ -215,10 +215,9 @@ namespace STanalyser
                 {// Close all windows or type window
                     if (typeFormToClose != null)
                     {
-                        // With a type given, a window matches only when formIDToClose is zero or
-                        // negative. A positive ID therefore closes nothing of that type, and the
-                        // recheck pass below then reports true.
-                        if (i.GetType() == typeFormToClose && formIDToClose <= 0)
+                        // With a type given, a window matches when formIDToClose is zero or
+                        // negative, or when a positive ID equals the window's ObjectID.
+                        if (i.GetType() == typeFormToClose && MatchesFormID(i, formIDToClose))
                         {
                             i.Close();
                         }
@@ -248,7 +247,7 @@ namespace STanalyser
                     {
                         // The recheck uses the same match rule as the close pass, so the result
                         // agrees with what was attempted.
-                        if (i.GetType() == typeFormToClose && formIDToClose <= 0)
+                        if (i.GetType() == typeFormToClose && MatchesFormID(i, formIDToClose))
                         {
                             bolReturn = false;
                             break;
@@ -262,6 +261,17 @@ namespace STanalyser
                 }
             }
             return bolReturn;
+        }
+
+        private static bool MatchesFormID(System.Windows.Forms.Form form, short formID)
+        {
+            if (formID <= 0) return true;
+            Type t = form.GetType();
+            if (t == typeof(GeneralSettingWnd)) return Convert.ToInt16(((GeneralSettingWnd)form).ObjectID) == formID;
+            if (t == typeof(IPConfigWnd)) return Convert.ToInt16(((IPConfigWnd)form).ObjectID) == formID;
+            if (t == typeof(InformationSettingWnd)) return Convert.ToInt16(((InformationSettingWnd)form).ObjectID) == formID;
+            if (t == typeof(MemorySettingWnd)) return Convert.ToInt16(((MemorySettingWnd)form).ObjectID) == formID;
+            return false;
         }
 
         /// <summary>
