@@ -481,6 +481,11 @@ namespace STanalyser
                     }
                 }
 
+                if (_selectedChannels[(int)ChannelsMappingIndex.Channel014])
+                {
+                    checkBoxChannel14.Checked = true;
+                }
+
                 // Sub-bands whose flag is false are not restored, even if the list marks their
                 // channels. Because their group is disabled, they stay unchecked and are saved as
                 // false.
@@ -682,6 +687,11 @@ namespace STanalyser
             if (checkBoxChannel13.Checked)
             {
                 _selectedChannels[(int)ChannelsMappingIndex.Channel013] = true;
+            }
+
+            if (checkBoxChannel14.Checked)
+            {
+                _selectedChannels[(int)ChannelsMappingIndex.Channel014] = true;
             }
 
             if (checkBoxChannel36.Checked)
