@@ -907,7 +907,7 @@ namespace STanalyser
                         // the outer catch turns that into a false result.
                         csp = (RSACryptoServiceProvider)cert.PrivateKey;
                         MemoryStream keyStream = ExportPrivateKey(csp);
-                        File.WriteAllBytes(fileNamePrivK, keyStream.GetBuffer());
+                        File.WriteAllBytes(fileNamePrivK, keyStream.ToArray());
                         textBoxKey.Text = fileNamePrivK;
                         retvalue = true;
                     }
