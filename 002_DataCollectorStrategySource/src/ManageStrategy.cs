@@ -162,7 +162,7 @@ namespace DataCollectorStrategySource
 			{
 				ReadStrategiesSource(ciRequired);
 
-				if ((_listStrat != null) && (_listStrat.Length != 0))
+				if ((_listStrat != null) && (_listStrat.Length != 0) && onlyRequired)
 				{
 					foreach (StrategyDetail ss in _listStrat)
 					{
