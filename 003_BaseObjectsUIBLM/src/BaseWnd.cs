@@ -138,9 +138,10 @@ namespace BaseObjectsUIBLM
                     ObjLocalTextBox.ForceControlValidate();
                 }
 
-                // Cleared so that the next call searches again.
-                ObjLocalTextBox = null;
             }
+
+            // Cleared so that the next call searches again.
+            ObjLocalTextBox = null;
             
             return TextBoxLocal;
         }
@@ -173,6 +174,8 @@ namespace BaseObjectsUIBLM
                 if(ConfirmationClosing != null)                
                     ConfirmationClosing(this, e, Utilities.ConfirmationBoxWithCancel(Utilities.GetLocalizedStringResource("IDS_CONFIRM_CHANGES")));                
             }
+
+            base.OnClosing(e);
         }
 
         protected override void Dispose(bool disposing)
