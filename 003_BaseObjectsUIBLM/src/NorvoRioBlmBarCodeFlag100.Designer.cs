@@ -2737,7 +2737,11 @@ namespace BaseObjectsUIBLM
             get { return _values; }
             set
             {
+                bool prevReadOnly = _readOnly;
+                _readOnly = false;
+                ResetFlags(false);
                 SetFlags(value);
+                _readOnly = prevReadOnly;
                 _values = value;
                 if (DesignMode == false)
                     _initialized = true;
@@ -2769,7 +2773,7 @@ namespace BaseObjectsUIBLM
         }
 
         private bool _initialized;
-        private byte _maxSelectionsAllowed;
+        private byte _maxSelectionsAllowed = 1;
         /// <summary>
         /// Numero massimo di selezioni consentite (è un valore compreso tra 1 e 50)
         /// </summary>
