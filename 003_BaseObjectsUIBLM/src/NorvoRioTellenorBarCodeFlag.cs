@@ -137,8 +137,13 @@ namespace BaseObjectsUIBLM
 				// P_Initialized is set, so this load raises no BarCodeFlagClick.
 				if( Created && !P_Initialized )
 				{
+					bool bReadOnly = P_ReadOnly;
+
+					P_ReadOnly = false;
 
 					SetFlags( value );
+
+					P_ReadOnly = bReadOnly;
 
 					P_Value = value;
 
@@ -158,7 +163,16 @@ namespace BaseObjectsUIBLM
 			}
 			set
 			{
+				bool bReadOnly = P_ReadOnly;
+
+				P_ReadOnly = false;
+
+				if( !DesignMode )
+					ResetFlags( false );
+
 				SetFlags( value );
+
+				P_ReadOnly = bReadOnly;
 
 				P_Value = value;
 
