@@ -221,11 +221,11 @@ namespace BaseObjectsUIBLM
         #region METHODS
         public static void SetRBUSettings(uint rbuSettings, RBUApplicationModes rbuMode, HardwareGyroscopeSituations hardwareGyroSetting)
         {
-            // A received value of 0 is stored as 99 so RBUSettingsAlreadyRead still reports true;
-            // GetRBUSettings then tests bits of 99 instead.
+            // A received value of 0 is stored with only bit 31 set so RBUSettingsAlreadyRead still
+            // reports true; no functionality uses bit 31, so every functionality stays available.
             if (rbuSettings == 0)
             {
-                _oRBUSettings = 99;
+                _oRBUSettings = 0x80000000u;
             }
             else
             {
