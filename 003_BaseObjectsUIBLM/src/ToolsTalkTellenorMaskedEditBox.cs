@@ -528,8 +528,8 @@ namespace BaseObjectsUIBLM
                     {
                         LocValueNotRounded = 0;
                     }
-                    // The result is formatted with the current thread culture, not LocCultureInfo.
-                    return Convert.ToDouble(LocValueNotRounded, LocCultureInfo).ToString();
+                    // The result is formatted with LocCultureInfo, the culture that parses it back.
+                    return Convert.ToDouble(LocValueNotRounded, LocCultureInfo).ToString(LocCultureInfo);
                 } 
                 else 
                 {
@@ -544,10 +544,18 @@ namespace BaseObjectsUIBLM
                 {
                     if (this.InputMaskType == E_InputMaskType.E_DecimalNumber) 
                     {
-                        // Each punctuation character becomes the culture's decimal separator and
-                        // all other non-digits are dropped, so "1.5" under a comma culture becomes
+                        // A leading '-' becomes the culture's negative sign, every other
+                        // punctuation character the culture's decimal separator, and all other
+                        // non-digits are dropped, so "1.5" under a comma culture becomes
                         // "1,5" before parsing.
                         string sValueInput = ManageDecimalSeparatorCulture(value);
+                        if (sValueInput.Equals(""))
+                        {
+                            this.Text = "";
+                            LocValueNotRounded = "";
+                            oToolTip.Active = false;
+                            return;
+                        }
 
                         // Precision redondeo excel
                         LocValueNotRounded = sValueInput;
@@ -668,6 +676,10 @@ namespace BaseObjectsUIBLM
                 if (Char.IsDigit(character))
                 {
                     sValueOutput += character.ToString();
+                }
+                else if (character == '-' && sValueOutput.Length == 0)
+                {
+                    sValueOutput += LocCultureInfo.NumberFormat.NegativeSign;
                 }
                 else if (Char.IsPunctuation(character))
                 {
@@ -1083,6 +1095,8 @@ namespace BaseObjectsUIBLM
             this.InputMaskType              = E_InputMaskType.E_None;
             this.Mask                       = "";
             this.ViewValueNotRounded        = false;
+            this.LabelNotRoundedValue       = "Not rounded label:";
+            this.StatusBarMessage           = "";
             // The UI culture, not CurrentCulture, drives parsing and the decimal separator, and
             // the mask uses the same culture so both agree.
             this.LocCultureInfo             = Thread.CurrentThread.CurrentUICulture;
