@@ -405,10 +405,9 @@ namespace BaseObjectsUIBLM
                         // This converts the unrounded text, not the displayed Text, so with two
                         // decimal places the input 1.236 shows 1.24 but gives "1.236".
                         object m_Obj = Convert.ToDouble(this.LocValueNotRounded,LocCultureInfo);
-                        // The result is formatted with the thread's current culture, not with
-                        // LocCultureInfo, so the separator can differ from the one shown in the
-                        // box.
-                        return m_Obj.ToString();
+                        // The result is formatted with LocCultureInfo, so the separator matches
+                        // the one shown in the box.
+                        return ((double)m_Obj).ToString(this.LocCultureInfo);
                     }
                     else
                     {
@@ -427,6 +426,7 @@ namespace BaseObjectsUIBLM
                             // turned into the local separator, so "1,5" and "1.5" both read as 1.5
                             // in any culture.
                             TmpValue = ManageDecimalSeparatorCulture(value);
+                            if (TmpValue.Equals("")) { this.Text = ""; this.LocValueNotRounded = ""; this.oToolTip.Active = false; return; }
                             // Rounding is away from zero, so with two decimal places 2.345 becomes
                             // 2.35 instead of the banker's 2.34.
                             double m_DValue = Math.Round(Convert.ToDouble(TmpValue,LocCultureInfo),this.DecimalPlaces,MidpointRounding.AwayFromZero);
@@ -548,13 +548,17 @@ namespace BaseObjectsUIBLM
         {
             string m_StringDouble="";
             // Characters that are neither digits nor punctuation, such as letters, spaces and
-            // signs, are dropped, so "-3" becomes "3".
+            // plus signs, are dropped; a leading minus sign is kept.
             char[] m_VChars =sValueInput.Trim().ToCharArray();
             foreach(char m_CharTmp in m_VChars)
             {
                 if(char.IsDigit(m_CharTmp))
                 {
                     m_StringDouble+= m_CharTmp.ToString();
+                }
+                else if (m_CharTmp == '-' && m_StringDouble.Length == 0)
+                {
+                    m_StringDouble+= this.LocCultureInfo.NumberFormat.NegativeSign;
                 }
                 else if (char.IsPunctuation(m_CharTmp))
                 {
@@ -589,8 +593,8 @@ namespace BaseObjectsUIBLM
             object m_OLocValueNotRounded = null;
             if(this.ErrorMessage!=null && !this.ErrorMessage.Trim().Equals("") )
             {
-                // Value is in the current culture while the conversion below uses LocCultureInfo,
-                // so this relies on both having the same decimal separator.
+                // Value is formatted with LocCultureInfo, the same culture used by the conversion
+                // below.
                 m_OLocValueNotRounded = this.Value;
                 if (m_OLocValueNotRounded == null) { m_OLocValueNotRounded = "0"; }
                 if (m_OLocValueNotRounded.ToString().Equals("") || m_OLocValueNotRounded.ToString().Equals(this.LocCultureInfo.NumberFormat.NumberDecimalSeparator)) { m_OLocValueNotRounded = 0; }
@@ -955,6 +959,7 @@ namespace BaseObjectsUIBLM
         /// </summary>
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
+            string TmpText = this.Text;
             // Backspace (8) skips every filter so deleting always works; other control characters
             // such as Enter fall into the range check below and are swallowed.
             if(e.KeyChar != 8) // backspace
@@ -1016,6 +1021,7 @@ namespace BaseObjectsUIBLM
             {
                 base.OnKeyPress(e);
             }
+            else if (TmpText.Length > 0 && this.Text.Length == 0) { this.Text = TmpText; this.SelectAll(); }
         }
 
         /// <summary>
