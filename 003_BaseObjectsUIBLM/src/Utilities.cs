@@ -1775,12 +1775,12 @@ namespace BaseObjectsUIBLM
                 newValue = splitValue[0];
                 newValue += currentCulture.NumberFormat.NumberDecimalSeparator;
 
-                // Exactly one fractional digit is kept, by cutting off the rest, whatever
-                // decimalDigits holds. For example 12.345 becomes "12.3" with the current
-                // culture's separator, and 7 stays "7".
-                if (splitValue[1].Length >= 1)
+                // Up to decimalDigits fractional digits are kept, by cutting off the rest. For
+                // example 12.345 with two digits becomes "12.34" with the current culture's
+                // separator, and 7 stays "7".
+                if (splitValue[1].Length >= 1 && decimalDigits > 0)
                 {
-                    newValue += splitValue[1].Substring(0, 1);
+                    newValue += splitValue[1].Substring(0, Math.Min(decimalDigits, splitValue[1].Length));
                 }
                 else
                 {
