@@ -425,6 +425,11 @@ namespace CommunicationManagerBLM.STanalyser.NET
                 if (_firmwareVersion != Common.DataCollectorFirmwaresVersion.Undefined
                     && _firmwareVersion != Common.DataCollectorFirmwaresVersion.Unknown)
                 {
+                    _oDCollAsyncProt.ConnectionStatusUpdated -= new STanalyserAsyncProtocol.OnConnectionStatusUpdated(oDCollAsyncProt_ConnectionStatusUpdated);
+                    _oDCollAsyncProt.DataCollectorUnexpectedException -= new STanalyserProtocol.OnDataCollectorUnexpectedException(oDCollAsyncProt_DataCollectorUnexpectedException);
+                    _oDCollAsyncProt.DataCollectorErrorMessageSent -= new STanalyserProtocol.OnDataCollectorErrorMessageSent(oDCollAsyncProt_DataCollectorErrorMessageSent);
+                    _oDCollAsyncProt.DataCollectorLogMessageSent -= new STanalyserProtocol.OnDataCollectorLogMessageSent(oDCollAsyncProt_DataCollectorLogMessageSent);
+                    _oDCollAsyncProt.DataCollectorSuccessMessageSent -= new STanalyserProtocol.OnDataCollectorSuccessMessageSent(oDCollAsyncProt_DataCollectorSuccessMessageSent);
                     _oDCollAsyncProt.ConnectionStatusUpdated += new STanalyserAsyncProtocol.OnConnectionStatusUpdated(oDCollAsyncProt_ConnectionStatusUpdated);
                     _oDCollAsyncProt.DataCollectorUnexpectedException += new STanalyserProtocol.OnDataCollectorUnexpectedException(oDCollAsyncProt_DataCollectorUnexpectedException);
                     _oDCollAsyncProt.DataCollectorErrorMessageSent += new STanalyserProtocol.OnDataCollectorErrorMessageSent(oDCollAsyncProt_DataCollectorErrorMessageSent);
