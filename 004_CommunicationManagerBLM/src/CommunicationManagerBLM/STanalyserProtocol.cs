@@ -936,7 +936,7 @@ namespace CommunicationManagerBLM
 					// information, not as an error.
 					if (Convert.ToInt32(parDeviceErrorMessage[2]) == 12)
 					{
-						this.DataCollectorLogMessageSent(this, new DataCollectorLogMessageEventArgs(parDeviceErrorMessage[1], string.Format("The result {0} has been removed from device memory", parDeviceErrorMessage[parDeviceErrorMessage.Length - 1])));
+						this.DataCollectorLogMessageSent?.Invoke(this, new DataCollectorLogMessageEventArgs(parDeviceErrorMessage[1], string.Format("The result {0} has been removed from device memory", parDeviceErrorMessage[parDeviceErrorMessage.Length - 1])));
 					}
 					else
 					{
@@ -5287,9 +5287,9 @@ namespace CommunicationManagerBLM
                 commandDetails[10] = currentPSet.TargetAngleFloat.ToString(@"0.0", cultInfo);
                 commandDetails[30] = Convert.ToString(currentPSet.TestType, 16);
                 commandDetails[14] = Convert.ToString(currentPSet.TorqueCoefficient, 16);
-                // This value is converted with the current thread culture, unlike the other
-                // decimals here, which use en-GB.
-                commandDetails[9] = Convert.ToString(currentPSet.TorqueCorrectionCoefficient);
+                // This value keeps its general number format, converted with en-GB like the
+                // other decimals here.
+                commandDetails[9] = Convert.ToString(currentPSet.TorqueCorrectionCoefficient, cultInfo);
                 commandDetails[32] = currentPSet.TransducerSerialNumber.PadRight(12);
                 commandDetails[21] = Convert.ToString(currentPSet.UnitOfMeasure, 16);
 
