@@ -18,10 +18,9 @@ internal class SenderSocketManagement
   private int _port;
   private int _timeout;
   /// <summary>
-  /// Static, so this wait handle is shared by every instance. Each constructor replaces it, which
-  /// affects any Connect still waiting on another instance.
+  /// Each instance has its own wait handle, created by the constructor.
   /// </summary>
-  private static ManualResetEvent _timeoutObject;
+  private ManualResetEvent _timeoutObject;
   private bool _isConnectionSuccessful;
 
   /// <summary>
@@ -53,7 +52,7 @@ internal class SenderSocketManagement
     this._timeout = 0;
     // A fresh event starts unsignalled, so Connect waits until ConnectCallback sets it or the
     // timeout passes.
-    SenderSocketManagement._timeoutObject = new ManualResetEvent(false);
+    this._timeoutObject = new ManualResetEvent(false);
     this._isConnectionSuccessful = false;
   }
 
@@ -117,9 +116,9 @@ internal class SenderSocketManagement
       bool flag2 = true;
       while (flag2)
       {
-        // The shared event is cleared before each attempt, so a signal left over from an earlier
+        // The event is cleared before each attempt, so a signal left over from an earlier
         // attempt is not taken as completion.
-        SenderSocketManagement._timeoutObject.Reset();
+        this._timeoutObject.Reset();
         try
         {
           // The timeouts are set again on every attempt because a retry uses a new socket that
@@ -129,7 +128,7 @@ internal class SenderSocketManagement
           this._socket.BeginConnect(this._ipAddress, this._port, new AsyncCallback(this.ConnectCallback), (object) this._socket);
           // A timeout leaves the result false and ends the loop. Only exceptions lead to a retry,
           // not a slow or refused connect.
-          if (SenderSocketManagement._timeoutObject.WaitOne(timeout, false))
+          if (this._timeoutObject.WaitOne(timeout, false))
             flag1 = this._isConnectionSuccessful;
           flag2 = false;
         }
@@ -175,7 +174,7 @@ internal class SenderSocketManagement
     }
     finally
     {
-      SenderSocketManagement._timeoutObject.Set();
+      this._timeoutObject.Set();
     }
   }
 
