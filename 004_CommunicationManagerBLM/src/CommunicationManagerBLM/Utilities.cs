@@ -107,10 +107,10 @@ namespace CommunicationManagerBLM
         internal static bool IsValidIPAddress(string parAddress)
         {
             bool bRetVal = false;
-            Regex IPRegxpr = new Regex(@"\b(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\"
+            Regex IPRegxpr = new Regex(@"^(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\"
                 + @".(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\"
                 + @".(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\"
-                + @".(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\b");
+                + @".(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)$");
 
             // A null address throws here instead of returning false.
             if (!parAddress.Trim().Equals(""))
@@ -244,9 +244,8 @@ namespace CommunicationManagerBLM
         /// </summary>
         public static uint BaseToDecimal(bool[] parBoolArray)
         {
-            // The 33-character seed leaves a final character that the loop never overwrites. It is
-            // read as the lowest digit, so it adds 3 and shifts every bit up one place.
-            string strBase = "123456789012345678901234567890123";
+            // The 32-character seed is fully overwritten by the loop, one character per bit.
+            string strBase = "12345678901234567890123456789012";
             StringBuilder sbBase = new StringBuilder(strBase);
             for (int i = 0; i < 32; i++)
             {
