@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Runtime.CompilerServices;
 using System.Text;
 using System.Threading;
 
@@ -101,7 +102,9 @@ namespace CommunicationManagerBLM.Socket
         private int _waitingConnectionTimeout;
         private Boolean _isRunning;
         private Boolean _multiclient;
-        private StringBuilder _tmpReceivedMessage;
+        // One receive buffer per client socket, so the data of different clients never mix. Each
+        // buffer lasts as long as its socket.
+        private ConditionalWeakTable<Socket, StringBuilder> _receivedMessagesBySocket;
         private TargetClients _targetClientsCommand;
 
         public String IpAddress
@@ -244,7 +247,7 @@ namespace CommunicationManagerBLM.Socket
             _waitingConnectionTimeout = -1;
             _isRunning = false;
             _targetClientsCommand = null;
-            _tmpReceivedMessage = new StringBuilder();
+            _receivedMessagesBySocket = new ConditionalWeakTable<Socket, StringBuilder>();
         }
 
         private void AcceptCallback(IAsyncResult parAR)
@@ -272,7 +275,14 @@ namespace CommunicationManagerBLM.Socket
                         {
                             if (tmpClient.ClientId.Equals(clientIpAddress))
                             {
-                                clientAlreadyExists = true;
+                                if (ClientSocketAction != null)
+                                {
+                                    SocketClientConnectedEventArgs socketClientConnectedEventArg = new SocketClientConnectedEventArgs(tmpClient, SocketClientConnectedEventArgs.ClientActionTypes.Removed);
+                                    ClientSocketAction(this, ref socketClientConnectedEventArg);
+                                }
+
+                                tmpClient.DestroySocket();
+                                _clients.Remove(tmpClient);
                                 break;
                             }
                         }
@@ -294,6 +304,7 @@ namespace CommunicationManagerBLM.Socket
                         }
                         else
                         {
+                            tmpHandler.Close();
                             accepted = false;
                         }
                     }
@@ -354,6 +365,7 @@ namespace CommunicationManagerBLM.Socket
 
                         if (bytesRead > 0)
                         {
+                            StringBuilder receivedMessage = _receivedMessagesBySocket.GetOrCreateValue(tmpHandler);
                             String tmpStringRead = Encoding.ASCII.GetString(tmpState.buffer, 0, bytesRead);
 
                             if(tmpStringRead.IndexOf("NR") != -1)
@@ -366,10 +378,10 @@ namespace CommunicationManagerBLM.Socket
                             }
                             else
                             {
-                                _tmpReceivedMessage.Append(tmpStringRead);
+                                receivedMessage.Append(tmpStringRead);
                             }
 
-                            content = _tmpReceivedMessage.ToString();
+                            content = receivedMessage.ToString();
 
                             if (content.IndexOf((char)3) != -1)
                             {
@@ -401,7 +413,7 @@ namespace CommunicationManagerBLM.Socket
                                     _receivedMessages.Insert(0, new ReceivedMessageDetail(tmpHandler.RemoteEndPoint.ToString(), content));
                                 }
                                 
-                                _tmpReceivedMessage = new StringBuilder();
+                                receivedMessage.Length = 0;
 
                                 if (ReceivedFromClient != null)
                                 {
@@ -412,6 +424,26 @@ namespace CommunicationManagerBLM.Socket
                             {
                                 tmpHandler.BeginReceive(tmpState.buffer, 0, SocketStateObject.BUFFER_SIZE, SocketFlags.None, new AsyncCallback(ReadCallback), tmpState);
                             }
+                        }
+                        else
+                        {
+                            foreach (SocketClientSettings tmpClient in _clients)
+                            {
+                                if (tmpClient.ClientSocket == tmpHandler)
+                                {
+                                    if (ClientSocketAction != null)
+                                    {
+                                        SocketClientConnectedEventArgs socketClientConnectedEventArg = new SocketClientConnectedEventArgs(tmpClient, SocketClientConnectedEventArgs.ClientActionTypes.Removed);
+                                        ClientSocketAction(this, ref socketClientConnectedEventArg);
+                                    }
+
+                                    tmpClient.DestroySocket();
+                                    _clients.Remove(tmpClient);
+                                    break;
+                                }
+                            }
+
+                            tmpHandler.Close();
                         }
                     }
                 }
@@ -464,7 +496,7 @@ namespace CommunicationManagerBLM.Socket
                 
                 int bytesSent = handler.EndSend(parAR);
 
-                _tmpReceivedMessage = new StringBuilder();
+                _receivedMessagesBySocket.GetOrCreateValue(handler).Length = 0;
 
                 if (SentToClient != null)
                 {
@@ -516,14 +548,15 @@ namespace CommunicationManagerBLM.Socket
                     
                     if (ipHostInfo.AddressList != null && ipHostInfo.AddressList.Length > 0)
                     {
-                        IPEndPoint localEndPoint = new IPEndPoint(ipHostInfo.AddressList[0], _port);
+                        IPEndPoint localEndPoint = new IPEndPoint(ipHostInfo.AddressList.FirstOrDefault(a => a.AddressFamily == AddressFamily.InterNetwork) ?? ipHostInfo.AddressList[0], _port);
                         
-                        _listener = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+                        _listener = new Socket(localEndPoint.AddressFamily, SocketType.Stream, ProtocolType.Tcp);
 
                         _listener.Bind(localEndPoint);
                         _listener.Listen(100);
 
                         _isRunning = true;
+                        _continueToListen = true;
 
                         while (_continueToListen)
                         {
