@@ -73,7 +73,14 @@ namespace CommunicationManagerBLM.Socket
             {
                 _locked = false;
                 _connected = false;
-                _clientSocket.Shutdown(SocketShutdown.Both);
+                try
+                {
+                    _clientSocket.Shutdown(SocketShutdown.Both);
+                }
+                catch (SocketException)
+                {
+                    // The peer has already gone: the socket and its timer are closed all the same.
+                }
                 _clientSocket.Close();
                 _clientTimer.Close();
             }
