@@ -514,10 +514,13 @@ namespace SQLiteManager
                     for (i = 0; i < record.ItemArray.Length; i++)
                     {
                         strvalue = Convert.ToString(record.ItemArray[i]);
-                        // Every ',' becomes '.', so decimals written with a comma culture are
-                        // stored as SQL numbers. Text columns that contain commas are changed the
-                        // same way.
-                        strvalue = strvalue.Replace(',', '.');
+                        // Every ',' in a non-text value becomes '.', so decimals written with a
+                        // comma culture are stored as SQL numbers. Text columns are kept as they
+                        // are.
+                        if (!(record.ItemArray[i] is string))
+                        {
+                            strvalue = strvalue.Replace(',', '.');
+                        }
                         BindPlaceholder(cmd, "#" + i.ToString() + "#", strvalue);
                     }
                     da.InsertCommand = cmd;
@@ -556,7 +559,10 @@ namespace SQLiteManager
                     for (i = 0; i < record.ItemArray.Length; i++)
                     {
                         strvalue = Convert.ToString(record.ItemArray[i]);
-                        strvalue = strvalue.Replace(',', '.');
+                        if (!(record.ItemArray[i] is string))
+                        {
+                            strvalue = strvalue.Replace(',', '.');
+                        }
                         BindPlaceholder(cmd, "#" + i.ToString() + "#", strvalue);
                     }
                     da.UpdateCommand = cmd;
@@ -958,7 +964,10 @@ namespace SQLiteManager
                     for (i = 0; i < record.ItemArray.Length; i++)
                     {
                         strvalue = Convert.ToString(record.ItemArray[i]);
-                        strvalue = strvalue.Replace(',', '.');
+                        if (!(record.ItemArray[i] is string))
+                        {
+                            strvalue = strvalue.Replace(',', '.');
+                        }
                         BindPlaceholder(cmd, "#" + i.ToString() + "#", strvalue);
                     }
                     da.InsertCommand = cmd;
@@ -997,7 +1006,10 @@ namespace SQLiteManager
                     for (i = 0; i < record.ItemArray.Length; i++)
                     {
                         strvalue = Convert.ToString(record.ItemArray[i]);
-                        strvalue = strvalue.Replace(',', '.');
+                        if (!(record.ItemArray[i] is string))
+                        {
+                            strvalue = strvalue.Replace(',', '.');
+                        }
                         BindPlaceholder(cmd, "#" + i.ToString() + "#", strvalue);
                     }
                     da.UpdateCommand = cmd;
@@ -1387,7 +1399,10 @@ namespace SQLiteManager
                             strvalue = dtRecord.DF_NextMaintenance.Year.ToString().PadLeft(2, '0') + "-" + dtRecord.DF_NextMaintenance.Month.ToString().PadLeft(2, '0') + "-" + dtRecord.DF_NextMaintenance.Day.ToString().PadLeft(2, '0') + " ";
                             strvalue += dtRecord.DF_NextMaintenance.Hour.ToString().PadLeft(2, '0') + ":" + dtRecord.DF_NextMaintenance.Minute.ToString().PadLeft(2, '0') + ":" + dtRecord.DF_NextMaintenance.Second.ToString().PadLeft(2, '0');
                         }
-                        strvalue = strvalue.Replace(',', '.');
+                        if (!(record.ItemArray[i] is string))
+                        {
+                            strvalue = strvalue.Replace(',', '.');
+                        }
                         BindPlaceholder(cmd, "#" + i.ToString() + "#", strvalue);
                     }
                     da.InsertCommand = cmd;
@@ -1452,7 +1467,10 @@ namespace SQLiteManager
                             strvalue = dtRecord.DF_NextMaintenance.Year.ToString().PadLeft(2, '0') + "-" + dtRecord.DF_NextMaintenance.Month.ToString().PadLeft(2, '0') + "-" + dtRecord.DF_NextMaintenance.Day.ToString().PadLeft(2, '0') + " ";
                             strvalue += dtRecord.DF_NextMaintenance.Hour.ToString().PadLeft(2, '0') + ":" + dtRecord.DF_NextMaintenance.Minute.ToString().PadLeft(2, '0') + ":" + dtRecord.DF_NextMaintenance.Second.ToString().PadLeft(2, '0');
                         }
-                        strvalue = strvalue.Replace(',', '.');
+                        if (!(record.ItemArray[i] is string))
+                        {
+                            strvalue = strvalue.Replace(',', '.');
+                        }
                         BindPlaceholder(cmd, "#" + i.ToString() + "#", strvalue);
                     }
                     da.UpdateCommand = cmd;
@@ -1777,7 +1795,10 @@ namespace SQLiteManager
                     for (i = 0; i < record.ItemArray.Length; i++)
                     {
                         strvalue = Convert.ToString(record.ItemArray[i]);
-                        strvalue = strvalue.Replace(',', '.');
+                        if (!(record.ItemArray[i] is string))
+                        {
+                            strvalue = strvalue.Replace(',', '.');
+                        }
                         BindPlaceholder(cmd, "#" + i.ToString() + "#", strvalue);
                     }
                     da.InsertCommand = cmd;
@@ -1816,7 +1837,10 @@ namespace SQLiteManager
                     for (i = 0; i < record.ItemArray.Length; i++)
                     {
                         strvalue = Convert.ToString(record.ItemArray[i]);
-                        strvalue = strvalue.Replace(',', '.');
+                        if (!(record.ItemArray[i] is string))
+                        {
+                            strvalue = strvalue.Replace(',', '.');
+                        }
                         BindPlaceholder(cmd, "#" + i.ToString() + "#", strvalue);
                     }
                     da.UpdateCommand = cmd;
@@ -2643,11 +2667,10 @@ namespace SQLiteManager
                         {
                             strvalue = "0";
                         }
-                        else
+                        else if (!(record.ItemArray[i] is string))
                         {
-                            // Only non-boolean values get the decimal-comma swap, for example 3,75
-                            // becomes 3.75. The swap applies to every ',' in the text, including
-                            // text columns.
+                            // Only non-boolean, non-text values get the decimal-comma swap, for
+                            // example 3,75 becomes 3.75. Text columns are kept as they are.
                             strvalue = strvalue.Replace(',', '.');
                         }
 
@@ -3207,7 +3230,10 @@ namespace SQLiteManager
                     {
                         strvalue = dateStr;
                     }
-                    strvalue = strvalue.Replace(',', '.');
+                    if (!(curveDetail.ItemArray[colIndex] is string))
+                    {
+                        strvalue = strvalue.Replace(',', '.');
+                    }
                     BindPlaceholder(cmd, "#" + i.ToString() + "#", strvalue);
                 }
                 cmd.ExecuteNonQuery();
@@ -3295,7 +3321,10 @@ namespace SQLiteManager
                     {
                         strvalue = dateStr;
                     }
-                    strvalue = strvalue.Replace(',', '.');
+                    if (!(curveDetail.ItemArray[colIndex] is string))
+                    {
+                        strvalue = strvalue.Replace(',', '.');
+                    }
                     BindPlaceholder(cmd, "#" + i.ToString() + "#", strvalue);
                 }
                 cmd.ExecuteNonQuery();
@@ -3402,7 +3431,10 @@ namespace SQLiteManager
                             strvalue = dtRecord.DF_TransitionDate.Year.ToString().PadLeft(2, '0') + "-" + dtRecord.DF_TransitionDate.Month.ToString().PadLeft(2, '0') + "-" + dtRecord.DF_TransitionDate.Day.ToString().PadLeft(2, '0') + " ";
                             strvalue += dtRecord.DF_TransitionDate.Hour.ToString().PadLeft(2, '0') + ":" + dtRecord.DF_TransitionDate.Minute.ToString().PadLeft(2, '0') + ":" + dtRecord.DF_TransitionDate.Second.ToString().PadLeft(2, '0');
                         }
-                        strvalue = strvalue.Replace(',', '.');
+                        if (!(record.ItemArray[i] is string))
+                        {
+                            strvalue = strvalue.Replace(',', '.');
+                        }
                         BindPlaceholder(cmd, "#" + i.ToString() + "#", strvalue);
                     }
                     da.InsertCommand = cmd;
@@ -3573,7 +3605,10 @@ namespace SQLiteManager
                     for (i = 0; i < record.ItemArray.Length; i++)
                     {
                         strvalue = Convert.ToString(record.ItemArray[i]);
-                        strvalue = strvalue.Replace(',', '.');
+                        if (!(record.ItemArray[i] is string))
+                        {
+                            strvalue = strvalue.Replace(',', '.');
+                        }
                         BindPlaceholder(cmd, "#" + i.ToString() + "#", strvalue);
                     }
                     da.InsertCommand = cmd;
@@ -3612,7 +3647,10 @@ namespace SQLiteManager
                     for (i = 0; i < record.ItemArray.Length; i++)
                     {
                         strvalue = Convert.ToString(record.ItemArray[i]);
-                        strvalue = strvalue.Replace(',', '.');
+                        if (!(record.ItemArray[i] is string))
+                        {
+                            strvalue = strvalue.Replace(',', '.');
+                        }
                         BindPlaceholder(cmd, "#" + i.ToString() + "#", strvalue);
                     }
                     da.UpdateCommand = cmd;
