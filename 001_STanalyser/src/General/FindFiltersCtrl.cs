@@ -924,6 +924,25 @@ namespace STanalyser.General
             }
         }
 
+        /// <summary>
+        /// Makes a value safe inside a quoted LIKE pattern: * % [ ] are wrapped in brackets to
+        /// match literally and quotes are doubled, e.g. 50%'A becomes 50[%]''A.
+        /// </summary>
+        private static string EscapeLikeValue(string value)
+        {
+            System.Text.StringBuilder escaped = new System.Text.StringBuilder(value.Length);
+            foreach (char c in value)
+            {
+                if (c == '*' || c == '%' || c == '[' || c == ']')
+                    escaped.Append('[').Append(c).Append(']');
+                else if (c == '\'')
+                    escaped.Append("''");
+                else
+                    escaped.Append(c);
+            }
+            return escaped.ToString();
+        }
+
         private void FindPsets()
         {
             int i = 0;
@@ -1008,7 +1027,7 @@ namespace STanalyser.General
                     {
                         if (!string.IsNullOrEmpty(textBoxPsetName.Text.Trim()))
                         {
-                            filter = filter + " and DF_Name like '%" + textBoxPsetName.Text.Trim().Replace("'", "''") + "%'";
+                            filter = filter + " and DF_Name like '%" + EscapeLikeValue(textBoxPsetName.Text.Trim()) + "%'";
                         }
                     }
 
@@ -1224,11 +1243,11 @@ namespace STanalyser.General
                         if (!string.IsNullOrEmpty(textBoxToolSN.Text.Trim()))
                         {
                             // Substring match on the serial number.
-                            filter = filter + " and DF_SerialNumber like '%" + textBoxToolSN.Text.Trim().Replace("'", "''") + "%'";
+                            filter = filter + " and DF_SerialNumber like '%" + EscapeLikeValue(textBoxToolSN.Text.Trim()) + "%'";
                         }
                         if (!string.IsNullOrEmpty(textBoxToolDescription.Text.Trim()))
                         {
-                            filter = filter + " and DF_Description like '%" + textBoxToolDescription.Text.Trim().Replace("'", "''") + "%'";
+                            filter = filter + " and DF_Description like '%" + EscapeLikeValue(textBoxToolDescription.Text.Trim()) + "%'";
                         }
                     }
 
@@ -1361,7 +1380,7 @@ namespace STanalyser.General
                         if (!string.IsNullOrEmpty(textBoxRouteName.Text.Trim()))
                         {
                             // Substring match on the name.
-                            field1 = field1 + " and DF_Name like '%" + textBoxRouteName.Text.Trim().Replace("'", "''") + "%'";
+                            field1 = field1 + " and DF_Name like '%" + EscapeLikeValue(textBoxRouteName.Text.Trim()) + "%'";
                         }
                     }
 
