@@ -152,6 +152,25 @@ namespace STanalyser
             }
         }
 
+        /// <summary>
+        /// Makes a value safe inside a quoted LIKE pattern: * % [ ] are wrapped in brackets to
+        /// match literally and quotes are doubled, e.g. 50%'A becomes 50[%]''A.
+        /// </summary>
+        private static string EscapeLikeValue(string value)
+        {
+            System.Text.StringBuilder escaped = new System.Text.StringBuilder(value.Length);
+            foreach (char c in value)
+            {
+                if (c == '*' || c == '%' || c == '[' || c == ']')
+                    escaped.Append('[').Append(c).Append(']');
+                else if (c == '\'')
+                    escaped.Append("''");
+                else
+                    escaped.Append(c);
+            }
+            return escaped.ToString();
+        }
+
         private void buttonFind_Click(object sender, EventArgs e)
         {
             this._mainFrame.Cursor = Cursors.WaitCursor;
@@ -181,11 +200,11 @@ namespace STanalyser
             {
                 if (!String.IsNullOrEmpty(this.textBoxFindSN.Text))
                 {
-                    strFilter += "DF_SerialNumber like '%" + this.textBoxFindSN.Text.Replace("'", "''") + "%' and ";
+                    strFilter += "DF_SerialNumber like '%" + EscapeLikeValue(this.textBoxFindSN.Text) + "%' and ";
                 }
                 if (!String.IsNullOrEmpty(this.textBoxFindDescription.Text))
                 {
-                    strFilter += "DF_Description like '%" + this.textBoxFindDescription.Text.Replace("'", "''") + "%'";
+                    strFilter += "DF_Description like '%" + EscapeLikeValue(this.textBoxFindDescription.Text) + "%'";
                 }
             }
             // Every clause except the description one ends in " and ", so the last one is trimmed.
