@@ -550,6 +550,14 @@ namespace STanalyser.General
                         serialNumber = ((DocumentDataCollector.DT_ToolRow)dtRow.Tag).DF_SerialNumber;
                         deviceFamily = ((DocumentDataCollector.DT_ToolRow)dtRow.Tag).DF_DeviceFamilyType;
 
+                        // In SQLConnected mode the device deletes the tool first; a tool the device
+                        // keeps is kept here too.
+                        if (RBUSTanalyzerManagement.RBUAppMode == RBUSTanalyzerManagement.RBUApplicationModes.SQLConnected && StartSTanalyserManagement.STAProtocol.DeleteTool(toolId) != CommunicationManagerBLM.Common.CallResult.OK)
+                        {
+                            BaseObjectsUIBLM.Utilities.Critical(BaseObjectsUIBLM.Utilities.GetLocalizedStringResource("ID_ERROR_TOOL_SAVE"));
+                            continue;
+                        }
+
                         strFilter = "DF_ToolId = " + toolId.ToString();
                         DataRow[] source = DataSourceManager.GetCurrentDataSource.DT_Tool.Select(strFilter);
                         if (source.Length == 1)
@@ -629,10 +637,6 @@ namespace STanalyser.General
                             {
                                 SQLiteManager.DatabaseManager.Instance.DataSet.DT_Pset_Delete(isoPsetId);
                             }
-                        }
-                        else if (RBUSTanalyzerManagement.RBUAppMode == RBUSTanalyzerManagement.RBUApplicationModes.SQLConnected)
-                        {
-                            StartSTanalyserManagement.STAProtocol.DeleteTool(toolId);
                         }
 
                         // The tree nodes of the psets removed with the tool are dropped as well,
