@@ -1027,6 +1027,9 @@ namespace STanalyser
         {
             bool flag = false;
 
+            object savedDeviceName = this._currentDeviceRow["DF_DeviceName"];
+            object savedDeviceParameters = this._currentDeviceRow["DF_DeviceParameters"];
+
             // The name is saved trimmed, matching the trimmed text that CheckSettings compared
             // against the other names.
             this._currentDeviceRow.DF_DeviceName = this.textBoxName.Text.Trim();
@@ -1063,8 +1066,8 @@ namespace STanalyser
             this._currentDeviceRow.DF_DeviceParameters = this._deviceParams.SerializeToXmlString();
 
             // Only StandardNormalMode writes to the database and returns true; in every other mode
-            // the row and parameters above are already changed in memory but the caller reports a
-            // save error.
+            // the parameters above are already changed in memory, the row gets its previous values
+            // back, and the caller reports a save error.
             if (RBUSTanalyzerManagement.RBUAppMode == RBUSTanalyzerManagement.RBUApplicationModes.StandardNormalMode)
             {
                 // A new device is inserted and an existing one updated; the caller clears
@@ -1078,6 +1081,11 @@ namespace STanalyser
                     DatabaseManager.Instance.DataSet.DT_Device_Update(this._currentDeviceRow);
                 }
                 flag = true;
+            }
+            else
+            {
+                this._currentDeviceRow["DF_DeviceName"] = savedDeviceName;
+                this._currentDeviceRow["DF_DeviceParameters"] = savedDeviceParameters;
             }
 
             return flag;
