@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using static CommunicationManagerBLM.Common;
 using ResourcesToolsTalkTELLENOR;
@@ -22,10 +23,10 @@ namespace STanalyser.Curves
                     if (!(string.IsNullOrEmpty(_curveInfo.CurveParameters.LoadKCoefficient)) && !_curveInfo.CurveParameters.LoadKCoefficient.Equals("0") && checkBoxAngleResult.Enabled)
                     {
                         // Example: index 500 at sampling 1000 gives a time of 0.5.
-                        float time = Convert.ToSingle(_curveInfo.CurveParameters.TimeIndex) / Convert.ToSingle(_curveInfo.CurveParameters.TimeSampling);
+                        float time = Convert.ToSingle(_curveInfo.CurveParameters.TimeIndex, CultureInfo.InvariantCulture) / Convert.ToSingle(_curveInfo.CurveParameters.TimeSampling, CultureInfo.InvariantCulture);
                         // With coefficient "1", a time of 0.5 disables the box. It stays enabled
                         // once the time reaches the coefficient.
-                        checkBoxAngleResult.Enabled = (time >= Convert.ToSingle(_curveInfo.CurveParameters.LoadKCoefficient));
+                        checkBoxAngleResult.Enabled = (time >= Convert.ToSingle(_curveInfo.CurveParameters.LoadKCoefficient, CultureInfo.InvariantCulture));
                     }
                 }
             }
