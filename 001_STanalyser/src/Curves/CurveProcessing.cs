@@ -788,7 +788,7 @@ namespace STanalyser.Curves
                     if ((!String.IsNullOrEmpty(_curveInfo.CurveParameters.LoadKCoefficient))
                         && !_curveInfo.CurveParameters.LoadKCoefficient.Equals("0"))
                     {
-                        retval = Convert.ToSingle(_curveInfo.CurveParameters.LoadKCoefficient);
+                        retval = Convert.ToSingle(_curveInfo.CurveParameters.LoadKCoefficient, CultureInfo.InvariantCulture);
                     }
                 }
             }
