@@ -805,11 +805,11 @@ namespace STanalyser
                 if (parentDwta.CurrentPsetRow.DF_Class != parentDwta.CurrentPsetRow.DF_UnitOfMeasure)
                 {
                     // Values stored in a different unit: convert them to the current one
-                    oCycleStart.Text = parentDwta.ApplyTorqueValueConversion(parentDwta.CurrentPsetRow.DF_Cycle_Start, parentDwta.CurrentPsetRow.DF_Class, parentDwta.CurrentPsetRow.DF_UnitOfMeasure, oCycleStart.ValueMajorEqual, oCycleStart.ValueMinorEqual).ToString("F2", Thread.CurrentThread.CurrentUICulture);
-                    oStartFinalAngle.Text = parentDwta.ApplyTorqueValueConversion(parentDwta.CurrentPsetRow.DF_StartFinalAngle, parentDwta.CurrentPsetRow.DF_Class, parentDwta.CurrentPsetRow.DF_UnitOfMeasure, oStartFinalAngle.ValueMajorEqual, oStartFinalAngle.ValueMinorEqual).ToString("F2", Thread.CurrentThread.CurrentUICulture);
-                    oMinTorque.Text = parentDwta.ApplyTorqueValueConversion(parentDwta.CurrentPsetRow.DF_Min_Torque, parentDwta.CurrentPsetRow.DF_Class, parentDwta.CurrentPsetRow.DF_UnitOfMeasure, oMinTorque.ValueMajorEqual, oMinTorque.ValueMinorEqual).ToString("F2", Thread.CurrentThread.CurrentUICulture);
-                    oMaxTorque.Text = parentDwta.ApplyTorqueValueConversion(parentDwta.CurrentPsetRow.DF_Max_Torque, parentDwta.CurrentPsetRow.DF_Class, parentDwta.CurrentPsetRow.DF_UnitOfMeasure, oMaxTorque.ValueMajorEqual, oMaxTorque.ValueMinorEqual).ToString("F2", Thread.CurrentThread.CurrentUICulture);
-                    oChangeScrew.Text = parentDwta.ApplyTorqueValueConversion(parentDwta.CurrentPsetRow.DF_ChangeScrew, parentDwta.CurrentPsetRow.DF_Class, parentDwta.CurrentPsetRow.DF_UnitOfMeasure, oChangeScrew.ValueMajorEqual, oChangeScrew.ValueMinorEqual).ToString("F2", Thread.CurrentThread.CurrentUICulture);
+                    oCycleStart.Text = (parentDwta.CurrentPsetRow.DF_Cycle_Start = parentDwta.ApplyTorqueValueConversion(parentDwta.CurrentPsetRow.DF_Cycle_Start, parentDwta.CurrentPsetRow.DF_Class, parentDwta.CurrentPsetRow.DF_UnitOfMeasure, oCycleStart.ValueMajorEqual, oCycleStart.ValueMinorEqual)).ToString("F2", Thread.CurrentThread.CurrentUICulture);
+                    oStartFinalAngle.Text = (parentDwta.CurrentPsetRow.DF_StartFinalAngle = parentDwta.ApplyTorqueValueConversion(parentDwta.CurrentPsetRow.DF_StartFinalAngle, parentDwta.CurrentPsetRow.DF_Class, parentDwta.CurrentPsetRow.DF_UnitOfMeasure, oStartFinalAngle.ValueMajorEqual, oStartFinalAngle.ValueMinorEqual)).ToString("F2", Thread.CurrentThread.CurrentUICulture);
+                    oMinTorque.Text = (parentDwta.CurrentPsetRow.DF_Min_Torque = parentDwta.ApplyTorqueValueConversion(parentDwta.CurrentPsetRow.DF_Min_Torque, parentDwta.CurrentPsetRow.DF_Class, parentDwta.CurrentPsetRow.DF_UnitOfMeasure, oMinTorque.ValueMajorEqual, oMinTorque.ValueMinorEqual)).ToString("F2", Thread.CurrentThread.CurrentUICulture);
+                    oMaxTorque.Text = (parentDwta.CurrentPsetRow.DF_Max_Torque = parentDwta.ApplyTorqueValueConversion(parentDwta.CurrentPsetRow.DF_Max_Torque, parentDwta.CurrentPsetRow.DF_Class, parentDwta.CurrentPsetRow.DF_UnitOfMeasure, oMaxTorque.ValueMajorEqual, oMaxTorque.ValueMinorEqual)).ToString("F2", Thread.CurrentThread.CurrentUICulture);
+                    oChangeScrew.Text = (parentDwta.CurrentPsetRow.DF_ChangeScrew = parentDwta.ApplyTorqueValueConversion(parentDwta.CurrentPsetRow.DF_ChangeScrew, parentDwta.CurrentPsetRow.DF_Class, parentDwta.CurrentPsetRow.DF_UnitOfMeasure, oChangeScrew.ValueMajorEqual, oChangeScrew.ValueMinorEqual)).ToString("F2", Thread.CurrentThread.CurrentUICulture);
 
                     // Records that the stored values are now in the current unit, so the
                     // conversion is not repeated on the next load. AcceptChanges commits the row,
@@ -1790,8 +1790,8 @@ namespace STanalyser
         /// <summary>
         /// Copies the pretightening results into the fields, then moves cycle start and change
         /// screw so the ordering CheckSettings requires still holds. Each Text assignment raises
-        /// TextChanged, which marks the p-set as changed. CycleStart and ChangeScrew parse the box
-        /// texts, so those must hold numbers.
+        /// TextChanged, which marks the p-set as changed. A cycle start or change screw text that
+        /// does not parse is left for CheckSettings to flag.
         /// </summary>
         private void ApplyPretighteningSettings()
         {
@@ -1803,13 +1803,15 @@ namespace STanalyser
 
                 // Keeps cycle start <= start final angle. Example: cycle start 12 with a threshold
                 // of 10 becomes 10,00.
-                if (CycleStart > ((PreTighteningCtrl)groupBoxPretightening.Controls[0]).AngleThreshold)
+                double dCycleStart;
+                if (Double.TryParse(oCycleStart.Text, NumberStyles.Float | NumberStyles.AllowThousands, Thread.CurrentThread.CurrentUICulture, out dCycleStart) && dCycleStart > ((PreTighteningCtrl)groupBoxPretightening.Controls[0]).AngleThreshold)
                 {
                     oCycleStart.Text = oStartFinalAngle.Text;
                 }
 
                 // Keeps max torque <= change screw by raising change screw to the new maximum.
-                if (ChangeScrew < ((PreTighteningCtrl)groupBoxPretightening.Controls[0]).TorqueMax)
+                double dChangeScrew;
+                if (Double.TryParse(oChangeScrew.Text, NumberStyles.Float | NumberStyles.AllowThousands, Thread.CurrentThread.CurrentUICulture, out dChangeScrew) && dChangeScrew < ((PreTighteningCtrl)groupBoxPretightening.Controls[0]).TorqueMax)
                 {
                     oChangeScrew.Text = oMaxTorque.Text;
                 }
