@@ -26,43 +26,43 @@ namespace STanalyser
       if (_parentUserCtrl.CurrentPsetRow.DF_Class != _parentUserCtrl.CurrentPsetRow.DF_UnitOfMeasure)
       {
         textCycleStart.Text =
-          _parentUserCtrl.ApplyTorqueValueConversion(_parentUserCtrl.CurrentPsetRow.DF_Cycle_Start,
+          (_parentUserCtrl.CurrentPsetRow.DF_Cycle_Start = _parentUserCtrl.ApplyTorqueValueConversion(_parentUserCtrl.CurrentPsetRow.DF_Cycle_Start,
                                                     _parentUserCtrl.CurrentPsetRow.DF_Class,
                                                     _parentUserCtrl.CurrentPsetRow.DF_UnitOfMeasure,
-                                                    textCycleStart.ValueMajorEqual, textCycleStart.ValueMinorEqual).ToString("F2", Thread.CurrentThread.CurrentUICulture);
+                                                    textCycleStart.ValueMajorEqual, textCycleStart.ValueMinorEqual)).ToString("F2", Thread.CurrentThread.CurrentUICulture);
         textAngleThreshold.Text =
-          _parentUserCtrl.ApplyTorqueValueConversion(_parentUserCtrl.CurrentPsetRow.DF_StartFinalAngle,
+          (_parentUserCtrl.CurrentPsetRow.DF_StartFinalAngle = _parentUserCtrl.ApplyTorqueValueConversion(_parentUserCtrl.CurrentPsetRow.DF_StartFinalAngle,
                                                     _parentUserCtrl.CurrentPsetRow.DF_Class,
                                                     _parentUserCtrl.CurrentPsetRow.DF_UnitOfMeasure,
-                                                    textAngleThreshold.ValueMajorEqual, textAngleThreshold.ValueMinorEqual).ToString("F2", Thread.CurrentThread.CurrentUICulture);
-        textPrevailingMinTorque.Text = _parentUserCtrl.ApplyTorqueValueConversion(_parentUserCtrl.CurrentPsetRow.DF_Min_CM,
+                                                    textAngleThreshold.ValueMajorEqual, textAngleThreshold.ValueMinorEqual)).ToString("F2", Thread.CurrentThread.CurrentUICulture);
+        textPrevailingMinTorque.Text = (_parentUserCtrl.CurrentPsetRow.DF_Min_CM = _parentUserCtrl.ApplyTorqueValueConversion(_parentUserCtrl.CurrentPsetRow.DF_Min_CM,
                                                       _parentUserCtrl.CurrentPsetRow.DF_Class,
                                                       _parentUserCtrl.CurrentPsetRow.DF_UnitOfMeasure,
-                                                      textPrevailingMinTorque.ValueMajorEqual, textPrevailingMinTorque.ValueMinorEqual).ToString("F2", Thread.CurrentThread.CurrentUICulture);
+                                                      textPrevailingMinTorque.ValueMajorEqual, textPrevailingMinTorque.ValueMinorEqual)).ToString("F2", Thread.CurrentThread.CurrentUICulture);
         textPrevailingMaxTorque.Text =
-          _parentUserCtrl.ApplyTorqueValueConversion(_parentUserCtrl.CurrentPsetRow.DF_Min_CMK,
+          (_parentUserCtrl.CurrentPsetRow.DF_Min_CMK = _parentUserCtrl.ApplyTorqueValueConversion(_parentUserCtrl.CurrentPsetRow.DF_Min_CMK,
                                                     _parentUserCtrl.CurrentPsetRow.DF_Class,
                                                     _parentUserCtrl.CurrentPsetRow.DF_UnitOfMeasure,
-                                                    textPrevailingMaxTorque.ValueMajorEqual, textPrevailingMaxTorque.ValueMinorEqual).ToString("F2", Thread.CurrentThread.CurrentUICulture);
+                                                    textPrevailingMaxTorque.ValueMajorEqual, textPrevailingMaxTorque.ValueMinorEqual)).ToString("F2", Thread.CurrentThread.CurrentUICulture);
         textFinalMinTorque.Text =
-          _parentUserCtrl.ApplyTorqueValueConversion(_parentUserCtrl.CurrentPsetRow.DF_Min_Torque,
+          (_parentUserCtrl.CurrentPsetRow.DF_Min_Torque = _parentUserCtrl.ApplyTorqueValueConversion(_parentUserCtrl.CurrentPsetRow.DF_Min_Torque,
                                                     _parentUserCtrl.CurrentPsetRow.DF_Class,
                                                     _parentUserCtrl.CurrentPsetRow.DF_UnitOfMeasure,
-                                                    textFinalMinTorque.ValueMajorEqual, textFinalMinTorque.ValueMinorEqual).ToString("F2", Thread.CurrentThread.CurrentUICulture);
+                                                    textFinalMinTorque.ValueMajorEqual, textFinalMinTorque.ValueMinorEqual)).ToString("F2", Thread.CurrentThread.CurrentUICulture);
         textFinalTargetTorque.Text =
-          _parentUserCtrl.ApplyTorqueValueConversion(_parentUserCtrl.CurrentPsetRow.DF_Target_Torque,
+          (_parentUserCtrl.CurrentPsetRow.DF_Target_Torque = _parentUserCtrl.ApplyTorqueValueConversion(_parentUserCtrl.CurrentPsetRow.DF_Target_Torque,
                                                     _parentUserCtrl.CurrentPsetRow.DF_Class,
                                                     _parentUserCtrl.CurrentPsetRow.DF_UnitOfMeasure,
-                                                    textFinalTargetTorque.ValueMajorEqual, textFinalTargetTorque.ValueMinorEqual).ToString("F2", Thread.CurrentThread.CurrentUICulture);
+                                                    textFinalTargetTorque.ValueMajorEqual, textFinalTargetTorque.ValueMinorEqual)).ToString("F2", Thread.CurrentThread.CurrentUICulture);
         textFinalMaxTorque.Text =
-          _parentUserCtrl.ApplyTorqueValueConversion(_parentUserCtrl.CurrentPsetRow.DF_Max_Torque,
+          (_parentUserCtrl.CurrentPsetRow.DF_Max_Torque = _parentUserCtrl.ApplyTorqueValueConversion(_parentUserCtrl.CurrentPsetRow.DF_Max_Torque,
                                                     _parentUserCtrl.CurrentPsetRow.DF_Class,
                                                     _parentUserCtrl.CurrentPsetRow.DF_UnitOfMeasure,
-                                                    textFinalMaxTorque.ValueMajorEqual, textFinalMaxTorque.ValueMinorEqual).ToString("F2", Thread.CurrentThread.CurrentUICulture);
-        textChangeScrew.Text = _parentUserCtrl.ApplyTorqueValueConversion(_parentUserCtrl.CurrentPsetRow.DF_ChangeScrew,
+                                                    textFinalMaxTorque.ValueMajorEqual, textFinalMaxTorque.ValueMinorEqual)).ToString("F2", Thread.CurrentThread.CurrentUICulture);
+        textChangeScrew.Text = (_parentUserCtrl.CurrentPsetRow.DF_ChangeScrew = _parentUserCtrl.ApplyTorqueValueConversion(_parentUserCtrl.CurrentPsetRow.DF_ChangeScrew,
                                                       _parentUserCtrl.CurrentPsetRow.DF_Class,
                                                       _parentUserCtrl.CurrentPsetRow.DF_UnitOfMeasure,
-                                                      textChangeScrew.ValueMajorEqual, textChangeScrew.ValueMinorEqual).ToString("F2", Thread.CurrentThread.CurrentUICulture);
+                                                      textChangeScrew.ValueMajorEqual, textChangeScrew.ValueMinorEqual)).ToString("F2", Thread.CurrentThread.CurrentUICulture);
 
         // Record that the stored values now match the displayed unit. Otherwise the next call
         // would see DF_Class != DF_UnitOfMeasure again and convert already-converted values.
@@ -270,13 +270,14 @@ namespace STanalyser
                 // DF_Class, so the caller is responsible for keeping the stored unit consistent.
                 if (_parentUserCtrl.CurrentPsetRow.DF_Class != _parentUserCtrl.CurrentPsetRow.DF_UnitOfMeasure)
                 {
-                  textBoxVibrationStartValue.Text = _parentUserCtrl.ApplyTorqueValueConversion(vibroTorqueValue,
+                  textBoxVibrationStartValue.Text = (vibroTorqueValue = _parentUserCtrl.ApplyTorqueValueConversion(vibroTorqueValue,
                                                                                                                  _parentUserCtrl.CurrentPsetRow.DF_Class,
                                                                                                                  _parentUserCtrl.CurrentPsetRow.DF_UnitOfMeasure,
                                                                                                                  textBoxVibrationStartValue.ValueMajorEqual,
-                                                                                                                 textBoxVibrationStartValue.ValueMinorEqual).ToString(
+                                                                                                                 textBoxVibrationStartValue.ValueMinorEqual)).ToString(
                                                                                                                  "F2",
                                                                                                                  Thread.CurrentThread.CurrentUICulture);
+                  _parentUserCtrl.CurrentPsetRow.DF_TransducerSN = vibroTorqueValue.ToString(usNumberFormat);
                 }
                 else
                 {
