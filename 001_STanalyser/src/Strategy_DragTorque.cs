@@ -614,50 +614,50 @@ namespace STanalyser
             // box's current range. SetTorqueLimits must therefore run before this method.
             if (_parentUserCtrl.CurrentPsetRow.DF_Class != _parentUserCtrl.CurrentPsetRow.DF_UnitOfMeasure)
             {
-                textCycleStart.Text = _parentUserCtrl.ApplyTorqueValueConversion
+                textCycleStart.Text = (_parentUserCtrl.CurrentPsetRow.DF_Cycle_Start = _parentUserCtrl.ApplyTorqueValueConversion
                                                 (
                                                     _parentUserCtrl.CurrentPsetRow.DF_Cycle_Start,
                                                     _parentUserCtrl.CurrentPsetRow.DF_Class,
                                                     _parentUserCtrl.CurrentPsetRow.DF_UnitOfMeasure,
                                                     textCycleStart.ValueMajorEqual,
                                                     textCycleStart.ValueMinorEqual
-                                                ).ToString("F2", Thread.CurrentThread.CurrentUICulture);
+                                                )).ToString("F2", Thread.CurrentThread.CurrentUICulture);
 
-                textAngleThreshold.Text = _parentUserCtrl.ApplyTorqueValueConversion
+                textAngleThreshold.Text = (_parentUserCtrl.CurrentPsetRow.DF_StartFinalAngle = _parentUserCtrl.ApplyTorqueValueConversion
                                                 (
                                                     _parentUserCtrl.CurrentPsetRow.DF_StartFinalAngle,
                                                     _parentUserCtrl.CurrentPsetRow.DF_Class,
                                                     _parentUserCtrl.CurrentPsetRow.DF_UnitOfMeasure,
                                                     textAngleThreshold.ValueMajorEqual,
                                                     textAngleThreshold.ValueMinorEqual
-                                                ).ToString("F2", Thread.CurrentThread.CurrentUICulture);
+                                                )).ToString("F2", Thread.CurrentThread.CurrentUICulture);
 
-                textMinTorque.Text = _parentUserCtrl.ApplyTorqueValueConversion
+                textMinTorque.Text = (_parentUserCtrl.CurrentPsetRow.DF_Min_Torque = _parentUserCtrl.ApplyTorqueValueConversion
                                                 (
                                                     _parentUserCtrl.CurrentPsetRow.DF_Min_Torque,
                                                     _parentUserCtrl.CurrentPsetRow.DF_Class,
                                                     _parentUserCtrl.CurrentPsetRow.DF_UnitOfMeasure,
                                                     textMinTorque.ValueMajorEqual,
                                                     textMinTorque.ValueMinorEqual
-                                                ).ToString("F2", Thread.CurrentThread.CurrentUICulture);
+                                                )).ToString("F2", Thread.CurrentThread.CurrentUICulture);
 
-                textMaxTorque.Text = _parentUserCtrl.ApplyTorqueValueConversion
+                textMaxTorque.Text = (_parentUserCtrl.CurrentPsetRow.DF_Max_Torque = _parentUserCtrl.ApplyTorqueValueConversion
                                                 (
                                                     _parentUserCtrl.CurrentPsetRow.DF_Max_Torque,
                                                     _parentUserCtrl.CurrentPsetRow.DF_Class,
                                                     _parentUserCtrl.CurrentPsetRow.DF_UnitOfMeasure,
                                                     textMaxTorque.ValueMajorEqual,
                                                     textMaxTorque.ValueMinorEqual
-                                                ).ToString("F2", Thread.CurrentThread.CurrentUICulture);
+                                                )).ToString("F2", Thread.CurrentThread.CurrentUICulture);
 
-                textChangeScrew.Text = _parentUserCtrl.ApplyTorqueValueConversion
+                textChangeScrew.Text = (_parentUserCtrl.CurrentPsetRow.DF_ChangeScrew = _parentUserCtrl.ApplyTorqueValueConversion
                                                 (
                                                     _parentUserCtrl.CurrentPsetRow.DF_ChangeScrew,
                                                     _parentUserCtrl.CurrentPsetRow.DF_Class,
                                                     _parentUserCtrl.CurrentPsetRow.DF_UnitOfMeasure,
                                                     textChangeScrew.ValueMajorEqual,
                                                     textChangeScrew.ValueMinorEqual
-                                                ).ToString("F2", Thread.CurrentThread.CurrentUICulture);
+                                                )).ToString("F2", Thread.CurrentThread.CurrentUICulture);
 
                 _parentUserCtrl.CurrentPsetRow.DF_Class = _parentUserCtrl.CurrentPsetRow.DF_UnitOfMeasure;
                 _parentUserCtrl.CurrentPsetRow.AcceptChanges();
@@ -1572,12 +1572,14 @@ namespace STanalyser
                     // These two steps keep the order CheckSettings demands. Cycle start may not
                     // exceed the new angle threshold, and change screw may not fall below the new
                     // max torque.
-                    if (this.CycleStart > ((PreTighteningCtrl)groupBoxPretightening.Controls[0]).AngleThreshold)
+                    double dCycleStart;
+                    if (Double.TryParse(textCycleStart.Text, NumberStyles.Float | NumberStyles.AllowThousands, Thread.CurrentThread.CurrentUICulture, out dCycleStart) && dCycleStart > ((PreTighteningCtrl)groupBoxPretightening.Controls[0]).AngleThreshold)
                     {
                         textCycleStart.Text = textAngleThreshold.Text;
                     }
 
-                    if (this.ChangeScrew < ((PreTighteningCtrl)groupBoxPretightening.Controls[0]).TorqueMax)
+                    double dChangeScrew;
+                    if (Double.TryParse(textChangeScrew.Text, NumberStyles.Float | NumberStyles.AllowThousands, Thread.CurrentThread.CurrentUICulture, out dChangeScrew) && dChangeScrew < ((PreTighteningCtrl)groupBoxPretightening.Controls[0]).TorqueMax)
                     {
                         textChangeScrew.Text = textMaxTorque.Text;
                     }
