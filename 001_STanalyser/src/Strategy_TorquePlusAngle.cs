@@ -778,11 +778,11 @@ namespace STanalyser
                 // parent's conversion from the one to the other, bounded by each field's limits.
                 if (parentUserCtrl.CurrentPsetRow.DF_Class != parentUserCtrl.CurrentPsetRow.DF_UnitOfMeasure)
                 {
-                    this.oCycleStart.Text = parentUserCtrl.ApplyTorqueValueConversion(parentUserCtrl.CurrentPsetRow.DF_Cycle_Start, parentUserCtrl.CurrentPsetRow.DF_Class, parentUserCtrl.CurrentPsetRow.DF_UnitOfMeasure, oCycleStart.ValueMajorEqual, oCycleStart.ValueMinorEqual).ToString("F2", Thread.CurrentThread.CurrentUICulture);
-                    this.oStartFinalAngle.Text = parentUserCtrl.ApplyTorqueValueConversion(parentUserCtrl.CurrentPsetRow.DF_StartFinalAngle, parentUserCtrl.CurrentPsetRow.DF_Class, parentUserCtrl.CurrentPsetRow.DF_UnitOfMeasure, oStartFinalAngle.ValueMajorEqual, oStartFinalAngle.ValueMinorEqual).ToString("F2", Thread.CurrentThread.CurrentUICulture);
-                    this.oMinTorque.Text = parentUserCtrl.ApplyTorqueValueConversion(parentUserCtrl.CurrentPsetRow.DF_Min_Torque, parentUserCtrl.CurrentPsetRow.DF_Class, parentUserCtrl.CurrentPsetRow.DF_UnitOfMeasure, oMinTorque.ValueMajorEqual, oMinTorque.ValueMinorEqual).ToString("F2", Thread.CurrentThread.CurrentUICulture);
-                    this.oMaxTorque.Text = parentUserCtrl.ApplyTorqueValueConversion(parentUserCtrl.CurrentPsetRow.DF_Max_Torque, parentUserCtrl.CurrentPsetRow.DF_Class, parentUserCtrl.CurrentPsetRow.DF_UnitOfMeasure, oMaxTorque.ValueMajorEqual, oMaxTorque.ValueMinorEqual).ToString("F2", Thread.CurrentThread.CurrentUICulture);
-                    this.oChangeScrew.Text = parentUserCtrl.ApplyTorqueValueConversion(parentUserCtrl.CurrentPsetRow.DF_ChangeScrew, parentUserCtrl.CurrentPsetRow.DF_Class, parentUserCtrl.CurrentPsetRow.DF_UnitOfMeasure, oChangeScrew.ValueMajorEqual, oChangeScrew.ValueMinorEqual).ToString("F2", Thread.CurrentThread.CurrentUICulture);
+                    this.oCycleStart.Text = (parentUserCtrl.CurrentPsetRow.DF_Cycle_Start = parentUserCtrl.ApplyTorqueValueConversion(parentUserCtrl.CurrentPsetRow.DF_Cycle_Start, parentUserCtrl.CurrentPsetRow.DF_Class, parentUserCtrl.CurrentPsetRow.DF_UnitOfMeasure, oCycleStart.ValueMajorEqual, oCycleStart.ValueMinorEqual)).ToString("F2", Thread.CurrentThread.CurrentUICulture);
+                    this.oStartFinalAngle.Text = (parentUserCtrl.CurrentPsetRow.DF_StartFinalAngle = parentUserCtrl.ApplyTorqueValueConversion(parentUserCtrl.CurrentPsetRow.DF_StartFinalAngle, parentUserCtrl.CurrentPsetRow.DF_Class, parentUserCtrl.CurrentPsetRow.DF_UnitOfMeasure, oStartFinalAngle.ValueMajorEqual, oStartFinalAngle.ValueMinorEqual)).ToString("F2", Thread.CurrentThread.CurrentUICulture);
+                    this.oMinTorque.Text = (parentUserCtrl.CurrentPsetRow.DF_Min_Torque = parentUserCtrl.ApplyTorqueValueConversion(parentUserCtrl.CurrentPsetRow.DF_Min_Torque, parentUserCtrl.CurrentPsetRow.DF_Class, parentUserCtrl.CurrentPsetRow.DF_UnitOfMeasure, oMinTorque.ValueMajorEqual, oMinTorque.ValueMinorEqual)).ToString("F2", Thread.CurrentThread.CurrentUICulture);
+                    this.oMaxTorque.Text = (parentUserCtrl.CurrentPsetRow.DF_Max_Torque = parentUserCtrl.ApplyTorqueValueConversion(parentUserCtrl.CurrentPsetRow.DF_Max_Torque, parentUserCtrl.CurrentPsetRow.DF_Class, parentUserCtrl.CurrentPsetRow.DF_UnitOfMeasure, oMaxTorque.ValueMajorEqual, oMaxTorque.ValueMinorEqual)).ToString("F2", Thread.CurrentThread.CurrentUICulture);
+                    this.oChangeScrew.Text = (parentUserCtrl.CurrentPsetRow.DF_ChangeScrew = parentUserCtrl.ApplyTorqueValueConversion(parentUserCtrl.CurrentPsetRow.DF_ChangeScrew, parentUserCtrl.CurrentPsetRow.DF_Class, parentUserCtrl.CurrentPsetRow.DF_UnitOfMeasure, oChangeScrew.ValueMajorEqual, oChangeScrew.ValueMinorEqual)).ToString("F2", Thread.CurrentThread.CurrentUICulture);
 
                     // Afterwards DF_Class equals DF_UnitOfMeasure, so the next load shows the
                     // values without converting them a second time. The row is then committed.
@@ -1680,7 +1680,7 @@ namespace STanalyser
                 oErrorProvider.SetIconPadding(labelValue, 4);
                 oErrorProvider.SetError(labelValue, textBoxVibrationStartValue.ErrorMessage);
             }
-            else if (Convert.ToDouble(oCycleStart.Text.Trim(), Thread.CurrentThread.CurrentUICulture) > Convert.ToDouble(oStartFinalAngle.Text.Trim(), Thread.CurrentThread.CurrentUICulture))
+            else if (oStartFinalAngle.Enabled && Convert.ToDouble(oCycleStart.Text.Trim(), Thread.CurrentThread.CurrentUICulture) > Convert.ToDouble(oStartFinalAngle.Text.Trim(), Thread.CurrentThread.CurrentUICulture))
             {
                 // The ordering checks parse without testing for empty text. They are reached only
                 // after every torque and angle field has passed its empty and range checks.
@@ -2097,12 +2097,14 @@ namespace STanalyser
                 oStartFinalAngle.Text = ((PreTighteningCtrl)groupBoxPretightening.Controls[0]).AngleThreshold.ToString("F2", Thread.CurrentThread.CurrentUICulture);
                 oMinTorque.Text = ((PreTighteningCtrl)groupBoxPretightening.Controls[0]).TorqueMin.ToString("F2", Thread.CurrentThread.CurrentUICulture);
                 oMaxTorque.Text = ((PreTighteningCtrl)groupBoxPretightening.Controls[0]).TorqueMax.ToString("F2", Thread.CurrentThread.CurrentUICulture);
-                // CycleStart parses the cycle start text, so that text must hold a number here.
-                if (CycleStart > ((PreTighteningCtrl)groupBoxPretightening.Controls[0]).AngleThreshold)
+                // An empty or unreadable cycle start is left for CheckSettings to flag.
+                double dCycleStart;
+                if (Double.TryParse(oCycleStart.Text, NumberStyles.Float | NumberStyles.AllowThousands, Thread.CurrentThread.CurrentUICulture, out dCycleStart) && dCycleStart > ((PreTighteningCtrl)groupBoxPretightening.Controls[0]).AngleThreshold)
                 {
                     oCycleStart.Text = oStartFinalAngle.Text;
                 }
-                if (ChangeScrew < ((PreTighteningCtrl)groupBoxPretightening.Controls[0]).TorqueMax)
+                double dChangeScrew;
+                if (Double.TryParse(oChangeScrew.Text, NumberStyles.Float | NumberStyles.AllowThousands, Thread.CurrentThread.CurrentUICulture, out dChangeScrew) && dChangeScrew < ((PreTighteningCtrl)groupBoxPretightening.Controls[0]).TorqueMax)
                 {
                     oChangeScrew.Text = oMaxTorque.Text;
                 }
