@@ -404,14 +404,16 @@ namespace STanalyser
 
                 // Keeps the cycle start from exceeding the new angle threshold by copying the
                 // formatted start final angle into it.
-                if (this.CycleStart > ((PreTighteningCtrl)groupBoxPretightening.Controls[0]).AngleThreshold)
+                double dCycleStart;
+                if (Double.TryParse(oCycleStart.Text, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, Thread.CurrentThread.CurrentUICulture, out dCycleStart) && dCycleStart > ((PreTighteningCtrl)groupBoxPretightening.Controls[0]).AngleThreshold)
                 {
                     oCycleStart.Text = oStartFinalAngle.Text;
                 }
 
                 // Raises the change-screw value to at least the pretightening maximum torque. A
                 // higher existing value is kept.
-                if (this.ChangeScrew < ((PreTighteningCtrl)groupBoxPretightening.Controls[0]).TorqueMax)
+                double dChangeScrew;
+                if (Double.TryParse(oChangeScrew.Text, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, Thread.CurrentThread.CurrentUICulture, out dChangeScrew) && dChangeScrew < ((PreTighteningCtrl)groupBoxPretightening.Controls[0]).TorqueMax)
                 {
                     oChangeScrew.Text = oMaxTorque.Text;
                 }
