@@ -298,7 +298,7 @@ namespace STanalyser
                 oErrorProvider.SetIconPadding(labelValue, 4);
                 oErrorProvider.SetError(labelValue, textBoxVibrationStartValue.ErrorMessage);
             }
-            else if (Convert.ToDouble(oCycleStart.Text.Trim(), Thread.CurrentThread.CurrentUICulture) > Convert.ToDouble(oStartFinalAngle.Text.Trim(), Thread.CurrentThread.CurrentUICulture))
+            else if (oStartFinalAngle.Enabled && Convert.ToDouble(oCycleStart.Text.Trim(), Thread.CurrentThread.CurrentUICulture) > Convert.ToDouble(oStartFinalAngle.Text.Trim(), Thread.CurrentThread.CurrentUICulture))
             {
                 // A broken ordering rule marks both fields of the pair, since either one may be
                 // the one to change. The rest of this branch and the four below follow the same
