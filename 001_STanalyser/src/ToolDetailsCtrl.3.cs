@@ -43,10 +43,10 @@ namespace STanalyser
             if (!string.IsNullOrEmpty(oMinTorque.Tag.ToString()))
             {
                 testVal = Math.Round(Convert.ToDouble(oMinTorque.Tag), 2);
-                // Throws FormatException if the box text is not a number in the current UI
-                // culture, and the unit change stops partway, leaving earlier boxes already
-                // converted.
-                testValCompare = Convert.ToDouble(oMinTorque.Text.Replace(thDeci, decimalSep), System.Threading.Thread.CurrentThread.CurrentUICulture);
+                // Box text that is empty or not a number in the current UI culture counts as
+                // unedited, so the Tag is converted.
+                if (!double.TryParse(oMinTorque.Text.Replace(thDeci, decimalSep), System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Threading.Thread.CurrentThread.CurrentUICulture, out testValCompare))
+                    testValCompare = testVal;
 
                 // This is an exact double comparison. It works because both sides come from the
                 // same two-decimal rounding and parsing, so the rounding digits here must match
@@ -92,7 +92,8 @@ namespace STanalyser
             if (!string.IsNullOrEmpty(oMaxTorque.Tag.ToString()))
             {
                 testVal = Math.Round(Convert.ToDouble(oMaxTorque.Tag), 2);
-                testValCompare = Convert.ToDouble(oMaxTorque.Text.Replace(thDeci, decimalSep), System.Threading.Thread.CurrentThread.CurrentUICulture);
+                if (!double.TryParse(oMaxTorque.Text.Replace(thDeci, decimalSep), System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Threading.Thread.CurrentThread.CurrentUICulture, out testValCompare))
+                    testValCompare = testVal;
 
                 if (testVal == testValCompare)
                 {
@@ -129,7 +130,8 @@ namespace STanalyser
             if (!string.IsNullOrEmpty(textBoxCalibrationValue.Tag.ToString()))
             {
                 testVal = Math.Round(Convert.ToDouble(textBoxCalibrationValue.Tag), 2);
-                testValCompare = Convert.ToDouble(textBoxCalibrationValue.Text.Replace(thDeci, decimalSep), System.Threading.Thread.CurrentThread.CurrentUICulture);
+                if (!double.TryParse(textBoxCalibrationValue.Text.Replace(thDeci, decimalSep), System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Threading.Thread.CurrentThread.CurrentUICulture, out testValCompare))
+                    testValCompare = testVal;
 
                 if (testVal == testValCompare)
                 {
@@ -170,7 +172,8 @@ namespace STanalyser
                 // For example, a Tag of 3.14 rounds to 3.1, which matches a shown "3.1", so 3.14
                 // is converted.
                 testVal = Math.Round(Convert.ToDouble(textBoxGearRatio.Tag), 1);
-                testValCompare = Convert.ToDouble(textBoxGearRatio.Text.Replace(thDeci, decimalSep), System.Threading.Thread.CurrentThread.CurrentUICulture);
+                if (!double.TryParse(textBoxGearRatio.Text.Replace(thDeci, decimalSep), System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Threading.Thread.CurrentThread.CurrentUICulture, out testValCompare))
+                    testValCompare = testVal;
 
                 if (testVal == testValCompare)
                 {
@@ -215,7 +218,8 @@ namespace STanalyser
                 {
                     // Same Tag-or-Text choice as above, rounded to 2 decimals.
                     testVal = Math.Round(Convert.ToDouble(textBoxIso6789Test1.Tag), 2);
-                    testValCompare = Convert.ToDouble(textBoxIso6789Test1.Text.Replace(thDeci, decimalSep), System.Threading.Thread.CurrentThread.CurrentUICulture);
+                    if (!double.TryParse(textBoxIso6789Test1.Text.Replace(thDeci, decimalSep), System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Threading.Thread.CurrentThread.CurrentUICulture, out testValCompare))
+                        testValCompare = testVal;
 
                     if (testVal == testValCompare)
                     {
@@ -252,7 +256,8 @@ namespace STanalyser
                 if (!string.IsNullOrEmpty(textBoxIso6789Test2.Tag.ToString()))
                 {
                     testVal = Math.Round(Convert.ToDouble(textBoxIso6789Test2.Tag), 2);
-                    testValCompare = Convert.ToDouble(textBoxIso6789Test2.Text.Replace(thDeci, decimalSep), System.Threading.Thread.CurrentThread.CurrentUICulture);
+                    if (!double.TryParse(textBoxIso6789Test2.Text.Replace(thDeci, decimalSep), System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Threading.Thread.CurrentThread.CurrentUICulture, out testValCompare))
+                        testValCompare = testVal;
 
                     if (testVal == testValCompare)
                     {
@@ -289,7 +294,8 @@ namespace STanalyser
                 if (!string.IsNullOrEmpty(textBoxIso6789Test3.Tag.ToString()))
                 {
                     testVal = Math.Round(Convert.ToDouble(textBoxIso6789Test3.Tag), 2);
-                    testValCompare = Convert.ToDouble(textBoxIso6789Test3.Text.Replace(thDeci, decimalSep), System.Threading.Thread.CurrentThread.CurrentUICulture);
+                    if (!double.TryParse(textBoxIso6789Test3.Text.Replace(thDeci, decimalSep), System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Threading.Thread.CurrentThread.CurrentUICulture, out testValCompare))
+                        testValCompare = testVal;
 
                     if (testVal == testValCompare)
                     {
@@ -333,7 +339,8 @@ namespace STanalyser
                 {
                     // Same Tag-or-Text choice, rounded to 2 decimals.
                     testVal = Math.Round(Convert.ToDouble(textBoxIso5393Test1.Tag), 2);
-                    testValCompare = Convert.ToDouble(textBoxIso5393Test1.Text.Replace(thDeci, decimalSep), System.Threading.Thread.CurrentThread.CurrentUICulture);
+                    if (!double.TryParse(textBoxIso5393Test1.Text.Replace(thDeci, decimalSep), System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Threading.Thread.CurrentThread.CurrentUICulture, out testValCompare))
+                        testValCompare = testVal;
 
                     if (testVal == testValCompare)
                     {
@@ -382,7 +389,8 @@ namespace STanalyser
                 if (!string.IsNullOrEmpty(textBoxIso5393Test3.Tag.ToString()))
                 {
                     testVal = Math.Round(Convert.ToDouble(textBoxIso5393Test3.Tag), 2);
-                    testValCompare = Convert.ToDouble(textBoxIso5393Test3.Text.Replace(thDeci, decimalSep), System.Threading.Thread.CurrentThread.CurrentUICulture);
+                    if (!double.TryParse(textBoxIso5393Test3.Text.Replace(thDeci, decimalSep), System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Threading.Thread.CurrentThread.CurrentUICulture, out testValCompare))
+                        testValCompare = testVal;
 
                     if (testVal == testValCompare)
                     {
