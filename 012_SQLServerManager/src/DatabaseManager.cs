@@ -595,8 +595,11 @@ namespace SQLServerManager
                     {
                         arg = Convert.ToString(record.ItemArray[i]);
 
-                        //convert "," to "."
-                        arg = arg.Replace(',', '.');
+                        //convert "," to "." in values that are not text
+                        if (!(record.ItemArray[i] is string))
+                        {
+                            arg = arg.Replace(',', '.');
+                        }
                         //convert special characters for SQL "'" to "''"
                         arg = arg.Replace("'", "''");
 
@@ -640,8 +643,11 @@ namespace SQLServerManager
                     {
                         arg = Convert.ToString(record.ItemArray[i]);
 
-                        //convert "," to "."
-                        arg = arg.Replace(',', '.');
+                        //convert "," to "." in values that are not text
+                        if (!(record.ItemArray[i] is string))
+                        {
+                            arg = arg.Replace(',', '.');
+                        }
                         //convert special characters for SQL "'" to "''"
                         arg = arg.Replace("'", "''");
 
@@ -1034,8 +1040,11 @@ namespace SQLServerManager
                     {
                         arg = Convert.ToString(record.ItemArray[i]);
 
-                        //convert "," to "."
-                        arg = arg.Replace(',', '.');
+                        //convert "," to "." in values that are not text
+                        if (!(record.ItemArray[i] is string))
+                        {
+                            arg = arg.Replace(',', '.');
+                        }
                         //convert special characters for SQL "'" to "''"
                         arg = arg.Replace("'", "''");
 
@@ -1077,8 +1086,11 @@ namespace SQLServerManager
                     {
                         arg = Convert.ToString(record.ItemArray[i]);
 
-                        //convert "," to "."
-                        arg = arg.Replace(',', '.');
+                        //convert "," to "." in values that are not text
+                        if (!(record.ItemArray[i] is string))
+                        {
+                            arg = arg.Replace(',', '.');
+                        }
                         //convert special characters for SQL "'" to "''"
                         arg = arg.Replace("'", "''");
 
@@ -1448,8 +1460,11 @@ namespace SQLServerManager
                             arg += dtRecord.DF_NextMaintenance.Second.ToString().PadLeft(2, '0');
                         }
 
-                        //convert "," to "."
-                        arg = arg.Replace(',', '.');
+                        //convert "," to "." in values that are not text
+                        if (!(record.ItemArray[i] is string))
+                        {
+                            arg = arg.Replace(',', '.');
+                        }
                         //convert special characters for SQL "'" to "''"
                         arg = arg.Replace("'", "''");
 
@@ -1540,8 +1555,11 @@ namespace SQLServerManager
                             arg += dtRecord.DF_NextMaintenance.Second.ToString().PadLeft(2, '0');
                         }
 
-                        //convert "," to "."
-                        arg = arg.Replace(',', '.');
+                        //convert "," to "." in values that are not text
+                        if (!(record.ItemArray[i] is string))
+                        {
+                            arg = arg.Replace(',', '.');
+                        }
                         //convert special characters for SQL "'" to "''"
                         arg = arg.Replace("'", "''");
 
@@ -1860,8 +1878,11 @@ namespace SQLServerManager
                     {
                         arg = Convert.ToString(record.ItemArray[i]);
 
-                        //convert "," to "."
-                        arg = arg.Replace(',', '.');
+                        //convert "," to "." in values that are not text
+                        if (!(record.ItemArray[i] is string))
+                        {
+                            arg = arg.Replace(',', '.');
+                        }
                         //convert special characters for SQL "'" to "''"
                         arg = arg.Replace("'", "''");
 
@@ -1902,8 +1923,11 @@ namespace SQLServerManager
                     {
                         arg = Convert.ToString(record.ItemArray[i]);
 
-                        //convert "," to "."
-                        arg = arg.Replace(',', '.');
+                        //convert "," to "." in values that are not text
+                        if (!(record.ItemArray[i] is string))
+                        {
+                            arg = arg.Replace(',', '.');
+                        }
                         //convert special characters for SQL "'" to "''"
                         arg = arg.Replace("'", "''");
 
@@ -2721,8 +2745,11 @@ namespace SQLServerManager
                         }
                         else
                         {
-                            //convert "," to "."
-                            arg = arg.Replace(',', '.');
+                            //convert "," to "." in values that are not text
+                            if (!(record.ItemArray[i] is string))
+                            {
+                                arg = arg.Replace(',', '.');
+                            }
                             //convert special characters for SQL "'" to "''"
                             arg = arg.Replace("'", "''");
                         }
@@ -3261,8 +3288,11 @@ namespace SQLServerManager
                         arg = toolDate;
                     }
 
-                    //convert "," to "."
-                    arg = arg.Replace(',', '.');
+                    //convert "," to "." in values that are not text
+                    if (!(curveDetail.ItemArray[index] is string))
+                    {
+                        arg = arg.Replace(',', '.');
+                    }
                     //convert special characters for SQL "'" to "''"
                     arg = arg.Replace("'", "''");
 
@@ -3370,8 +3400,11 @@ namespace SQLServerManager
                         fieldValue = toolDate;
                     }
 
-                    //convert "," to "."
-                    fieldValue = fieldValue.Replace(',', '.');
+                    //convert "," to "." in values that are not text
+                    if (!(curveDetail.ItemArray[index] is string))
+                    {
+                        fieldValue = fieldValue.Replace(',', '.');
+                    }
                     //convert special characters for SQL "'" to "''"
                     fieldValue = fieldValue.Replace("'", "''");
 
@@ -3476,8 +3509,11 @@ namespace SQLServerManager
                             arg += dtRecord.DF_TransitionDate.Second.ToString().PadLeft(2, '0');
                         }
 
-                        //convert "," to "."
-                        arg = arg.Replace(',', '.');
+                        //convert "," to "." in values that are not text
+                        if (!(record.ItemArray[i] is string))
+                        {
+                            arg = arg.Replace(',', '.');
+                        }
                         //convert special characters for SQL "'" to "''"
                         arg = arg.Replace("'", "''");
 
