@@ -262,5 +262,30 @@ namespace CalleLor.Tests
                 }
             }
         }
+
+        [Fact]
+        public void AFailedExportOrImportCopyLeavesTheDatabaseOpen()
+        {
+            AddPset(1, "P1", DeviceFamilyType.Delta);
+            // The export folder is gone by the time the copy starts.
+            DatabaseExport export = new DatabaseExport(_main);
+            export.Show();
+            Get<RichTextBox>(export, "richTextBoxDestinationFolder").Text = Path.Combine(_tmp, "Removed");
+            Dismissed(() => Call(export, "ExportDatabaseFile"));
+            Assert.Equal(System.Data.ConnectionState.Open, DatabaseManager.Instance.ConnectionState);
+
+            // The file to import is gone once its version has been read.
+            string file = Path.Combine(_tmp, "CalleLor.db");
+            File.Copy(Template, file);
+            DatabaseImport import = new DatabaseImport(_main, _doc);
+            import.Show();
+            Get<RichTextBox>(import, "richTextBoxDatabaseFile").Text = file;
+            Assert.True((bool)Call(import, "GetImportVersion") && (bool)Call(import, "CheckImportVersion"));
+            File.Delete(file);
+            Dismissed(() => Call(import, "ImportDatabaseFile"));
+            import.Close();
+            Assert.Equal(System.Data.ConnectionState.Open, DatabaseManager.Instance.ConnectionState);
+            Assert.Equal(1, PsetNumber("P1"));
+        }
     }
 }
