@@ -110,5 +110,18 @@ namespace CalleLor.Tests
 
             Assert.Equal((int)StatisticsErrorCodes.NotEnoghMeasurements, new StatisticsWnd(null).CalculateStatisticsCMK(_pset, "T1", out timestamp));
         }
+
+        // NF E62-161, 3 sets of 5 (9, 10, 10, 10, 11): the largest squared deviation (1) over the summed set variances
+        // (3 x 0.5) is 0.67, within the 3-set coefficient 1.51, so the sets are homogeneous.
+        [Fact]
+        public void ThreeEvenSetsAreHomogeneousByNF()
+        {
+            double cm, cmk;
+            bool homogeneous, normal;
+
+            Assert.Equal(0, new StatisticsComputation().GetStatistics((byte)StatisticType.Standard_NF_E62_161_Process_Capability_And_Bias_Checking_Result,
+                new List<double> { 9, 10, 10, 10, 11, 9, 10, 10, 10, 11, 9, 10, 10, 10, 11 }, 17, 5, out cm, out cmk, out homogeneous, out normal));
+            Assert.True(homogeneous);
+        }
     }
 }
