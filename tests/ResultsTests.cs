@@ -191,5 +191,38 @@ namespace CalleLor.Tests
 
             Assert.Empty(DatabaseManager.Instance.ExecuteQuery("select DF_CurveID from DT_Curves"));
         }
+
+        // The analyser's results status, with the date of result 2 cut short (8 characters, not 14) once Cut is set,
+        // as the analyser still holds result 2.
+        private class StatusWithACutShortDate : STanalyserAPI
+        {
+            public bool Cut;
+
+            public StatusWithACutShortDate(STanalyserConnection connection) : base(connection) { }
+
+            public override Common.CallResult GetResultsStatus(out string[] fields)
+            {
+                Common.CallResult result = base.GetResultsStatus(out fields);
+                if (Cut)
+                    fields[3] = fields[3].Substring(0, 8);
+                return result;
+            }
+        }
+
+        // Reading the results again while the status gives result 2 no whole date keeps the result read before.
+        [Fact]
+        public void AResultWithACutShortStatusDateStaysHeld()
+        {
+            StartSTanalyserManagement.STAConn.Disconnect();
+            StatusWithACutShortDate protocol = new StatusWithACutShortDate(StartSTanalyserManagement.STAConn);
+            StartSTanalyserManagement.STAProtocol = protocol;
+            StartSTanalyserManagement.STAConn.Connect();
+            _main.ResultViewerManagement(true);
+            protocol.Cut = true;
+
+            Assert.True(_main.ResultViewerManagement(true));
+
+            Assert.Equal(new[] { 1, 2, 3 }, Results.Select(r => r.ResultID).OrderBy(i => i));
+        }
     }
 }
