@@ -199,5 +199,30 @@ namespace CalleLor.Tests
                 }
             }
         }
+
+        [Fact]
+        public void ThePretighteningHelperLeavesAnEmptyCycleStartToTheChecks()
+        {
+            using (MainWindow window = new MainWindow(DeviceFamilyType.DeltaWrench, "100", 0, 0, Wrench))
+            {
+                int helpers = 0;
+                foreach (byte strategy in Wrench)
+                {
+                    window.Select("DWTA", strategy);
+                    UserControl control = window.Strategy;
+                    GroupBox group = control.GetType().GetField("groupBoxPretightening", Any)?.GetValue(control) as GroupBox;
+                    if (group == null || group.Controls.Count == 0 || !(group.Controls[0] is PreTighteningCtrl))
+                        continue;
+                    helpers++;
+                    Field(control, "CycleStart").Text = "";
+                    window.Answers.Enqueue(f => Get<Button>(f, "buttonOK").PerformClick());
+                    Get<Button>(group.Controls[0], "buttonSet").PerformClick();
+                    Assert.Equal("", Field(control, "CycleStart").Text);
+                    Assert.False((bool)Call(control, "CheckSettings"), "P" + strategy);
+                    Call(window.Detail, "buttonPsetUndo_Click", null, EventArgs.Empty);
+                }
+                Assert.NotEqual(0, helpers);
+            }
+        }
     }
 }
