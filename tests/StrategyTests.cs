@@ -224,5 +224,22 @@ namespace CalleLor.Tests
                 Assert.NotEqual(0, helpers);
             }
         }
+
+        [Fact]
+        public void ATorqueOnlyPsetPassesItsChecksWithItsStartFinalAngleOff()
+        {
+            byte[] strategies = { (byte)DataCollectorStrategies.TorqueAndAngle, (byte)DataCollectorStrategies.TorquePlusAngle, (byte)DataCollectorStrategies.PrevailingTorque };
+            using (MainWindow window = new MainWindow(DeviceFamilyType.Delta, "", 0, 0, strategies))
+            {
+                foreach (byte strategy in strategies)
+                {
+                    window.Select("Delta", strategy);
+                    ((ComboBox)window.Detail.Controls.Find("oCheckType", true)[0]).SelectedIndex = 0;
+                    UserControl control = window.Strategy;
+                    Assert.False(Field(control, "StartFinalAngle").Enabled);
+                    Assert.True((bool)Call(control, "CheckSettings"), "P" + strategy);
+                }
+            }
+        }
     }
 }
