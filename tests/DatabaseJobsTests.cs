@@ -6,6 +6,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using CommonSignatureEventsBLM;
 using Microsoft.Win32;
@@ -193,8 +194,8 @@ namespace CalleLor.Tests
             Assert.Equal(1, PsetNumber("C2"));
         }
 
-        // Exports the route, sends the file back as the cart would, deletes the pset and imports.
-        private void RoundTrip()
+        // Exports the route, sends the file back as the cart would (changed by answered, if given), deletes the pset and imports.
+        private void RoundTrip(Func<string, string> answered = null)
         {
             DeltaCart2Mamagement export = new DeltaCart2Mamagement(ActionIndex.Export, _main, _doc);
             export.Show();
@@ -205,7 +206,7 @@ namespace CalleLor.Tests
             export.Close();
             // The cart answers with the same objects, as DocumentDataCollector XML.
             string sent = Path.Combine(_tmp, "CalleLor_To_DeltaCart2_ExportObjects_77.xml");
-            File.WriteAllText(Path.Combine(_tmp, "DeltaCart2_To_CalleLor_ExportObjects_1.xml"), File.ReadAllText(sent).Replace("DeltaCart2DataSet", "DocumentDataCollector"));
+            File.WriteAllText(Path.Combine(_tmp, "DeltaCart2_To_CalleLor_ExportObjects_1.xml"), (answered ?? (x => x))(File.ReadAllText(sent).Replace("DeltaCart2DataSet", "DocumentDataCollector")));
             File.Delete(sent);
             _db.DT_PsetTool_Delete(1);
             Assert.Equal(1, _db.DT_Pset_Delete(1));
@@ -286,6 +287,47 @@ namespace CalleLor.Tests
             import.Close();
             Assert.Equal(System.Data.ConnectionState.Open, DatabaseManager.Instance.ConnectionState);
             Assert.Equal(1, PsetNumber("P1"));
+        }
+
+        [Fact]
+        public void ADeltaCart2ImportTakesAToolThatComesBackWithoutPsets()
+        {
+            DocumentDataCollector set = new DocumentDataCollector();
+            AddPset(1, "C2", DeviceFamilyType.Cart2);
+            DocumentDataCollector.DT_ToolRow tool = set.DT_Tool.NewDT_ToolRow();
+            tool.DF_ToolId = 1;
+            tool.DF_SerialNumber = "TL2";
+            tool.DF_DeviceFamilyType = (byte)DeviceFamilyType.Cart2;
+            tool.DF_PurchaseDate = tool.DF_LastCheck = tool.DF_NextCheck = tool.DF_LastMaintenance = tool.DF_NextMaintenance = DateTime.Today;
+            Assert.Equal(1, _db.DT_Tool_Insert(tool));
+            DocumentDataCollector.DT_PsetToolRow link = set.DT_PsetTool.NewDT_PsetToolRow();
+            link.DF_ToolId = link.DF_Number = link.DF_SequenceOrder = 1;
+            Assert.Equal(1, _db.DT_PsetTool_Insert(link));
+            DocumentDataCollector.DT_CampaignRow route = set.DT_Campaign.NewDT_CampaignRow();
+            route.DF_CampaignId = 1;
+            route.DF_Name = "R2";
+            route.DF_DeviceFamilyType = (byte)DeviceFamilyType.Cart2;
+            Assert.Equal(1, _db.DT_Campaign_Insert(route));
+            Assert.Equal(1, _db.DT_ToolCampaign_Insert(set.DT_ToolCampaign.AddDT_ToolCampaignRow(1, 1, 1)));
+            _doc.ManDocUI.LTA_LoadDataFromDb();
+            using (RegistryKey settings = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Dorsania\CalleLor\FTPSettings"))
+            {
+                object folder = settings.GetValue("ExchangeFolder");
+                settings.SetValue("ExchangeFolder", _tmp);
+                try
+                {
+                    // The cart sends the tool back with no pset linked to it.
+                    RoundTrip(answer => Regex.Replace(answer, "<DT_PsetTool>.*?</DT_PsetTool>", string.Empty, RegexOptions.Singleline));
+                }
+                finally
+                {
+                    if (folder == null)
+                        settings.DeleteValue("ExchangeFolder");
+                    else
+                        settings.SetValue("ExchangeFolder", folder);
+                }
+            }
+            Assert.Equal(new[] { "1;1" }, DatabaseManager.Instance.ExecuteQuery("select DF_CampaignId, DF_ToolId from DT_ToolCampaign").Select(r => string.Join(";", r)));
         }
     }
 }
