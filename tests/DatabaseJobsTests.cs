@@ -329,5 +329,39 @@ namespace CalleLor.Tests
             }
             Assert.Equal(new[] { "1;1" }, DatabaseManager.Instance.ExecuteQuery("select DF_CampaignId, DF_ToolId from DT_ToolCampaign").Select(r => string.Join(";", r)));
         }
+
+        [Fact]
+        public void ADeltaCart1ImportGivesEachTestOfAFileItsOwnBatch()
+        {
+            using (RegistryKey setup = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Dorsania\FTPServer\Setup"))
+            {
+                object root = setup.GetValue("RootUserDir");
+                setup.SetValue("RootUserDir", _tmp);
+                try
+                {
+                    string cycle = "<Cycle cycle_pos='{0}' res_date_time='2021-05-06T07:08:0{0}'><Measure position='1' res_value='10' res_nom='10' res_min='9' res_max='12' res_unit_id='1' res_unit='Nm' /></Cycle>";
+                    string test = "<Test short_num='{0}' test_type='100' number_of_cycles='2' transducer_id='5' operation='Nut{0}' tool='TL1'>" + string.Format(cycle, 1) + string.Format(cycle, 2) + "</Test>";
+                    File.WriteAllText(Path.Combine(_tmp, "B5KRS_1.xml"), "<s5040data><Header source='CART-7' /><Route name='R1'><TestList><test_op>Nut1</test_op><test_op>Nut2</test_op></TestList>"
+                        + string.Format(test, 1) + string.Format(test, 2) + "</Route></s5040data>");
+                    DeltaCartMamagement import = new DeltaCartMamagement(ActionIndex.Import, _main, _doc);
+                    Dismissed(() =>
+                    {
+                        import.Show();
+                        Call(import, "buttonImport_Click", null, EventArgs.Empty);
+                    });
+                    import.Close();
+
+                    // Two batches of two cycles each.
+                    Assert.Equal(new[] { "1", "1", "2", "2" }, _db.DT_Results_Fill().Rows.Cast<System.Data.DataRow>().Select(r => r["BatchID"].ToString()).OrderBy(v => v));
+                }
+                finally
+                {
+                    if (root == null)
+                        setup.DeleteValue("RootUserDir");
+                    else
+                        setup.SetValue("RootUserDir", root);
+                }
+            }
+        }
     }
 }
