@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
@@ -122,6 +124,21 @@ namespace CalleLor.Tests
                     device.Kill();
                 }
             }
+        }
+
+        // A frame too short for its fields, then a whole one, in the same read: the short one is dropped and the
+        // whole one still arrives, not lost with the rest of the read nor prefixed by what was left of the first.
+        [Fact]
+        public void ShortFrameIsDroppedAndTheNextFrameStillArrives()
+        {
+            OpenProtocol protocol = new OpenProtocol();
+            List<string> received = new List<string>();
+            protocol.CommandReceivedEvent += (command, code) => received.Add(((CommandAccepted)command).Data);
+            byte[] read = Encoding.ASCII.GetBytes("00240005001         00\0" + "00240005001         0018\0");
+            protocol.EnqueueInputCommand(read, read.Length);
+            read = Encoding.ASCII.GetBytes("00240005001         0060\0");
+            protocol.EnqueueInputCommand(read, read.Length);
+            Assert.Equal(new[] { "0018", "0060" }, received);
         }
     }
 }
