@@ -140,5 +140,21 @@ namespace CalleLor.Tests
             protocol.EnqueueInputCommand(read, read.Length);
             Assert.Equal(new[] { "0018", "0060" }, received);
         }
+
+        // A result frame cut short, as a partial read gives it, is passed over: no error, and the result shown stays.
+        [Fact]
+        public void ShortWrtResultFrameIsPassedOver()
+        {
+            using (WRT_Measure form = new WRT_Measure())
+            {
+                Label torque = Field<Label>(form, "labelTorqueResult");
+                string before = torque.Text;
+                FieldInfo lastCommand = typeof(WRT_Measure).GetField("_lastCmd", BindingFlags.Instance | BindingFlags.NonPublic);
+                lastCommand.SetValue(form, Enum.Parse(lastCommand.FieldType, "LastResult"));
+                typeof(WRT_Measure).GetField("_rxBuffer", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, "\u0002LR;1;2;25.40;\u0003\r\n");
+                typeof(WRT_Measure).GetMethod("ReadData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+                Assert.Equal(before, torque.Text);
+            }
+        }
     }
 }
