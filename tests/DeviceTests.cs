@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.Globalization;
@@ -8,6 +9,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using BaseObjectsUIBLM;
+using CommonSignatureEventsBLM;
 using CommunicationManagerBLM;
 using CommunicationManagerBLM.STanalyser.NET;
 using Microsoft.Win32;
@@ -312,6 +314,42 @@ namespace CalleLor.Tests
             Assert.True(shown.IsDisposed);
             GC.Collect();
             GC.WaitForPendingFinalizers();
+        }
+
+        // Transfer to a database device: its first tool names a pset the transfer did not send, so that tool is left
+        // out and listed; the tool after it still goes to the device.
+        [Fact]
+        public void ToolAfterOneNamingAnUntransferredPsetStillGoesToTheDevice()
+        {
+            DocumentDataCollector data = DataSourceManager.GetCurrentDataSource;
+            DocumentDataCollector.DT_ToolRow[] tools = new short[] { 41, 42 }.Select(id =>
+            {
+                DocumentDataCollector.DT_ToolRow tool = data.DT_Tool.NewDT_ToolRow();
+                tool.DF_ToolId = id;
+                tool.DF_SerialNumber = "SN" + id;
+                data.DT_Tool.AddDT_ToolRow(tool);
+                return tool;
+            }).ToArray();
+            DataRow[] links = { data.DT_PsetTool.AddDT_PsetToolRow(tools[0], 7, 1), data.DT_ToolDevice.AddDT_ToolDeviceRow(41, 41), data.DT_ToolDevice.AddDT_ToolDeviceRow(41, 42) };
+            STanalyserConnection connection = new STanalyserConnection(new STanalyzerSenderSocketConnectionSettings("127.0.0.1", _port, false));
+            using (DeviceTransferWnd transfer = new DeviceTransferWnd(41, (byte)KnownDevices.Delta7D, _mainFrame, _document))
+            {
+                try
+                {
+                    STanalyserAPI api = new STanalyserAPI(connection);
+                    Assert.True(connection.Connect());
+                    typeof(DeviceTransferWnd).GetMethod("TransferTools", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(transfer, new object[] { api });
+                    Assert.Equal(new short[] { 41 }, ((Dictionary<short, string>)typeof(DeviceTransferWnd).GetField("_notTransferredToolMap", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(transfer)).Keys);
+                    Assert.Equal(CallResult.Success, api.GetTool(2, out DataCollectorToolStructure sent));
+                    Assert.Equal("SN42", sent.SerialNumber.Trim());
+                }
+                finally
+                {
+                    connection.Disconnect();
+                    foreach (DataRow row in links.Concat<DataRow>(tools))
+                        row.Table.Rows.Remove(row);
+                }
+            }
         }
     }
 }
