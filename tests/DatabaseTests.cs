@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 using CommonSignatureEventsBLM;
@@ -199,6 +200,45 @@ namespace CalleLor.Tests
             DocumentDataCollector.DT_CampaignRow campaign = _doc.DT_Campaign.AddDT_CampaignRow(1, "C1", "", 2);
             Assert.Equal(1, _db.DT_Campaign_Insert(campaign));
             Assert.Equal(-1, Dismissed(() => _db.DT_Campaign_Insert(campaign)));
+        }
+
+        // A comma culture writes decimals with commas: they must still be stored as numbers, while
+        // text that holds a comma is stored as typed.
+        [Fact]
+        public void TextWithACommaIsKeptAndDecimalsStayNumbersUnderACommaCulture()
+        {
+            CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("it-IT");
+            try
+            {
+                DocumentDataCollector.DT_TransducerRow transducer = _doc.DT_Transducer.NewDT_TransducerRow();
+                transducer.DF_TransducerId = 1;
+                transducer.DF_SerialNumber = "T-1";
+                transducer.DF_Description = "bench 2, left";
+                transducer.DF_Sensitivity = 2.5;
+                Assert.Equal(1, _db.DT_Transducer_Insert(transducer));
+                DocumentDataCollector.DT_TransducerRow read = (DocumentDataCollector.DT_TransducerRow)_db.DT_Transducer_Fill().Rows[0];
+                Assert.Equal("bench 2, left", read.DF_Description);
+                Assert.Equal(2.5, read.DF_Sensitivity);
+                transducer.DF_Description = "bench 3, right";
+                Assert.Equal(1, _db.DT_Transducer_Update(transducer));
+                Assert.Equal("bench 3, right", ((DocumentDataCollector.DT_TransducerRow)_db.DT_Transducer_Fill().Rows[0]).DF_Description);
+
+                DS_ResultDataCollector.SingleResultDataCollectorRow result = new DS_ResultDataCollector().SingleResultDataCollector.NewSingleResultDataCollectorRow();
+                result.ResultID = 7;
+                result.PSetMSName = "P3, left";
+                result.ToolSerialNumber = "S1";
+                result.BatchID = 2;
+                result.DeviceSerialNumber = "D-9";
+                result.TorqueResult = 12.5;
+                result.DateTimeResult = _date;
+                Assert.Equal(1, _db.DT_Results_Insert(result));
+                Assert.Equal(7, _db.DT_Results_Select("P3, left", "S1", 2, "D-9", 12.5, _date));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
     }
 }
