@@ -1,4 +1,5 @@
 using System.Globalization;
+using System.Threading;
 using System.Windows.Forms;
 using BaseObjectsUIBLM;
 using Xunit;
@@ -63,6 +64,31 @@ namespace CalleLor.Tests
             target.Text = 6.ToString(ci);
             Assert.True(sequence.CheckItems());
             Assert.True(max.IsValueValid);
+        }
+
+        // Value keeps a negative number's sign, clears the box on an empty string, and reads back in the box's
+        // culture when the thread formats numbers with another decimal separator (English UI, German locale).
+        [Fact]
+        public void TextBoxValueKeepsASignClearsAndReadsInItsOwnCulture()
+        {
+            CultureInfo saved = Thread.CurrentThread.CurrentCulture, savedUI = Thread.CurrentThread.CurrentUICulture;
+            Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-GB");
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                ToolsTalkTellenorTextBox box = TorqueBox("");
+                box.Value = "-3";
+                Assert.Equal("-3", box.Text);
+                box.Value = "";
+                Assert.Equal("", box.Text);
+                box.Value = "1.25";
+                Assert.Equal("1.25", box.Value);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = saved;
+                Thread.CurrentThread.CurrentUICulture = savedUI;
+            }
         }
     }
 }
