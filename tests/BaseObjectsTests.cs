@@ -90,5 +90,26 @@ namespace CalleLor.Tests
                 Thread.CurrentThread.CurrentUICulture = savedUI;
             }
         }
+
+        private class TypedTextBox : ToolsTalkTellenorTextBox
+        {
+            public void Type(char key)
+            {
+                OnKeyPress(new KeyPressEventArgs(key));
+            }
+        }
+
+        // A key the box refuses, typed over the selected value, leaves the value as it was.
+        [Fact]
+        public void RefusedKeyLeavesTheSelectedValue()
+        {
+            TypedTextBox box = new TypedTextBox();
+            box.InputMaskType = ToolsTalkTellenorTextBox.E_InputMaskType.Decimal;
+            box.DecimalPlaces = 2;
+            box.Text = "12";
+            box.SelectAll();
+            box.Type('x');
+            Assert.Equal("12", box.Text);
+        }
     }
 }
