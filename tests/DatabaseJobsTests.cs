@@ -97,6 +97,62 @@ namespace CalleLor.Tests
             Assert.Equal(1, _db.DT_Pset_Insert(pset));
         }
 
+        // Delta Cart 2 pset C2 linked to tool TL2, and route R2 holding the tool; the tree read anew.
+        private void AddCart2RouteWithTool()
+        {
+            DocumentDataCollector set = new DocumentDataCollector();
+            AddPset(1, "C2", DeviceFamilyType.Cart2);
+            DocumentDataCollector.DT_ToolRow tool = set.DT_Tool.NewDT_ToolRow();
+            tool.DF_ToolId = 1;
+            tool.DF_SerialNumber = "TL2";
+            tool.DF_DeviceFamilyType = (byte)DeviceFamilyType.Cart2;
+            tool.DF_PurchaseDate = tool.DF_LastCheck = tool.DF_NextCheck = tool.DF_LastMaintenance = tool.DF_NextMaintenance = DateTime.Today;
+            Assert.Equal(1, _db.DT_Tool_Insert(tool));
+            DocumentDataCollector.DT_PsetToolRow link = set.DT_PsetTool.NewDT_PsetToolRow();
+            link.DF_ToolId = link.DF_Number = link.DF_SequenceOrder = 1;
+            Assert.Equal(1, _db.DT_PsetTool_Insert(link));
+            DocumentDataCollector.DT_CampaignRow route = set.DT_Campaign.NewDT_CampaignRow();
+            route.DF_CampaignId = 1;
+            route.DF_Name = "R2";
+            route.DF_DeviceFamilyType = (byte)DeviceFamilyType.Cart2;
+            Assert.Equal(1, _db.DT_Campaign_Insert(route));
+            Assert.Equal(1, _db.DT_ToolCampaign_Insert(set.DT_ToolCampaign.AddDT_ToolCampaignRow(1, 1, 1)));
+            _doc.ManDocUI.LTA_LoadDataFromDb();
+        }
+
+        // Runs the body with a registry value set, then puts back the value it had (or removes it).
+        private static void WithRegistryValue(RegistryKey hive, string key, string name, object value, Action body)
+        {
+            using (RegistryKey settings = hive.CreateSubKey(key))
+            {
+                object saved = settings.GetValue(name);
+                settings.SetValue(name, value);
+                try
+                {
+                    body();
+                }
+                finally
+                {
+                    if (saved == null)
+                        settings.DeleteValue(name);
+                    else
+                        settings.SetValue(name, saved);
+                }
+            }
+        }
+
+        // Imports what a Delta Cart 1 left in the FTP server's folder, closing each message box.
+        private void ImportDeltaCart1()
+        {
+            DeltaCartMamagement import = new DeltaCartMamagement(ActionIndex.Import, _main, _doc);
+            Dismissed(() =>
+            {
+                import.Show();
+                Call(import, "buttonImport_Click", null, EventArgs.Empty);
+            });
+            import.Close();
+        }
+
         [Fact]
         public void ABackupThenARestoreBringsBackADeletedPset()
         {
@@ -157,40 +213,8 @@ namespace CalleLor.Tests
         [Fact]
         public void ADeltaCart2ExportThenImportRoundTripsAPset()
         {
-            DocumentDataCollector set = new DocumentDataCollector();
-            AddPset(1, "C2", DeviceFamilyType.Cart2);
-            DocumentDataCollector.DT_ToolRow tool = set.DT_Tool.NewDT_ToolRow();
-            tool.DF_ToolId = 1;
-            tool.DF_SerialNumber = "TL2";
-            tool.DF_DeviceFamilyType = (byte)DeviceFamilyType.Cart2;
-            tool.DF_PurchaseDate = tool.DF_LastCheck = tool.DF_NextCheck = tool.DF_LastMaintenance = tool.DF_NextMaintenance = DateTime.Today;
-            Assert.Equal(1, _db.DT_Tool_Insert(tool));
-            DocumentDataCollector.DT_PsetToolRow link = set.DT_PsetTool.NewDT_PsetToolRow();
-            link.DF_ToolId = link.DF_Number = link.DF_SequenceOrder = 1;
-            Assert.Equal(1, _db.DT_PsetTool_Insert(link));
-            DocumentDataCollector.DT_CampaignRow route = set.DT_Campaign.NewDT_CampaignRow();
-            route.DF_CampaignId = 1;
-            route.DF_Name = "R2";
-            route.DF_DeviceFamilyType = (byte)DeviceFamilyType.Cart2;
-            Assert.Equal(1, _db.DT_Campaign_Insert(route));
-            Assert.Equal(1, _db.DT_ToolCampaign_Insert(set.DT_ToolCampaign.AddDT_ToolCampaignRow(1, 1, 1)));
-            _doc.ManDocUI.LTA_LoadDataFromDb();
-            using (RegistryKey settings = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Dorsania\CalleLor\FTPSettings"))
-            {
-                object folder = settings.GetValue("ExchangeFolder");
-                settings.SetValue("ExchangeFolder", _tmp);
-                try
-                {
-                    RoundTrip();
-                }
-                finally
-                {
-                    if (folder == null)
-                        settings.DeleteValue("ExchangeFolder");
-                    else
-                        settings.SetValue("ExchangeFolder", folder);
-                }
-            }
+            AddCart2RouteWithTool();
+            WithRegistryValue(Registry.CurrentUser, @"SOFTWARE\Dorsania\CalleLor\FTPSettings", "ExchangeFolder", _tmp, () => RoundTrip());
             Assert.Equal(1, PsetNumber("C2"));
         }
 
@@ -227,41 +251,23 @@ namespace CalleLor.Tests
         [Fact]
         public void ADeltaCart1ImportStoresItsResults()
         {
-            using (RegistryKey setup = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Dorsania\FTPServer\Setup"))
+            WithRegistryValue(Registry.LocalMachine, @"SOFTWARE\Dorsania\FTPServer\Setup", "RootUserDir", _tmp, () =>
             {
-                object root = setup.GetValue("RootUserDir");
-                setup.SetValue("RootUserDir", _tmp);
-                try
-                {
-                    string cycle = "<Cycle cycle_pos='{0}' res_date_time='2021-05-06T07:08:0{0}'><Measure position='1' res_value='{1}' res_nom='10' res_min='9' res_max='12' res_unit_id='1' res_unit='Nm' /></Cycle>";
-                    // A held result with no device type (as a Delta Cart 2 file may leave) is passed over when the batch is numbered.
-                    DS_ResultDataCollector.SingleResultDataCollectorRow held = new DS_ResultDataCollector().SingleResultDataCollector.NewSingleResultDataCollectorRow();
-                    held.DateTimeResult = DateTime.Today;
-                    _db.DT_Results_Insert(held);
-                    _doc.ManDocUI.LTA_LoadDataFromDb();
-                    File.WriteAllText(Path.Combine(_tmp, "B5KRS_1.xml"), "<s5040data><Header source='CART-7' /><Route name='R1'><TestList><test_op>Nut1</test_op></TestList>"
-                        + "<Test short_num='1' test_type='100' number_of_cycles='2' transducer_id='5' operation='Nut1' tool='TL1'>"
-                        + string.Format(cycle, 1, "10.5") + string.Format(cycle, 2, "12.5") + "</Test></Route></s5040data>");
-                    DeltaCartMamagement import = new DeltaCartMamagement(ActionIndex.Import, _main, _doc);
-                    Dismissed(() =>
-                    {
-                        import.Show();
-                        Call(import, "buttonImport_Click", null, EventArgs.Empty);
-                    });
-                    import.Close();
+                string cycle = "<Cycle cycle_pos='{0}' res_date_time='2021-05-06T07:08:0{0}'><Measure position='1' res_value='{1}' res_nom='10' res_min='9' res_max='12' res_unit_id='1' res_unit='Nm' /></Cycle>";
+                // A held result with no device type (as a Delta Cart 2 file may leave) is passed over when the batch is numbered.
+                DS_ResultDataCollector.SingleResultDataCollectorRow held = new DS_ResultDataCollector().SingleResultDataCollector.NewSingleResultDataCollectorRow();
+                held.DateTimeResult = DateTime.Today;
+                _db.DT_Results_Insert(held);
+                _doc.ManDocUI.LTA_LoadDataFromDb();
+                File.WriteAllText(Path.Combine(_tmp, "B5KRS_1.xml"), "<s5040data><Header source='CART-7' /><Route name='R1'><TestList><test_op>Nut1</test_op></TestList>"
+                    + "<Test short_num='1' test_type='100' number_of_cycles='2' transducer_id='5' operation='Nut1' tool='TL1'>"
+                    + string.Format(cycle, 1, "10.5") + string.Format(cycle, 2, "12.5") + "</Test></Route></s5040data>");
+                ImportDeltaCart1();
 
-                    Assert.Equal(new[] { 0, 10.5, 12.5 }, _db.DT_Results_Fill().Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToDouble(r["TorqueResult"])).OrderBy(v => v));
-                    Assert.True(PsetNumber("Nut1") > 0);
-                    Assert.True(File.Exists(Path.Combine(_tmp, "ImportedFiles", "B5KRS_1.xml")));
-                }
-                finally
-                {
-                    if (root == null)
-                        setup.DeleteValue("RootUserDir");
-                    else
-                        setup.SetValue("RootUserDir", root);
-                }
-            }
+                Assert.Equal(new[] { 0, 10.5, 12.5 }, _db.DT_Results_Fill().Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToDouble(r["TorqueResult"])).OrderBy(v => v));
+                Assert.True(PsetNumber("Nut1") > 0);
+                Assert.True(File.Exists(Path.Combine(_tmp, "ImportedFiles", "B5KRS_1.xml")));
+            });
         }
 
         [Fact]
@@ -292,76 +298,27 @@ namespace CalleLor.Tests
         [Fact]
         public void ADeltaCart2ImportTakesAToolThatComesBackWithoutPsets()
         {
-            DocumentDataCollector set = new DocumentDataCollector();
-            AddPset(1, "C2", DeviceFamilyType.Cart2);
-            DocumentDataCollector.DT_ToolRow tool = set.DT_Tool.NewDT_ToolRow();
-            tool.DF_ToolId = 1;
-            tool.DF_SerialNumber = "TL2";
-            tool.DF_DeviceFamilyType = (byte)DeviceFamilyType.Cart2;
-            tool.DF_PurchaseDate = tool.DF_LastCheck = tool.DF_NextCheck = tool.DF_LastMaintenance = tool.DF_NextMaintenance = DateTime.Today;
-            Assert.Equal(1, _db.DT_Tool_Insert(tool));
-            DocumentDataCollector.DT_PsetToolRow link = set.DT_PsetTool.NewDT_PsetToolRow();
-            link.DF_ToolId = link.DF_Number = link.DF_SequenceOrder = 1;
-            Assert.Equal(1, _db.DT_PsetTool_Insert(link));
-            DocumentDataCollector.DT_CampaignRow route = set.DT_Campaign.NewDT_CampaignRow();
-            route.DF_CampaignId = 1;
-            route.DF_Name = "R2";
-            route.DF_DeviceFamilyType = (byte)DeviceFamilyType.Cart2;
-            Assert.Equal(1, _db.DT_Campaign_Insert(route));
-            Assert.Equal(1, _db.DT_ToolCampaign_Insert(set.DT_ToolCampaign.AddDT_ToolCampaignRow(1, 1, 1)));
-            _doc.ManDocUI.LTA_LoadDataFromDb();
-            using (RegistryKey settings = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Dorsania\CalleLor\FTPSettings"))
-            {
-                object folder = settings.GetValue("ExchangeFolder");
-                settings.SetValue("ExchangeFolder", _tmp);
-                try
-                {
-                    // The cart sends the tool back with no pset linked to it.
-                    RoundTrip(answer => Regex.Replace(answer, "<DT_PsetTool>.*?</DT_PsetTool>", string.Empty, RegexOptions.Singleline));
-                }
-                finally
-                {
-                    if (folder == null)
-                        settings.DeleteValue("ExchangeFolder");
-                    else
-                        settings.SetValue("ExchangeFolder", folder);
-                }
-            }
+            AddCart2RouteWithTool();
+            // The cart sends the tool back with no pset linked to it.
+            WithRegistryValue(Registry.CurrentUser, @"SOFTWARE\Dorsania\CalleLor\FTPSettings", "ExchangeFolder", _tmp,
+                () => RoundTrip(answer => Regex.Replace(answer, "<DT_PsetTool>.*?</DT_PsetTool>", string.Empty, RegexOptions.Singleline)));
             Assert.Equal(new[] { "1;1" }, DatabaseManager.Instance.ExecuteQuery("select DF_CampaignId, DF_ToolId from DT_ToolCampaign").Select(r => string.Join(";", r)));
         }
 
         [Fact]
         public void ADeltaCart1ImportGivesEachTestOfAFileItsOwnBatch()
         {
-            using (RegistryKey setup = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Dorsania\FTPServer\Setup"))
+            WithRegistryValue(Registry.LocalMachine, @"SOFTWARE\Dorsania\FTPServer\Setup", "RootUserDir", _tmp, () =>
             {
-                object root = setup.GetValue("RootUserDir");
-                setup.SetValue("RootUserDir", _tmp);
-                try
-                {
-                    string cycle = "<Cycle cycle_pos='{0}' res_date_time='2021-05-06T07:08:0{0}'><Measure position='1' res_value='10' res_nom='10' res_min='9' res_max='12' res_unit_id='1' res_unit='Nm' /></Cycle>";
-                    string test = "<Test short_num='{0}' test_type='100' number_of_cycles='2' transducer_id='5' operation='Nut{0}' tool='TL1'>" + string.Format(cycle, 1) + string.Format(cycle, 2) + "</Test>";
-                    File.WriteAllText(Path.Combine(_tmp, "B5KRS_1.xml"), "<s5040data><Header source='CART-7' /><Route name='R1'><TestList><test_op>Nut1</test_op><test_op>Nut2</test_op></TestList>"
-                        + string.Format(test, 1) + string.Format(test, 2) + "</Route></s5040data>");
-                    DeltaCartMamagement import = new DeltaCartMamagement(ActionIndex.Import, _main, _doc);
-                    Dismissed(() =>
-                    {
-                        import.Show();
-                        Call(import, "buttonImport_Click", null, EventArgs.Empty);
-                    });
-                    import.Close();
+                string cycle = "<Cycle cycle_pos='{0}' res_date_time='2021-05-06T07:08:0{0}'><Measure position='1' res_value='10' res_nom='10' res_min='9' res_max='12' res_unit_id='1' res_unit='Nm' /></Cycle>";
+                string test = "<Test short_num='{0}' test_type='100' number_of_cycles='2' transducer_id='5' operation='Nut{0}' tool='TL1'>" + string.Format(cycle, 1) + string.Format(cycle, 2) + "</Test>";
+                File.WriteAllText(Path.Combine(_tmp, "B5KRS_1.xml"), "<s5040data><Header source='CART-7' /><Route name='R1'><TestList><test_op>Nut1</test_op><test_op>Nut2</test_op></TestList>"
+                    + string.Format(test, 1) + string.Format(test, 2) + "</Route></s5040data>");
+                ImportDeltaCart1();
 
-                    // Two batches of two cycles each.
-                    Assert.Equal(new[] { "1", "1", "2", "2" }, _db.DT_Results_Fill().Rows.Cast<System.Data.DataRow>().Select(r => r["BatchID"].ToString()).OrderBy(v => v));
-                }
-                finally
-                {
-                    if (root == null)
-                        setup.DeleteValue("RootUserDir");
-                    else
-                        setup.SetValue("RootUserDir", root);
-                }
-            }
+                // Two batches of two cycles each.
+                Assert.Equal(new[] { "1", "1", "2", "2" }, _db.DT_Results_Fill().Rows.Cast<System.Data.DataRow>().Select(r => r["BatchID"].ToString()).OrderBy(v => v));
+            });
         }
     }
 }

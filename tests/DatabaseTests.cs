@@ -42,6 +42,20 @@ namespace CalleLor.Tests
             }
         }
 
+        // Result 7 of the pset, tool S1, batch 2 and device D-9: 12.5 Nm at _date.
+        private DS_ResultDataCollector.SingleResultDataCollectorRow NewResult(string pset)
+        {
+            DS_ResultDataCollector.SingleResultDataCollectorRow result = new DS_ResultDataCollector().SingleResultDataCollector.NewSingleResultDataCollectorRow();
+            result.ResultID = 7;
+            result.PSetMSName = pset;
+            result.ToolSerialNumber = "S1";
+            result.BatchID = 2;
+            result.DeviceSerialNumber = "D-9";
+            result.TorqueResult = 12.5;
+            result.DateTimeResult = _date;
+            return result;
+        }
+
         [Fact]
         public void TheScriptMakesTheCompatibleVersion()
         {
@@ -152,15 +166,8 @@ namespace CalleLor.Tests
         [Fact]
         public void ResultsAndCurvesAreStoredAndSelectedBack()
         {
-            DS_ResultDataCollector.SingleResultDataCollectorRow result = new DS_ResultDataCollector().SingleResultDataCollector.NewSingleResultDataCollectorRow();
-            result.ResultID = 7;
-            result.PSetMSName = "P3";
-            result.ToolSerialNumber = "S1";
-            result.BatchID = 2;
-            result.DeviceSerialNumber = "D-9";
-            result.TorqueResult = 12.5;
+            DS_ResultDataCollector.SingleResultDataCollectorRow result = NewResult("P3");
             result.AngleResult = 90.25;
-            result.DateTimeResult = _date;
             result.IsPSet = true;
             Assert.Equal(1, _db.DT_Results_Insert(result));
             Assert.Equal(7, _db.DT_Results_Select("P3", "S1", 2, "D-9", 12.5, _date));
@@ -224,15 +231,7 @@ namespace CalleLor.Tests
                 Assert.Equal(1, _db.DT_Transducer_Update(transducer));
                 Assert.Equal("bench 3, right", ((DocumentDataCollector.DT_TransducerRow)_db.DT_Transducer_Fill().Rows[0]).DF_Description);
 
-                DS_ResultDataCollector.SingleResultDataCollectorRow result = new DS_ResultDataCollector().SingleResultDataCollector.NewSingleResultDataCollectorRow();
-                result.ResultID = 7;
-                result.PSetMSName = "P3, left";
-                result.ToolSerialNumber = "S1";
-                result.BatchID = 2;
-                result.DeviceSerialNumber = "D-9";
-                result.TorqueResult = 12.5;
-                result.DateTimeResult = _date;
-                Assert.Equal(1, _db.DT_Results_Insert(result));
+                Assert.Equal(1, _db.DT_Results_Insert(NewResult("P3, left")));
                 Assert.Equal(7, _db.DT_Results_Select("P3, left", "S1", 2, "D-9", 12.5, _date));
             }
             finally
