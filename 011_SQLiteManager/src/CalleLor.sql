@@ -1,4 +1,4 @@
--- CalleLor.db schema, version 11.00: the tables of the 11.00 map (001 General/DatabaseMigration.2.cs).
+-- CalleLor.db schema, version 11.00: the tables of the 11.00 map (001 General/DatabaseMigration.DatabaseMaps.cs).
 -- The build runs this script into bin/CalleLor.db and bin/CalleLor.db.new (011 SQLiteManager.csproj).
 -- Dates are stored as text 'yyyy-MM-dd HH:mm:ss'; the column order is the order of the typed DataSets.
 
