@@ -10,14 +10,11 @@ using static CommunicationManagerBLM.Common;
 using static CommunicationManagerBLM.CommonExchangingClasses;
 using CommunicationManagerBLM.Socket;
 
-using WorkerThread = System.Threading.Thread;
-using ThreadStart = System.Threading.ThreadStart;
-
 namespace CommunicationManagerBLM
 {
     internal class STanalyserAsyncProtocol : STanalyserProtocol
     {
-        private WorkerThread _serverSocketThread;
+        private Thread _serverSocketThread;
         private RBUCheckModalities _RBUCheckStatus;
 
         internal RBUCheckModalities RBUCheckStatus
@@ -26,7 +23,7 @@ namespace CommunicationManagerBLM
             set { _RBUCheckStatus = value; }
         }
 
-        internal WorkerThread _workerThread;
+        internal Thread _workerThread;
         internal ManualResetEvent _threadStartedEvent;
         internal ManualResetEvent _stopThreadEvent;
         internal ManualResetEvent _threadStoppedEvent;
@@ -303,7 +300,7 @@ namespace CommunicationManagerBLM
             _threadStoppedEvent = new ManualResetEvent(false);
             _threadStoppedEvent.Reset();
 
-            _workerThread = new WorkerThread(WorkerThread);
+            _workerThread = new Thread(WorkerThread);
             _workerThread.Name = "STanalyserAsyncProtocol.Thread";
             _workerThread.Start();
         }
@@ -369,7 +366,7 @@ namespace CommunicationManagerBLM
         {
             if (ConnDColl.ConnectionModality == ConnectionModalities.SocketListener)
             {
-                _serverSocketThread = new WorkerThread(OpenServerListener);
+                _serverSocketThread = new Thread(OpenServerListener);
                 _serverSocketThread.Start();
 
                 _threadStartedEvent.Set();
