@@ -46,8 +46,8 @@ internal class SenderSocketManagement
 
   public SenderSocketManagement()
   {
-    this._socket = (System.Net.Sockets.Socket) null;
-    this._ipAddress = (IPAddress) null;
+    this._socket = null;
+    this._ipAddress = null;
     this._port = 0;
     this._timeout = 0;
     // A fresh event starts unsignalled, so Connect waits until ConnectCallback sets it or the
@@ -69,7 +69,7 @@ internal class SenderSocketManagement
     // longer than 15 characters.
     bool flag = true;
     char[] chArray = new char[1]{ '.' };
-    if (port >= 0 && port <= (int) ushort.MaxValue && !string.IsNullOrEmpty(ipAddress) && ipAddress.Split(chArray).Length == 4 && ipAddress.Trim().Length <= 15)
+    if (port >= 0 && port <= ushort.MaxValue && !string.IsNullOrEmpty(ipAddress) && ipAddress.Split(chArray).Length == 4 && ipAddress.Trim().Length <= 15)
     {
       string[] strArray = ipAddress.Split(chArray);
       string str1 = "";
@@ -77,7 +77,7 @@ internal class SenderSocketManagement
       {
         // Each part must be non-blank and between 0 and 255. A non-numeric part makes
         // Convert.ToInt16 throw instead of returning false.
-        if (s.Trim().Equals("") || Convert.ToInt16(s) < (short) 0 || Convert.ToInt16(s) > (short) byte.MaxValue)
+        if (s.Trim().Equals("") || Convert.ToInt16(s) < 0 || Convert.ToInt16(s) > byte.MaxValue)
         {
           flag = false;
           break;
@@ -125,7 +125,7 @@ internal class SenderSocketManagement
           // does not carry the old settings.
           this._socket.ReceiveTimeout = this._socket.SendTimeout = this._timeout;
           int timeout = this._timeout;
-          this._socket.BeginConnect(this._ipAddress, this._port, new AsyncCallback(this.ConnectCallback), (object) this._socket);
+          this._socket.BeginConnect(this._ipAddress, this._port, new AsyncCallback(this.ConnectCallback), this._socket);
           // A timeout leaves the result false and ends the loop. Only exceptions lead to a retry,
           // not a slow or refused connect.
           if (this._timeoutObject.WaitOne(timeout, false))
@@ -136,7 +136,7 @@ internal class SenderSocketManagement
         {
           // Attempts 1 to 3 close the failed socket and build a new one. The fourth exception
           // gives up with false.
-          if (num < (byte) 4)
+          if (num < 4)
           {
             ++num;
             if (this._socket != null)
@@ -226,7 +226,7 @@ internal class SenderSocketManagement
       return;
     this._socket.Shutdown(SocketShutdown.Both);
     this._socket.Close();
-    this._socket = (System.Net.Sockets.Socket) null;
+    this._socket = null;
     this._isConnectionSuccessful = false;
   }
 }
