@@ -124,11 +124,10 @@ internal class SenderSocketManagement
           // The timeouts are set again on every attempt because a retry uses a new socket that
           // does not carry the old settings.
           this._socket.ReceiveTimeout = this._socket.SendTimeout = this._timeout;
-          int timeout = this._timeout;
           this._socket.BeginConnect(this._ipAddress, this._port, new AsyncCallback(this.ConnectCallback), this._socket);
           // A timeout leaves the result false and ends the loop. Only exceptions lead to a retry,
           // not a slow or refused connect.
-          if (this._timeoutObject.WaitOne(timeout, false))
+          if (this._timeoutObject.WaitOne(this._timeout, false))
             flag1 = this._isConnectionSuccessful;
           flag2 = false;
         }
