@@ -67,27 +67,27 @@ internal class SenderSocketManagement
     // The method returns false, without touching the current socket, for a port outside 0 to
     // 65535, a null or empty address, anything other than four dot-separated parts, or an address
     // longer than 15 characters.
-    bool flag = true;
-    char[] chArray = new char[1]{ '.' };
-    if (port >= 0 && port <= ushort.MaxValue && !string.IsNullOrEmpty(ipAddress) && ipAddress.Split(chArray).Length == 4 && ipAddress.Trim().Length <= 15)
+    bool isValid = true;
+    char[] dotSeparator = new char[1]{ '.' };
+    if (port >= 0 && port <= ushort.MaxValue && !string.IsNullOrEmpty(ipAddress) && ipAddress.Split(dotSeparator).Length == 4 && ipAddress.Trim().Length <= 15)
     {
-      string[] strArray = ipAddress.Split(chArray);
-      string str1 = "";
-      foreach (string s in strArray)
+      string[] addressParts = ipAddress.Split(dotSeparator);
+      string normalizedAddress = "";
+      foreach (string s in addressParts)
       {
         // Each part must be non-blank and between 0 and 255. A non-numeric part makes
         // Convert.ToInt16 throw instead of returning false.
         if (s.Trim().Equals("") || Convert.ToInt16(s) < 0 || Convert.ToInt16(s) > byte.MaxValue)
         {
-          flag = false;
+          isValid = false;
           break;
         }
-        str1 = str1 + Convert.ToInt16(s).ToString() + ".";
+        normalizedAddress = normalizedAddress + Convert.ToInt16(s).ToString() + ".";
       }
-      if (flag)
+      if (isValid)
       {
         // This removes the trailing dot added by the loop above.
-        this._ipAddress = IPAddress.Parse(str1.Substring(0, str1.Length - 1));
+        this._ipAddress = IPAddress.Parse(normalizedAddress.Substring(0, normalizedAddress.Length - 1));
         this._port = port;
         // The socket is only created here, not connected. Calling Create again replaces the
         // previous socket without closing it.
@@ -95,8 +95,8 @@ internal class SenderSocketManagement
       }
     }
     else
-      flag = false;
-    return flag;
+      isValid = false;
+    return isValid;
   }
 
   /// <summary>
@@ -107,14 +107,14 @@ internal class SenderSocketManagement
   {
     // The method returns false if Create was not called, if the socket is already connected, or if
     // the connect did not finish within the timeout.
-    bool flag1 = false;
+    bool isConnected = false;
     // Attempt counter. An exception while starting the connect allows up to four attempts in
     // total, each on a new socket.
-    byte num = 1;
+    byte attempt = 1;
     if (this._socket != null && !this._socket.Connected)
     {
-      bool flag2 = true;
-      while (flag2)
+      bool keepTrying = true;
+      while (keepTrying)
       {
         // The event is cleared before each attempt, so a signal left over from an earlier
         // attempt is not taken as completion.
@@ -128,26 +128,26 @@ internal class SenderSocketManagement
           // A timeout leaves the result false and ends the loop. Only exceptions lead to a retry,
           // not a slow or refused connect.
           if (this._timeoutObject.WaitOne(this._timeout, false))
-            flag1 = this._isConnectionSuccessful;
-          flag2 = false;
+            isConnected = this._isConnectionSuccessful;
+          keepTrying = false;
         }
         catch (Exception)
         {
           // Attempts 1 to 3 close the failed socket and build a new one. The fourth exception
           // gives up with false.
-          if (num < 4)
+          if (attempt < 4)
           {
-            ++num;
+            ++attempt;
             if (this._socket != null)
               this._socket.Close();
             this._socket = new System.Net.Sockets.Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
           }
           else
-            flag2 = false;
+            keepTrying = false;
         }
       }
     }
-    return flag1;
+    return isConnected;
   }
 
   /// <summary>
@@ -160,11 +160,11 @@ internal class SenderSocketManagement
     {
       // The flag is cleared first so a previous success is not reported for this attempt.
       this._isConnectionSuccessful = false;
-      System.Net.Sockets.Socket asyncState = asyncResult.AsyncState as System.Net.Sockets.Socket;
+      System.Net.Sockets.Socket connectingSocket = asyncResult.AsyncState as System.Net.Sockets.Socket;
       // If the socket did not connect, EndConnect is skipped and the flag stays false.
-      if (!asyncState.Connected)
+      if (!connectingSocket.Connected)
         return;
-      asyncState.EndConnect(asyncResult);
+      connectingSocket.EndConnect(asyncResult);
       this._isConnectionSuccessful = true;
     }
     catch (Exception)
@@ -186,10 +186,10 @@ internal class SenderSocketManagement
   {
     // The method returns 0, without sending, for an empty message or a socket that is not
     // connected. Otherwise it returns the number of bytes accepted by the socket.
-    int num = 0;
+    int sentBytes = 0;
     if (!string.IsNullOrEmpty(messageToSend) && this.IsConnect)
-      num = this._socket.Send(Encoding.ASCII.GetBytes(messageToSend));
-    return num;
+      sentBytes = this._socket.Send(Encoding.ASCII.GetBytes(messageToSend));
+    return sentBytes;
   }
 
   /// <summary>
@@ -200,7 +200,7 @@ internal class SenderSocketManagement
   {
     // Throws when the socket is not connected or the peer has closed it (a receive of 0 bytes),
     // so the caller's read loop ends with ReadFail instead of waiting for an ETX forever.
-    string str1 = "";
+    string message = "";
     if (this.IsConnect)
     {
       // A single read of at most 1024 bytes. A longer message needs further calls, and a message
@@ -208,11 +208,11 @@ internal class SenderSocketManagement
       byte[] buffer = new byte[1024];
       // This blocks until data arrives or the receive timeout set in Connect expires.
       int received = this._socket.Receive(buffer);
-      str1 = Encoding.ASCII.GetString(buffer, 0, received);
+      message = Encoding.ASCII.GetString(buffer, 0, received);
     }
-    if (str1.Length == 0)
+    if (message.Length == 0)
       throw new SocketException((int) SocketError.NotConnected);
-    return str1;
+    return message;
   }
 
   /// <summary>
