@@ -130,11 +130,11 @@ public abstract class STanalyserCommonCalls
         // The reply is reordered from time-first to date-first before parsing. For example,
         // "12:34:56 25/03/2021" becomes "25/03/2021 12:34:56", which is read as 25 March 2021.
         // Substring(9) skips the time and the separator.
-        if (Utilities.IsValidDateTime((object) (parDateTimeDevice1.Substring(9).Trim() + " " + parDateTimeDevice1.Substring(0, 8)), provider))
+        if (Utilities.IsValidDateTime(parDateTimeDevice1.Substring(9).Trim() + " " + parDateTimeDevice1.Substring(0, 8), provider))
         {
           // This is the same reordered string that was just validated, so the conversion is not
           // expected to throw here.
-          parDateTimeDevice = Convert.ToDateTime(parDateTimeDevice1.Substring(9).Trim() + " " + parDateTimeDevice1.Substring(0, 8), (IFormatProvider) provider);
+          parDateTimeDevice = Convert.ToDateTime(parDateTimeDevice1.Substring(9).Trim() + " " + parDateTimeDevice1.Substring(0, 8), provider);
           // Only years 2000 to 2099 count as a valid device clock. A date outside that range is
           // still assigned to the out value, but the call returns BadData.
           if (parDateTimeDevice.Year >= 2000 && parDateTimeDevice.Year <= 2099)
@@ -737,7 +737,7 @@ public abstract class STanalyserCommonCalls
     // A new, empty structure is returned even on failure, so callers never receive null. Only
     // CurvePoints is filled in.
     curveData = new CommonExchangingClasses.CurveDetailStructure();
-    string[] fields = (string[]) null;
+    string[] fields = null;
     // The curve points are in the second element of the reply. Element 0 is not copied.
     Common.CallResult curveData1 = this._oDCollAsyncProt.GetCurveData(curveId, out fields);
     if (curveData1 == Common.CallResult.Success)
@@ -768,7 +768,7 @@ public abstract class STanalyserCommonCalls
   {
     // The enum is sent as its underlying integer value, so the enum numbering must match the
     // device codes.
-    return this._oDCollAsyncProt.SetBatchIncrementCondition(Convert.ToInt32((object) batchIncrementCondition));
+    return this._oDCollAsyncProt.SetBatchIncrementCondition(Convert.ToInt32(batchIncrementCondition));
   }
 
   /// <summary>
@@ -784,11 +784,11 @@ public abstract class STanalyserCommonCalls
     // If the call fails, or the device reports a value outside the enum, this default of OK is
     // what the caller receives, even when the return code is Success.
     batchIncrementCondition = Common.BatchIncrementCondition.OK;
-    string[] fields = (string[]) null;
+    string[] fields = null;
     Common.CallResult batchIncrementCondition1 = this._oDCollAsyncProt.GetBatchIncrementCondition(out fields);
     // Convert.ToInt32 throws on a non-numeric second element. Only numeric values that are defined
     // enum members replace the default.
-    if (batchIncrementCondition1 == Common.CallResult.Success && Enum.IsDefined(typeof (Common.BatchIncrementCondition), (object) Convert.ToInt32(fields[1])))
+    if (batchIncrementCondition1 == Common.CallResult.Success && Enum.IsDefined(typeof (Common.BatchIncrementCondition), Convert.ToInt32(fields[1])))
       batchIncrementCondition = (Common.BatchIncrementCondition) Convert.ToInt32(fields[1]);
     return batchIncrementCondition1;
   }
@@ -803,7 +803,7 @@ public abstract class STanalyserCommonCalls
   public virtual Common.CallResult SetBatchRunningMode(Common.BatchRunningMode mode)
   {
     // Sent as the enum's integer value. GetBatchRunningMode reads it back the same way.
-    return this._oDCollAsyncProt.SetBatchRunningMode(Convert.ToInt32((object) mode));
+    return this._oDCollAsyncProt.SetBatchRunningMode(Convert.ToInt32(mode));
   }
 
   /// <summary>
@@ -818,11 +818,11 @@ public abstract class STanalyserCommonCalls
     // ResetMode is returned whenever the read fails or the device value is not a defined
     // BatchRunningMode, so a Success result does not prove the value came from the device.
     mode = Common.BatchRunningMode.ResetMode;
-    string[] fields = (string[]) null;
+    string[] fields = null;
     Common.CallResult batchRunningMode = this._oDCollAsyncProt.GetBatchRunningMode(out fields);
     // The value is taken from the second element of the reply. A non-numeric entry throws rather
     // than falling back to the default.
-    if (batchRunningMode == Common.CallResult.Success && Enum.IsDefined(typeof (Common.BatchRunningMode), (object) Convert.ToInt32(fields[1])))
+    if (batchRunningMode == Common.CallResult.Success && Enum.IsDefined(typeof (Common.BatchRunningMode), Convert.ToInt32(fields[1])))
       mode = (Common.BatchRunningMode) Convert.ToInt32(fields[1]);
     return batchRunningMode;
   }
@@ -837,7 +837,7 @@ public abstract class STanalyserCommonCalls
   public virtual Common.CallResult SetOverSpeed(Common.OverSpeedMode mode)
   {
     // Sent as the integer value of OverSpeedMode. GetOverSpeed relies on the same numbering.
-    return this._oDCollAsyncProt.SetOverSpeed(Convert.ToInt32((object) mode));
+    return this._oDCollAsyncProt.SetOverSpeed(Convert.ToInt32(mode));
   }
 
   /// <summary>
@@ -852,11 +852,11 @@ public abstract class STanalyserCommonCalls
     // Enable is returned when the read fails or when the device value is not a defined
     // OverSpeedMode.
     mode = Common.OverSpeedMode.Enable;
-    string[] fields = (string[]) null;
+    string[] fields = null;
     Common.CallResult overSpeed = this._oDCollAsyncProt.GetOverSpeed(out fields);
     // The same rule as the other enum reads applies here: the second element must parse as an
     // integer and be a defined member.
-    if (overSpeed == Common.CallResult.Success && Enum.IsDefined(typeof (Common.OverSpeedMode), (object) Convert.ToInt32(fields[1])))
+    if (overSpeed == Common.CallResult.Success && Enum.IsDefined(typeof (Common.OverSpeedMode), Convert.ToInt32(fields[1])))
       mode = (Common.OverSpeedMode) Convert.ToInt32(fields[1]);
     return overSpeed;
   }
