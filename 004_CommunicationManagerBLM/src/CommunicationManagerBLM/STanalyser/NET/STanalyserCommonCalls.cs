@@ -111,38 +111,38 @@ public abstract class STanalyserCommonCalls
     // The out value is DateTime.MinValue whenever the result is anything other than Success, so
     // callers must check the return code before using the date.
     parDateTimeDevice = DateTime.MinValue;
-    string parDateTimeDevice1 = "";
-    Common.CallResult dataCollectorDateTime = Common.CallResult.BadData;
+    string deviceDateTimeText = "";
+    Common.CallResult result = Common.CallResult.BadData;
     // The device returns date and time as one text field. Parsing it here is what separates this
     // overload from the string overload.
-    dataCollectorDateTime = this._oDCollAsyncProt.GetDataCollectorDateTime(out parDateTimeDevice1);
-    if (dataCollectorDateTime == Common.CallResult.Success)
+    result = this._oDCollAsyncProt.GetDataCollectorDateTime(out deviceDateTimeText);
+    if (result == Common.CallResult.Success)
     {
       // A Success from the transport is turned back into BadData until the text has passed every
       // check below.
-      dataCollectorDateTime = Common.CallResult.BadData;
+      result = Common.CallResult.BadData;
       // Only a 19 character reply is accepted: an 8 character time, one separator, then a 10
       // character date. A blank or shorter reply stays BadData.
-      if (!parDateTimeDevice1.Trim().Equals("") && parDateTimeDevice1.Trim().Length == 19)
+      if (!deviceDateTimeText.Trim().Equals("") && deviceDateTimeText.Trim().Length == 19)
       {
         // The date part is parsed with the Italian culture, so it is read day first.
         CultureInfo provider = new CultureInfo("it-IT");
         // The reply is reordered from time-first to date-first before parsing. For example,
         // "12:34:56 25/03/2021" becomes "25/03/2021 12:34:56", which is read as 25 March 2021.
         // Substring(9) skips the time and the separator.
-        if (Utilities.IsValidDateTime(parDateTimeDevice1.Substring(9).Trim() + " " + parDateTimeDevice1.Substring(0, 8), provider))
+        if (Utilities.IsValidDateTime(deviceDateTimeText.Substring(9).Trim() + " " + deviceDateTimeText.Substring(0, 8), provider))
         {
           // This is the same reordered string that was just validated, so the conversion is not
           // expected to throw here.
-          parDateTimeDevice = Convert.ToDateTime(parDateTimeDevice1.Substring(9).Trim() + " " + parDateTimeDevice1.Substring(0, 8), provider);
+          parDateTimeDevice = Convert.ToDateTime(deviceDateTimeText.Substring(9).Trim() + " " + deviceDateTimeText.Substring(0, 8), provider);
           // Only years 2000 to 2099 count as a valid device clock. A date outside that range is
           // still assigned to the out value, but the call returns BadData.
           if (parDateTimeDevice.Year >= 2000 && parDateTimeDevice.Year <= 2099)
-            dataCollectorDateTime = Common.CallResult.Success;
+            result = Common.CallResult.Success;
         }
       }
     }
-    return dataCollectorDateTime;
+    return result;
   }
 
   /// <summary>
@@ -739,10 +739,10 @@ public abstract class STanalyserCommonCalls
     curveData = new CommonExchangingClasses.CurveDetailStructure();
     string[] fields = null;
     // The curve points are in the second element of the reply. Element 0 is not copied.
-    Common.CallResult curveData1 = this._oDCollAsyncProt.GetCurveData(curveId, out fields);
-    if (curveData1 == Common.CallResult.Success)
+    Common.CallResult result = this._oDCollAsyncProt.GetCurveData(curveId, out fields);
+    if (result == Common.CallResult.Success)
       curveData.CurvePoints = fields[1];
-    return curveData1;
+    return result;
   }
 
   /// <summary>
@@ -785,12 +785,12 @@ public abstract class STanalyserCommonCalls
     // what the caller receives, even when the return code is Success.
     batchIncrementCondition = Common.BatchIncrementCondition.OK;
     string[] fields = null;
-    Common.CallResult batchIncrementCondition1 = this._oDCollAsyncProt.GetBatchIncrementCondition(out fields);
+    Common.CallResult result = this._oDCollAsyncProt.GetBatchIncrementCondition(out fields);
     // Convert.ToInt32 throws on a non-numeric second element. Only numeric values that are defined
     // enum members replace the default.
-    if (batchIncrementCondition1 == Common.CallResult.Success && Enum.IsDefined(typeof (Common.BatchIncrementCondition), Convert.ToInt32(fields[1])))
+    if (result == Common.CallResult.Success && Enum.IsDefined(typeof (Common.BatchIncrementCondition), Convert.ToInt32(fields[1])))
       batchIncrementCondition = (Common.BatchIncrementCondition) Convert.ToInt32(fields[1]);
-    return batchIncrementCondition1;
+    return result;
   }
 
   /// <summary>
@@ -819,12 +819,12 @@ public abstract class STanalyserCommonCalls
     // BatchRunningMode, so a Success result does not prove the value came from the device.
     mode = Common.BatchRunningMode.ResetMode;
     string[] fields = null;
-    Common.CallResult batchRunningMode = this._oDCollAsyncProt.GetBatchRunningMode(out fields);
+    Common.CallResult result = this._oDCollAsyncProt.GetBatchRunningMode(out fields);
     // The value is taken from the second element of the reply. A non-numeric entry throws rather
     // than falling back to the default.
-    if (batchRunningMode == Common.CallResult.Success && Enum.IsDefined(typeof (Common.BatchRunningMode), Convert.ToInt32(fields[1])))
+    if (result == Common.CallResult.Success && Enum.IsDefined(typeof (Common.BatchRunningMode), Convert.ToInt32(fields[1])))
       mode = (Common.BatchRunningMode) Convert.ToInt32(fields[1]);
-    return batchRunningMode;
+    return result;
   }
 
   /// <summary>
@@ -853,12 +853,12 @@ public abstract class STanalyserCommonCalls
     // OverSpeedMode.
     mode = Common.OverSpeedMode.Enable;
     string[] fields = null;
-    Common.CallResult overSpeed = this._oDCollAsyncProt.GetOverSpeed(out fields);
+    Common.CallResult result = this._oDCollAsyncProt.GetOverSpeed(out fields);
     // The same rule as the other enum reads applies here: the second element must parse as an
     // integer and be a defined member.
-    if (overSpeed == Common.CallResult.Success && Enum.IsDefined(typeof (Common.OverSpeedMode), Convert.ToInt32(fields[1])))
+    if (result == Common.CallResult.Success && Enum.IsDefined(typeof (Common.OverSpeedMode), Convert.ToInt32(fields[1])))
       mode = (Common.OverSpeedMode) Convert.ToInt32(fields[1]);
-    return overSpeed;
+    return result;
   }
 
   /// <summary>
