@@ -13,13 +13,13 @@ namespace LogManagementBLM
         public static DateTime ConvertDateTime(string dateTime, int resultID, bool silentMode)
         {
             DateTime time;
-            bool flag = false;
-            string str = string.Empty;
-            string str2 = string.Empty;
-            string str3 = string.Empty;
-            string str4 = string.Empty;
-            string str5 = string.Empty;
-            string str6 = string.Empty;
+            bool isInRange = false;
+            string hour = string.Empty;
+            string minute = string.Empty;
+            string second = string.Empty;
+            string day = string.Empty;
+            string month = string.Empty;
+            string year = string.Empty;
             try
             {
                 // Only 19-character text is parsed; any other length, including empty, falls to
@@ -29,25 +29,25 @@ namespace LogManagementBLM
                     // Fixed offsets read the fields; the separator characters at 2, 5, 8, 11 and
                     // 14 are never checked. For "13:45:09 31/12/2024", the parts are 13, 45, 09,
                     // 31, 12 and 2024.
-                    str = dateTime.Substring(0, 2);
-                    str2 = dateTime.Substring(3, 2);
-                    str3 = dateTime.Substring(6, 2);
-                    str4 = dateTime.Substring(9, 2);
-                    str5 = dateTime.Substring(12, 2);
-                    str6 = dateTime.Substring(15, 4);
+                    hour = dateTime.Substring(0, 2);
+                    minute = dateTime.Substring(3, 2);
+                    second = dateTime.Substring(6, 2);
+                    day = dateTime.Substring(9, 2);
+                    month = dateTime.Substring(12, 2);
+                    year = dateTime.Substring(15, 4);
                     // The limits are hour 0-23, minute 0-59, second 0-59, day 1-31, month 1-12 and
                     // year 2000-2099. Non-numeric text makes Convert.ToInt32 throw, and the catch
                     // below handles it.
-                    if ((((((Convert.ToInt32(str) >= 0) && (Convert.ToInt32(str) <= 0x17)) && ((Convert.ToInt32(str2) >= 0) && (Convert.ToInt32(str2) <= 0x3b))) && (((Convert.ToInt32(str3) >= 0) && (Convert.ToInt32(str3) <= 0x3b)) && ((Convert.ToInt32(str4) >= 1) && (Convert.ToInt32(str4) <= 0x1f)))) && ((((Convert.ToInt32(str5) >= 1) && (Convert.ToInt32(str5) <= 12)) && (Convert.ToInt32(str6) >= 0x7d0)) && (Convert.ToInt32(str6) <= 0x833))))
+                    if ((((((Convert.ToInt32(hour) >= 0) && (Convert.ToInt32(hour) <= 0x17)) && ((Convert.ToInt32(minute) >= 0) && (Convert.ToInt32(minute) <= 0x3b))) && (((Convert.ToInt32(second) >= 0) && (Convert.ToInt32(second) <= 0x3b)) && ((Convert.ToInt32(day) >= 1) && (Convert.ToInt32(day) <= 0x1f)))) && ((((Convert.ToInt32(month) >= 1) && (Convert.ToInt32(month) <= 12)) && (Convert.ToInt32(year) >= 0x7d0)) && (Convert.ToInt32(year) <= 0x833))))
                     {
-                        flag = true;
+                        isInRange = true;
                     }
                 }
-                if (flag)
+                if (isInRange)
                 {
                     // Day is not checked against the month, so "31/02" passes the ranges but
                     // throws here and is reported by the catch.
-                    time = new DateTime(Convert.ToInt32(str6), Convert.ToInt32(str5), Convert.ToInt32(str4), Convert.ToInt32(str), Convert.ToInt32(str2), Convert.ToInt32(str3));
+                    time = new DateTime(Convert.ToInt32(year), Convert.ToInt32(month), Convert.ToInt32(day), Convert.ToInt32(hour), Convert.ToInt32(minute), Convert.ToInt32(second));
                 }
                 else
                 {
@@ -88,20 +88,20 @@ namespace LogManagementBLM
 
         public static bool IsValidDateTime(DateTime dateTime)
         {
-            bool flag = false;
+            bool isValid = false;
             try
             {
                 // Uses the same ranges as ConvertDateTime. Hour, minute, second and month always
                 // fit, so in practice this checks that the year is between 2000 and 2099.
                 if ((((((Convert.ToInt32(dateTime.Hour) >= 0) && (Convert.ToInt32(dateTime.Hour) <= 0x17)) && ((Convert.ToInt32(dateTime.Minute) >= 0) && (Convert.ToInt32(dateTime.Minute) <= 0x3b))) && (((Convert.ToInt32(dateTime.Second) >= 0) && (Convert.ToInt32(dateTime.Second) <= 0x3b)) && ((Convert.ToInt32(dateTime.Day) >= 1) && (Convert.ToInt32(dateTime.Day) <= 0x1f)))) && ((((Convert.ToInt32(dateTime.Month) >= 1) && (Convert.ToInt32(dateTime.Month) <= 12)) && (Convert.ToInt32(dateTime.Year) >= 0x7d0)) && (Convert.ToInt32(dateTime.Year) <= 0x833))))
                 {
-                    flag = true;
+                    isValid = true;
                 }
             }
             catch
             {
             }
-            return flag;
+            return isValid;
         }
     }
 }
