@@ -93,7 +93,7 @@ namespace LogManagementBLM
             {
                 // Uses the same ranges as ConvertDateTime. Hour, minute, second and month always
                 // fit, so in practice this checks that the year is between 2000 and 2099.
-                if ((((((Convert.ToInt32(dateTime.Hour) >= 0) && (Convert.ToInt32(dateTime.Hour) <= 0x17)) && ((Convert.ToInt32(dateTime.Minute) >= 0) && (Convert.ToInt32(dateTime.Minute) <= 0x3b))) && (((Convert.ToInt32(dateTime.Second) >= 0) && (Convert.ToInt32(dateTime.Second) <= 0x3b)) && ((Convert.ToInt32(dateTime.Day) >= 1) && (Convert.ToInt32(dateTime.Day) <= 0x1f)))) && ((((Convert.ToInt32(dateTime.Month) >= 1) && (Convert.ToInt32(dateTime.Month) <= 12)) && (Convert.ToInt32(dateTime.Year) >= 0x7d0)) && (Convert.ToInt32(dateTime.Year) <= 0x833))))
+                if ((((((dateTime.Hour >= 0) && (dateTime.Hour <= 0x17)) && ((dateTime.Minute >= 0) && (dateTime.Minute <= 0x3b))) && (((dateTime.Second >= 0) && (dateTime.Second <= 0x3b)) && ((dateTime.Day >= 1) && (dateTime.Day <= 0x1f)))) && ((((dateTime.Month >= 1) && (dateTime.Month <= 12)) && (dateTime.Year >= 0x7d0)) && (dateTime.Year <= 0x833))))
                 {
                     isValid = true;
                 }
