@@ -521,9 +521,9 @@ namespace CommunicationManagerBLM
         /// </summary>
         private void SocketDColl_RequestOnLine(object sender, ref AsynchronousSocketListener.RequestOnLineEventArgs e)
         {
-            string msg = "\u0002OR;;";
+            string msg = Common.STRING_STX + "OR;;";
             msg += GetChecksum(msg, 1).ToString("X4");
-            msg += "\u0003";
+            msg += Common.STRING_ETX;
 
             e.Message = msg;
 

@@ -459,7 +459,7 @@ namespace CommunicationManagerBLM
 							// A curve request that is answered with "ON" has each '?' replaced by
 							// character 255. The checksum step below then turns character 255 into
 							// a space.
-							sData = sData.Replace('?', Convert.ToChar((byte)255));
+							sData = sData.Replace('?', Convert.ToChar(Common.ASCII_255));
 						}
 					}
 					else
@@ -655,7 +655,7 @@ namespace CommunicationManagerBLM
 						// Character 255 stands for a space in the payload and is turned back into
 						// a space here. This happens after the checksum test, so the checksum is
 						// computed on the raw characters.
-						if (Convert.ToChar(sData.Substring(i, 1)) == Convert.ToChar((byte)255))
+						if (Convert.ToChar(sData.Substring(i, 1)) == Convert.ToChar(Common.ASCII_255))
 						{
 							buffer += " ";
 						}

@@ -383,7 +383,7 @@ namespace CommunicationManagerBLM.Socket
 
                             content = receivedMessage.ToString();
 
-                            if (content.IndexOf((char)3) != -1)
+                            if (content.IndexOf(Common.ETX) != -1)
                             {
                                 if (_receivedMessages != null && _receivedMessages.Count > 0)
                                 {
@@ -404,9 +404,9 @@ namespace CommunicationManagerBLM.Socket
                                     }
                                 }
 
-                                if (content.IndexOf((char)3) < (content.Length - 1))
+                                if (content.IndexOf(Common.ETX) < (content.Length - 1))
                                 {
-                                    _receivedMessages.Insert(0, new ReceivedMessageDetail(tmpHandler.RemoteEndPoint.ToString(), content.Substring(0, content.IndexOf((char)3) + 1)));
+                                    _receivedMessages.Insert(0, new ReceivedMessageDetail(tmpHandler.RemoteEndPoint.ToString(), content.Substring(0, content.IndexOf(Common.ETX) + 1)));
                                 }
                                 else
                                 {

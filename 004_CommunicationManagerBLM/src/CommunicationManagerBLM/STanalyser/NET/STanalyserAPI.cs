@@ -383,7 +383,7 @@ namespace CommunicationManagerBLM.STanalyser.NET
                         {
                             // An "OR" request is also satisfied by a message that starts with
                             // "ON".
-                            if ((receivedMessage.Message.IndexOf(";" + e.MessageId + ";") != -1 || receivedMessage.Message.IndexOf("\u0002ON" + ";") != -1))
+                            if ((receivedMessage.Message.IndexOf(";" + e.MessageId + ";") != -1 || receivedMessage.Message.IndexOf(Common.STRING_STX + "ON" + ";") != -1))
                             {
                                 string RBUMessage = receivedMessage.Message.TrimStart(Common.ARRAY_STX).TrimEnd(Common.ARRAY_ETX);
                                 e.MessageReceived(RBUMessage);
@@ -401,7 +401,7 @@ namespace CommunicationManagerBLM.STanalyser.NET
                             }
                         }
                         // MultiClient
-                        else if ((receivedMessage.Message.IndexOf(";" + e.MessageId + ";") != -1 || receivedMessage.Message.IndexOf("\u0002" + e.MessageId + ";") != -1))
+                        else if ((receivedMessage.Message.IndexOf(";" + e.MessageId + ";") != -1 || receivedMessage.Message.IndexOf(Common.STRING_STX + e.MessageId + ";") != -1))
                         {
                             e.MessageReceived(receivedMessage.Message.TrimStart(Common.ARRAY_STX).TrimEnd(Common.ARRAY_ETX));
                             receivedMessage.Used = true;
