@@ -561,7 +561,7 @@ namespace BaseObjectsUIBLM
                         LocValueNotRounded = sValueInput;
                         // Rounds half away from zero, so with DecimalPlaces 2 the input "2.345"
                         // shows as 2.35 and "-2.345" as -2.35, instead of using banker's rounding.
-                        double dValue = Math.Round(Convert.ToDouble(sValueInput, LocCultureInfo), (int)DecimalPlaces, MidpointRounding.AwayFromZero);
+                        double dValue = Math.Round(Convert.ToDouble(sValueInput, LocCultureInfo), DecimalPlaces, MidpointRounding.AwayFromZero);
                         this.Text = dValue.ToString(LocCultureInfo);                          
                         
                         // Precision no redondeada

@@ -453,7 +453,7 @@ namespace CommunicationManagerBLM
 					// because curve frames are large. Any leading STX characters are trimmed off.
 					if (this._lastMessageSent.Equals("GC"))
 					{
-						sData = this.ReadTo(Common.ETX.ToString()).TrimStart((char[])Common.ARRAY_STX);
+						sData = this.ReadTo(Common.ETX.ToString()).TrimStart(Common.ARRAY_STX);
 						if (sData.Split(';')[0].Equals("ON"))
 						{
 							// A curve request that is answered with "ON" has each '?' replaced by
@@ -959,7 +959,7 @@ namespace CommunicationManagerBLM
 		/// <returns>A generic returned result</returns>
 		private object TryToReadResultInfo(Type parExpectedType, string parInputValue, CultureInfo parCultInfo)
 		{
-			object retVal = (int)0;
+			object retVal = 0;
 			try
 			{
 				retVal = Convert.ChangeType(parInputValue, parExpectedType, parCultInfo);
