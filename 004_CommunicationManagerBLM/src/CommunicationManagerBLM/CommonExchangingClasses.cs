@@ -2490,10 +2490,7 @@ namespace CommunicationManagerBLM
             private int _routeId;
             private int _batchSize;
             private bool _forced;
-            /// <summary>
-            /// The field name differs from the property, but PSetCount reads and writes this field.
-            /// </summary>
-            private int _petCount;
+            private int _psetCount;
             private int _psetId;
             private string _status;
             private Int32 _completeCounter;
@@ -2523,8 +2520,8 @@ namespace CommunicationManagerBLM
             }
             public int PSetCount
             {
-                get { return _petCount; }
-                set { _petCount = value; }
+                get { return _psetCount; }
+                set { _psetCount = value; }
             }
             public int PsetId
             {
@@ -2567,7 +2564,7 @@ namespace CommunicationManagerBLM
                 _routeId = 0;
                 _batchSize = 0;
                 _forced = false;
-                _petCount = 0;
+                _psetCount = 0;
                 _psetId = 0;
                 _status = string.Empty;
                 _completeCounter = 0;
