@@ -521,17 +521,17 @@ namespace CommunicationManagerBLM
 							// keeps the original value to restore.
 							if (_lastMessageSent.Equals("GC"))
 							{
-								if (_connDColl.ReadTimeout != 240000)
+								if (_connDColl.ReadTimeout != Common.DEFAULT_READ_TIMEOUT_TRACES_SOCKET)
 								{
 									_customReadTimeoutSocket = _connDColl.ReadTimeout;
-									_connDColl.ReadTimeout = 240000;
+									_connDColl.ReadTimeout = Common.DEFAULT_READ_TIMEOUT_TRACES_SOCKET;
 								}
 							}
 							else
 							{
 								// The first non-GC request after a curve puts the saved timeout
 								// back. Until then ReadTimeout stays at 240 s.
-								if (_connDColl.ReadTimeout == 240000)
+								if (_connDColl.ReadTimeout == Common.DEFAULT_READ_TIMEOUT_TRACES_SOCKET)
 								{
 									_connDColl.ReadTimeout = _customReadTimeoutSocket;
 								}
@@ -1413,7 +1413,7 @@ namespace CommunicationManagerBLM
 				CultureInfo cultInfo = new CultureInfo("en-GB");
 				Common.CallResult nResult = Common.CallResult.BadCommand;
 
-				if (parResultPosition < 1 || parResultPosition > 5000)
+				if (parResultPosition < Common.MIN_RESULT_RANGE || parResultPosition > Common.MAX_RESULT_RANGE)
 				{
 					parResultPosition = 1;
 				}
@@ -5252,7 +5252,7 @@ namespace CommunicationManagerBLM
             {
                 // 36 fixed positions, one per PSet field. Integers are lowercase hex, decimals use
                 // en-GB, and text fields are space-padded to their fixed widths.
-                String[] commandDetails = new String[36];                
+                String[] commandDetails = new String[Common.FenrivioPSetFieldArrayLength];                
 
                 commandDetails[18] = Convert.ToString(currentPSet.AngleCorrectionCoefficient, 16);
                 commandDetails[33] = currentPSet.BarCode.PadRight(50);
