@@ -101,7 +101,7 @@ namespace STanalyser
 
             // A result other than OK leaves every label untouched and makes the method return
             // false, so the load handler traces the read error.
-            if (((STanalyserAPI)(object)oMWAsyncProtocol).SendOnLineRequest(out theRBUInformation) == CallResult.OK)
+            if (((STanalyserAPI)oMWAsyncProtocol).SendOnLineRequest(out theRBUInformation) == CallResult.OK)
             {
                 oLabelDataCollectorSerialNumber.Text = theRBUInformation.SoftwareSN.Trim();
                 // Firmware version and device type come from RBUSTanalyzerManagement, not from the
@@ -140,7 +140,7 @@ namespace STanalyser
                     RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(KnownDevices.ANCAR_PROW))
                 {
 
-                    CallResult theCallResult = ((STanalyserAPI)(object)oMWAsyncProtocol).GetBatteryInfo(out arrayBatteryInfo);
+                    CallResult theCallResult = ((STanalyserAPI)oMWAsyncProtocol).GetBatteryInfo(out arrayBatteryInfo);
                     // If the device does not support battery info, tooltip disabled
                     if (theCallResult == CallResult.ERROR_NOT_SUPPORTED_FEATURE)
                     {

@@ -265,7 +265,7 @@ namespace STanalyser
                             DataSourceManager.GetCurrentDataSource.DT_Campaign.AcceptChanges();
                         }
 
-                        DataSourceManager.GetCurrentDataSource.DT_CampaignDevice.RemoveDT_CampaignDeviceRow((DocumentDataCollector.DT_CampaignDeviceRow)deviceCampaignRow);
+                        DataSourceManager.GetCurrentDataSource.DT_CampaignDevice.RemoveDT_CampaignDeviceRow(deviceCampaignRow);
                         DataSourceManager.GetCurrentDataSource.DT_CampaignDevice.AcceptChanges();
                     }
 
@@ -286,7 +286,7 @@ namespace STanalyser
                             DataSourceManager.GetCurrentDataSource.DT_Tool.AcceptChanges();
                         }
 
-                        DataSourceManager.GetCurrentDataSource.DT_ToolDevice.RemoveDT_ToolDeviceRow((DocumentDataCollector.DT_ToolDeviceRow)toolRow);
+                        DataSourceManager.GetCurrentDataSource.DT_ToolDevice.RemoveDT_ToolDeviceRow(toolRow);
                         DataSourceManager.GetCurrentDataSource.DT_ToolDevice.AcceptChanges();
                     }
 
@@ -303,7 +303,7 @@ namespace STanalyser
                             DataSourceManager.GetCurrentDataSource.DT_Pset.AcceptChanges();
                         }
 
-                        DataSourceManager.GetCurrentDataSource.DT_PsetDevice.RemoveDT_PsetDeviceRow((DocumentDataCollector.DT_PsetDeviceRow)psetRow);
+                        DataSourceManager.GetCurrentDataSource.DT_PsetDevice.RemoveDT_PsetDeviceRow(psetRow);
                         DataSourceManager.GetCurrentDataSource.DT_PsetDevice.AcceptChanges();
                     }
 

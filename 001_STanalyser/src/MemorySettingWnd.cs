@@ -99,7 +99,7 @@ namespace STanalyser
                 AreChangedData = false;
 
                 // Message feedback
-                MessageBox.Show((string)Utilities.GetLocalizedStringResource("IDS_MSG_CONNECTION_LOST"),
+                MessageBox.Show(Utilities.GetLocalizedStringResource("IDS_MSG_CONNECTION_LOST"),
                                 Application.ProductName,
                                 MessageBoxButtons.OK,
                                 MessageBoxIcon.Information);
@@ -112,9 +112,9 @@ namespace STanalyser
             {
                 // This is the first of two confirmations. Answering anything but Yes to either one
                 // leaves both the instrument and the local data untouched.
-                if (Utilities.ConfirmationBox((string)NotStandardResources.GetNotStandardResource("ID_CONFIRM_RESET_PSET_1")) == DialogResult.Yes)
+                if (Utilities.ConfirmationBox(NotStandardResources.GetNotStandardResource("ID_CONFIRM_RESET_PSET_1")) == DialogResult.Yes)
                 {
-                    if (Utilities.ConfirmationWithWarning((string)NotStandardResources.GetNotStandardResource("ID_CONFIRM_RESET_PSET_2")) == DialogResult.Yes)
+                    if (Utilities.ConfirmationWithWarning(NotStandardResources.GetNotStandardResource("ID_CONFIRM_RESET_PSET_2")) == DialogResult.Yes)
                     {
                         if (StartSTanalyserManagement.LogEnabled)
                         {
@@ -131,7 +131,7 @@ namespace STanalyser
                         if (((STanalyserCommonCalls)oMWAsyncProtocol).DeleteAllObjects(CommunicationManagerBLM.Common.DataCollectorMemoryResetAction.Psets) == CommunicationManagerBLM.Common.CallResult.OK)
                         {
                             // Memory reset
-                            Utilities.InfoMessage((string)NotStandardResources.GetNotStandardResource("ID_OK_RESET_PSET"));
+                            Utilities.InfoMessage(NotStandardResources.GetNotStandardResource("ID_OK_RESET_PSET"));
                             // After a successful erase the button is disabled, so the same erase
                             // cannot be requested again while this dialog stays open.
                             oBtnDelPset.Enabled = false;
@@ -154,7 +154,7 @@ namespace STanalyser
                         {
                             // On failure there is only a trace and an optional log entry. The
                             // button stays enabled, so the operator can try again.
-                            Utilities.Trace((string)NotStandardResources.GetNotStandardResource("ID_ERROR_RESET_PSET"));
+                            Utilities.Trace(NotStandardResources.GetNotStandardResource("ID_ERROR_RESET_PSET"));
 
                             if (StartSTanalyserManagement.LogEnabled)
                             {
@@ -180,7 +180,7 @@ namespace STanalyser
                 AreChangedData = false;
 
                 // Message feedback
-                MessageBox.Show((string)Utilities.GetLocalizedStringResource("IDS_MSG_CONNECTION_LOST"),
+                MessageBox.Show(Utilities.GetLocalizedStringResource("IDS_MSG_CONNECTION_LOST"),
                                 Application.ProductName,
                                 MessageBoxButtons.OK,
                                 MessageBoxIcon.Information);
@@ -190,9 +190,9 @@ namespace STanalyser
             else
             {
 
-                if (Utilities.ConfirmationBox((string)NotStandardResources.GetNotStandardResource("ID_CONFIRM_RESET_TOOL_1")) == DialogResult.Yes)
+                if (Utilities.ConfirmationBox(NotStandardResources.GetNotStandardResource("ID_CONFIRM_RESET_TOOL_1")) == DialogResult.Yes)
                 {
-                    if (Utilities.ConfirmationWithWarning((string)NotStandardResources.GetNotStandardResource("ID_CONFIRM_RESET_TOOL_2")) == DialogResult.Yes)
+                    if (Utilities.ConfirmationWithWarning(NotStandardResources.GetNotStandardResource("ID_CONFIRM_RESET_TOOL_2")) == DialogResult.Yes)
                     {
                         if (StartSTanalyserManagement.LogEnabled)
                         {
@@ -207,7 +207,7 @@ namespace STanalyser
 
                         if (((STanalyserCommonCalls)oMWAsyncProtocol).DeleteAllObjects(CommunicationManagerBLM.Common.DataCollectorMemoryResetAction.Tools) == CommunicationManagerBLM.Common.CallResult.OK)
                         {
-                            Utilities.InfoMessage((string)NotStandardResources.GetNotStandardResource("ID_OK_RESET_TOOL"));
+                            Utilities.InfoMessage(NotStandardResources.GetNotStandardResource("ID_OK_RESET_TOOL"));
                             oBtnDelTool.Enabled = false;
 
                             // update memory data
@@ -223,7 +223,7 @@ namespace STanalyser
                         }
                         else
                         {
-                            Utilities.Trace((string)NotStandardResources.GetNotStandardResource("ID_ERROR_RESET_TOOL"));
+                            Utilities.Trace(NotStandardResources.GetNotStandardResource("ID_ERROR_RESET_TOOL"));
 
                             if (StartSTanalyserManagement.LogEnabled)
                             {
@@ -249,7 +249,7 @@ namespace STanalyser
                 AreChangedData = false;
 
                 // Message feedback
-                MessageBox.Show((string)Utilities.GetLocalizedStringResource("IDS_MSG_CONNECTION_LOST"),
+                MessageBox.Show(Utilities.GetLocalizedStringResource("IDS_MSG_CONNECTION_LOST"),
                                 Application.ProductName,
                                 MessageBoxButtons.OK,
                                 MessageBoxIcon.Information);
@@ -259,9 +259,9 @@ namespace STanalyser
             else
             {
 
-                if (Utilities.ConfirmationBox((string)NotStandardResources.GetNotStandardResource("ID_CONFIRM_RESET_TRANSDUCER_1")) == DialogResult.Yes)
+                if (Utilities.ConfirmationBox(NotStandardResources.GetNotStandardResource("ID_CONFIRM_RESET_TRANSDUCER_1")) == DialogResult.Yes)
                 {
-                    if (Utilities.ConfirmationWithWarning((string)NotStandardResources.GetNotStandardResource("ID_CONFIRM_RESET_TRANSDUCER_2")) == DialogResult.Yes)
+                    if (Utilities.ConfirmationWithWarning(NotStandardResources.GetNotStandardResource("ID_CONFIRM_RESET_TRANSDUCER_2")) == DialogResult.Yes)
                     {
                         if (StartSTanalyserManagement.LogEnabled)
                         {
@@ -275,7 +275,7 @@ namespace STanalyser
                         // whether the instrument reports OK or not.
                         if (((STanalyserCommonCalls)oMWAsyncProtocol).DeleteAllObjects(CommunicationManagerBLM.Common.DataCollectorMemoryResetAction.Transducers) == CommunicationManagerBLM.Common.CallResult.OK)
                         {
-                            Utilities.InfoMessage((string)NotStandardResources.GetNotStandardResource("ID_OK_RESET_TRANSDUCER"));
+                            Utilities.InfoMessage(NotStandardResources.GetNotStandardResource("ID_OK_RESET_TRANSDUCER"));
                             oBtnDelTransducer.Enabled = false;
 
                             // update memory data
@@ -291,7 +291,7 @@ namespace STanalyser
                         }
                         else
                         {
-                            Utilities.Trace((string)NotStandardResources.GetNotStandardResource("ID_ERROR_RESET_TRANSDUCER"));
+                            Utilities.Trace(NotStandardResources.GetNotStandardResource("ID_ERROR_RESET_TRANSDUCER"));
 
                             if (StartSTanalyserManagement.LogEnabled)
                             {
@@ -317,7 +317,7 @@ namespace STanalyser
                 AreChangedData = false;
 
                 // Message feedback
-                MessageBox.Show((string)Utilities.GetLocalizedStringResource("IDS_MSG_CONNECTION_LOST"),
+                MessageBox.Show(Utilities.GetLocalizedStringResource("IDS_MSG_CONNECTION_LOST"),
                                 Application.ProductName,
                                 MessageBoxButtons.OK,
                                 MessageBoxIcon.Information);
@@ -327,9 +327,9 @@ namespace STanalyser
             else
             {
 
-                if (Utilities.ConfirmationBox((string)NotStandardResources.GetNotStandardResource("ID_CONFIRM_RESET_RESULT_1")) == DialogResult.Yes)
+                if (Utilities.ConfirmationBox(NotStandardResources.GetNotStandardResource("ID_CONFIRM_RESET_RESULT_1")) == DialogResult.Yes)
                 {
-                    if (Utilities.ConfirmationWithWarning((string)NotStandardResources.GetNotStandardResource("ID_CONFIRM_RESET_RESULT_2")) == DialogResult.Yes)
+                    if (Utilities.ConfirmationWithWarning(NotStandardResources.GetNotStandardResource("ID_CONFIRM_RESET_RESULT_2")) == DialogResult.Yes)
                     {
                         if (StartSTanalyserManagement.LogEnabled)
                         {
@@ -340,7 +340,7 @@ namespace STanalyser
                         // to the ResetMemoryTerminated listener.
                         if (((STanalyserCommonCalls)oMWAsyncProtocol).DeleteAllObjects(CommunicationManagerBLM.Common.DataCollectorMemoryResetAction.Results) == CommunicationManagerBLM.Common.CallResult.OK)
                         {
-                            Utilities.InfoMessage((string)NotStandardResources.GetNotStandardResource("ID_OK_RESET_RESULT"));
+                            Utilities.InfoMessage(NotStandardResources.GetNotStandardResource("ID_OK_RESET_RESULT"));
                             oBtnDelResult.Enabled = false;
 
                             // update memory data
@@ -356,7 +356,7 @@ namespace STanalyser
                         }
                         else
                         {
-                            Utilities.Trace((string)NotStandardResources.GetNotStandardResource("ID_ERROR_RESET_RESULT"));
+                            Utilities.Trace(NotStandardResources.GetNotStandardResource("ID_ERROR_RESET_RESULT"));
 
                             if (StartSTanalyserManagement.LogEnabled)
                             {
@@ -386,7 +386,7 @@ namespace STanalyser
                 AreChangedData = false;
 
                 // Message feedback
-                MessageBox.Show((string)Utilities.GetLocalizedStringResource("IDS_MSG_CONNECTION_LOST"),
+                MessageBox.Show(Utilities.GetLocalizedStringResource("IDS_MSG_CONNECTION_LOST"),
                                 Application.ProductName,
                                 MessageBoxButtons.OK,
                                 MessageBoxIcon.Information);
@@ -396,9 +396,9 @@ namespace STanalyser
             else
             {
 
-                if (Utilities.ConfirmationBox((string)NotStandardResources.GetNotStandardResource("ID_CONFIRM_RESET_DIAGNOSTIC_1")) == DialogResult.Yes)
+                if (Utilities.ConfirmationBox(NotStandardResources.GetNotStandardResource("ID_CONFIRM_RESET_DIAGNOSTIC_1")) == DialogResult.Yes)
                 {
-                    if (Utilities.ConfirmationWithWarning((string)NotStandardResources.GetNotStandardResource("ID_CONFIRM_RESET_DIAGNOSTIC_2")) == DialogResult.Yes)
+                    if (Utilities.ConfirmationWithWarning(NotStandardResources.GetNotStandardResource("ID_CONFIRM_RESET_DIAGNOSTIC_2")) == DialogResult.Yes)
                     {
                         if (StartSTanalyserManagement.LogEnabled)
                         {
@@ -410,7 +410,7 @@ namespace STanalyser
                         // because ResetTarget has no diagnostic value.
                         if (StartSTanalyserManagement.STAProtocol.ResetAllDiagnostics(out parDiaStatus) == CommunicationManagerBLM.Common.CallResult.OK)
                         {
-                            Utilities.InfoMessage((string)NotStandardResources.GetNotStandardResource("ID_OK_RESET_DIAGNOSTIC"));
+                            Utilities.InfoMessage(NotStandardResources.GetNotStandardResource("ID_OK_RESET_DIAGNOSTIC"));
                             oBtnDelDiagnostic.Enabled = false;
 
                             if (StartSTanalyserManagement.LogEnabled)
@@ -421,7 +421,7 @@ namespace STanalyser
                         }
                         else
                         {
-                            Utilities.Trace((string)NotStandardResources.GetNotStandardResource("ID_ERROR_RESET_DIAGNOSTIC"));
+                            Utilities.Trace(NotStandardResources.GetNotStandardResource("ID_ERROR_RESET_DIAGNOSTIC"));
 
                             if (StartSTanalyserManagement.LogEnabled)
                             {
@@ -447,7 +447,7 @@ namespace STanalyser
                 AreChangedData = false;
 
                 // Message feedback
-                MessageBox.Show((string)Utilities.GetLocalizedStringResource("IDS_MSG_CONNECTION_LOST"),
+                MessageBox.Show(Utilities.GetLocalizedStringResource("IDS_MSG_CONNECTION_LOST"),
                                 Application.ProductName,
                                 MessageBoxButtons.OK,
                                 MessageBoxIcon.Information);
@@ -457,9 +457,9 @@ namespace STanalyser
             else
             {
 
-                if (Utilities.ConfirmationBox((string)NotStandardResources.GetNotStandardResource("ID_CONFIRM_RESET_CURVES_1")) == DialogResult.Yes)
+                if (Utilities.ConfirmationBox(NotStandardResources.GetNotStandardResource("ID_CONFIRM_RESET_CURVES_1")) == DialogResult.Yes)
                 {
-                    if (Utilities.ConfirmationWithWarning((string)NotStandardResources.GetNotStandardResource("ID_CONFIRM_RESET_CURVES_2")) == DialogResult.Yes)
+                    if (Utilities.ConfirmationWithWarning(NotStandardResources.GetNotStandardResource("ID_CONFIRM_RESET_CURVES_2")) == DialogResult.Yes)
                     {
                         if (StartSTanalyserManagement.LogEnabled)
                         {
@@ -470,7 +470,7 @@ namespace STanalyser
                         // ResetTarget.Traces in the event below.
                         if (((STanalyserCommonCalls)oMWAsyncProtocol).DeleteAllObjects(CommunicationManagerBLM.Common.DataCollectorMemoryResetAction.Traces) == CommunicationManagerBLM.Common.CallResult.OK)
                         {
-                            Utilities.InfoMessage((string)NotStandardResources.GetNotStandardResource("ID_OK_RESET_CURVES"));
+                            Utilities.InfoMessage(NotStandardResources.GetNotStandardResource("ID_OK_RESET_CURVES"));
                             oBtnDelCurves.Enabled = false;
 
                             // update memory data
@@ -486,7 +486,7 @@ namespace STanalyser
                         }
                         else
                         {
-                            Utilities.Trace((string)NotStandardResources.GetNotStandardResource("ID_ERROR_RESET_CURVE"));
+                            Utilities.Trace(NotStandardResources.GetNotStandardResource("ID_ERROR_RESET_CURVE"));
 
                             if (StartSTanalyserManagement.LogEnabled)
                             {

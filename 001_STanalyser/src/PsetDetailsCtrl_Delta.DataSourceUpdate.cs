@@ -112,7 +112,7 @@ namespace STanalyser
                 // This bit comes from the SlopeChange control's variant option and is appended as
                 // text. Any other strategy appends 0. The cast only holds while _strategyUserCtrl
                 // is a Strategy_SlopeChange whenever the id says SlopeChange.
-                if (_currentStrategyId == Convert.ToInt16((DataCollectorStrategies)DataCollectorStrategies.SlopeChange))
+                if (_currentStrategyId == Convert.ToInt16(DataCollectorStrategies.SlopeChange))
                     _generalFlags += ((Strategy_SlopeChange)_strategyUserCtrl).VaraintOption.ToString();
 
                 else _generalFlags += "0";

@@ -491,7 +491,7 @@ namespace STanalyser
                         // loop.
                         if (_currentUnitMeasure != oUnitOfMeasure.SelectedIndex)
                         {
-                            oUnitOfMeasure.SelectedIndex = (int)_currentUnitMeasure;
+                            oUnitOfMeasure.SelectedIndex = _currentUnitMeasure;
                         }
                     }
                 }

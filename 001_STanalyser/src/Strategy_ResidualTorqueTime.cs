@@ -127,7 +127,7 @@ namespace STanalyser
         private void Strategy_ResidualTorqueTime_Load(object sender, EventArgs e)
         {
             // verbose log
-            if ((Boolean)StartSTanalyserManagement.LogEnabled)
+            if (StartSTanalyserManagement.LogEnabled)
             {
                 Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Loading user control for RESIDUAL TORQUE TIME strategy ...");
             }
@@ -165,7 +165,7 @@ namespace STanalyser
             this._intialize = false;
 
             // verbose log
-            if ((Boolean)StartSTanalyserManagement.LogEnabled)
+            if (StartSTanalyserManagement.LogEnabled)
             {
                 Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - User control for RESIDUAL TORQUE TIME strategy loaded!");
             }
@@ -548,7 +548,7 @@ namespace STanalyser
         private void ApplyUnitOfMeasure(Double coeffConvAct, Double coeffConvOld)
         {
             // verbose log
-            if ((Boolean)StartSTanalyserManagement.LogEnabled)
+            if (StartSTanalyserManagement.LogEnabled)
             {
                 Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Changing unit of measure ...");
             }
@@ -740,7 +740,7 @@ namespace STanalyser
             }
 
             // write log message
-            if ((Boolean)StartSTanalyserManagement.LogEnabled)
+            if (StartSTanalyserManagement.LogEnabled)
             {
                 Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Unit of measure changed!");
             }
@@ -756,7 +756,7 @@ namespace STanalyser
         private void ApplyUnitOfMeasureOnlyLabels(Double coeffConvAct, Double coeffConvOld)
         {
             // verbose log
-            if ((Boolean)StartSTanalyserManagement.LogEnabled)
+            if (StartSTanalyserManagement.LogEnabled)
             {
                 Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Changing unit of measure ...");
             }
@@ -843,7 +843,7 @@ namespace STanalyser
             #endregion APPLY TO TORQUE CHANGE SCREW CONTROL
 
             // write log message
-            if ((Boolean)StartSTanalyserManagement.LogEnabled)
+            if (StartSTanalyserManagement.LogEnabled)
             {
                 Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Unit of measure changed!");
             }

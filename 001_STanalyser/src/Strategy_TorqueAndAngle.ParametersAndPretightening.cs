@@ -349,7 +349,7 @@ namespace STanalyser
                 groupBoxPretightening.ResetText();
 
                 // Imposto il valore Max (se Analyzer o computer)
-                if (((RBUSTanalyzerManagement.RBUApplicationModes)RBUSTanalyzerManagement.RBUAppMode) == RBUSTanalyzerManagement.RBUApplicationModes.Analyzer)
+                if (RBUSTanalyzerManagement.RBUAppMode == RBUSTanalyzerManagement.RBUApplicationModes.Analyzer)
                 {
                     // In Analyzer mode the helper's upper limit is the change-screw field bound.
                     // Otherwise it is the nominal torque, the same value passed as nominalTorque.

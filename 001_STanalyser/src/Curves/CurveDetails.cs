@@ -212,7 +212,7 @@ namespace STanalyser.Curves
             // is put back to its hidden state. The Tag must hold a Boolean because the click
             // handler toggles it through Convert.ToBoolean.
             labelCursor.ResetText();
-            buttonCursor.Tag = (System.Boolean)false;
+            buttonCursor.Tag = false;
             buttonCursor.Text = BaseObjectsUIBLM.Utilities.GetLocalizedStringResource("CURVES_CURSOR_SHOW");
             
             #region Prevailing Torque/Angle management

@@ -1670,7 +1670,7 @@ namespace STanalyser.DeltaCart
 				{
 					while (enumerator.MoveNext())
 					{
-						string text2 = (string)enumerator.Current;
+						string text2 = enumerator.Current;
 						File.Delete(text2);
 					}
 				}
@@ -1698,7 +1698,7 @@ namespace STanalyser.DeltaCart
 				{
 					while (enumerator2.MoveNext())
 					{
-						string item = (string)enumerator2.Current;
+						string item = enumerator2.Current;
 						this._importFileList.Remove(item);
 					}
 				}

@@ -272,7 +272,7 @@ namespace STanalyser.Statistics
 
                     // uidResult is never cleared between batches, so the IDs from every batch
                     // processed so far add up.
-                    uidResult.Add((string)rows[y]["ResultID"].ToString());
+                    uidResult.Add(rows[y]["ResultID"].ToString());
 
 
                     }
@@ -374,7 +374,7 @@ namespace STanalyser.Statistics
                 {
 
                     // IDs add up across batches, so the selection grows with each processed batch.
-                    uidResult.Add((string)rows[y]["ResultID"].ToString());
+                    uidResult.Add(rows[y]["ResultID"].ToString());
 
                 }
 
@@ -474,7 +474,7 @@ namespace STanalyser.Statistics
                             (oDs.SingleResultDataCollector).Select(strSQL);
                 for (y = 0; y < rows.Length; y++)
                 {
-                    uidResult.Add((string)rows[y]["ResultID"].ToString());
+                    uidResult.Add(rows[y]["ResultID"].ToString());
                 }
                     // The full list is resynced against the IDs gathered so far, once per
                     // processed batch.
@@ -572,7 +572,7 @@ namespace STanalyser.Statistics
 
                     for (y = 0; y < rows.Length; y++)
                     {
-                        uidResult.Add((string)rows[y]["ResultID"].ToString());
+                        uidResult.Add(rows[y]["ResultID"].ToString());
                     }
 
                     for (x = 0; x < oListViewResults.Items.Count; x++)
