@@ -146,7 +146,7 @@ namespace STanalyser
             this._mainFrame = mainFrame;
             this._documentLTA = documentLTA;
             this._isTransferring = false;
-            this._deviceFamilyType = 0;
+            this._deviceFamilyType = (byte)DeviceFamilyType.Delta;
             this._deviceName = string.Empty;
             this._deviceCapacity = string.Empty;
             this._errorCode = DeviceTransferWnd.ErrorCode.None;
@@ -654,7 +654,7 @@ namespace STanalyser
 
             if (this._deviceType == 2 || this._deviceType == 3)
             {
-                this._deviceFamilyType = 0;
+                this._deviceFamilyType = (byte)DeviceFamilyType.Delta;
                 if (this._deviceId > 0)
                 {
                     this.labelWarning.Text = Utilities.GetLocalizedStringResource("IDS_TRANSFER_PC_DELTA_DEVICE_WARNING");
@@ -669,11 +669,11 @@ namespace STanalyser
             {
                 if (this._deviceType == 9)
                 {
-                    this._deviceFamilyType = 4;
+                    this._deviceFamilyType = (byte)DeviceFamilyType.QShield;
                 }
                 else
                 {
-                    this._deviceFamilyType = 1;
+                    this._deviceFamilyType = (byte)DeviceFamilyType.DeltaWrench;
                 }
 
                 this.Size = new Size(this.Size.Width, 530);
@@ -2259,7 +2259,7 @@ namespace STanalyser
             string[] ver = null;
             string fw = string.Empty;
 
-            if (this._deviceFamilyType == 0)
+            if (this._deviceFamilyType == (byte)DeviceFamilyType.Delta)
             {
                 if (RBUSTanalyzerManagement.RBUAppMode == RBUSTanalyzerManagement.RBUApplicationModes.RBUApplicationMode0x01)
                 {
@@ -2307,7 +2307,7 @@ namespace STanalyser
 
             try
             {
-                if (this._deviceFamilyType == 1)
+                if (this._deviceFamilyType == (byte)DeviceFamilyType.DeltaWrench)
                 {
                     if (RBUSTanalyzerManagement.RBUAppMode == RBUSTanalyzerManagement.RBUApplicationModes.RBUApplicationMode0x01)
                     {
@@ -2363,7 +2363,7 @@ namespace STanalyser
 
             try
             {
-                if (this._deviceFamilyType == 1)
+                if (this._deviceFamilyType == (byte)DeviceFamilyType.DeltaWrench)
                 {
                     if (RBUSTanalyzerManagement.RBUAppMode == RBUSTanalyzerManagement.RBUApplicationModes.RBUApplicationMode0x01)
                     {
@@ -2419,7 +2419,7 @@ namespace STanalyser
 
             try
             {
-                if (this._deviceFamilyType == 1)
+                if (this._deviceFamilyType == (byte)DeviceFamilyType.DeltaWrench)
                 {
                     if (RBUSTanalyzerManagement.RBUAppMode == RBUSTanalyzerManagement.RBUApplicationModes.RBUApplicationMode0x01)
                     {
@@ -2475,7 +2475,7 @@ namespace STanalyser
 
             try
             {
-                if (this._deviceFamilyType == 1)
+                if (this._deviceFamilyType == (byte)DeviceFamilyType.DeltaWrench)
                 {
                     if (RBUSTanalyzerManagement.RBUAppMode == RBUSTanalyzerManagement.RBUApplicationModes.RBUApplicationMode0x01)
                     {
@@ -2531,7 +2531,7 @@ namespace STanalyser
 
             try
             {
-                if (this._deviceFamilyType == 4)
+                if (this._deviceFamilyType == (byte)DeviceFamilyType.QShield)
                 {
                     if (RBUSTanalyzerManagement.RBUAppMode == RBUSTanalyzerManagement.RBUApplicationModes.RBUApplicationMode0x01)
                     {
@@ -2588,7 +2588,7 @@ namespace STanalyser
 
             if (RBUSTanalyzerManagement.RBUAppMode == RBUSTanalyzerManagement.RBUApplicationModes.RBUApplicationMode0x01)
             {
-                if (this._deviceFamilyType == 0)
+                if (this._deviceFamilyType == (byte)DeviceFamilyType.Delta)
                 {
                     strategyName = ManageStrategy.GetStrategyDetail((short)strategyId, System.Threading.Thread.CurrentThread.CurrentUICulture).StrategyName;
 
@@ -2597,7 +2597,7 @@ namespace STanalyser
                         supported = this.IsFreeAngleStrategyManaged();
                     }
                 }
-                else if (this._deviceFamilyType == 1)
+                else if (this._deviceFamilyType == (byte)DeviceFamilyType.DeltaWrench)
                 {
                     if (Utilities.IsPrevailingTorqueStrategyAC(strategyId))
                     {
@@ -2620,7 +2620,7 @@ namespace STanalyser
                         strategyName = Utilities.GetLocalizedStringResource("IDS_STRATEGY_DWTA_LOOSE_AND_TIGHTENING");
                     }
                 }
-                else if (this._deviceFamilyType == 4)
+                else if (this._deviceFamilyType == (byte)DeviceFamilyType.QShield)
                 {
                     if (Utilities.IsVDIStrategy(strategyId))
                     {

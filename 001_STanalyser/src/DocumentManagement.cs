@@ -762,7 +762,7 @@ namespace STanalyser
                                     oDT_PsetRow.DF_Identifier = oDataCollectorPsetStructure.GenericParams;
                                     // Psets read from these devices are tagged as family 0, which
                                     // is the family the file tree lists under the Delta node.
-                                    oDT_PsetRow.DF_DeviceFamilyType = (byte)0;
+                                    oDT_PsetRow.DF_DeviceFamilyType = (byte)DeviceFamilyType.Delta;
                                     DataSourceManager.GetCurrentDataSource.DT_Pset.AddDT_PsetRow(oDT_PsetRow);
                                 }
 
@@ -831,7 +831,7 @@ namespace STanalyser
                                     oDT_ToolRow.DF_UnitOfMeasure = oDataCollectorToolStructure.UnitOfMeasure;
                                     // Tools read from the device are tagged as family 0, the same
                                     // family as their Psets.
-                                    oDT_ToolRow.DF_DeviceFamilyType = (byte)0;
+                                    oDT_ToolRow.DF_DeviceFamilyType = (byte)DeviceFamilyType.Delta;
                                     DataSourceManager.GetCurrentDataSource.DT_Tool.AddDT_ToolRow(oDT_ToolRow);
 
                                     // A tool can reference up to five Psets. An id of 0 or less
@@ -1029,9 +1029,9 @@ namespace STanalyser
                                     // LTA_LoadTreeView.
                                     if ((BaseObjectsUIBLM.RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(KnownDevices.KnownDeviceQShieldWithGyroScope)) ||
                                         (BaseObjectsUIBLM.RBUSTanalyzerManagement.DeviceType == Convert.ToInt16(KnownDevices.KnownDeviceQShieldWithoutGyroScope)))
-                                        oDT_PsetRow.DF_DeviceFamilyType = (byte)4;
+                                        oDT_PsetRow.DF_DeviceFamilyType = (byte)DeviceFamilyType.QShield;
                                     else
-                                        oDT_PsetRow.DF_DeviceFamilyType = (byte)1;
+                                        oDT_PsetRow.DF_DeviceFamilyType = (byte)DeviceFamilyType.DeltaWrench;
                                     DataSourceManager.GetCurrentDataSource.DT_Pset.AddDT_PsetRow(oDT_PsetRow);
                                 }
 

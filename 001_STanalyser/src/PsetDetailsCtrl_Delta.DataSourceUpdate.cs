@@ -642,7 +642,7 @@ namespace STanalyser
                         // A new pset is linked to a device only when PsetFamilyType is 0 and a
                         // device id is set. The link row is added to the in-memory table and to
                         // the database.
-                        if (BaseObjectsUIBLM.Utilities.PsetFamilyType == 0 && _deviceId > 0)
+                        if (BaseObjectsUIBLM.Utilities.PsetFamilyType == Convert.ToByte(DeviceFamilyType.Delta) && _deviceId > 0)
                         {
                             DocumentDataCollector.DT_PsetDeviceRow NewRow = DataSourceManager.GetCurrentDataSource.DT_PsetDevice.NewDT_PsetDeviceRow();
                             NewRow.DF_DeviceId = _deviceId;

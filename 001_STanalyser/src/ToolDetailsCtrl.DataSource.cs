@@ -176,7 +176,7 @@ namespace STanalyser
                             // DF_DeviceFamilyType is 0 and which has a positive _deviceId.
                             DatabaseManager.Instance.DataSet.DT_Tool_Insert(_currentToolRow);
                             // check if there is an attached device
-                            if (    _currentToolRow.DF_DeviceFamilyType == 0 &&
+                            if (    _currentToolRow.DF_DeviceFamilyType == Convert.ToByte(DeviceFamilyType.Delta) &&
                                     this._deviceId > 0)
                             {
                                 // create association device/tool

@@ -666,7 +666,7 @@ namespace STanalyser.General
         private void comboBoxPsetDeviceType_SelectedIndexChanged(object sender, EventArgs e)
         {
             // For family 1 the test type stays disabled whatever device is picked.
-            comboBoxPsetTestType.Enabled = !(_deviceFamilyType == 1);
+            comboBoxPsetTestType.Enabled = !(_deviceFamilyType == (byte)Campaign.CampaignCtrl.DeviceFamilySelector.Wrench);
 
             // A device type is the only required criterion; id, name and test type are optional.
             buttonPsetFind.Enabled = !string.IsNullOrEmpty(comboBoxPsetDeviceType.Text.Trim());
@@ -865,7 +865,7 @@ namespace STanalyser.General
             this.comboBoxPsetTestType.Items.Add(BaseObjectsUIBLM.Utilities.GetLocalizedStringResource("TEST_TYPE_0"));
             // TEST_TYPE_2 exists only for family 0. The filter code finds the items by text, not
             // by index, so their order does not affect the query.
-            if (_deviceFamilyType == 0)
+            if (_deviceFamilyType == (byte)Campaign.CampaignCtrl.DeviceFamilySelector.Delta)
             {
                 this.comboBoxPsetTestType.Items.Add(BaseObjectsUIBLM.Utilities.GetLocalizedStringResource("TEST_TYPE_2"));
             }
@@ -879,7 +879,7 @@ namespace STanalyser.General
             this.comboBoxToolDeviceType.Items.Clear();
             this.comboBoxRouteDeviceType.Items.Clear();
 
-            if (_deviceFamilyType == 0)
+            if (_deviceFamilyType == (byte)Campaign.CampaignCtrl.DeviceFamilySelector.Delta)
             {
                 this.comboBoxPsetDeviceType.Items.Add(Properties.Settings.Default.DeviceFamilyTypeDelta);
                 // Setting SelectedIndex raises SelectedIndexChanged, which enables the Find
@@ -890,7 +890,7 @@ namespace STanalyser.General
                 this.comboBoxRouteDeviceType.Items.Add(Properties.Settings.Default.DeviceFamilyTypeDelta);
                 this.comboBoxRouteDeviceType.SelectedIndex = 0; this.comboBoxRouteDeviceType.Enabled = false;
             }
-            else if (_deviceFamilyType == 1)
+            else if (_deviceFamilyType == (byte)Campaign.CampaignCtrl.DeviceFamilySelector.Wrench)
             {
                 // Disabled here, and kept disabled by comboBoxPsetDeviceType_SelectedIndexChanged.
                 this.comboBoxPsetTestType.Enabled = false;
@@ -904,7 +904,7 @@ namespace STanalyser.General
                 this.comboBoxRouteDeviceType.Items.Add(Properties.Settings.Default.DeviceFamilyTypeDwta);
                 this.comboBoxRouteDeviceType.Items.Add(Properties.Settings.Default.DeviceFamilyTypeQShield);
             }
-            else if (_deviceFamilyType == 3)
+            else if (_deviceFamilyType == (byte)Campaign.CampaignCtrl.DeviceFamilySelector.Bench)
             {
                 // Psets and routes offer both cart families, while tools offer only Cart2, fixed.
                 this.comboBoxPsetDeviceType.Items.Add(Properties.Settings.Default.DeviceFamilyTypeCart);

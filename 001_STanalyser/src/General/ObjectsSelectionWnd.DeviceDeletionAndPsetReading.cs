@@ -402,7 +402,7 @@ namespace STanalyser.General
                             dataGridViewObjects.Rows[row].Cells[1].Value = psetRow.DF_Number;
                             dataGridViewObjects.Rows[row].Cells[2].Value = psetRow.DF_Name;
 
-                            if (psetRow.DF_DeviceFamilyType == 0)
+                            if (psetRow.DF_DeviceFamilyType == Convert.ToByte(DeviceFamilyType.Delta))
                             {
                                 // For Delta, a test type of 1 takes precedence; otherwise the
                                 // strategy id decides between tool checking, Delta quality or
@@ -430,21 +430,21 @@ namespace STanalyser.General
                                 deviceFamilyTypeCell = Properties.Settings.Default.DeviceFamilyTypeDelta;
                                 dataGridViewObjects.Rows[row].Cells[4].Value = Properties.Settings.Default.DeviceFamilyTypeDelta;
                             }
-                            else if (psetRow.DF_DeviceFamilyType == 1)
+                            else if (psetRow.DF_DeviceFamilyType == Convert.ToByte(DeviceFamilyType.DeltaWrench))
                             {
                                 statusCell = Utilities.GetLocalizedStringResource("IDS_RESULT_LABEL_UNDEFINED");
                                 dataGridViewObjects.Rows[row].Cells[3].Value = statusCell;
                                 deviceFamilyTypeCell = Properties.Settings.Default.DeviceFamilyTypeDwta;
                                 dataGridViewObjects.Rows[row].Cells[4].Value = Properties.Settings.Default.DeviceFamilyTypeDwta;
                             }
-                            else if (psetRow.DF_DeviceFamilyType == 4)
+                            else if (psetRow.DF_DeviceFamilyType == Convert.ToByte(DeviceFamilyType.QShield))
                             {
                                 statusCell = Utilities.GetLocalizedStringResource("IDS_RESULT_LABEL_UNDEFINED");
                                 dataGridViewObjects.Rows[row].Cells[3].Value = statusCell;
                                 deviceFamilyTypeCell = Properties.Settings.Default.DeviceFamilyTypeQShield;
                                 dataGridViewObjects.Rows[row].Cells[4].Value = Properties.Settings.Default.DeviceFamilyTypeQShield;
                             }
-                            else if (psetRow.DF_DeviceFamilyType == 2)
+                            else if (psetRow.DF_DeviceFamilyType == Convert.ToByte(DeviceFamilyType.Cart))
                             {
                                 // Cart families build the resource key from the test type, so test
                                 // type 2 looks up "TEST_TYPE_2".
@@ -453,7 +453,7 @@ namespace STanalyser.General
                                 deviceFamilyTypeCell = Properties.Settings.Default.DeviceFamilyTypeCart;
                                 dataGridViewObjects.Rows[row].Cells[4].Value = Properties.Settings.Default.DeviceFamilyTypeCart;
                             }
-                            else if (psetRow.DF_DeviceFamilyType == 3)
+                            else if (psetRow.DF_DeviceFamilyType == Convert.ToByte(DeviceFamilyType.Cart2))
                             {
                                 statusCell = Utilities.GetLocalizedStringResource("TEST_TYPE_" + psetRow.DF_TestType.ToString());
                                 dataGridViewObjects.Rows[row].Cells[3].Value = statusCell;

@@ -594,7 +594,7 @@ namespace STanalyser.General
 		{
 			// True only in headquarter mode, for families 1 or 4.
 			return (RBUSTanalyzerManagement.RBUAppMode == RBUSTanalyzerManagement.RBUApplicationModes.RBUModeHeadquarter &&
-			        (psetRow.DF_DeviceFamilyType == 1 || psetRow.DF_DeviceFamilyType == 4));
+			        (psetRow.DF_DeviceFamilyType == Convert.ToByte(DeviceFamilyType.DeltaWrench) || psetRow.DF_DeviceFamilyType == Convert.ToByte(DeviceFamilyType.QShield)));
 		}
 		/// <summary>
 		/// Get device capacity

@@ -131,7 +131,7 @@ namespace STanalyser.General
 
                     dataGridViewObjects.Rows[iRow].Cells[2].Value = psetRow.DF_Name;
 
-                    if (psetRow.DF_DeviceFamilyType == 0)
+                    if (psetRow.DF_DeviceFamilyType == Convert.ToByte(DeviceFamilyType.Delta))
                     {
                         // For Delta, test type 1 takes precedence over the strategy checks. Only
                         // otherwise does the strategy id decide between tool-checking and quality.
@@ -158,21 +158,21 @@ namespace STanalyser.General
                         dataGridViewObjects.Rows[iRow].Cells[4].Value = STanalyser.Properties.Settings.Default.DeviceFamilyTypeDelta;
                     }
                         
-                    else if (psetRow.DF_DeviceFamilyType == 1)
+                    else if (psetRow.DF_DeviceFamilyType == Convert.ToByte(DeviceFamilyType.DeltaWrench))
                     {
                         strResource = BaseObjectsUIBLM.Utilities.GetLocalizedStringResource("IDS_RESULT_LABEL_UNDEFINED");
                         dataGridViewObjects.Rows[iRow].Cells[3].Value = strResource;
 
                         dataGridViewObjects.Rows[iRow].Cells[4].Value = STanalyser.Properties.Settings.Default.DeviceFamilyTypeDwta;
                     }
-                    else if (psetRow.DF_DeviceFamilyType == 4) // QShield
+                    else if (psetRow.DF_DeviceFamilyType == Convert.ToByte(DeviceFamilyType.QShield)) // QShield
                     {
                         strResource = BaseObjectsUIBLM.Utilities.GetLocalizedStringResource("IDS_RESULT_LABEL_UNDEFINED");
                         dataGridViewObjects.Rows[iRow].Cells[3].Value = strResource;
 
                         dataGridViewObjects.Rows[iRow].Cells[4].Value = STanalyser.Properties.Settings.Default.DeviceFamilyTypeQShield;
                     }
-                    else if (psetRow.DF_DeviceFamilyType == 2)
+                    else if (psetRow.DF_DeviceFamilyType == Convert.ToByte(DeviceFamilyType.Cart))
                     {
                         // Cart families build the resource key from the test type, so type 2 reads
                         // "TEST_TYPE_2". A type without a resource entry depends on what
@@ -182,7 +182,7 @@ namespace STanalyser.General
 
                         dataGridViewObjects.Rows[iRow].Cells[4].Value = STanalyser.Properties.Settings.Default.DeviceFamilyTypeCart;
                     }
-                    else if (psetRow.DF_DeviceFamilyType == 3)
+                    else if (psetRow.DF_DeviceFamilyType == Convert.ToByte(DeviceFamilyType.Cart2))
                     {
                         strResource = BaseObjectsUIBLM.Utilities.GetLocalizedStringResource("TEST_TYPE_" + psetRow.DF_TestType.ToString());
                         dataGridViewObjects.Rows[iRow].Cells[3].Value = strResource;

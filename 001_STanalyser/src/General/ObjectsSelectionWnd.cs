@@ -290,7 +290,7 @@ namespace STanalyser.General
                     // Only families 1 and 4 store wrench parameters as an XML string. Their
                     // capacity is deserialized and shown with its unit, e.g. a capacity of 200
                     // reads "200 [ Nm ]". Other families leave the cell empty.
-                    if (givenDataRow.DF_DeviceFamilyType == 1 || givenDataRow.DF_DeviceFamilyType == 4)
+                    if (givenDataRow.DF_DeviceFamilyType == Convert.ToByte(DeviceFamilyType.DeltaWrench) || givenDataRow.DF_DeviceFamilyType == Convert.ToByte(DeviceFamilyType.QShield))
                     {
                         DeviceParamsWrench _deviceParamsWrench = new DeviceParamsWrench();
                         _deviceParamsWrench = _deviceParamsWrench.DeserializeFromXmlString(givenDataRow.DF_DeviceParameters);
@@ -427,23 +427,23 @@ namespace STanalyser.General
                     // The numeric family is shown as its configured family name, the reverse of
                     // the mapping used in the filter above. A value outside 0 to 4 leaves the cell
                     // blank.
-                    if (givenDataRow.DF_DeviceFamilyType == 0)
+                    if (givenDataRow.DF_DeviceFamilyType == Convert.ToByte(DeviceFamilyType.Delta))
                     {
                         dataGridViewObjects.Rows[i].Cells[4].Value = Settings.Default.DeviceFamilyTypeDelta;
                     }
-                    else if (givenDataRow.DF_DeviceFamilyType == 1)
+                    else if (givenDataRow.DF_DeviceFamilyType == Convert.ToByte(DeviceFamilyType.DeltaWrench))
                     {
                         dataGridViewObjects.Rows[i].Cells[4].Value = Settings.Default.DeviceFamilyTypeDwta;
                     }
-                    else if (givenDataRow.DF_DeviceFamilyType == 4)
+                    else if (givenDataRow.DF_DeviceFamilyType == Convert.ToByte(DeviceFamilyType.QShield))
                     {
                         dataGridViewObjects.Rows[i].Cells[4].Value = Settings.Default.DeviceFamilyTypeQShield;
                     }
-                    else if (givenDataRow.DF_DeviceFamilyType == 2)
+                    else if (givenDataRow.DF_DeviceFamilyType == Convert.ToByte(DeviceFamilyType.Cart))
                     {
                         dataGridViewObjects.Rows[i].Cells[4].Value = Settings.Default.DeviceFamilyTypeCart;
                     }
-                    else if (givenDataRow.DF_DeviceFamilyType == 3)
+                    else if (givenDataRow.DF_DeviceFamilyType == Convert.ToByte(DeviceFamilyType.Cart2))
                     {
                         dataGridViewObjects.Rows[i].Cells[4].Value = Settings.Default.DeviceFamilyTypeCart2;
                     }
@@ -630,11 +630,11 @@ namespace STanalyser.General
 
                     // Only families 0 and 3 get a name here, matching the two families the tool
                     // filter can select. Other values leave the cell blank.
-                    if (givenDataRow.DF_DeviceFamilyType == 0)
+                    if (givenDataRow.DF_DeviceFamilyType == Convert.ToByte(DeviceFamilyType.Delta))
                     {
                         dataGridViewObjects.Rows[i].Cells[4].Value = Settings.Default.DeviceFamilyTypeDelta;
                     }
-                    else if (givenDataRow.DF_DeviceFamilyType == 3)
+                    else if (givenDataRow.DF_DeviceFamilyType == Convert.ToByte(DeviceFamilyType.Cart2))
                     {
                         dataGridViewObjects.Rows[i].Cells[4].Value = Settings.Default.DeviceFamilyTypeCart2;
                     }
