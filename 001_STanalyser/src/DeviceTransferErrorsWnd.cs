@@ -60,23 +60,23 @@ namespace STanalyser
                     // The leading line break pushes the localized text one line down inside the
                     // bordered label.
                     this.labelInfo.Text = "\r\n" + Utilities.GetLocalizedStringResource("IDS_TRANSFER_PC_DEVICE_PARAM_ERROR_LIST");
-                    foreach (string str in this.NotTransferredParamMap.Keys)
+                    foreach (string paramName in this.NotTransferredParamMap.Keys)
                     {
                         // Cell order is fixed by the call order: Items.Add gives the Id column,
                         // and the first and second SubItems.Add give Description and Notes.
                         this.listViewErrors.Items.Add(string.Empty);
-                        this.listViewErrors.Items[this.listViewErrors.Items.Count - 1].SubItems.Add(str);
-                        this.listViewErrors.Items[this.listViewErrors.Items.Count - 1].SubItems.Add(this.NotTransferredParamMap[str]);
+                        this.listViewErrors.Items[this.listViewErrors.Items.Count - 1].SubItems.Add(paramName);
+                        this.listViewErrors.Items[this.listViewErrors.Items.Count - 1].SubItems.Add(this.NotTransferredParamMap[paramName]);
                     }
                 }
                 else if (this.NotReadParamMap.Count > 0)
                 {
                     this.labelInfo.Text = "\r\n" + Utilities.GetLocalizedStringResource("IDS_TRANSFER_DEVICE_PC_PARAM_READ_ERROR_LIST");
-                    foreach (string str2 in this.NotReadParamMap.Keys)
+                    foreach (string paramName in this.NotReadParamMap.Keys)
                     {
                         this.listViewErrors.Items.Add(string.Empty);
-                        this.listViewErrors.Items[this.listViewErrors.Items.Count - 1].SubItems.Add(str2);
-                        this.listViewErrors.Items[this.listViewErrors.Items.Count - 1].SubItems.Add(this.NotReadParamMap[str2]);
+                        this.listViewErrors.Items[this.listViewErrors.Items.Count - 1].SubItems.Add(paramName);
+                        this.listViewErrors.Items[this.listViewErrors.Items.Count - 1].SubItems.Add(this.NotReadParamMap[paramName]);
                     }
                 }
                 else if (this.NotTransferredParamMap.Count > 0)
@@ -85,11 +85,11 @@ namespace STanalyser
                     // On this path the Description column holds the device-side name instead of a
                     // description.
                     this.listViewErrors.Columns[1].Text = Utilities.GetLocalizedStringResource("LABEL_DEVICE_NAME");
-                    foreach (string str3 in this.NotTransferredParamMap.Keys)
+                    foreach (string paramName in this.NotTransferredParamMap.Keys)
                     {
                         this.listViewErrors.Items.Add(string.Empty);
-                        this.listViewErrors.Items[this.listViewErrors.Items.Count - 1].SubItems.Add(str3);
-                        this.listViewErrors.Items[this.listViewErrors.Items.Count - 1].SubItems.Add(this.NotTransferredParamMap[str3]);
+                        this.listViewErrors.Items[this.listViewErrors.Items.Count - 1].SubItems.Add(paramName);
+                        this.listViewErrors.Items[this.listViewErrors.Items.Count - 1].SubItems.Add(this.NotTransferredParamMap[paramName]);
                     }
                 }
             }
@@ -99,46 +99,46 @@ namespace STanalyser
                 if (this._transferPCToDevice)
                 {
                     this.labelInfo.Text = "\r\n" + Utilities.GetLocalizedStringResource("IDS_TRANSFER_PC_DEVICE_PSET_ERROR_LIST");
-                    foreach (short num in this.NotTransferredPsetMap.Keys)
+                    foreach (short psetNumber in this.NotTransferredPsetMap.Keys)
                     {
-                        this.listViewErrors.Items.Add(num.ToString());
-                        this.listViewErrors.Items[this.listViewErrors.Items.Count - 1].SubItems.Add(this.NotTransferredPsetMap[num].Key);
+                        this.listViewErrors.Items.Add(psetNumber.ToString());
+                        this.listViewErrors.Items[this.listViewErrors.Items.Count - 1].SubItems.Add(this.NotTransferredPsetMap[psetNumber].Key);
                         // A pset with no note of its own gets the generic PC-to-device item error,
                         // so the Notes cell is never blank.
-                        if (string.IsNullOrEmpty(this.NotTransferredPsetMap[num].Value))
+                        if (string.IsNullOrEmpty(this.NotTransferredPsetMap[psetNumber].Value))
                         {
                             this.listViewErrors.Items[this.listViewErrors.Items.Count - 1].SubItems.Add(Utilities.GetLocalizedStringResource("IDS_TRANSFER_PC_DEVICE_ITEM_ERROR"));
                         }
                         else
                         {
-                            this.listViewErrors.Items[this.listViewErrors.Items.Count - 1].SubItems.Add(this.NotTransferredPsetMap[num].Value);
+                            this.listViewErrors.Items[this.listViewErrors.Items.Count - 1].SubItems.Add(this.NotTransferredPsetMap[psetNumber].Value);
                         }
                     }
                 }
                 else if (this.DuplicatedPsetMap.Count > 0)
                 {
                     this.labelInfo.Text = "\r\n" + Utilities.GetLocalizedStringResource("IDS_TRANSFER_DEVICE_PC_PSETS_DUPLICATED");
-                    foreach (short num2 in this.DuplicatedPsetMap.Keys)
+                    foreach (short psetNumber in this.DuplicatedPsetMap.Keys)
                     {
-                        this.listViewErrors.Items.Add(num2.ToString());
-                        this.listViewErrors.Items[this.listViewErrors.Items.Count - 1].SubItems.Add(this.DuplicatedPsetMap[num2]);
+                        this.listViewErrors.Items.Add(psetNumber.ToString());
+                        this.listViewErrors.Items[this.listViewErrors.Items.Count - 1].SubItems.Add(this.DuplicatedPsetMap[psetNumber]);
                         this.listViewErrors.Items[this.listViewErrors.Items.Count - 1].SubItems.Add(Utilities.GetLocalizedStringResource("IDS_TRANSFER_DEVICE_PC_PSET_DUPLICATED"));
                     }
                 }
                 else if (this.NotTransferredPsetMap.Count > 0)
                 {
-                    foreach (short num3 in this.NotTransferredPsetMap.Keys)
+                    foreach (short psetNumber in this.NotTransferredPsetMap.Keys)
                     {
                         this.labelInfo.Text = "\r\n" + Utilities.GetLocalizedStringResource("IDS_TRANSFER_DEVICE_PC_PSET_ERROR_LIST");
-                        this.listViewErrors.Items.Add(num3.ToString());
-                        this.listViewErrors.Items[this.listViewErrors.Items.Count - 1].SubItems.Add(this.NotTransferredPsetMap[num3].Key);
-                        if (string.IsNullOrEmpty(this.NotTransferredPsetMap[num3].Value))
+                        this.listViewErrors.Items.Add(psetNumber.ToString());
+                        this.listViewErrors.Items[this.listViewErrors.Items.Count - 1].SubItems.Add(this.NotTransferredPsetMap[psetNumber].Key);
+                        if (string.IsNullOrEmpty(this.NotTransferredPsetMap[psetNumber].Value))
                         {
                             this.listViewErrors.Items[this.listViewErrors.Items.Count - 1].SubItems.Add(Utilities.GetLocalizedStringResource("IDS_TRANSFER_DEVICE_PC_ITEM_ERROR"));
                         }
                         else
                         {
-                            this.listViewErrors.Items[this.listViewErrors.Items.Count - 1].SubItems.Add(this.NotTransferredPsetMap[num3].Value);
+                            this.listViewErrors.Items[this.listViewErrors.Items.Count - 1].SubItems.Add(this.NotTransferredPsetMap[psetNumber].Value);
                         }
                     }
                 }
@@ -148,10 +148,10 @@ namespace STanalyser
                 if (this._transferPCToDevice)
                 {
                     this.labelInfo.Text = "\r\n" + Utilities.GetLocalizedStringResource("IDS_TRANSFER_PC_DEVICE_TOOL_ERROR_LIST");
-                    foreach (short num4 in this.NotTransferredToolMap.Keys)
+                    foreach (short toolId in this.NotTransferredToolMap.Keys)
                     {
-                        this.listViewErrors.Items.Add(num4.ToString());
-                        this.listViewErrors.Items[this.listViewErrors.Items.Count - 1].SubItems.Add(this.NotTransferredToolMap[num4]);
+                        this.listViewErrors.Items.Add(toolId.ToString());
+                        this.listViewErrors.Items[this.listViewErrors.Items.Count - 1].SubItems.Add(this.NotTransferredToolMap[toolId]);
                         // Tools and transducers carry no per-item reason, so every row gets the
                         // same localized note.
                         this.listViewErrors.Items[this.listViewErrors.Items.Count - 1].SubItems.Add(Utilities.GetLocalizedStringResource("IDS_TRANSFER_PC_DEVICE_ITEM_ERROR"));
@@ -160,20 +160,20 @@ namespace STanalyser
                 else if (this.DuplicatedToolMap.Count > 0)
                 {
                     this.labelInfo.Text = "\r\n" + Utilities.GetLocalizedStringResource("IDS_TRANSFER_DEVICE_PC_TOOLS_DUPLICATED");
-                    foreach (short num5 in this.DuplicatedToolMap.Keys)
+                    foreach (short toolId in this.DuplicatedToolMap.Keys)
                     {
-                        this.listViewErrors.Items.Add(num5.ToString());
-                        this.listViewErrors.Items[this.listViewErrors.Items.Count - 1].SubItems.Add(this.DuplicatedToolMap[num5]);
+                        this.listViewErrors.Items.Add(toolId.ToString());
+                        this.listViewErrors.Items[this.listViewErrors.Items.Count - 1].SubItems.Add(this.DuplicatedToolMap[toolId]);
                         this.listViewErrors.Items[this.listViewErrors.Items.Count - 1].SubItems.Add(Utilities.GetLocalizedStringResource("IDS_TRANSFER_DEVICE_PC_TOOL_DUPLICATED"));
                     }
                 }
                 else if (this.NotTransferredToolMap.Count > 0)
                 {
                     this.labelInfo.Text = "\r\n" + Utilities.GetLocalizedStringResource("IDS_TRANSFER_DEVICE_PC_TOOL_ERROR_LIST");
-                    foreach (short num6 in this.NotTransferredToolMap.Keys)
+                    foreach (short toolId in this.NotTransferredToolMap.Keys)
                     {
-                        this.listViewErrors.Items.Add(num6.ToString());
-                        this.listViewErrors.Items[this.listViewErrors.Items.Count - 1].SubItems.Add(this.NotTransferredToolMap[num6]);
+                        this.listViewErrors.Items.Add(toolId.ToString());
+                        this.listViewErrors.Items[this.listViewErrors.Items.Count - 1].SubItems.Add(this.NotTransferredToolMap[toolId]);
                         this.listViewErrors.Items[this.listViewErrors.Items.Count - 1].SubItems.Add(Utilities.GetLocalizedStringResource("IDS_TRANSFER_DEVICE_PC_ITEM_ERROR"));
                     }
                 }
@@ -183,10 +183,10 @@ namespace STanalyser
                 if (this._transferPCToDevice)
                 {
                     this.labelInfo.Text = "\r\n" + Utilities.GetLocalizedStringResource("IDS_TRANSFER_PC_DEVICE_TRANSDUCER_ERROR_LIST");
-                    foreach (short num7 in this.NotTransferredTransducerMap.Keys)
+                    foreach (short transducerId in this.NotTransferredTransducerMap.Keys)
                     {
-                        this.listViewErrors.Items.Add(num7.ToString());
-                        this.listViewErrors.Items[this.listViewErrors.Items.Count - 1].SubItems.Add(this.NotTransferredTransducerMap[num7]);
+                        this.listViewErrors.Items.Add(transducerId.ToString());
+                        this.listViewErrors.Items[this.listViewErrors.Items.Count - 1].SubItems.Add(this.NotTransferredTransducerMap[transducerId]);
                         this.listViewErrors.Items[this.listViewErrors.Items.Count - 1].SubItems.Add(Utilities.GetLocalizedStringResource("IDS_TRANSFER_PC_DEVICE_ITEM_ERROR"));
                     }
                 }
@@ -196,10 +196,10 @@ namespace STanalyser
                     // is empty. The other device-to-PC branches leave the designer's label text in
                     // that case.
                     this.labelInfo.Text = "\r\n" + Utilities.GetLocalizedStringResource("IDS_TRANSFER_DEVICE_PC_TRANSDUCER_ERROR_LIST");
-                    foreach (short num8 in this.NotTransferredTransducerMap.Keys)
+                    foreach (short transducerId in this.NotTransferredTransducerMap.Keys)
                     {
-                        this.listViewErrors.Items.Add(num8.ToString());
-                        this.listViewErrors.Items[this.listViewErrors.Items.Count - 1].SubItems.Add(this.NotTransferredTransducerMap[num8]);
+                        this.listViewErrors.Items.Add(transducerId.ToString());
+                        this.listViewErrors.Items[this.listViewErrors.Items.Count - 1].SubItems.Add(this.NotTransferredTransducerMap[transducerId]);
                         this.listViewErrors.Items[this.listViewErrors.Items.Count - 1].SubItems.Add(Utilities.GetLocalizedStringResource("IDS_TRANSFER_DEVICE_PC_ITEM_ERROR"));
                     }
                 }
