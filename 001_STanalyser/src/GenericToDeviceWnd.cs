@@ -169,19 +169,19 @@ namespace STanalyser
 		/// </summary>
 		private void listViewGenericItems_ItemChecked(object sender, ItemCheckedEventArgs e)
 		{
-			bool flag = false;
+			bool totalNumberExceeded = false;
 			if (comboBoxGenericItems.SelectedIndex == 1)
 			{
-				flag = IsToolTotalNumberExceeded();
+				totalNumberExceeded = IsToolTotalNumberExceeded();
 			}
 			else
 			{
 				CheckGenericPsetsSelected();
-				flag = IsPsetTotalNumberExceeded();
+				totalNumberExceeded = IsPsetTotalNumberExceeded();
 			}
 			textBoxGenericCounter.Text = listViewGenericItems.CheckedItems.Count.ToString();
-			buttonAdd.Enabled = listViewGenericItems.CheckedItems.Count > 0 && !flag;
-			if (flag)
+			buttonAdd.Enabled = listViewGenericItems.CheckedItems.Count > 0 && !totalNumberExceeded;
+			if (totalNumberExceeded)
 			{
 				labelInfo.BackColor = Color.Yellow;
 				labelInfo.Text = Utilities.GetLocalizedStringResource("IDS_GENERIC_TO_DEVICE_TOTAL_NUMBER_EXCEEDED");
@@ -215,7 +215,7 @@ namespace STanalyser
 
 		private void buttonRemove_Click(object sender, EventArgs e)
 		{
-			bool flag = false;
+			bool totalNumberExceeded = false;
 			if (comboBoxGenericItems.SelectedIndex == 1)
 			{
 				RemoveSelectedTools();
@@ -228,13 +228,13 @@ namespace STanalyser
 			buttonApply.Enabled = listViewDeviceItems.Items.Count > 0;
 			if (comboBoxGenericItems.SelectedIndex == 1)
 			{
-				flag = IsToolTotalNumberExceeded();
+				totalNumberExceeded = IsToolTotalNumberExceeded();
 			}
 			else
 			{
-				flag = IsPsetTotalNumberExceeded();
+				totalNumberExceeded = IsPsetTotalNumberExceeded();
 			}
-			if (flag)
+			if (totalNumberExceeded)
 			{
 				labelInfo.BackColor = Color.Yellow;
 				labelInfo.Text = Utilities.GetLocalizedStringResource("IDS_GENERIC_TO_DEVICE_TOTAL_NUMBER_EXCEEDED");
@@ -287,28 +287,28 @@ namespace STanalyser
 		/// </summary>
 		private void LoadGenericItemsPaths()
 		{
-			string text = string.Empty;
+			string itemPath = string.Empty;
 			comboBoxGenericItems.Items.Clear();
-			text = Utilities.GetLocalizedStringResource("IDS_DOCTREE_DATABASE");
-			text = text + "/" + Utilities.GetLocalizedStringResource("IDS_DOCTREE_DATA_COLLECTORS");
-			text = text + "/" + Utilities.GetLocalizedStringResource("IDS_DOCTREE_DELTAXD");
-			text = text + "/" + Utilities.GetLocalizedStringResource("IDS_DOCTREE_PSET");
-			comboBoxGenericItems.Items.Add(text);
-			text = Utilities.GetLocalizedStringResource("IDS_DOCTREE_DATABASE");
-			text = text + "/" + Utilities.GetLocalizedStringResource("IDS_DOCTREE_DATA_COLLECTORS");
-			text = text + "/" + Utilities.GetLocalizedStringResource("IDS_DOCTREE_DELTAXD");
-			text = text + "/" + Utilities.GetLocalizedStringResource("IDS_DOCTREE_TOOL");
-			comboBoxGenericItems.Items.Add(text);
-			text = Utilities.GetLocalizedStringResource("IDS_DOCTREE_DATABASE");
-			text = text + "/" + Utilities.GetLocalizedStringResource("IDS_DOCTREE_WRENCHES");
-			text = text + "/" + Utilities.GetLocalizedStringResource("IDS_DOCTREE_DELTAWRENCH");
-			text = text + "/" + Utilities.GetLocalizedStringResource("IDS_DOCTREE_PSET");
-			comboBoxGenericItems.Items.Add(text);
-			text = Utilities.GetLocalizedStringResource("IDS_DOCTREE_DATABASE");
-			text = text + "/" + Utilities.GetLocalizedStringResource("IDS_DOCTREE_WRENCHES");
-			text = text + "/" + Utilities.GetLocalizedStringResource("IDS_DOCTREE_QSHIELD");
-			text = text + "/" + Utilities.GetLocalizedStringResource("IDS_DOCTREE_PSET");
-			comboBoxGenericItems.Items.Add(text);
+			itemPath = Utilities.GetLocalizedStringResource("IDS_DOCTREE_DATABASE");
+			itemPath = itemPath + "/" + Utilities.GetLocalizedStringResource("IDS_DOCTREE_DATA_COLLECTORS");
+			itemPath = itemPath + "/" + Utilities.GetLocalizedStringResource("IDS_DOCTREE_DELTAXD");
+			itemPath = itemPath + "/" + Utilities.GetLocalizedStringResource("IDS_DOCTREE_PSET");
+			comboBoxGenericItems.Items.Add(itemPath);
+			itemPath = Utilities.GetLocalizedStringResource("IDS_DOCTREE_DATABASE");
+			itemPath = itemPath + "/" + Utilities.GetLocalizedStringResource("IDS_DOCTREE_DATA_COLLECTORS");
+			itemPath = itemPath + "/" + Utilities.GetLocalizedStringResource("IDS_DOCTREE_DELTAXD");
+			itemPath = itemPath + "/" + Utilities.GetLocalizedStringResource("IDS_DOCTREE_TOOL");
+			comboBoxGenericItems.Items.Add(itemPath);
+			itemPath = Utilities.GetLocalizedStringResource("IDS_DOCTREE_DATABASE");
+			itemPath = itemPath + "/" + Utilities.GetLocalizedStringResource("IDS_DOCTREE_WRENCHES");
+			itemPath = itemPath + "/" + Utilities.GetLocalizedStringResource("IDS_DOCTREE_DELTAWRENCH");
+			itemPath = itemPath + "/" + Utilities.GetLocalizedStringResource("IDS_DOCTREE_PSET");
+			comboBoxGenericItems.Items.Add(itemPath);
+			itemPath = Utilities.GetLocalizedStringResource("IDS_DOCTREE_DATABASE");
+			itemPath = itemPath + "/" + Utilities.GetLocalizedStringResource("IDS_DOCTREE_WRENCHES");
+			itemPath = itemPath + "/" + Utilities.GetLocalizedStringResource("IDS_DOCTREE_QSHIELD");
+			itemPath = itemPath + "/" + Utilities.GetLocalizedStringResource("IDS_DOCTREE_PSET");
+			comboBoxGenericItems.Items.Add(itemPath);
 		}
 
 		/// <summary>
@@ -358,45 +358,45 @@ namespace STanalyser
 				if (!string.IsNullOrEmpty(filterExpression))
 				{
 					listViewGenericItems.Items.Clear();
-					DataRow[] array = DataSourceManager.GetCurrentDataSource.DT_Pset.Select(filterExpression);
-					foreach (DataRow dataRow in array)
+					DataRow[] psetRows = DataSourceManager.GetCurrentDataSource.DT_Pset.Select(filterExpression);
+					foreach (DataRow psetRow in psetRows)
 					{
 						if (comboBoxGenericItems.SelectedIndex == 0)
 						{
-							name = DataCollectorStrategySource.ManageStrategy.GetStrategyDetail((short)Convert.ToByte(dataRow["DF_StrategyId"]), currentUICulture).StrategyName;
+							name = DataCollectorStrategySource.ManageStrategy.GetStrategyDetail((short)Convert.ToByte(psetRow["DF_StrategyId"]), currentUICulture).StrategyName;
 						}
 						else if (comboBoxGenericItems.SelectedIndex == 2)
 						{
-							name = Utilities.DWTA_GetStrategyDescription(5, Convert.ToByte(dataRow["DF_StrategyId"]));
+							name = Utilities.DWTA_GetStrategyDescription(5, Convert.ToByte(psetRow["DF_StrategyId"]));
 						}
 						else if (comboBoxGenericItems.SelectedIndex == 3)
 						{
-							name = Utilities.DWTA_GetStrategyDescription(9, Convert.ToByte(dataRow["DF_StrategyId"]));
+							name = Utilities.DWTA_GetStrategyDescription(9, Convert.ToByte(psetRow["DF_StrategyId"]));
 						}
 						listViewItem = null;
 						// The filter variable is reused per row. The outer Select has already
 						// produced its array, so overwriting it does not affect the loop.
-						filterExpression = "DF_Number = " + dataRow["DF_Number"];
+						filterExpression = "DF_Number = " + psetRow["DF_Number"];
 						if (DataSourceManager.GetCurrentDataSource.DT_PsetDevice.Select(filterExpression).Length == 0)
 						{
 							if (comboBoxGenericItems.SelectedIndex == 0)
 							{
 								if (DataSourceManager.GetCurrentDataSource.DT_PsetTool.Select(filterExpression).Length == 0)
 								{
-									listViewItem = new ListViewItem(dataRow["DF_Number"].ToString());
-									listViewItem.SubItems.Add(dataRow["DF_Name"].ToString());
+									listViewItem = new ListViewItem(psetRow["DF_Number"].ToString());
+									listViewItem.SubItems.Add(psetRow["DF_Name"].ToString());
 									listViewItem.SubItems.Add(name);
 									listViewItem.SubItems.Add(string.Empty);
-									listViewItem.Tag = dataRow;
+									listViewItem.Tag = psetRow;
 								}
 							}
-							else if (!string.IsNullOrEmpty(dataRow["DF_Identifier"].ToString()))
+							else if (!string.IsNullOrEmpty(psetRow["DF_Identifier"].ToString()))
 							{
-								listViewItem = new ListViewItem(dataRow["DF_Number"].ToString());
-								listViewItem.SubItems.Add(dataRow["DF_Name"].ToString());
+								listViewItem = new ListViewItem(psetRow["DF_Number"].ToString());
+								listViewItem.SubItems.Add(psetRow["DF_Name"].ToString());
 								listViewItem.SubItems.Add(name);
-								listViewItem.SubItems.Add(dataRow["DF_Identifier"].ToString());
-								listViewItem.Tag = dataRow;
+								listViewItem.SubItems.Add(psetRow["DF_Identifier"].ToString());
+								listViewItem.Tag = psetRow;
 							}
 						}
 						if (listViewItem != null)
@@ -424,12 +424,12 @@ namespace STanalyser
 		/// </summary>
 		private void LoadGenericTools()
 		{
-			DataRow[] array = null;
-			string empty = string.Empty;
-			string text = string.Empty;
-			Dictionary<short, string> dictionary = new Dictionary<short, string>();
+			DataRow[] psetRows = null;
+			string query = string.Empty;
+			string linkedPsetsText = string.Empty;
+			Dictionary<short, string> linkedPsets = new Dictionary<short, string>();
 			ListViewItem listViewItem = null;
-			bool flag = false;
+			bool sharedPsetFound = false;
 			try
 			{
 				labelInfo.BackColor = Color.White;
@@ -444,53 +444,53 @@ namespace STanalyser
 				listViewDeviceItems.Columns[1].Text = Utilities.GetLocalizedStringResource("LABEL_SN");
 				listViewDeviceItems.Columns[2].Text = Utilities.GetLocalizedStringResource("LABEL_DESCRIPTION");
 				listViewGenericItems.Items.Clear();
-				empty = "DF_ToolId > 0 and DF_DeviceFamilyType = " + 0;
-				DataRow[] array2 = DataSourceManager.GetCurrentDataSource.DT_Tool.Select(empty);
-				foreach (DataRow dataRow in array2)
+				query = "DF_ToolId > 0 and DF_DeviceFamilyType = " + 0;
+				DataRow[] toolRows = DataSourceManager.GetCurrentDataSource.DT_Tool.Select(query);
+				foreach (DataRow toolRow in toolRows)
 				{
 					listViewItem = null;
-					text = string.Empty;
-					dictionary = new Dictionary<short, string>();
-					flag = false;
-					empty = "DF_ToolId = " + dataRow["DF_ToolId"];
-					if (DataSourceManager.GetCurrentDataSource.DT_ToolDevice.Select(empty).Length == 0)
+					linkedPsetsText = string.Empty;
+					linkedPsets = new Dictionary<short, string>();
+					sharedPsetFound = false;
+					query = "DF_ToolId = " + toolRow["DF_ToolId"];
+					if (DataSourceManager.GetCurrentDataSource.DT_ToolDevice.Select(query).Length == 0)
 					{
-						DataRow[] array3 = DataSourceManager.GetCurrentDataSource.DT_PsetTool.Select(empty);
-						foreach (DataRow dataRow2 in array3)
+						DataRow[] psetToolRows = DataSourceManager.GetCurrentDataSource.DT_PsetTool.Select(query);
+						foreach (DataRow psetToolRow in psetToolRows)
 						{
-							empty = "select count(*) from DT_PsetTool where DF_Number = " + dataRow2["DF_Number"];
+							query = "select count(*) from DT_PsetTool where DF_Number = " + psetToolRow["DF_Number"];
 							// This count is read from the database, not the in-memory table.
-							if (DatabaseManager.Instance.ExecuteScalarNumberOutput(empty) > 1)
+							if (DatabaseManager.Instance.ExecuteScalarNumberOutput(query) > 1)
 							{
-								flag = true;
+								sharedPsetFound = true;
 								break;
 							}
-							empty = "DF_Number = " + dataRow2["DF_Number"];
-							array = DataSourceManager.GetCurrentDataSource.DT_Pset.Select(empty);
-							if (array.Length == 1)
+							query = "DF_Number = " + psetToolRow["DF_Number"];
+							psetRows = DataSourceManager.GetCurrentDataSource.DT_Pset.Select(query);
+							if (psetRows.Length == 1)
 							{
 								// A pset is recorded only if exactly one DT_Pset row matches. Each
 								// pset number is recorded once per tool.
-								if (!dictionary.ContainsKey(Convert.ToInt16(dataRow2["DF_Number"])))
+								if (!linkedPsets.ContainsKey(Convert.ToInt16(psetToolRow["DF_Number"])))
 								{
-									dictionary.Add(Convert.ToInt16(dataRow2["DF_Number"]), array[0]["DF_Name"].ToString());
-									text = text + "[" + dataRow2["DF_Number"] + " - " + array[0]["DF_Name"] + "] - ";
+									linkedPsets.Add(Convert.ToInt16(psetToolRow["DF_Number"]), psetRows[0]["DF_Name"].ToString());
+									linkedPsetsText = linkedPsetsText + "[" + psetToolRow["DF_Number"] + " - " + psetRows[0]["DF_Name"] + "] - ";
 								}
 							}
 						}
-						if (!flag)
+						if (!sharedPsetFound)
 						{
-							listViewItem = new ListViewItem(dataRow["DF_ToolId"].ToString());
-							listViewItem.SubItems.Add(dataRow["DF_SerialNumber"].ToString());
-							listViewItem.SubItems.Add(dataRow["DF_Description"].ToString());
+							listViewItem = new ListViewItem(toolRow["DF_ToolId"].ToString());
+							listViewItem.SubItems.Add(toolRow["DF_SerialNumber"].ToString());
+							listViewItem.SubItems.Add(toolRow["DF_Description"].ToString());
 							// The text is built as "[12 - A] - [13 - B] - ". After the trims it
 							// ends "[13 - B]" followed by a single space.
-							listViewItem.SubItems.Add(text.TrimEnd(' ').TrimEnd('-'));
+							listViewItem.SubItems.Add(linkedPsetsText.TrimEnd(' ').TrimEnd('-'));
 							// The pset dictionary rides on the last subitem's Tag.
 							// IsToolTotalNumberExceeded and GenericToolToDeviceTool read it from
 							// there.
-							listViewItem.SubItems[listViewItem.SubItems.Count - 1].Tag = dictionary;
-							listViewItem.Tag = dataRow;
+							listViewItem.SubItems[listViewItem.SubItems.Count - 1].Tag = linkedPsets;
+							listViewItem.Tag = toolRow;
 							listViewGenericItems.Items.Add(listViewItem);
 						}
 					}
@@ -510,7 +510,7 @@ namespace STanalyser
 
 		private void LoadAvailableDevices()
 		{
-			string empty = string.Empty;
+			string filterExpression = string.Empty;
 			try
 			{
 				labelInfo.BackColor = Color.White;
@@ -518,17 +518,17 @@ namespace STanalyser
 				// DeltaXD psets and DeltaXD tools share the same device family filter.
 				if (comboBoxGenericItems.SelectedIndex == 0 || comboBoxGenericItems.SelectedIndex == 1)
 				{
-					empty = "DF_DeviceId > 0 and DF_DeviceFamilyType = " + 0;
+					filterExpression = "DF_DeviceId > 0 and DF_DeviceFamilyType = " + 0;
 				}
 				else if (comboBoxGenericItems.SelectedIndex == 2)
 				{
-					empty = "DF_DeviceId > 0 and DF_DeviceFamilyType = " + 1;
+					filterExpression = "DF_DeviceId > 0 and DF_DeviceFamilyType = " + 1;
 				}
 				else if (comboBoxGenericItems.SelectedIndex == 3)
 				{
-					empty = "DF_DeviceId > 0 and DF_DeviceFamilyType = " + 4;
+					filterExpression = "DF_DeviceId > 0 and DF_DeviceFamilyType = " + 4;
 				}
-				if (!string.IsNullOrEmpty(empty))
+				if (!string.IsNullOrEmpty(filterExpression))
 				{
 					comboBoxDevice.Items.Clear();
 					// The stale device row is cleared so checks and Apply cannot use the previous
@@ -538,11 +538,11 @@ namespace STanalyser
 					listViewDeviceItems.Items.Clear();
 					labelDeviceType.ResetText();
 					textBoxCounter.ResetText();
-					DataRow[] array = DataSourceManager.GetCurrentDataSource.DT_Device.Select(empty);
-					DataRow[] array2 = array;
-					foreach (DataRow dataRow in array2)
+					DataRow[] deviceRows = DataSourceManager.GetCurrentDataSource.DT_Device.Select(filterExpression);
+					DataRow[] array2 = deviceRows;
+					foreach (DataRow deviceRow in array2)
 					{
-						comboBoxDevice.Items.Add(dataRow["DF_DeviceName"].ToString());
+						comboBoxDevice.Items.Add(deviceRow["DF_DeviceName"].ToString());
 					}
 				}
 			}
@@ -565,44 +565,44 @@ namespace STanalyser
 		/// </summary>
 		private void ShowDeviceInfo()
 		{
-			int num = 0;
-			DataRow[] array = null;
-			string empty = string.Empty;
+			int linkCount = 0;
+			DataRow[] deviceRows = null;
+			string filterExpression = string.Empty;
 			DeviceParamsWrench deviceParamsWrench = new DeviceParamsWrench();
 			try
 			{
 				labelInfo.BackColor = Color.White;
 				labelInfo.ResetText();
-				empty = "DF_DeviceName = '" + comboBoxDevice.Text.Replace("'", "''") + "'";
-				array = DataSourceManager.GetCurrentDataSource.DT_Device.Select(empty);
-				if (array.Length == 1)
+				filterExpression = "DF_DeviceName = '" + comboBoxDevice.Text.Replace("'", "''") + "'";
+				deviceRows = DataSourceManager.GetCurrentDataSource.DT_Device.Select(filterExpression);
+				if (deviceRows.Length == 1)
 				{
-					comboBoxDevice.Tag = array[0];
-					labelDeviceType.Text = Utilities.GetLocalizedStringResource("IDS_KNOWN_DEVICE_" + array[0]["DF_DeviceType"]);
-					empty = "DF_DeviceId = " + array[0]["DF_DeviceId"];
+					comboBoxDevice.Tag = deviceRows[0];
+					labelDeviceType.Text = Utilities.GetLocalizedStringResource("IDS_KNOWN_DEVICE_" + deviceRows[0]["DF_DeviceType"]);
+					filterExpression = "DF_DeviceId = " + deviceRows[0]["DF_DeviceId"];
 					if (comboBoxGenericItems.SelectedIndex == 1)
 					{
-						num = DataSourceManager.GetCurrentDataSource.DT_ToolDevice.Select(empty).Length;
-						textBoxCounter.Text = num + "/" + Settings.Default.MaxToolCount;
+						linkCount = DataSourceManager.GetCurrentDataSource.DT_ToolDevice.Select(filterExpression).Length;
+						textBoxCounter.Text = linkCount + "/" + Settings.Default.MaxToolCount;
 					}
 					else
 					{
-						num = DataSourceManager.GetCurrentDataSource.DT_PsetDevice.Select(empty).Length;
+						linkCount = DataSourceManager.GetCurrentDataSource.DT_PsetDevice.Select(filterExpression).Length;
 						if (comboBoxGenericItems.SelectedIndex == 0)
 						{
-							textBoxCounter.Text = num + "/" + Settings.Default.MaxPSetCount;
+							textBoxCounter.Text = linkCount + "/" + Settings.Default.MaxPSetCount;
 						}
 						else if (comboBoxGenericItems.SelectedIndex == 2)
 						{
-							textBoxCounter.Text = num + "/" + Settings.Default.MaxPSetCountDWTA;
-							deviceParamsWrench = deviceParamsWrench.DeserializeFromXmlString(array[0]["DF_DeviceParameters"].ToString());
+							textBoxCounter.Text = linkCount + "/" + Settings.Default.MaxPSetCountDWTA;
+							deviceParamsWrench = deviceParamsWrench.DeserializeFromXmlString(deviceRows[0]["DF_DeviceParameters"].ToString());
 							Label label = labelDeviceType;
 							label.Text = label.Text + " [ " + deviceParamsWrench.Capacity + " Nm ]";
 						}
 						else if (comboBoxGenericItems.SelectedIndex == 3)
 						{
-							textBoxCounter.Text = num + "/" + Settings.Default.MaxPSetCountQSHIELD;
-							deviceParamsWrench = deviceParamsWrench.DeserializeFromXmlString(array[0]["DF_DeviceParameters"].ToString());
+							textBoxCounter.Text = linkCount + "/" + Settings.Default.MaxPSetCountQSHIELD;
+							deviceParamsWrench = deviceParamsWrench.DeserializeFromXmlString(deviceRows[0]["DF_DeviceParameters"].ToString());
 							Label label2 = labelDeviceType;
 							label2.Text = label2.Text + " [ " + deviceParamsWrench.Capacity + " Nm ]";
 						}
@@ -638,14 +638,14 @@ namespace STanalyser
 					{
 						continue;
 					}
-					DataRow dataRow = (DataRow)checkedItem.Tag;
-					DataRow dataRow2 = (DataRow)comboBoxDevice.Tag;
+					DataRow psetRow = (DataRow)checkedItem.Tag;
+					DataRow deviceRow = (DataRow)comboBoxDevice.Tag;
 					if (comboBoxGenericItems.SelectedIndex == 0)
 					{
-						DataCollectorStrategySource.ManageStrategy.StrategyDetail strategyDetail = DataCollectorStrategySource.ManageStrategy.GetStrategyDetail((short)Convert.ToByte(dataRow["DF_StrategyId"]), currentUICulture);
+						DataCollectorStrategySource.ManageStrategy.StrategyDetail strategyDetail = DataCollectorStrategySource.ManageStrategy.GetStrategyDetail((short)Convert.ToByte(psetRow["DF_StrategyId"]), currentUICulture);
 						// On a device of type 2, only psets whose strategy passes
 						// IsToolCheckingStrategy may stay checked.
-						if (Convert.ToByte(dataRow2["DF_DeviceType"]) == 2 && !Utilities.IsToolCheckingStrategy((byte)strategyDetail.StrategyId))
+						if (Convert.ToByte(deviceRow["DF_DeviceType"]) == 2 && !Utilities.IsToolCheckingStrategy((byte)strategyDetail.StrategyId))
 						{
 							checkedItem.Checked = false;
 						}
@@ -653,10 +653,10 @@ namespace STanalyser
 					else
 					{
 						DeviceParamsWrench deviceParamsWrench = new DeviceParamsWrench();
-						deviceParamsWrench = deviceParamsWrench.DeserializeFromXmlString(dataRow2["DF_DeviceParameters"].ToString());
+						deviceParamsWrench = deviceParamsWrench.DeserializeFromXmlString(deviceRow["DF_DeviceParameters"].ToString());
 						// A wrench pset may stay checked only when its DF_Identifier matches the
 						// device capacity.
-						if (!dataRow["DF_Identifier"].ToString().Equals(deviceParamsWrench.Capacity))
+						if (!psetRow["DF_Identifier"].ToString().Equals(deviceParamsWrench.Capacity))
 						{
 							checkedItem.Checked = false;
 						}
@@ -762,33 +762,33 @@ namespace STanalyser
 			bool result = false;
 			try
 			{
-				int num = 0;
-				DataRow[] array = null;
-				string empty = string.Empty;
+				int linkCount = 0;
+				DataRow[] deviceRows = null;
+				string filterExpression = string.Empty;
 				labelInfo.BackColor = Color.White;
 				labelInfo.ResetText();
 				// Single quotes are doubled so a device name containing one stays a valid
 				// DataTable.Select literal. When the name does not match exactly one row, the
 				// result stays false.
-				empty = "DF_DeviceName = '" + comboBoxDevice.Text.Replace("'", "''") + "'";
-				array = DataSourceManager.GetCurrentDataSource.DT_Device.Select(empty);
-				if (array.Length == 1)
+				filterExpression = "DF_DeviceName = '" + comboBoxDevice.Text.Replace("'", "''") + "'";
+				deviceRows = DataSourceManager.GetCurrentDataSource.DT_Device.Select(filterExpression);
+				if (deviceRows.Length == 1)
 				{
-					empty = "DF_DeviceId = " + array[0]["DF_DeviceId"];
-					num = DataSourceManager.GetCurrentDataSource.DT_PsetDevice.Select(empty).Length;
-					num += listViewGenericItems.CheckedItems.Count;
-					num += listViewDeviceItems.Items.Count;
+					filterExpression = "DF_DeviceId = " + deviceRows[0]["DF_DeviceId"];
+					linkCount = DataSourceManager.GetCurrentDataSource.DT_PsetDevice.Select(filterExpression).Length;
+					linkCount += listViewGenericItems.CheckedItems.Count;
+					linkCount += listViewDeviceItems.Items.Count;
 					if (comboBoxGenericItems.SelectedIndex == 0)
 					{
-						result = num > Settings.Default.MaxPSetCount;
+						result = linkCount > Settings.Default.MaxPSetCount;
 					}
 					else if (comboBoxGenericItems.SelectedIndex == 2)
 					{
-						result = num > Settings.Default.MaxPSetCountDWTA;
+						result = linkCount > Settings.Default.MaxPSetCountDWTA;
 					}
 					else if (comboBoxGenericItems.SelectedIndex == 3)
 					{
-						result = num > Settings.Default.MaxPSetCountQSHIELD;
+						result = linkCount > Settings.Default.MaxPSetCountQSHIELD;
 					}
 				}
 			}
@@ -888,22 +888,22 @@ namespace STanalyser
 		/// </summary>
 		private bool IsToolTotalNumberExceeded()
 		{
-			int num = 0;
-			DataRow[] array = null;
-			string empty = string.Empty;
-			bool flag = false;
-			bool flag2 = false;
-			List<short> list = new List<short>();
+			int psetCount = 0;
+			DataRow[] deviceRows = null;
+			string filterExpression = string.Empty;
+			bool psetLimitExceeded = false;
+			bool toolLimitExceeded = false;
+			List<short> psetNumbers = new List<short>();
 			try
 			{
 				labelInfo.BackColor = Color.White;
 				labelInfo.ResetText();
-				empty = "DF_DeviceName = '" + comboBoxDevice.Text.Replace("'", "''") + "'";
-				array = DataSourceManager.GetCurrentDataSource.DT_Device.Select(empty);
-				if (array.Length == 1)
+				filterExpression = "DF_DeviceName = '" + comboBoxDevice.Text.Replace("'", "''") + "'";
+				deviceRows = DataSourceManager.GetCurrentDataSource.DT_Device.Select(filterExpression);
+				if (deviceRows.Length == 1)
 				{
-					empty = "DF_DeviceId = " + array[0]["DF_DeviceId"];
-					num = DataSourceManager.GetCurrentDataSource.DT_PsetDevice.Select(empty).Length;
+					filterExpression = "DF_DeviceId = " + deviceRows[0]["DF_DeviceId"];
+					psetCount = DataSourceManager.GetCurrentDataSource.DT_PsetDevice.Select(filterExpression).Length;
 					foreach (ListViewItem checkedItem in listViewGenericItems.CheckedItems)
 					{
 						if (checkedItem.SubItems[checkedItem.SubItems.Count - 1].Tag != null)
@@ -911,32 +911,32 @@ namespace STanalyser
 							// Psets shared by several selected tools are counted once. Tools A
 							// {12, 13} and B {13} add 2 psets, not 3.
 							Dictionary<short, string>.KeyCollection keys = ((Dictionary<short, string>)checkedItem.SubItems[checkedItem.SubItems.Count - 1].Tag).Keys;
-							foreach (short item in keys)
+							foreach (short psetNumber in keys)
 							{
-								if (!list.Contains(item))
+								if (!psetNumbers.Contains(psetNumber))
 								{
-									list.Add(item);
+									psetNumbers.Add(psetNumber);
 								}
 							}
 						}
 					}
-					foreach (ListViewItem item2 in listViewDeviceItems.Items)
+					foreach (ListViewItem pendingItem in listViewDeviceItems.Items)
 					{
-						if (item2.SubItems[item2.SubItems.Count - 1].Tag != null)
+						if (pendingItem.SubItems[pendingItem.SubItems.Count - 1].Tag != null)
 						{
-							Dictionary<short, string>.KeyCollection keys2 = ((Dictionary<short, string>)item2.SubItems[item2.SubItems.Count - 1].Tag).Keys;
-							foreach (short item3 in keys2)
+							Dictionary<short, string>.KeyCollection pendingKeys = ((Dictionary<short, string>)pendingItem.SubItems[pendingItem.SubItems.Count - 1].Tag).Keys;
+							foreach (short psetNumber in pendingKeys)
 							{
-								if (!list.Contains(item3))
+								if (!psetNumbers.Contains(psetNumber))
 								{
-									list.Add(item3);
+									psetNumbers.Add(psetNumber);
 								}
 							}
 						}
 					}
-					num += list.Count;
-					flag = num > Settings.Default.MaxPSetCount;
-					flag2 = DataSourceManager.GetCurrentDataSource.DT_ToolDevice.Select(empty).Length + listViewGenericItems.CheckedItems.Count + listViewDeviceItems.Items.Count > Settings.Default.MaxToolCount;
+					psetCount += psetNumbers.Count;
+					psetLimitExceeded = psetCount > Settings.Default.MaxPSetCount;
+					toolLimitExceeded = DataSourceManager.GetCurrentDataSource.DT_ToolDevice.Select(filterExpression).Length + listViewGenericItems.CheckedItems.Count + listViewDeviceItems.Items.Count > Settings.Default.MaxToolCount;
 				}
 			}
 			catch (Exception ex)
@@ -948,7 +948,7 @@ namespace STanalyser
 				labelInfo.BackColor = Color.Yellow;
 				labelInfo.Text = ex.Message;
 			}
-			return flag || flag2;
+			return psetLimitExceeded || toolLimitExceeded;
 		}
 
 		/// <summary>
@@ -962,44 +962,44 @@ namespace STanalyser
 			{
 				labelInfo.BackColor = Color.White;
 				labelInfo.ResetText();
-				string empty = string.Empty;
-				List<List<string>> list = new List<List<string>>();
+				string query = string.Empty;
+				List<List<string>> campaignRows = new List<List<string>>();
 				foreach (ListViewItem item in listViewDeviceItems.Items)
 				{
 					if (item.Tag != null && comboBoxDevice.Tag != null)
 					{
-						DataRow dataRow = (DataRow)item.Tag;
-						DataRow dataRow2 = (DataRow)comboBoxDevice.Tag;
-						DocumentDataCollector.DT_PsetDeviceRow dT_PsetDeviceRow = DataSourceManager.GetCurrentDataSource.DT_PsetDevice.NewDT_PsetDeviceRow();
-						dT_PsetDeviceRow.DF_DeviceId = Convert.ToInt16(dataRow2["DF_DeviceId"]);
-						dT_PsetDeviceRow.DF_Number = Convert.ToInt16(dataRow["DF_Number"]);
-						DataSourceManager.GetCurrentDataSource.DT_PsetDevice.AddDT_PsetDeviceRow(dT_PsetDeviceRow);
+						DataRow psetRow = (DataRow)item.Tag;
+						DataRow deviceRow = (DataRow)comboBoxDevice.Tag;
+						DocumentDataCollector.DT_PsetDeviceRow psetDeviceRow = DataSourceManager.GetCurrentDataSource.DT_PsetDevice.NewDT_PsetDeviceRow();
+						psetDeviceRow.DF_DeviceId = Convert.ToInt16(deviceRow["DF_DeviceId"]);
+						psetDeviceRow.DF_Number = Convert.ToInt16(psetRow["DF_Number"]);
+						DataSourceManager.GetCurrentDataSource.DT_PsetDevice.AddDT_PsetDeviceRow(psetDeviceRow);
 						// AcceptChanges marks the new in-memory row as unchanged. The database row
 						// is written by the explicit insert on the next line.
 						DataSourceManager.GetCurrentDataSource.DT_PsetDevice.AcceptChanges();
-						DatabaseManager.Instance.DataSet.DT_PsetDevice_Insert(dT_PsetDeviceRow);
+						DatabaseManager.Instance.DataSet.DT_PsetDevice_Insert(psetDeviceRow);
 						// The campaign ids must be read before the pset-campaign links are
 						// deleted. After the delete they can no longer be found to check for
 						// emptiness.
-						empty = "select DF_CampaignId from DT_PsetCampaign where DF_Number = " + dataRow["DF_Number"];
-						list = DatabaseManager.Instance.ExecuteQuery(empty);
-						if (list.Count <= 0)
+						query = "select DF_CampaignId from DT_PsetCampaign where DF_Number = " + psetRow["DF_Number"];
+						campaignRows = DatabaseManager.Instance.ExecuteQuery(query);
+						if (campaignRows.Count <= 0)
 						{
 							continue;
 						}
-						DatabaseManager.Instance.DataSet.DT_PsetCampaign_DeleteByPset(Convert.ToInt16(dataRow["DF_Number"]));
-						foreach (List<string> item2 in list)
+						DatabaseManager.Instance.DataSet.DT_PsetCampaign_DeleteByPset(Convert.ToInt16(psetRow["DF_Number"]));
+						foreach (List<string> campaignRow in campaignRows)
 						{
 							// Each result row holds one string per selected column. Only one
 							// column is selected, so a row must have exactly one entry.
-							if (item2.Count == 1)
+							if (campaignRow.Count == 1)
 							{
 								// A campaign is deleted only when it has no pset links left. Only
 								// DT_PsetCampaign is counted here.
-								empty = "select count(*) from DT_PsetCampaign where DF_CampaignId = " + item2[0];
-								if (DatabaseManager.Instance.ExecuteScalarNumberOutput(empty) == 0)
+								query = "select count(*) from DT_PsetCampaign where DF_CampaignId = " + campaignRow[0];
+								if (DatabaseManager.Instance.ExecuteScalarNumberOutput(query) == 0)
 								{
-									DatabaseManager.Instance.DataSet.DT_Campaign_Delete(Convert.ToInt16(item2[0]));
+									DatabaseManager.Instance.DataSet.DT_Campaign_Delete(Convert.ToInt16(campaignRow[0]));
 								}
 							}
 						}
@@ -1032,72 +1032,72 @@ namespace STanalyser
 		{
 			try
 			{
-				short num = 0;
-				string empty = string.Empty;
-				List<short> list = new List<short>();
-				List<short> list2 = new List<short>();
-				List<List<string>> list3 = new List<List<string>>();
+				short deviceId = 0;
+				string query = string.Empty;
+				List<short> psetNumbers = new List<short>();
+				List<short> toolIds = new List<short>();
+				List<List<string>> campaignRows = new List<List<string>>();
 				labelInfo.BackColor = Color.White;
 				labelInfo.ResetText();
 				if (comboBoxDevice.Tag != null)
 				{
-					num = Convert.ToInt16(((DataRow)comboBoxDevice.Tag)["DF_DeviceId"]);
+					deviceId = Convert.ToInt16(((DataRow)comboBoxDevice.Tag)["DF_DeviceId"]);
 					foreach (ListViewItem item in listViewDeviceItems.Items)
 					{
 						// A tool without the pset dictionary on its last subitem is skipped
 						// entirely. The Add and Remove copies must carry that tag over.
 						if (item.Tag != null && item.SubItems[item.SubItems.Count - 1].Tag != null)
 						{
-							DataRow dataRow = (DataRow)item.Tag;
-							Dictionary<short, string> dictionary = (Dictionary<short, string>)item.SubItems[item.SubItems.Count - 1].Tag;
-							if (!list2.Contains(Convert.ToInt16(dataRow["DF_ToolId"])))
+							DataRow toolRow = (DataRow)item.Tag;
+							Dictionary<short, string> linkedPsets = (Dictionary<short, string>)item.SubItems[item.SubItems.Count - 1].Tag;
+							if (!toolIds.Contains(Convert.ToInt16(toolRow["DF_ToolId"])))
 							{
-								list2.Add(Convert.ToInt16(dataRow["DF_ToolId"]));
+								toolIds.Add(Convert.ToInt16(toolRow["DF_ToolId"]));
 							}
-							foreach (short key in dictionary.Keys)
+							foreach (short key in linkedPsets.Keys)
 							{
-								if (!list.Contains(key))
+								if (!psetNumbers.Contains(key))
 								{
-									list.Add(key);
+									psetNumbers.Add(key);
 								}
 							}
 						}
 					}
-					foreach (short item2 in list)
+					foreach (short psetNumber in psetNumbers)
 					{
-						DocumentDataCollector.DT_PsetDeviceRow dT_PsetDeviceRow = DataSourceManager.GetCurrentDataSource.DT_PsetDevice.NewDT_PsetDeviceRow();
-						dT_PsetDeviceRow.DF_DeviceId = num;
-						dT_PsetDeviceRow.DF_Number = item2;
-						DataSourceManager.GetCurrentDataSource.DT_PsetDevice.AddDT_PsetDeviceRow(dT_PsetDeviceRow);
+						DocumentDataCollector.DT_PsetDeviceRow psetDeviceRow = DataSourceManager.GetCurrentDataSource.DT_PsetDevice.NewDT_PsetDeviceRow();
+						psetDeviceRow.DF_DeviceId = deviceId;
+						psetDeviceRow.DF_Number = psetNumber;
+						DataSourceManager.GetCurrentDataSource.DT_PsetDevice.AddDT_PsetDeviceRow(psetDeviceRow);
 						DataSourceManager.GetCurrentDataSource.DT_PsetDevice.AcceptChanges();
-						DatabaseManager.Instance.DataSet.DT_PsetDevice_Insert(dT_PsetDeviceRow);
+						DatabaseManager.Instance.DataSet.DT_PsetDevice_Insert(psetDeviceRow);
 					}
-					foreach (short item3 in list2)
+					foreach (short toolId in toolIds)
 					{
-						DocumentDataCollector.DT_ToolDeviceRow dT_ToolDeviceRow = DataSourceManager.GetCurrentDataSource.DT_ToolDevice.NewDT_ToolDeviceRow();
-						dT_ToolDeviceRow.DF_DeviceId = num;
-						dT_ToolDeviceRow.DF_ToolId = item3;
-						DataSourceManager.GetCurrentDataSource.DT_ToolDevice.AddDT_ToolDeviceRow(dT_ToolDeviceRow);
+						DocumentDataCollector.DT_ToolDeviceRow toolDeviceRow = DataSourceManager.GetCurrentDataSource.DT_ToolDevice.NewDT_ToolDeviceRow();
+						toolDeviceRow.DF_DeviceId = deviceId;
+						toolDeviceRow.DF_ToolId = toolId;
+						DataSourceManager.GetCurrentDataSource.DT_ToolDevice.AddDT_ToolDeviceRow(toolDeviceRow);
 						DataSourceManager.GetCurrentDataSource.DT_ToolDevice.AcceptChanges();
-						DatabaseManager.Instance.DataSet.DT_ToolDevice_Insert(dT_ToolDeviceRow);
-						empty = "select DF_CampaignId from DT_ToolCampaign where DF_ToolId = " + item3;
-						list3 = DatabaseManager.Instance.ExecuteQuery(empty);
-						if (list3.Count <= 0)
+						DatabaseManager.Instance.DataSet.DT_ToolDevice_Insert(toolDeviceRow);
+						query = "select DF_CampaignId from DT_ToolCampaign where DF_ToolId = " + toolId;
+						campaignRows = DatabaseManager.Instance.ExecuteQuery(query);
+						if (campaignRows.Count <= 0)
 						{
 							continue;
 						}
 						// The ids were read just above, before this delete, for the same reason as
 						// in the pset path.
-						empty = "delete from DT_ToolCampaign where DF_ToolId = " + item3;
-						DatabaseManager.Instance.ExecuteStatement(empty);
-						foreach (List<string> item4 in list3)
+						query = "delete from DT_ToolCampaign where DF_ToolId = " + toolId;
+						DatabaseManager.Instance.ExecuteStatement(query);
+						foreach (List<string> campaignRow in campaignRows)
 						{
-							if (item4.Count == 1)
+							if (campaignRow.Count == 1)
 							{
-								empty = "select count(*) from DT_ToolCampaign where DF_CampaignId = " + item4[0];
-								if (DatabaseManager.Instance.ExecuteScalarNumberOutput(empty) == 0)
+								query = "select count(*) from DT_ToolCampaign where DF_CampaignId = " + campaignRow[0];
+								if (DatabaseManager.Instance.ExecuteScalarNumberOutput(query) == 0)
 								{
-									DatabaseManager.Instance.DataSet.DT_Campaign_Delete(Convert.ToInt16(item4[0]));
+									DatabaseManager.Instance.DataSet.DT_Campaign_Delete(Convert.ToInt16(campaignRow[0]));
 								}
 							}
 						}
@@ -1128,41 +1128,41 @@ namespace STanalyser
 		private bool CreateDatabaseBackup()
 		{
 			bool result = false;
-			string text = string.Empty;
-			string empty = string.Empty;
-			string text2 = string.Empty;
-			string empty2 = string.Empty;
+			string databaseFilePath = string.Empty;
+			string timestamp = string.Empty;
+			string backupDirectory = string.Empty;
+			string backupFilePath = string.Empty;
 			UseWaitCursor = true;
 			Cursor = Cursors.WaitCursor;
 			try
 			{
 				labelInfo.BackColor = Color.White;
 				labelInfo.ResetText();
-				text = Path.Combine(_mainFrame.GetApplicationStartupPath(), DATABASE_FILE_NAME);
+				databaseFilePath = Path.Combine(_mainFrame.GetApplicationStartupPath(), DATABASE_FILE_NAME);
 				// Builds the timestamp as yyyy-MM-dd_HH-mm-ss with zero-padded fields, so backup
 				// names sort by time. Two backups in the same second share a name, and the later
 				// one overwrites the earlier.
-				empty = DateTime.Now.Year + "-";
-				empty = empty + DateTime.Now.Month.ToString().PadLeft(2, '0') + "-";
-				empty = empty + DateTime.Now.Day.ToString().PadLeft(2, '0') + "_";
-				empty = empty + DateTime.Now.Hour.ToString().PadLeft(2, '0') + "-";
-				empty = empty + DateTime.Now.Minute.ToString().PadLeft(2, '0') + "-";
-				empty += DateTime.Now.Second.ToString().PadLeft(2, '0');
-				text2 = Path.Combine(_mainFrame.GetApplicationStartupPath(), DATABASE_BACKUP_DIR);
-				if (!Directory.Exists(text2))
+				timestamp = DateTime.Now.Year + "-";
+				timestamp = timestamp + DateTime.Now.Month.ToString().PadLeft(2, '0') + "-";
+				timestamp = timestamp + DateTime.Now.Day.ToString().PadLeft(2, '0') + "_";
+				timestamp = timestamp + DateTime.Now.Hour.ToString().PadLeft(2, '0') + "-";
+				timestamp = timestamp + DateTime.Now.Minute.ToString().PadLeft(2, '0') + "-";
+				timestamp += DateTime.Now.Second.ToString().PadLeft(2, '0');
+				backupDirectory = Path.Combine(_mainFrame.GetApplicationStartupPath(), DATABASE_BACKUP_DIR);
+				if (!Directory.Exists(backupDirectory))
 				{
-					Directory.CreateDirectory(text2);
+					Directory.CreateDirectory(backupDirectory);
 				}
-				empty2 = DATABASE_BACKUP_FILE_NAME;
+				backupFilePath = DATABASE_BACKUP_FILE_NAME;
 				// Dots in the database version become dashes, so a version a.b.c gives a file name
 				// containing "va-b-c".
-				empty2 = empty2.Replace("#VER#", DatabaseManager.Instance.DataSet.GetVersionInfo().Replace(".", "-"));
-				empty2 = empty2.Replace("#DATE#", empty);
-				empty2 = Path.Combine(text2, empty2);
+				backupFilePath = backupFilePath.Replace("#VER#", DatabaseManager.Instance.DataSet.GetVersionInfo().Replace(".", "-"));
+				backupFilePath = backupFilePath.Replace("#DATE#", timestamp);
+				backupFilePath = Path.Combine(backupDirectory, backupFilePath);
 				// The connection is closed before the copy so no open connection holds the file
 				// while it is copied, then reopened with the main frame's connection string.
 				DatabaseManager.Instance.CloseConnection();
-				File.Copy(text, empty2, overwrite: true);
+				File.Copy(databaseFilePath, backupFilePath, overwrite: true);
 				DatabaseManager.Instance.ConnectionString = _mainFrame.GetDbConnectionString();
 				DatabaseManager.Instance.OpenConnection();
 				result = true;
