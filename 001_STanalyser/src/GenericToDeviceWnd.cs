@@ -539,8 +539,7 @@ namespace STanalyser
 					labelDeviceType.ResetText();
 					textBoxCounter.ResetText();
 					DataRow[] deviceRows = DataSourceManager.GetCurrentDataSource.DT_Device.Select(filterExpression);
-					DataRow[] array2 = deviceRows;
-					foreach (DataRow deviceRow in array2)
+					foreach (DataRow deviceRow in deviceRows)
 					{
 						comboBoxDevice.Items.Add(deviceRow["DF_DeviceName"].ToString());
 					}
@@ -596,15 +595,13 @@ namespace STanalyser
 						{
 							textBoxCounter.Text = linkCount + "/" + Settings.Default.MaxPSetCountDWTA;
 							deviceParamsWrench = deviceParamsWrench.DeserializeFromXmlString(deviceRows[0]["DF_DeviceParameters"].ToString());
-							Label label = labelDeviceType;
-							label.Text = label.Text + " [ " + deviceParamsWrench.Capacity + " Nm ]";
+							labelDeviceType.Text = labelDeviceType.Text + " [ " + deviceParamsWrench.Capacity + " Nm ]";
 						}
 						else if (comboBoxGenericItems.SelectedIndex == 3)
 						{
 							textBoxCounter.Text = linkCount + "/" + Settings.Default.MaxPSetCountQSHIELD;
 							deviceParamsWrench = deviceParamsWrench.DeserializeFromXmlString(deviceRows[0]["DF_DeviceParameters"].ToString());
-							Label label2 = labelDeviceType;
-							label2.Text = label2.Text + " [ " + deviceParamsWrench.Capacity + " Nm ]";
+							labelDeviceType.Text = labelDeviceType.Text + " [ " + deviceParamsWrench.Capacity + " Nm ]";
 						}
 					}
 				}

@@ -1617,10 +1617,9 @@ namespace STanalyser.DeltaCart
 				// Files must match B5KRS*.xml in the top folder. An empty root path makes GetFiles
 				// throw, so the error is shown and false returned.
 				string[] files = Directory.GetFiles(this.GetFtpServerPath(), "B5KRS*.xml", SearchOption.TopDirectoryOnly);
-				string[] array = files;
-				for (int i = 0; i < array.Length; i++)
+				for (int i = 0; i < files.Length; i++)
 				{
-					string path = array[i];
+					string path = files[i];
 					// This is a plain text search, not a parse. Any element name beginning with
 					// Test, TestList included, satisfies it.
 					if (File.ReadAllText(path).Contains("<Test"))
@@ -1651,10 +1650,9 @@ namespace STanalyser.DeltaCart
 				this._testList.Clear();
 				this._routeList.Clear();
 				string[] files = Directory.GetFiles(this.GetFtpServerPath(), "B5KRS*.xml", SearchOption.TopDirectoryOnly);
-				string[] array = files;
-				for (int i = 0; i < array.Length; i++)
+				for (int i = 0; i < files.Length; i++)
 				{
-					string text = array[i];
+					string text = files[i];
 					if (File.ReadAllText(text).Contains("<Test"))
 					{
 						this._importFileList.Add(text);
