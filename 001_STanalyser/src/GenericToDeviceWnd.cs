@@ -345,15 +345,15 @@ namespace STanalyser
 				listViewDeviceItems.Columns[2].Text = Utilities.GetLocalizedStringResource("CURVES_LABEL_STRATEGY");
 				if (comboBoxGenericItems.SelectedIndex == 0)
 				{
-					filterExpression = "DF_Number > 0 and DF_DeviceFamilyType = " + 0;
+					filterExpression = "DF_Number > 0 and DF_DeviceFamilyType = " + (byte)DeviceFamilyType.Delta;
 				}
 				else if (comboBoxGenericItems.SelectedIndex == 2)
 				{
-					filterExpression = "DF_Number > 0 and DF_DeviceFamilyType = " + 1;
+					filterExpression = "DF_Number > 0 and DF_DeviceFamilyType = " + (byte)DeviceFamilyType.DeltaWrench;
 				}
 				else if (comboBoxGenericItems.SelectedIndex == 3)
 				{
-					filterExpression = "DF_Number > 0 and DF_DeviceFamilyType = " + 4;
+					filterExpression = "DF_Number > 0 and DF_DeviceFamilyType = " + (byte)DeviceFamilyType.QShield;
 				}
 				if (!string.IsNullOrEmpty(filterExpression))
 				{
@@ -444,7 +444,7 @@ namespace STanalyser
 				listViewDeviceItems.Columns[1].Text = Utilities.GetLocalizedStringResource("LABEL_SN");
 				listViewDeviceItems.Columns[2].Text = Utilities.GetLocalizedStringResource("LABEL_DESCRIPTION");
 				listViewGenericItems.Items.Clear();
-				query = "DF_ToolId > 0 and DF_DeviceFamilyType = " + 0;
+				query = "DF_ToolId > 0 and DF_DeviceFamilyType = " + (byte)DeviceFamilyType.Delta;
 				DataRow[] toolRows = DataSourceManager.GetCurrentDataSource.DT_Tool.Select(query);
 				foreach (DataRow toolRow in toolRows)
 				{
@@ -518,15 +518,15 @@ namespace STanalyser
 				// DeltaXD psets and DeltaXD tools share the same device family filter.
 				if (comboBoxGenericItems.SelectedIndex == 0 || comboBoxGenericItems.SelectedIndex == 1)
 				{
-					filterExpression = "DF_DeviceId > 0 and DF_DeviceFamilyType = " + 0;
+					filterExpression = "DF_DeviceId > 0 and DF_DeviceFamilyType = " + (byte)DeviceFamilyType.Delta;
 				}
 				else if (comboBoxGenericItems.SelectedIndex == 2)
 				{
-					filterExpression = "DF_DeviceId > 0 and DF_DeviceFamilyType = " + 1;
+					filterExpression = "DF_DeviceId > 0 and DF_DeviceFamilyType = " + (byte)DeviceFamilyType.DeltaWrench;
 				}
 				else if (comboBoxGenericItems.SelectedIndex == 3)
 				{
-					filterExpression = "DF_DeviceId > 0 and DF_DeviceFamilyType = " + 4;
+					filterExpression = "DF_DeviceId > 0 and DF_DeviceFamilyType = " + (byte)DeviceFamilyType.QShield;
 				}
 				if (!string.IsNullOrEmpty(filterExpression))
 				{

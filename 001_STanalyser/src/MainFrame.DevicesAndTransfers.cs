@@ -363,8 +363,8 @@ namespace STanalyser
 
             message = NotStandardResources.GetNotStandardResource("IDS_TRANSDUCER_ALREADY_LINKED_TO_DEVICE");
 
-            // Appending 0 gives the filter "DF_DeviceId > 0 and DF_DeviceFamilyType = 0".
-            selExpression = "DF_DeviceId > 0 and DF_DeviceFamilyType = " + 0;
+            // Appending the Delta family gives the filter "DF_DeviceId > 0 and DF_DeviceFamilyType = 0".
+            selExpression = "DF_DeviceId > 0 and DF_DeviceFamilyType = " + (byte)DeviceFamilyType.Delta;
             foreach (DocumentDataCollector.DT_DeviceRow deviceRow in DataSourceManager.GetCurrentDataSource.DT_Device.Select(selExpression))
             {
                 deviceParameters = deviceParameters.DeserializeFromXmlString(deviceRow.DF_DeviceParameters);
