@@ -148,32 +148,32 @@ namespace STanalyser
         /// </summary>
         private void oButtonSelectionPset_Click(object sender, System.EventArgs e)
         {
-            int num = 0;
-            System.Collections.Generic.List<short> list = new System.Collections.Generic.List<short>();
-            System.Collections.Generic.List<short> list2 = new System.Collections.Generic.List<short>();
+            int index = 0;
+            System.Collections.Generic.List<short> strategyIds = new System.Collections.Generic.List<short>();
+            System.Collections.Generic.List<short> linkedNumbers = new System.Collections.Generic.List<short>();
             // Collects the strategies that have a linked tool whose ToolId equals the selected
             // tool type index. These are passed to the dialog.
             DataCollectorStrategySource.ManageStrategy.StrategyDetail[] allStrategies = DataCollectorStrategySource.ManageStrategy.GetAllStrategies(new System.Globalization.CultureInfo("en-GB"));
-            foreach (DataCollectorStrategySource.ManageStrategy.StrategyDetail current in allStrategies)
+            foreach (DataCollectorStrategySource.ManageStrategy.StrategyDetail strategy in allStrategies)
             {
-                DataCollectorStrategySource.ManageStrategy.LinkedTool[] linkedTools = current.LinkedTools;
+                DataCollectorStrategySource.ManageStrategy.LinkedTool[] linkedTools = strategy.LinkedTools;
                 if (linkedTools != null && linkedTools.Length != 0)
                 {
-                    num = 0;
-                    while (num < linkedTools.Length)
+                    index = 0;
+                    while (index < linkedTools.Length)
                     {
-                        if (System.Convert.ToInt32(linkedTools[num].ToolId) == this.oToolType.SelectedIndex)
+                        if (System.Convert.ToInt32(linkedTools[index].ToolId) == this.oToolType.SelectedIndex)
                         {
-                            list.Add(current.StrategyId);
+                            strategyIds.Add(strategy.StrategyId);
                         }
-                        num++;
+                        index++;
                     }
                 }
             }
             // The numbers already linked are passed to the dialog as well.
-            foreach (ToolDetailsCtrl.LinkedPset current2 in this._linkedPsets)
+            foreach (ToolDetailsCtrl.LinkedPset alreadyLinked in this._linkedPsets)
             {
-                list2.Add(current2.Number);
+                linkedNumbers.Add(alreadyLinked.Number);
             }
             PsetSelectWnd psetSelectWnd = null;
             byte deviceFamily = 0;
@@ -181,31 +181,31 @@ namespace STanalyser
             if (this.radioButtonDelta.Checked)
             {
                 deviceFamily = System.Convert.ToByte(DeviceFamilyType.Delta);
-                psetSelectWnd = new PsetSelectWnd(list, list2, System.Convert.ToByte(DeviceFamilyType.Delta), false, this._deviceId);
+                psetSelectWnd = new PsetSelectWnd(strategyIds, linkedNumbers, System.Convert.ToByte(DeviceFamilyType.Delta), false, this._deviceId);
             }
             else
             {
                 deviceFamily = System.Convert.ToByte(DeviceFamilyType.Cart2);
-                psetSelectWnd = new PsetSelectWnd(list, list2, System.Convert.ToByte(DeviceFamilyType.Cart2), false, this._deviceId);
+                psetSelectWnd = new PsetSelectWnd(strategyIds, linkedNumbers, System.Convert.ToByte(DeviceFamilyType.Cart2), false, this._deviceId);
             }
             if (psetSelectWnd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 PsetSelectWnd.SelectedPset[] getSelectedPsets = psetSelectWnd.GetSelectedPsets;
                 if (getSelectedPsets != null && getSelectedPsets.Length != 0)
                 {
-                    num = 0;
-                    while (num < getSelectedPsets.Length)
+                    index = 0;
+                    while (index < getSelectedPsets.Length)
                     {
                         // Each new set gets the position Count + 1, so the positions run 1, 2, 3
                         // in the order added.
-                        ToolDetailsCtrl.LinkedPset linkedPset = new ToolDetailsCtrl.LinkedPset(getSelectedPsets[num].PsetNumber, getSelectedPsets[num].PsetName, System.Convert.ToInt16(this._linkedPsets.Count + 1), deviceFamily);
+                        ToolDetailsCtrl.LinkedPset linkedPset = new ToolDetailsCtrl.LinkedPset(getSelectedPsets[index].PsetNumber, getSelectedPsets[index].PsetName, System.Convert.ToInt16(this._linkedPsets.Count + 1), deviceFamily);
                         this._linkedPsets.Add(linkedPset);
                         System.Windows.Forms.ListViewItem listViewItem = new System.Windows.Forms.ListViewItem(linkedPset.Number.ToString(), "pset");
                         listViewItem.Name = linkedPset.Number.ToString();
                         listViewItem.Tag = linkedPset.Number;
                         listViewItem.SubItems.Add(linkedPset.Name);
                         this.oListViewPsets.Items.Add(listViewItem);
-                        num++;
+                        index++;
                     }
                     this.SetActionButtonState(true);
                     // Once sets are linked, the other device family is disabled so all linked sets
@@ -240,9 +240,9 @@ namespace STanalyser
         /// </summary>
         private void oButtonDeletePset_Click(object sender, System.EventArgs e)
         {
-            int num = 0;
-            List<short> list = new List<short>();
-            List<ListViewItem> list2 = new List<ListViewItem>();
+            int index = 0;
+            List<short> psetNumbers = new List<short>();
+            List<ListViewItem> selectedItems = new List<ListViewItem>();
 
             this.Cursor = Cursors.WaitCursor;
 
@@ -250,30 +250,30 @@ namespace STanalyser
             {
                 // The selected items and their numbers are copied first, because removing items
                 // from the list view changes SelectedItems while looping.
-                num = 0;
-                while (num < this.oListViewPsets.SelectedItems.Count)
+                index = 0;
+                while (index < this.oListViewPsets.SelectedItems.Count)
                 {
-                    list2.Add(this.oListViewPsets.SelectedItems[num]);
-                    list.Add(System.Convert.ToInt16(this.oListViewPsets.SelectedItems[num].Tag));
-                    num++;
+                    selectedItems.Add(this.oListViewPsets.SelectedItems[index]);
+                    psetNumbers.Add(System.Convert.ToInt16(this.oListViewPsets.SelectedItems[index].Tag));
+                    index++;
                 }
-                num = 0;
-                while (num < list2.Count)
+                index = 0;
+                while (index < selectedItems.Count)
                 {
-                    this.oListViewPsets.Items.Remove(list2[num]);
-                    num++;
+                    this.oListViewPsets.Items.Remove(selectedItems[index]);
+                    index++;
                 }
-                num = 0;
-                while (num < list.Count)
+                index = 0;
+                while (index < psetNumbers.Count)
                 {
                     ToolDetailsCtrl.LinkedPset item = null;
                     // Sets are matched by number through the Tag. An item whose number is not
                     // found is skipped.
-                    if (this.GetLinkedPsetByNumber(list[num], ref item))
+                    if (this.GetLinkedPsetByNumber(psetNumbers[index], ref item))
                     {
                         this._linkedPsets.Remove(item);
                     }
-                    num++;
+                    index++;
                 }
                 // Positions are renumbered after removal so they stay consecutive.
                 this.RearrangeLinkedObjects();
@@ -298,34 +298,34 @@ namespace STanalyser
         /// </summary>
         private void oButtonTopLink_Click(object sender, System.EventArgs e)
         {
-            int num = 0;
-            int num2 = 0;
+            int index = 0;
+            int selectedIndex = 0;
             System.Windows.Forms.ListViewItem listViewItem = null;
-            System.Collections.Generic.List<System.Windows.Forms.ListViewItem> list = new System.Collections.Generic.List<System.Windows.Forms.ListViewItem>();
+            System.Collections.Generic.List<System.Windows.Forms.ListViewItem> otherItems = new System.Collections.Generic.List<System.Windows.Forms.ListViewItem>();
             if (this.oListViewPsets.SelectedItems != null && this.oListViewPsets.SelectedItems.Count == 1)
             {
-                num2 = this.oListViewPsets.Items.IndexOf(this.oListViewPsets.SelectedItems[0]);
-                num = 0;
-                while (num < this.oListViewPsets.Items.Count)
+                selectedIndex = this.oListViewPsets.Items.IndexOf(this.oListViewPsets.SelectedItems[0]);
+                index = 0;
+                while (index < this.oListViewPsets.Items.Count)
                 {
-                    if (num != num2)
+                    if (index != selectedIndex)
                     {
-                        System.Windows.Forms.ListViewItem listViewItem2 = (System.Windows.Forms.ListViewItem)this.oListViewPsets.Items[num].Clone();
-                        list.Add(listViewItem2);
+                        System.Windows.Forms.ListViewItem itemClone = (System.Windows.Forms.ListViewItem)this.oListViewPsets.Items[index].Clone();
+                        otherItems.Add(itemClone);
                     }
                     else if (listViewItem == null)
                     {
-                        listViewItem = (System.Windows.Forms.ListViewItem)this.oListViewPsets.Items[num].Clone();
+                        listViewItem = (System.Windows.Forms.ListViewItem)this.oListViewPsets.Items[index].Clone();
                     }
-                    num++;
+                    index++;
                 }
                 this.oListViewPsets.Items.Clear();
                 this.oListViewPsets.Items.Add(listViewItem);
-                num = 0;
-                while (num < list.Count)
+                index = 0;
+                while (index < otherItems.Count)
                 {
-                    this.oListViewPsets.Items.Add(list[num]);
-                    num++;
+                    this.oListViewPsets.Items.Add(otherItems[index]);
+                    index++;
                 }
                 // After the move the item sits at index 0, so it is reselected to keep the reorder
                 // buttons in step.
@@ -340,54 +340,54 @@ namespace STanalyser
         /// </summary>
         private void oButtonUpLink_Click(object sender, System.EventArgs e)
         {
-            int num = 0;
-            int num2 = 0;
+            int index = 0;
+            int selectedIndex = 0;
             System.Windows.Forms.ListViewItem listViewItem = null;
-            System.Collections.Generic.List<System.Windows.Forms.ListViewItem> list = new System.Collections.Generic.List<System.Windows.Forms.ListViewItem>();
-            System.Collections.Generic.List<System.Windows.Forms.ListViewItem> list2 = new System.Collections.Generic.List<System.Windows.Forms.ListViewItem>();
+            System.Collections.Generic.List<System.Windows.Forms.ListViewItem> leadingItems = new System.Collections.Generic.List<System.Windows.Forms.ListViewItem>();
+            System.Collections.Generic.List<System.Windows.Forms.ListViewItem> trailingItems = new System.Collections.Generic.List<System.Windows.Forms.ListViewItem>();
             if (this.oListViewPsets.SelectedItems != null && this.oListViewPsets.SelectedItems.Count == 1)
             {
-                num2 = this.oListViewPsets.Items.IndexOf(this.oListViewPsets.SelectedItems[0]);
-                num = 0;
-                while (num < this.oListViewPsets.Items.Count)
+                selectedIndex = this.oListViewPsets.Items.IndexOf(this.oListViewPsets.SelectedItems[0]);
+                index = 0;
+                while (index < this.oListViewPsets.Items.Count)
                 {
-                    // Only items before the predecessor go ahead. The predecessor falls into list2
+                    // Only items before the predecessor go ahead. The predecessor falls into trailingItems
                     // and ends up after the moved item. With the selection at index 2, the new
                     // order is 0, 2, 1, 3.
-                    if (num < num2 - 1)
+                    if (index < selectedIndex - 1)
                     {
-                        System.Windows.Forms.ListViewItem listViewItem2 = (System.Windows.Forms.ListViewItem)this.oListViewPsets.Items[num].Clone();
-                        list.Add(listViewItem2);
+                        System.Windows.Forms.ListViewItem itemClone = (System.Windows.Forms.ListViewItem)this.oListViewPsets.Items[index].Clone();
+                        leadingItems.Add(itemClone);
                     }
-                    else if (num == num2)
+                    else if (index == selectedIndex)
                     {
-                        listViewItem = (System.Windows.Forms.ListViewItem)this.oListViewPsets.Items[num].Clone();
+                        listViewItem = (System.Windows.Forms.ListViewItem)this.oListViewPsets.Items[index].Clone();
                     }
                     else
                     {
-                        System.Windows.Forms.ListViewItem listViewItem3 = (System.Windows.Forms.ListViewItem)this.oListViewPsets.Items[num].Clone();
-                        list2.Add(listViewItem3);
+                        System.Windows.Forms.ListViewItem itemClone = (System.Windows.Forms.ListViewItem)this.oListViewPsets.Items[index].Clone();
+                        trailingItems.Add(itemClone);
                     }
-                    num++;
+                    index++;
                 }
                 this.oListViewPsets.Items.Clear();
-                num = 0;
-                while (num < list.Count)
+                index = 0;
+                while (index < leadingItems.Count)
                 {
-                    this.oListViewPsets.Items.Add(list[num]);
-                    num++;
+                    this.oListViewPsets.Items.Add(leadingItems[index]);
+                    index++;
                 }
                 this.oListViewPsets.Items.Add(listViewItem);
-                num = 0;
-                while (num < list2.Count)
+                index = 0;
+                while (index < trailingItems.Count)
                 {
-                    this.oListViewPsets.Items.Add(list2[num]);
-                    num++;
+                    this.oListViewPsets.Items.Add(trailingItems[index]);
+                    index++;
                 }
-                // The moved item now sits at index list.Count, which is the old index minus one.
-                if (this.oListViewPsets.Items.Count > list.Count)
+                // The moved item now sits at index leadingItems.Count, which is the old index minus one.
+                if (this.oListViewPsets.Items.Count > leadingItems.Count)
                 {
-                    this.oListViewPsets.Items[list.Count].Selected = true;
+                    this.oListViewPsets.Items[leadingItems.Count].Selected = true;
                 }
                 this.RearrangeLinkedObjects();
                 this.SetActionButtonState(true);
@@ -398,54 +398,54 @@ namespace STanalyser
         /// </summary>
         private void oButtonDownLink_Click(object sender, System.EventArgs e)
         {
-            int num = 0;
-            int num2 = 0;
+            int index = 0;
+            int selectedIndex = 0;
             System.Windows.Forms.ListViewItem listViewItem = null;
-            System.Collections.Generic.List<System.Windows.Forms.ListViewItem> list = new System.Collections.Generic.List<System.Windows.Forms.ListViewItem>();
-            System.Collections.Generic.List<System.Windows.Forms.ListViewItem> list2 = new System.Collections.Generic.List<System.Windows.Forms.ListViewItem>();
+            System.Collections.Generic.List<System.Windows.Forms.ListViewItem> leadingItems = new System.Collections.Generic.List<System.Windows.Forms.ListViewItem>();
+            System.Collections.Generic.List<System.Windows.Forms.ListViewItem> trailingItems = new System.Collections.Generic.List<System.Windows.Forms.ListViewItem>();
             if (this.oListViewPsets.SelectedItems != null && this.oListViewPsets.SelectedItems.Count == 1)
             {
-                num2 = this.oListViewPsets.Items.IndexOf(this.oListViewPsets.SelectedItems[0]);
-                num = 0;
-                while (num < this.oListViewPsets.Items.Count)
+                selectedIndex = this.oListViewPsets.Items.IndexOf(this.oListViewPsets.SelectedItems[0]);
+                index = 0;
+                while (index < this.oListViewPsets.Items.Count)
                 {
                     // The item just after the selection joins the leading group. Once rebuilt, the
                     // selected item sits one place lower. With four items and the selection at
                     // index 1, the new order is 0, 2, 1, 3.
-                    if (num < num2 || num == num2 + 1)
+                    if (index < selectedIndex || index == selectedIndex + 1)
                     {
-                        System.Windows.Forms.ListViewItem listViewItem2 = (System.Windows.Forms.ListViewItem)this.oListViewPsets.Items[num].Clone();
-                        list.Add(listViewItem2);
+                        System.Windows.Forms.ListViewItem itemClone = (System.Windows.Forms.ListViewItem)this.oListViewPsets.Items[index].Clone();
+                        leadingItems.Add(itemClone);
                     }
-                    else if (num == num2)
+                    else if (index == selectedIndex)
                     {
-                        listViewItem = (System.Windows.Forms.ListViewItem)this.oListViewPsets.Items[num].Clone();
+                        listViewItem = (System.Windows.Forms.ListViewItem)this.oListViewPsets.Items[index].Clone();
                     }
                     else
                     {
-                        System.Windows.Forms.ListViewItem listViewItem3 = (System.Windows.Forms.ListViewItem)this.oListViewPsets.Items[num].Clone();
-                        list2.Add(listViewItem3);
+                        System.Windows.Forms.ListViewItem itemClone = (System.Windows.Forms.ListViewItem)this.oListViewPsets.Items[index].Clone();
+                        trailingItems.Add(itemClone);
                     }
-                    num++;
+                    index++;
                 }
                 this.oListViewPsets.Items.Clear();
-                num = 0;
-                while (num < list.Count)
+                index = 0;
+                while (index < leadingItems.Count)
                 {
-                    this.oListViewPsets.Items.Add(list[num]);
-                    num++;
+                    this.oListViewPsets.Items.Add(leadingItems[index]);
+                    index++;
                 }
                 this.oListViewPsets.Items.Add(listViewItem);
-                num = 0;
-                while (num < list2.Count)
+                index = 0;
+                while (index < trailingItems.Count)
                 {
-                    this.oListViewPsets.Items.Add(list2[num]);
-                    num++;
+                    this.oListViewPsets.Items.Add(trailingItems[index]);
+                    index++;
                 }
-                // The moved item now sits at index list.Count, which is the old index plus one.
-                if (this.oListViewPsets.Items.Count > list.Count)
+                // The moved item now sits at index leadingItems.Count, which is the old index plus one.
+                if (this.oListViewPsets.Items.Count > leadingItems.Count)
                 {
-                    this.oListViewPsets.Items[list.Count].Selected = true;
+                    this.oListViewPsets.Items[leadingItems.Count].Selected = true;
                 }
                 this.RearrangeLinkedObjects();
                 this.SetActionButtonState(true);
@@ -456,33 +456,33 @@ namespace STanalyser
         /// </summary>
         private void oButtonBottomLink_Click(object sender, System.EventArgs e)
         {
-            int num = 0;
-            int num2 = 0;
+            int index = 0;
+            int selectedIndex = 0;
             System.Windows.Forms.ListViewItem listViewItem = null;
-            System.Collections.Generic.List<System.Windows.Forms.ListViewItem> list = new System.Collections.Generic.List<System.Windows.Forms.ListViewItem>();
+            System.Collections.Generic.List<System.Windows.Forms.ListViewItem> otherItems = new System.Collections.Generic.List<System.Windows.Forms.ListViewItem>();
             if (this.oListViewPsets.SelectedItems != null && this.oListViewPsets.SelectedItems.Count == 1)
             {
-                num2 = this.oListViewPsets.Items.IndexOf(this.oListViewPsets.SelectedItems[0]);
-                num = 0;
-                while (num < this.oListViewPsets.Items.Count)
+                selectedIndex = this.oListViewPsets.Items.IndexOf(this.oListViewPsets.SelectedItems[0]);
+                index = 0;
+                while (index < this.oListViewPsets.Items.Count)
                 {
-                    if (num != num2)
+                    if (index != selectedIndex)
                     {
-                        System.Windows.Forms.ListViewItem listViewItem2 = (System.Windows.Forms.ListViewItem)this.oListViewPsets.Items[num].Clone();
-                        list.Add(listViewItem2);
+                        System.Windows.Forms.ListViewItem itemClone = (System.Windows.Forms.ListViewItem)this.oListViewPsets.Items[index].Clone();
+                        otherItems.Add(itemClone);
                     }
                     else if (listViewItem == null)
                     {
-                        listViewItem = (System.Windows.Forms.ListViewItem)this.oListViewPsets.Items[num].Clone();
+                        listViewItem = (System.Windows.Forms.ListViewItem)this.oListViewPsets.Items[index].Clone();
                     }
-                    num++;
+                    index++;
                 }
                 this.oListViewPsets.Items.Clear();
-                num = 0;
-                while (num < list.Count)
+                index = 0;
+                while (index < otherItems.Count)
                 {
-                    this.oListViewPsets.Items.Add(list[num]);
-                    num++;
+                    this.oListViewPsets.Items.Add(otherItems[index]);
+                    index++;
                 }
                 this.oListViewPsets.Items.Add(listViewItem);
                 // The moved item is last, so the last row is reselected.
