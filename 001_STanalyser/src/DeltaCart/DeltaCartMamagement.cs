@@ -860,11 +860,11 @@ namespace STanalyser.DeltaCart
 		
 		private void buttonImport_Click(object sender, EventArgs e)
 		{
-			int num = 0;
-			bool flag = false;
-			bool flag2 = false;
-			int num2 = Convert.ToInt32(DeltaCartMamagement.ImageIndex.None);
-			DT_PsetRow dT_PsetRow = null;
+			int index = 0;
+			bool routeSaved = false;
+			bool psetOrRouteSaved = false;
+			int psetAction = Convert.ToInt32(DeltaCartMamagement.ImageIndex.None);
+			DT_PsetRow psetRow = null;
 			CampaignStatus campaignStatus = CampaignStatus.Undefined;
 			this.UseWaitCursor = true;
 			try
@@ -875,26 +875,26 @@ namespace STanalyser.DeltaCart
 				// One step per selected pset, route and test that is saved.
 				this.progressBarImport.Maximum = this.GetSelectedPsetCount() + this._routeList.Count + this._testList.Count;
 				this.progressBarImport.Step = 1;
-				for (num = 0; num < this.dataGridViewPsets.RowCount; num++)
+				for (index = 0; index < this.dataGridViewPsets.RowCount; index++)
 				{
-					dT_PsetRow = (DT_PsetRow)this.dataGridViewPsets.Rows[num].Tag;
+					psetRow = (DT_PsetRow)this.dataGridViewPsets.Rows[index].Tag;
 					// The Id cell Tag holds the row's action (Add, Update, Duplicated or File) set
 					// by ImportPsetList.
-					num2 = Convert.ToInt32(this.dataGridViewPsets.Rows[num].Cells[Convert.ToInt32(DeltaCartMamagement.PsetColumnIndex.Id)].Tag);
-					if (Convert.ToBoolean(this.dataGridViewPsets.Rows[num].Cells[Convert.ToInt32(DeltaCartMamagement.PsetColumnIndex.Selection)].Value))
+					psetAction = Convert.ToInt32(this.dataGridViewPsets.Rows[index].Cells[Convert.ToInt32(DeltaCartMamagement.PsetColumnIndex.Id)].Tag);
+					if (Convert.ToBoolean(this.dataGridViewPsets.Rows[index].Cells[Convert.ToInt32(DeltaCartMamagement.PsetColumnIndex.Selection)].Value))
 					{
 						// SavePset returns false only when an Add finds no free pset number. The
 						// remaining psets are not tried, and the bar jumps to the end of the pset
 						// section.
-						if (this.SavePset(dT_PsetRow, num2))
+						if (this.SavePset(psetRow, psetAction))
 						{
-							flag2 = true;
+							psetOrRouteSaved = true;
 							this.progressBarImport.PerformStep();
 						}
 						else
 						{
 							this.UseWaitCursor = false;
-							Utilities.InfoMessage(Utilities.GetLocalizedStringResource("IDS_MAX_NUMBER_OF_PSETS_REACHED_DB") + dT_PsetRow.DF_Name);
+							Utilities.InfoMessage(Utilities.GetLocalizedStringResource("IDS_MAX_NUMBER_OF_PSETS_REACHED_DB") + psetRow.DF_Name);
 							this.progressBarImport.Value = this.GetSelectedPsetCount();
 							this.UseWaitCursor = true;
 							break;
@@ -903,28 +903,28 @@ namespace STanalyser.DeltaCart
 				}
 				// Routes are saved after psets because SaveRoute only links names that already
 				// exist as Cart psets in the database. New psets must be inserted first.
-				for (num = 0; num < this._routeList.Count; num++)
+				for (index = 0; index < this._routeList.Count; index++)
 				{
-					campaignStatus = this.SaveRoute(this._routeList[num], out flag);
+					campaignStatus = this.SaveRoute(this._routeList[index], out routeSaved);
 					// A failed save ends the loop only for a New route with no free id. A
 					// Duplicated route is skipped and the rest continue.
-					if (flag)
+					if (routeSaved)
 					{
-						flag2 = true;
+						psetOrRouteSaved = true;
 						this.progressBarImport.PerformStep();
 					}
 					else if (campaignStatus == CampaignStatus.New)
 					{
 						this.UseWaitCursor = false;
-						Utilities.InfoMessage(Utilities.GetLocalizedStringResource("IDS_MAX_NUMBER_OF_CAMPAIGN_REACHED_DB") + this._routeList[num].RouteName);
+						Utilities.InfoMessage(Utilities.GetLocalizedStringResource("IDS_MAX_NUMBER_OF_CAMPAIGN_REACHED_DB") + this._routeList[index].RouteName);
 						this.progressBarImport.Value = this.GetSelectedPsetCount() + this._routeList.Count;
 						this.UseWaitCursor = true;
 						break;
 					}
 				}
-				for (num = 0; num < this._testList.Count; num++)
+				for (index = 0; index < this._testList.Count; index++)
 				{
-					if (this.SaveTest(this._testList[num]))
+					if (this.SaveTest(this._testList[index]))
 					{
 						this.progressBarImport.PerformStep();
 					}
@@ -938,7 +938,7 @@ namespace STanalyser.DeltaCart
 				this.progressBarImport.Value = this.progressBarImport.Maximum;
 				// A pset or route change refreshes the LTA tree and toolbar. The results collector
 				// is reloaded from the database only when nothing but results was added.
-				if (flag2)
+				if (psetOrRouteSaved)
 				{
 					this._documentLTAWnd.toolStripTextBoxAssemblyLineDetail.Text = Utilities.GetLocalizedStringResource("IDS_ASSEMBLY_LINE_DETAILS");
 					this._documentLTAWnd.ManDocUI.LTA_ClearFileTree(false);
@@ -951,9 +951,9 @@ namespace STanalyser.DeltaCart
 					// pending inserts.
 					DataSourceManager.GetCurrentResultsDataSource.SingleResultDataCollector.Clear();
 					DataTable dataTable = SQLiteManager.DatabaseManager.Instance.DataSet.DT_Results_Fill();
-					for (num = 0; num < dataTable.Rows.Count; num++)
+					for (index = 0; index < dataTable.Rows.Count; index++)
 					{
-						DataSourceManager.GetCurrentResultsDataSource.SingleResultDataCollector.ImportRow(dataTable.Rows[num]);
+						DataSourceManager.GetCurrentResultsDataSource.SingleResultDataCollector.ImportRow(dataTable.Rows[index]);
 					}
 					DataSourceManager.GetCurrentResultsDataSource.SingleResultDataCollector.AcceptChanges();
 					this.Cursor = Cursors.Default;
@@ -961,10 +961,10 @@ namespace STanalyser.DeltaCart
 				// Every file that parsed is moved to ImportedFiles, overwriting a copy with the
 				// same name, even if some psets were unselected or saving stopped early. Example:
 				// with root C:\ftp, C:\ftp\B5KRS1.xml becomes C:\ftp\ImportedFiles\B5KRS1.xml.
-				foreach (string current in this._importFileList)
+				foreach (string importFile in this._importFileList)
 				{
-					File.Copy(current, current.Replace(this.GetFtpServerPath(), Path.Combine(this.GetFtpServerPath(), DeltaCartMamagement.IMPORT_BACKUP_DIR)), true);
-					File.Delete(current);
+					File.Copy(importFile, importFile.Replace(this.GetFtpServerPath(), Path.Combine(this.GetFtpServerPath(), DeltaCartMamagement.IMPORT_BACKUP_DIR)), true);
+					File.Delete(importFile);
 				}
 				// In ImportExport mode the dialog moves on to export. Otherwise the import
 				// controls are disabled because the files have already been moved.
@@ -1050,7 +1050,7 @@ namespace STanalyser.DeltaCart
 		
 		private void ExportCampaignList()
 		{
-			int num = 0;
+			int index = 0;
 			string sort = string.Empty;
 			string filterExpression = string.Empty;
 			this.Cursor = Cursors.WaitCursor;
@@ -1061,20 +1061,20 @@ namespace STanalyser.DeltaCart
 			sort = "DF_CampaignId";
 			// Id 0 is excluded, and only Cart routes are listed.
 			filterExpression = "DF_CampaignId > 0 and DF_DeviceFamilyType = " + Convert.ToByte(DeviceFamilyType.Cart).ToString();
-			DataRow[] array = DataSourceManager.GetCurrentDataSource.DT_Campaign.Select(filterExpression, sort);
-			for (num = 0; num < array.Length; num++)
+			DataRow[] campaignRows = DataSourceManager.GetCurrentDataSource.DT_Campaign.Select(filterExpression, sort);
+			for (index = 0; index < campaignRows.Length; index++)
 			{
-				filterExpression = "DF_CampaignId = " + array[num]["DF_CampaignId"].ToString();
+				filterExpression = "DF_CampaignId = " + campaignRows[index]["DF_CampaignId"].ToString();
 				// Routes without pset links are left out.
 				if (DataSourceManager.GetCurrentDataSource.DT_PsetCampaign.Select(filterExpression, sort).Length != 0)
 				{
-					ListViewItem value = new ListViewItem(array[num]["DF_CampaignId"].ToString(), "campaign.png")
+					ListViewItem value = new ListViewItem(campaignRows[index]["DF_CampaignId"].ToString(), "campaign.png")
 					{
 						SubItems = {
-							array[num]["DF_Name"].ToString(),
-							array[num]["DF_Description"].ToString()
+							campaignRows[index]["DF_Name"].ToString(),
+							campaignRows[index]["DF_Description"].ToString()
 						},
-						Tag = Convert.ToInt16(array[num]["DF_CampaignId"])
+						Tag = Convert.ToInt16(campaignRows[index]["DF_CampaignId"])
 					};
 					campaignItems.Add(value);
 				}
@@ -1086,29 +1086,29 @@ namespace STanalyser.DeltaCart
 		{
 			string sort = string.Empty;
 			string filterExpression = string.Empty;
-			List<string> list = new List<string>();
+			List<string> psetNames = new List<string>();
 			this.Cursor = Cursors.WaitCursor;
 			this.listViewPset.Items.Clear();
 			ListView.ListViewItemCollection psetItems = this.listViewPset.Items;
-			foreach (int num2 in this.listViewCampaign.CheckedIndices)
+			foreach (int checkedIndex in this.listViewCampaign.CheckedIndices)
 			{
 				sort = "DF_Number";
-				filterExpression = "DF_CampaignId = " + this.listViewCampaign.Items[num2].Tag.ToString();
-				DataRow[] array = DataSourceManager.GetCurrentDataSource.DT_PsetCampaign.Select(filterExpression, sort);
-				if (array.Length != 0)
+				filterExpression = "DF_CampaignId = " + this.listViewCampaign.Items[checkedIndex].Tag.ToString();
+				DataRow[] psetCampaignRows = DataSourceManager.GetCurrentDataSource.DT_PsetCampaign.Select(filterExpression, sort);
+				if (psetCampaignRows.Length != 0)
 				{
-					for (int num3 = 0; num3 < array.Length; num3++)
+					for (int index = 0; index < psetCampaignRows.Length; index++)
 					{
-						filterExpression = "DF_Number = " + array[num3]["DF_Number"].ToString();
-						DataRow[] array2 = DataSourceManager.GetCurrentDataSource.DT_Pset.Select(filterExpression);
+						filterExpression = "DF_Number = " + psetCampaignRows[index]["DF_Number"].ToString();
+						DataRow[] psetRows = DataSourceManager.GetCurrentDataSource.DT_Pset.Select(filterExpression);
 						// Names are distinct across routes, so a pset under several routes appears
 						// once.
-						if (array2.Length != 0 && !list.Contains(array2[0]["DF_Name"].ToString()))
+						if (psetRows.Length != 0 && !psetNames.Contains(psetRows[0]["DF_Name"].ToString()))
 						{
-							list.Add(array2[0]["DF_Name"].ToString());
-							ListViewItem value = new ListViewItem(array2[0]["DF_Number"].ToString(), "pset.png");
-							value.SubItems.Add(array2[0]["DF_Name"].ToString());
-							value.Tag = Convert.ToInt16(array2[0]["DF_Number"]);
+							psetNames.Add(psetRows[0]["DF_Name"].ToString());
+							ListViewItem value = new ListViewItem(psetRows[0]["DF_Number"].ToString(), "pset.png");
+							value.SubItems.Add(psetRows[0]["DF_Name"].ToString());
+							value.Tag = Convert.ToInt16(psetRows[0]["DF_Number"]);
 							psetItems.Add(value);
 						}
 					}
@@ -1123,24 +1123,24 @@ namespace STanalyser.DeltaCart
 		/// </summary>
 		private bool CheckSamePset(int checkedIndex)
 		{
-			int num = 0;
+			int index = 0;
 			bool result = false;
 			string sort = string.Empty;
 			string filterExpression = string.Empty;
-			List<string> list = new List<string>();
+			List<string> psetNames = new List<string>();
 			this.Cursor = Cursors.WaitCursor;
 			sort = "DF_Number";
 			filterExpression = "DF_CampaignId = " + this.listViewCampaign.Items[checkedIndex].Tag.ToString();
-			DataRow[] array = DataSourceManager.GetCurrentDataSource.DT_PsetCampaign.Select(filterExpression, sort);
-			if (array.Length != 0)
+			DataRow[] psetCampaignRows = DataSourceManager.GetCurrentDataSource.DT_PsetCampaign.Select(filterExpression, sort);
+			if (psetCampaignRows.Length != 0)
 			{
-				for (num = 0; num < array.Length; num++)
+				for (index = 0; index < psetCampaignRows.Length; index++)
 				{
-					filterExpression = "DF_Number = " + array[num]["DF_Number"].ToString();
-					DataRow[] array2 = DataSourceManager.GetCurrentDataSource.DT_Pset.Select(filterExpression);
-					if (array2.Length != 0)
+					filterExpression = "DF_Number = " + psetCampaignRows[index]["DF_Number"].ToString();
+					DataRow[] psetRows = DataSourceManager.GetCurrentDataSource.DT_Pset.Select(filterExpression);
+					if (psetRows.Length != 0)
 					{
-						list.Add(array2[0]["DF_Name"].ToString());
+						psetNames.Add(psetRows[0]["DF_Name"].ToString());
 					}
 				}
 			}
@@ -1149,7 +1149,7 @@ namespace STanalyser.DeltaCart
 				while (enumerator.MoveNext())
 				{
 					ListViewItem listViewItem = (ListViewItem)enumerator.Current;
-					if (list.Contains(listViewItem.SubItems[1].Text))
+					if (psetNames.Contains(listViewItem.SubItems[1].Text))
 					{
 						result = true;
 						break;
@@ -1167,38 +1167,38 @@ namespace STanalyser.DeltaCart
 		{
 			string sort = string.Empty;
 			string filterExpression = string.Empty;
-			List<string> list = new List<string>();
+			List<string> psetNames = new List<string>();
 			ListView.CheckedIndexCollection checkedIndices = this.listViewCampaign.CheckedIndices;
 			this.Cursor = Cursors.WaitCursor;
-			foreach (int current in checkedIndices)
+			foreach (int checkedIndex in checkedIndices)
 			{
 				sort = "DF_Number";
-				filterExpression = "DF_CampaignId = " + this.listViewCampaign.Items[current].Tag.ToString();
-				DataRow[] array = DataSourceManager.GetCurrentDataSource.DT_PsetCampaign.Select(filterExpression, sort);
-				if (array.Length != 0)
+				filterExpression = "DF_CampaignId = " + this.listViewCampaign.Items[checkedIndex].Tag.ToString();
+				DataRow[] psetCampaignRows = DataSourceManager.GetCurrentDataSource.DT_PsetCampaign.Select(filterExpression, sort);
+				if (psetCampaignRows.Length != 0)
 				{
-					for (int i = 0; i < array.Length; i++)
+					for (int i = 0; i < psetCampaignRows.Length; i++)
 					{
-						filterExpression = "DF_Number = " + array[i]["DF_Number"].ToString();
-						DataRow[] array2 = DataSourceManager.GetCurrentDataSource.DT_Pset.Select(filterExpression);
-						if (array2.Length != 0 && !list.Contains(array2[0]["DF_Name"].ToString()))
+						filterExpression = "DF_Number = " + psetCampaignRows[i]["DF_Number"].ToString();
+						DataRow[] psetRows = DataSourceManager.GetCurrentDataSource.DT_Pset.Select(filterExpression);
+						if (psetRows.Length != 0 && !psetNames.Contains(psetRows[0]["DF_Name"].ToString()))
 						{
-							list.Add(array2[0]["DF_Name"].ToString());
+							psetNames.Add(psetRows[0]["DF_Name"].ToString());
 						}
 					}
 				}
 			}
 			this.Cursor = Cursors.Default;
-			return Convert.ToInt16(list.Count);
+			return Convert.ToInt16(psetNames.Count);
 		}
 		
 		private string CreateXmlFile()
 		{
             int i = 0;
-            int num = 0;
+            int averageIndex = 0;
             string expression = string.Empty;
             string filterExpression = string.Empty;
-            string empty = string.Empty;
+            string generalFlagBits = string.Empty;
             double[] lastSevenAverages = new double[7];
             string xmlText = string.Empty;
             StringBuilder stringBuilder = new StringBuilder();
@@ -1235,11 +1235,11 @@ namespace STanalyser.DeltaCart
             {
                 while (enumerator.MoveNext())
                 {
-                    int num2 = (int)enumerator.Current;
+                    int checkedIndex = (int)enumerator.Current;
                     this.progressBarExport.Value = 0;
                     TestData.RouteRow routeRow = testData.Route.NewRouteRow();
-                    routeRow.id = Convert.ToInt32(this.listViewCampaign.Items[num2].Tag);
-                    routeRow.name = this.listViewCampaign.Items[num2].SubItems[Convert.ToInt32(DeltaCartMamagement.CampaignColumnIndex.Name)].Text;
+                    routeRow.id = Convert.ToInt32(this.listViewCampaign.Items[checkedIndex].Tag);
+                    routeRow.name = this.listViewCampaign.Items[checkedIndex].SubItems[Convert.ToInt32(DeltaCartMamagement.CampaignColumnIndex.Name)].Text;
                     testData.Route.AddRouteRow(routeRow);
                     xmlText = testData.GetXml();
                     xmlText = xmlText.Replace("<TestData>" + Environment.NewLine + "  ", "\t");
@@ -1252,43 +1252,43 @@ namespace STanalyser.DeltaCart
                     testData.Route.Clear();
                     testData.Route.AcceptChanges();
                     expression = "DF_SequenceOrder";
-                    filterExpression = "DF_CampaignId = " + this.listViewCampaign.Items[num2].Tag.ToString();
+                    filterExpression = "DF_CampaignId = " + this.listViewCampaign.Items[checkedIndex].Tag.ToString();
                     // Links are ordered by DF_SequenceOrder, which also becomes test_id.
-                    DataRow[] array = DataSourceManager.GetCurrentDataSource.DT_PsetCampaign.Select(filterExpression, expression);
-                    if (array.Length != 0)
+                    DataRow[] psetCampaignRows = DataSourceManager.GetCurrentDataSource.DT_PsetCampaign.Select(filterExpression, expression);
+                    if (psetCampaignRows.Length != 0)
                     {
-                        this.progressBarExport.Maximum = array.Length;
-                        for (i = 0; i < array.Length; i++)
+                        this.progressBarExport.Maximum = psetCampaignRows.Length;
+                        for (i = 0; i < psetCampaignRows.Length; i++)
                         {
-                            filterExpression = "DF_Number = " + array[i]["DF_Number"].ToString();
-                            DataRow[] array2 = DataSourceManager.GetCurrentDataSource.DT_Pset.Select(filterExpression);
-                            if (array2.Length != 0)
+                            filterExpression = "DF_Number = " + psetCampaignRows[i]["DF_Number"].ToString();
+                            DataRow[] psetRows = DataSourceManager.GetCurrentDataSource.DT_Pset.Select(filterExpression);
+                            if (psetRows.Length != 0)
                             {
                                 TestData.TestRow testRow = testData.Test.NewTestRow();
-                                testRow.test_id = Convert.ToInt32(array[i]["DF_SequenceOrder"]);
-                                testRow.short_num = Convert.ToInt32(array2[0]["DF_Number"]);
+                                testRow.test_id = Convert.ToInt32(psetCampaignRows[i]["DF_SequenceOrder"]);
+                                testRow.short_num = Convert.ToInt32(psetRows[0]["DF_Number"]);
                                 // DF_General_Flag is read as a binary string counted from the
                                 // right. The last two characters give the rotation, and the pair
                                 // starting five from the end gives the torque/angle mode. Example:
                                 // 44 becomes "0000000000101100", with mode pair "01" (torque only)
                                 // and rotation pair "00" (CW). ImportPsetList builds the flag with
                                 // the same layout.
-                                empty = Convert.ToString((long)Convert.ToUInt32(array2[0]["DF_General_Flag"]), 2);
-                                empty = empty.PadLeft(16, '0');
-                                if (Convert.ToByte(array2[0]["DF_StrategyId"]) == Convert.ToByte(DataCollectorStrategies.PeakWrench))
+                                generalFlagBits = Convert.ToString((long)Convert.ToUInt32(psetRows[0]["DF_General_Flag"]), 2);
+                                generalFlagBits = generalFlagBits.PadLeft(16, '0');
+                                if (Convert.ToByte(psetRows[0]["DF_StrategyId"]) == Convert.ToByte(DataCollectorStrategies.PeakWrench))
                                 {
                                     testRow.test_type = Convert.ToInt32(DeltaCartMamagement.DeltaCartStategies.PeakWrench);
                                 }
-                                else if (Convert.ToByte(array2[0]["DF_StrategyId"]) == Convert.ToByte(DataCollectorStrategies.Pulse))
+                                else if (Convert.ToByte(psetRows[0]["DF_StrategyId"]) == Convert.ToByte(DataCollectorStrategies.Pulse))
                                 {
                                     testRow.test_type = Convert.ToInt32(DeltaCartMamagement.DeltaCartStategies.PulseTool);
                                 }
-                                else if (Convert.ToByte(array2[0]["DF_StrategyId"]) == Convert.ToByte(DataCollectorStrategies.AngleThreshold))
+                                else if (Convert.ToByte(psetRows[0]["DF_StrategyId"]) == Convert.ToByte(DataCollectorStrategies.AngleThreshold))
                                 {
                                     // Mode "01" means torque only. Any other pair exports as
                                     // torque and angle, but the angle measure below is written
                                     // only for "11".
-                                    if (empty.Substring(empty.Length - 5, 2).Equals("01"))
+                                    if (generalFlagBits.Substring(generalFlagBits.Length - 5, 2).Equals("01"))
                                     {
                                         testRow.test_type = Convert.ToInt32(DeltaCartMamagement.DeltaCartStategies.PowerToolOnlyTorque);
                                     }
@@ -1299,7 +1299,7 @@ namespace STanalyser.DeltaCart
                                 }
                                 // Local CmCmk (0) maps to cart CmCmk (2), and every other local
                                 // type is sent as SPC (1).
-                                if (Convert.ToByte(array2[0]["DF_TestType"]) == Convert.ToByte(DeltaCartMamagement.TestTypes.CmCmk))
+                                if (Convert.ToByte(psetRows[0]["DF_TestType"]) == Convert.ToByte(DeltaCartMamagement.TestTypes.CmCmk))
                                 {
                                     testRow.test_type_to_exec = Convert.ToInt32(DeltaCartMamagement.DeltaCartTestTypes.CmCmk);
                                 }
@@ -1307,15 +1307,15 @@ namespace STanalyser.DeltaCart
                                 {
                                     testRow.test_type_to_exec = Convert.ToInt32(DeltaCartMamagement.DeltaCartTestTypes.SPC);
                                 }
-                                testRow.number_of_cycles = Convert.ToInt32(array2[0]["DF_BatchSize"]);
+                                testRow.number_of_cycles = Convert.ToInt32(psetRows[0]["DF_BatchSize"]);
                                 testRow.channel_num = 1;
                                 testRow.adapter_id = 0;
-                                if (!string.IsNullOrEmpty(array2[0]["DF_TransducerSN"].ToString()))
+                                if (!string.IsNullOrEmpty(psetRows[0]["DF_TransducerSN"].ToString()))
                                 {
                                     // The transducer serial must be digits that fit an Int32.
                                     // Otherwise the conversion throws, and the caller's catch
                                     // abandons the export with no file written.
-                                    testRow.transducer_id = Convert.ToInt32(array2[0]["DF_TransducerSN"]);
+                                    testRow.transducer_id = Convert.ToInt32(psetRows[0]["DF_TransducerSN"]);
                                 }
                                 else
                                 {
@@ -1325,16 +1325,16 @@ namespace STanalyser.DeltaCart
                                 // the full name. Import names psets from the operation attribute
                                 // of result files, so a truncated operation cannot match a longer
                                 // local name.
-                                if (array2[0]["DF_Name"].ToString().Length <= 20)
+                                if (psetRows[0]["DF_Name"].ToString().Length <= 20)
                                 {
-                                    testRow.operation = array2[0]["DF_Name"].ToString();
+                                    testRow.operation = psetRows[0]["DF_Name"].ToString();
                                 }
                                 else
                                 {
-                                    testRow.operation = array2[0]["DF_Name"].ToString().Substring(0, 20);
+                                    testRow.operation = psetRows[0]["DF_Name"].ToString().Substring(0, 20);
                                 }
-                                testRow.description = array2[0]["DF_Name"].ToString();
-                                testRow.tool = array2[0]["DF_BarCode"].ToString();
+                                testRow.description = psetRows[0]["DF_Name"].ToString();
+                                testRow.tool = psetRows[0]["DF_BarCode"].ToString();
                                 // Import reads remote_id back but identifies psets by the
                                 // operation name.
                                 testRow.remote_id = testRow.short_num;
@@ -1364,39 +1364,39 @@ namespace STanalyser.DeltaCart
                                 measureRow.position = Convert.ToInt32(DeltaCartMamagement.DeltaCartCheckTypes.Torque);
                                 measureRow.create_statistics = 1;
                                 // Local units without a cart counterpart are sent as unit_id 0.
-                                if (Convert.ToByte(array2[0]["DF_UnitOfMeasure"]) == Convert.ToByte(DataCollectorUnitOfMeasurements.Nm))
+                                if (Convert.ToByte(psetRows[0]["DF_UnitOfMeasure"]) == Convert.ToByte(DataCollectorUnitOfMeasurements.Nm))
                                 {
                                     measureRow.unit_id = Convert.ToInt32(DeltaCartMamagement.DeltaCartUnitOfMeasures.Nm);
                                 }
-                                else if (Convert.ToByte(array2[0]["DF_UnitOfMeasure"]) == Convert.ToByte(DataCollectorUnitOfMeasurements.dNm))
+                                else if (Convert.ToByte(psetRows[0]["DF_UnitOfMeasure"]) == Convert.ToByte(DataCollectorUnitOfMeasurements.dNm))
                                 {
                                     measureRow.unit_id = Convert.ToInt32(DeltaCartMamagement.DeltaCartUnitOfMeasures.dNm);
                                 }
-                                else if (Convert.ToByte(array2[0]["DF_UnitOfMeasure"]) == Convert.ToByte(DataCollectorUnitOfMeasurements.Kgfm))
+                                else if (Convert.ToByte(psetRows[0]["DF_UnitOfMeasure"]) == Convert.ToByte(DataCollectorUnitOfMeasurements.Kgfm))
                                 {
                                     measureRow.unit_id = Convert.ToInt32(DeltaCartMamagement.DeltaCartUnitOfMeasures.Kgfm);
                                 }
-                                else if (Convert.ToByte(array2[0]["DF_UnitOfMeasure"]) == Convert.ToByte(DataCollectorUnitOfMeasurements.Kgfcm))
+                                else if (Convert.ToByte(psetRows[0]["DF_UnitOfMeasure"]) == Convert.ToByte(DataCollectorUnitOfMeasurements.Kgfcm))
                                 {
                                     measureRow.unit_id = Convert.ToInt32(DeltaCartMamagement.DeltaCartUnitOfMeasures.Kgfcm);
                                 }
-                                else if (Convert.ToByte(array2[0]["DF_UnitOfMeasure"]) == Convert.ToByte(DataCollectorUnitOfMeasurements.Kpm))
+                                else if (Convert.ToByte(psetRows[0]["DF_UnitOfMeasure"]) == Convert.ToByte(DataCollectorUnitOfMeasurements.Kpm))
                                 {
                                     measureRow.unit_id = Convert.ToInt32(DeltaCartMamagement.DeltaCartUnitOfMeasures.Kpm);
                                 }
-                                else if (Convert.ToByte(array2[0]["DF_UnitOfMeasure"]) == Convert.ToByte(DataCollectorUnitOfMeasurements.OzfIn))
+                                else if (Convert.ToByte(psetRows[0]["DF_UnitOfMeasure"]) == Convert.ToByte(DataCollectorUnitOfMeasurements.OzfIn))
                                 {
                                     measureRow.unit_id = Convert.ToInt32(DeltaCartMamagement.DeltaCartUnitOfMeasures.Ozfin);
                                 }
-                                else if (Convert.ToByte(array2[0]["DF_UnitOfMeasure"]) == Convert.ToByte(DataCollectorUnitOfMeasurements.OzfFt))
+                                else if (Convert.ToByte(psetRows[0]["DF_UnitOfMeasure"]) == Convert.ToByte(DataCollectorUnitOfMeasurements.OzfFt))
                                 {
                                     measureRow.unit_id = Convert.ToInt32(DeltaCartMamagement.DeltaCartUnitOfMeasures.Ozfft);
                                 }
-                                else if (Convert.ToByte(array2[0]["DF_UnitOfMeasure"]) == Convert.ToByte(DataCollectorUnitOfMeasurements.LbfIn))
+                                else if (Convert.ToByte(psetRows[0]["DF_UnitOfMeasure"]) == Convert.ToByte(DataCollectorUnitOfMeasurements.LbfIn))
                                 {
                                     measureRow.unit_id = Convert.ToInt32(DeltaCartMamagement.DeltaCartUnitOfMeasures.Lbfin);
                                 }
-                                else if (Convert.ToByte(array2[0]["DF_UnitOfMeasure"]) == Convert.ToByte(DataCollectorUnitOfMeasurements.LbfFt))
+                                else if (Convert.ToByte(psetRows[0]["DF_UnitOfMeasure"]) == Convert.ToByte(DataCollectorUnitOfMeasurements.LbfFt))
                                 {
                                     measureRow.unit_id = Convert.ToInt32(DeltaCartMamagement.DeltaCartUnitOfMeasures.Lbfft);
                                 }
@@ -1404,9 +1404,9 @@ namespace STanalyser.DeltaCart
                                 {
                                     measureRow.unit_id = 0;
                                 }
-                                measureRow.min_val = Math.Round(Convert.ToDouble(array2[0]["DF_Min_Torque"]), 2);
-                                measureRow.nom_val = Math.Round(Convert.ToDouble(array2[0]["DF_Target_Torque"]), 2);
-                                measureRow.max_val = Math.Round(Convert.ToDouble(array2[0]["DF_Max_Torque"]), 2);
+                                measureRow.min_val = Math.Round(Convert.ToDouble(psetRows[0]["DF_Min_Torque"]), 2);
+                                measureRow.nom_val = Math.Round(Convert.ToDouble(psetRows[0]["DF_Target_Torque"]), 2);
+                                measureRow.max_val = Math.Round(Convert.ToDouble(psetRows[0]["DF_Max_Torque"]), 2);
                                 measureRow.classid = 0;
                                 measureRow.qc_analysis_min = 0.0;
                                 measureRow.qc_analysis_max = 0.0;
@@ -1421,47 +1421,47 @@ namespace STanalyser.DeltaCart
                                 measureRow.avg_7 = 0.0;
                                 // Batch averages are sent only for SPC psets. Other psets keep
                                 // zeros and avg_cnt 0.
-                                if (Convert.ToByte(array2[0]["DF_TestType"]) == Convert.ToByte(DeltaCartMamagement.TestTypes.SPC))
+                                if (Convert.ToByte(psetRows[0]["DF_TestType"]) == Convert.ToByte(DeltaCartMamagement.TestTypes.SPC))
                                 {
-                                    lastSevenAverages = this.GetLastSevenAverages((DT_PsetRow)array2[0]);
+                                    lastSevenAverages = this.GetLastSevenAverages((DT_PsetRow)psetRows[0]);
                                     if (lastSevenAverages.Length == 7)
                                     {
-                                        for (num = 0; num < lastSevenAverages.Length; num++)
+                                        for (averageIndex = 0; averageIndex < lastSevenAverages.Length; averageIndex++)
                                         {
                                             // avg_cnt counts only positive averages, and missing
                                             // batches come back as 0. Example: [12.3, 12.1, 0, 0,
                                             // 0, 0, 0] gives avg_cnt 2.
-                                            if (lastSevenAverages[num] > 0.0)
+                                            if (lastSevenAverages[averageIndex] > 0.0)
                                             {
                                                 measureRow.avg_cnt++;
                                             }
-                                            if (num == 0)
+                                            if (averageIndex == 0)
                                             {
-                                                measureRow.avg_1 = Math.Round(lastSevenAverages[num], 2);
+                                                measureRow.avg_1 = Math.Round(lastSevenAverages[averageIndex], 2);
                                             }
-                                            else if (num == 1)
+                                            else if (averageIndex == 1)
                                             {
-                                                measureRow.avg_2 = Math.Round(lastSevenAverages[num], 2);
+                                                measureRow.avg_2 = Math.Round(lastSevenAverages[averageIndex], 2);
                                             }
-                                            else if (num == 2)
+                                            else if (averageIndex == 2)
                                             {
-                                                measureRow.avg_3 = Math.Round(lastSevenAverages[num], 2);
+                                                measureRow.avg_3 = Math.Round(lastSevenAverages[averageIndex], 2);
                                             }
-                                            else if (num == 3)
+                                            else if (averageIndex == 3)
                                             {
-                                                measureRow.avg_4 = Math.Round(lastSevenAverages[num], 2);
+                                                measureRow.avg_4 = Math.Round(lastSevenAverages[averageIndex], 2);
                                             }
-                                            else if (num == 4)
+                                            else if (averageIndex == 4)
                                             {
-                                                measureRow.avg_5 = Math.Round(lastSevenAverages[num], 2);
+                                                measureRow.avg_5 = Math.Round(lastSevenAverages[averageIndex], 2);
                                             }
-                                            else if (num == 5)
+                                            else if (averageIndex == 5)
                                             {
-                                                measureRow.avg_6 = Math.Round(lastSevenAverages[num], 2);
+                                                measureRow.avg_6 = Math.Round(lastSevenAverages[averageIndex], 2);
                                             }
-                                            else if (num == 6)
+                                            else if (averageIndex == 6)
                                             {
-                                                measureRow.avg_7 = Math.Round(lastSevenAverages[num], 2);
+                                                measureRow.avg_7 = Math.Round(lastSevenAverages[averageIndex], 2);
                                             }
                                         }
                                     }
@@ -1471,14 +1471,14 @@ namespace STanalyser.DeltaCart
                                 measureRow.result_type = 0;
                                 // A coefficient that rounds to 0 is sent as 1.0. Import applies
                                 // the same default when the attribute is missing.
-                                measureRow.coef_conv = Math.Round(Convert.ToDouble(array2[0]["DF_TorqueCorrectionCoefficient"]), 3);
+                                measureRow.coef_conv = Math.Round(Convert.ToDouble(psetRows[0]["DF_TorqueCorrectionCoefficient"]), 3);
                                 if (measureRow.coef_conv == 0.0)
                                 {
                                     measureRow.coef_conv = 1.0;
                                 }
                                 // A last flag pair of "00" means CW (0), and any other pair means
                                 // CCW (-1).
-                                if (empty.Substring(empty.Length - 2, 2).Equals("00"))
+                                if (generalFlagBits.Substring(generalFlagBits.Length - 2, 2).Equals("00"))
                                 {
                                     measureRow.CCW = Convert.ToInt32(DeltaCartMamagement.DeltaCartRotationDirections.CW);
                                 }
@@ -1486,9 +1486,9 @@ namespace STanalyser.DeltaCart
                                 {
                                     measureRow.CCW = Convert.ToInt32(DeltaCartMamagement.DeltaCartRotationDirections.CCW);
                                 }
-                                measureRow.use_first_peak = Convert.ToInt32(array2[0]["DF_FCut"]);
-                                measureRow.first_peak_perc = Convert.ToInt32(array2[0]["DF_IThr"]);
-                                measureRow.first_peak_perc_desc = Convert.ToInt32(array2[0]["DF_IIThr"]);
+                                measureRow.use_first_peak = Convert.ToInt32(psetRows[0]["DF_FCut"]);
+                                measureRow.first_peak_perc = Convert.ToInt32(psetRows[0]["DF_IThr"]);
+                                measureRow.first_peak_perc_desc = Convert.ToInt32(psetRows[0]["DF_IIThr"]);
                                 testData.Measure.AddMeasureRow(measureRow);
                                 xmlText = testData.GetXml();
                                 xmlText = xmlText.Replace("<TestData>" + Environment.NewLine + "  ", "\t\t\t\t");
@@ -1498,7 +1498,7 @@ namespace STanalyser.DeltaCart
                                 testData.Measure.AcceptChanges();
                                 // The second measure is written only for AngleThreshold psets
                                 // whose mode pair is "11".
-                                if (Convert.ToByte(array2[0]["DF_StrategyId"]) == Convert.ToByte(DataCollectorStrategies.AngleThreshold) && empty.Substring(empty.Length - 5, 2).Equals("11"))
+                                if (Convert.ToByte(psetRows[0]["DF_StrategyId"]) == Convert.ToByte(DataCollectorStrategies.AngleThreshold) && generalFlagBits.Substring(generalFlagBits.Length - 5, 2).Equals("11"))
                                 {
                                     TestData.MeasureRow measureRow2 = testData.Measure.NewMeasureRow();
                                     measureRow2.position = Convert.ToInt32(DeltaCartMamagement.DeltaCartCheckTypes.Angle);
@@ -1506,8 +1506,8 @@ namespace STanalyser.DeltaCart
                                     // unit_id comes from the fixed angle constant, not from the
                                     // pset's torque unit.
                                     measureRow2.unit_id = DeltaCartMamagement._angleUnitOfMeasure;
-                                    measureRow2.min_val = Math.Round(Convert.ToDouble(array2[0]["DF_Min_Angle"]), 2);
-                                    measureRow2.max_val = Math.Round(Convert.ToDouble(array2[0]["DF_Max_Angle"]), 2);
+                                    measureRow2.min_val = Math.Round(Convert.ToDouble(psetRows[0]["DF_Min_Angle"]), 2);
+                                    measureRow2.max_val = Math.Round(Convert.ToDouble(psetRows[0]["DF_Max_Angle"]), 2);
                                     // The nominal angle is the midpoint of the limits, so 30 and
                                     // 90 give 60.
                                     measureRow2.nom_val = Math.Round((measureRow2.min_val + measureRow2.max_val) / 2.0, 2);
@@ -1523,61 +1523,61 @@ namespace STanalyser.DeltaCart
                                     measureRow2.avg_5 = 0.0;
                                     measureRow2.avg_6 = 0.0;
                                     measureRow2.avg_7 = 0.0;
-                                    if (Convert.ToByte(array2[0]["DF_TestType"]) == Convert.ToByte(DeltaCartMamagement.TestTypes.SPC))
+                                    if (Convert.ToByte(psetRows[0]["DF_TestType"]) == Convert.ToByte(DeltaCartMamagement.TestTypes.SPC))
                                     {
                                         measureRow.avg_cnt = 0;
                                         // GetLastSevenAverages chooses torque or angle from the
                                         // flag, so this row receives the same seven values as the
                                         // torque row.
-                                        lastSevenAverages = this.GetLastSevenAverages((DT_PsetRow)array2[0]);
+                                        lastSevenAverages = this.GetLastSevenAverages((DT_PsetRow)psetRows[0]);
                                         if (lastSevenAverages.Length == 7)
                                         {
-                                            for (num = 0; num < lastSevenAverages.Length; num++)
+                                            for (averageIndex = 0; averageIndex < lastSevenAverages.Length; averageIndex++)
                                             {
-                                                if (lastSevenAverages[num] > 0.0)
+                                                if (lastSevenAverages[averageIndex] > 0.0)
                                                 {
                                                     measureRow2.avg_cnt++;
                                                 }
-                                                if (num == 0)
+                                                if (averageIndex == 0)
                                                 {
-                                                    measureRow2.avg_1 = Math.Round(lastSevenAverages[num], 2);
+                                                    measureRow2.avg_1 = Math.Round(lastSevenAverages[averageIndex], 2);
                                                 }
-                                                else if (num == 1)
+                                                else if (averageIndex == 1)
                                                 {
-                                                    measureRow2.avg_2 = Math.Round(lastSevenAverages[num], 2);
+                                                    measureRow2.avg_2 = Math.Round(lastSevenAverages[averageIndex], 2);
                                                 }
-                                                else if (num == 2)
+                                                else if (averageIndex == 2)
                                                 {
-                                                    measureRow2.avg_3 = Math.Round(lastSevenAverages[num], 2);
+                                                    measureRow2.avg_3 = Math.Round(lastSevenAverages[averageIndex], 2);
                                                 }
-                                                else if (num == 3)
+                                                else if (averageIndex == 3)
                                                 {
-                                                    measureRow2.avg_4 = Math.Round(lastSevenAverages[num], 2);
+                                                    measureRow2.avg_4 = Math.Round(lastSevenAverages[averageIndex], 2);
                                                 }
-                                                else if (num == 4)
+                                                else if (averageIndex == 4)
                                                 {
-                                                    measureRow2.avg_5 = Math.Round(lastSevenAverages[num], 2);
+                                                    measureRow2.avg_5 = Math.Round(lastSevenAverages[averageIndex], 2);
                                                 }
-                                                else if (num == 5)
+                                                else if (averageIndex == 5)
                                                 {
-                                                    measureRow2.avg_6 = Math.Round(lastSevenAverages[num], 2);
+                                                    measureRow2.avg_6 = Math.Round(lastSevenAverages[averageIndex], 2);
                                                 }
-                                                else if (num == 6)
+                                                else if (averageIndex == 6)
                                                 {
-                                                    measureRow2.avg_7 = Math.Round(lastSevenAverages[num], 2);
+                                                    measureRow2.avg_7 = Math.Round(lastSevenAverages[averageIndex], 2);
                                                 }
                                             }
                                         }
                                     }
-                                    measureRow2.threshold = Math.Round(Convert.ToDouble(array2[0]["DF_StartFinalAngle"]), 2);
+                                    measureRow2.threshold = Math.Round(Convert.ToDouble(psetRows[0]["DF_StartFinalAngle"]), 2);
                                     measureRow2.use_trigger = 0;
                                     measureRow2.result_type = 0;
-                                    measureRow2.coef_conv = Math.Round(Convert.ToDouble(array2[0]["DF_TorqueCorrectionCoefficient"]), 3);
+                                    measureRow2.coef_conv = Math.Round(Convert.ToDouble(psetRows[0]["DF_TorqueCorrectionCoefficient"]), 3);
                                     if (measureRow2.coef_conv == 0.0)
                                     {
                                         measureRow2.coef_conv = 1.0;
                                     }
-                                    if (empty.Substring(empty.Length - 2, 2).Equals("00"))
+                                    if (generalFlagBits.Substring(generalFlagBits.Length - 2, 2).Equals("00"))
                                     {
                                         measureRow2.CCW = Convert.ToInt32(DeltaCartMamagement.DeltaCartRotationDirections.CW);
                                     }
@@ -1652,14 +1652,14 @@ namespace STanalyser.DeltaCart
 				string[] files = Directory.GetFiles(this.GetFtpServerPath(), "B5KRS*.xml", SearchOption.TopDirectoryOnly);
 				for (int i = 0; i < files.Length; i++)
 				{
-					string text = files[i];
-					if (File.ReadAllText(text).Contains("<Test"))
+					string fileName = files[i];
+					if (File.ReadAllText(fileName).Contains("<Test"))
 					{
-						this._importFileList.Add(text);
+						this._importFileList.Add(fileName);
 					}
 					else
 					{
-						this._emptyFileList.Add(text);
+						this._emptyFileList.Add(fileName);
 					}
 				}
 				// Files with no "<Test" text are deleted outright and not copied to the backup
@@ -1668,8 +1668,8 @@ namespace STanalyser.DeltaCart
 				{
 					while (enumerator.MoveNext())
 					{
-						string text2 = enumerator.Current;
-						File.Delete(text2);
+						string emptyFile = enumerator.Current;
+						File.Delete(emptyFile);
 					}
 				}
 				// Created here so the copy in buttonImport_Click has a target.
@@ -1680,14 +1680,14 @@ namespace STanalyser.DeltaCart
 				// Files are parsed in sorted name order, which decides which test ImportPsetList
 				// keeps when an operation name repeats.
 				this._importFileList.Sort();
-				foreach (string current in this._importFileList)
+				foreach (string importFile in this._importFileList)
 				{
 					// A file that fails to parse is dropped from _importFileList, so it stays in
 					// the FTP folder. Tests and routes read from it before the failure remain in
 					// the lists.
-					if (!this.ReadXmlFile(current))
+					if (!this.ReadXmlFile(importFile))
 					{
-						list.Add(current);
+						list.Add(importFile);
 					}
 				}
 				// Removal happens after the loop because the list cannot change while it is being
@@ -2129,66 +2129,66 @@ namespace STanalyser.DeltaCart
 		
 		private void ImportPsetList()
 		{
-			int num = 0;
-			short num2 = 0;
-			short num3 = -1;
-			short num4 = 0;
-			byte b = 0;
-			bool flag = false;
+			int index = 0;
+			short strategyId = 0;
+			short deviceFamilyType = -1;
+			short nextCalibrationDate = 0;
+			byte nextCalibrationRequired = 0;
+			bool routeNameDuplicated = false;
 			string oGeneralFlagString = string.Empty;
-			string empty = string.Empty;
-			string empty2 = string.Empty;
-			string empty3 = string.Empty;
+			string generalFlagBits = string.Empty;
+			string routeName = string.Empty;
+			string validText = string.Empty;
 			DeltaCartMamagement.CycleObject cycleObject = null;
 			DeltaCartMamagement.TestObject testObject = null;
-			Dictionary<string, DeltaCartMamagement.TestObject> dictionary = new Dictionary<string, DeltaCartMamagement.TestObject>();
+			Dictionary<string, DeltaCartMamagement.TestObject> testsByOperation = new Dictionary<string, DeltaCartMamagement.TestObject>();
 			// Walking backwards keeps the last test for each operation name: the one from the
 			// latest file in sorted order, or the later one in the same file. Example: tests A, B,
 			// A' give A → A' and B → B.
-			for (num = this._testList.Count - 1; num >= 0; num--)
+			for (index = this._testList.Count - 1; index >= 0; index--)
 			{
-				if (!dictionary.ContainsKey(this._testList[num].Test.operation))
+				if (!testsByOperation.ContainsKey(this._testList[index].Test.operation))
 				{
-					dictionary.Add(this._testList[num].Test.operation, this._testList[num]);
+					testsByOperation.Add(this._testList[index].Test.operation, this._testList[index]);
 				}
 			}
-			num = 0;
+			index = 0;
 			this.dataGridViewPsets.Rows.Clear();
-			foreach (string current in dictionary.Keys)
+			foreach (string operationName in testsByOperation.Keys)
 			{
 				testObject = new DeltaCartMamagement.TestObject();
 				// Tests without cycles yield no row. The first cycle's torque measure defines the
 				// pset's limits, unit, rotation and first-peak settings.
-				if (dictionary.TryGetValue(current, out testObject) && testObject.Cycles.Count > 0)
+				if (testsByOperation.TryGetValue(operationName, out testObject) && testObject.Cycles.Count > 0)
 				{
 					cycleObject = testObject.Cycles[0];
 					if (cycleObject.Torque.position == Convert.ToInt32(DeltaCartMamagement.DeltaCartCheckTypes.Torque))
 					{
-						DT_PsetRow dT_PsetRow = DataSourceManager.GetCurrentDataSource.DT_Pset.NewDT_PsetRow();
+						DT_PsetRow psetRow = DataSourceManager.GetCurrentDataSource.DT_Pset.NewDT_PsetRow();
 						// This is a placeholder number; SavePset assigns the real one.
-						dT_PsetRow.DF_Number = 0;
-						dT_PsetRow.DF_DeviceFamilyType = Convert.ToByte(DeviceFamilyType.Cart);
-						dT_PsetRow.DF_Name = testObject.Test.operation;
+						psetRow.DF_Number = 0;
+						psetRow.DF_DeviceFamilyType = Convert.ToByte(DeviceFamilyType.Cart);
+						psetRow.DF_Name = testObject.Test.operation;
 						if (testObject.Test.transducer_id > 0)
 						{
-							dT_PsetRow.DF_TransducerSN = testObject.Test.transducer_id.ToString();
-							if (dT_PsetRow.DF_TransducerSN.Length > 12)
+							psetRow.DF_TransducerSN = testObject.Test.transducer_id.ToString();
+							if (psetRow.DF_TransducerSN.Length > 12)
 							{
-								dT_PsetRow.DF_TransducerSN = dT_PsetRow.DF_TransducerSN.Substring(0, 12);
+								psetRow.DF_TransducerSN = psetRow.DF_TransducerSN.Substring(0, 12);
 							}
 						}
 						else
 						{
-							dT_PsetRow.DF_TransducerSN = string.Empty;
+							psetRow.DF_TransducerSN = string.Empty;
 						}
-						dT_PsetRow.DF_BarCode = testObject.Test.tool;
+						psetRow.DF_BarCode = testObject.Test.tool;
 						if (string.IsNullOrEmpty(testObject.Test.tool))
 						{
-							dT_PsetRow.DF_BarCodeRequired = 0;
+							psetRow.DF_BarCodeRequired = 0;
 						}
 						else
 						{
-							dT_PsetRow.DF_BarCodeRequired = 1;
+							psetRow.DF_BarCodeRequired = 1;
 						}
 						oGeneralFlagString = string.Empty;
 						// Both numberings are accepted: 100 to 103 and the base values 0 to 2. An
@@ -2196,150 +2196,150 @@ namespace STanalyser.DeltaCart
 						// column empty.
 						if (testObject.Test.test_type == Convert.ToInt32(DeltaCartMamagement.DeltaCartStategies.PeakWrench) || testObject.Test.test_type == Convert.ToInt32(DeltaCartMamagement.DeltaCartBaseStategies.PeakWrench))
 						{
-							dT_PsetRow.DF_StrategyId = Convert.ToByte(DataCollectorStrategies.PeakWrench);
+							psetRow.DF_StrategyId = Convert.ToByte(DataCollectorStrategies.PeakWrench);
 							oGeneralFlagString = DataCollectorStrategySource.ManageStrategy.GetStrategyDetail((short)Convert.ToByte(DataCollectorStrategies.PeakWrench), Thread.CurrentThread.CurrentUICulture).StrategyName;
 						}
 						else if (testObject.Test.test_type == Convert.ToInt32(DeltaCartMamagement.DeltaCartStategies.PulseTool) || testObject.Test.test_type == Convert.ToInt32(DeltaCartMamagement.DeltaCartBaseStategies.PulseTool))
 						{
-							dT_PsetRow.DF_StrategyId = Convert.ToByte(DataCollectorStrategies.Pulse);
+							psetRow.DF_StrategyId = Convert.ToByte(DataCollectorStrategies.Pulse);
 							oGeneralFlagString = DataCollectorStrategySource.ManageStrategy.GetStrategyDetail((short)Convert.ToByte(DataCollectorStrategies.Pulse), Thread.CurrentThread.CurrentUICulture).StrategyName;
 						}
 						else if (testObject.Test.test_type == Convert.ToInt32(DeltaCartMamagement.DeltaCartStategies.PowerToolOnlyTorque) || testObject.Test.test_type == Convert.ToInt32(DeltaCartMamagement.DeltaCartStategies.PowerToolTorqueAngle) || testObject.Test.test_type == Convert.ToInt32(DeltaCartMamagement.DeltaCartBaseStategies.PowerToolOnlyTorque))
 						{
-							dT_PsetRow.DF_StrategyId = Convert.ToByte(DataCollectorStrategies.AngleThreshold);
+							psetRow.DF_StrategyId = Convert.ToByte(DataCollectorStrategies.AngleThreshold);
 							oGeneralFlagString = DataCollectorStrategySource.ManageStrategy.GetStrategyDetail((short)Convert.ToByte(DataCollectorStrategies.AngleThreshold), Thread.CurrentThread.CurrentUICulture).StrategyName;
 						}
 						// Cart CmCmk (2) maps to local CmCmk (0), and every other value becomes 1.
 						if (testObject.Test.test_type_to_exec == Convert.ToInt32(DeltaCartMamagement.DeltaCartTestTypes.CmCmk))
 						{
-							dT_PsetRow.DF_TestType = Convert.ToByte(DeltaCartMamagement.TestTypes.CmCmk);
+							psetRow.DF_TestType = Convert.ToByte(DeltaCartMamagement.TestTypes.CmCmk);
 						}
 						else
 						{
-							dT_PsetRow.DF_TestType = Convert.ToByte(DeltaCartMamagement.DeltaCartTestTypes.SPC);
+							psetRow.DF_TestType = Convert.ToByte(DeltaCartMamagement.DeltaCartTestTypes.SPC);
 						}
 						// number_of_cycles must fit a byte. Outside 0..255 the conversion throws,
 						// and LoadFileList's catch ends building the grid.
-						dT_PsetRow.DF_BatchSize = Convert.ToByte(testObject.Test.number_of_cycles);
+						psetRow.DF_BatchSize = Convert.ToByte(testObject.Test.number_of_cycles);
 						if (testObject.Test.number_of_cycles > 0)
 						{
-							dT_PsetRow.DF_BatchStep = 1;
+							psetRow.DF_BatchStep = 1;
 						}
 						else
 						{
-							dT_PsetRow.DF_BatchStep = 0;
+							psetRow.DF_BatchStep = 0;
 						}
 						// The 16-character flag is built most significant bit first: ten zeros, a
 						// barcode bit, two mode bits, a transducer bit and two rotation bits.
 						// Example: barcode required, test_type 101, transducer present and CW give
 						// "0000000000" + "1" + "01" + "1" + "00", which is binary 101100 = 44.
-						empty = "0000000000";
-						if (dT_PsetRow.DF_BarCodeRequired > 0)
+						generalFlagBits = "0000000000";
+						if (psetRow.DF_BarCodeRequired > 0)
 						{
-							empty += "1";
+							generalFlagBits += "1";
 						}
 						else
 						{
-							empty += "0";
+							generalFlagBits += "0";
 						}
 						if (testObject.Test.test_type == Convert.ToInt32(DeltaCartMamagement.DeltaCartStategies.PeakWrench) || testObject.Test.test_type == Convert.ToInt32(DeltaCartMamagement.DeltaCartStategies.PulseTool) || testObject.Test.test_type == Convert.ToInt32(DeltaCartMamagement.DeltaCartStategies.PowerToolOnlyTorque) || testObject.Test.test_type == Convert.ToInt32(DeltaCartMamagement.DeltaCartBaseStategies.PeakWrench) || testObject.Test.test_type == Convert.ToInt32(DeltaCartMamagement.DeltaCartBaseStategies.PulseTool) || testObject.Test.test_type == Convert.ToInt32(DeltaCartMamagement.DeltaCartBaseStategies.PowerToolOnlyTorque))
 						{
-							empty += "01";
+							generalFlagBits += "01";
 						}
 						else
 						{
-							empty += "11";
+							generalFlagBits += "11";
 						}
 						if (testObject.Test.transducer_id > 0)
 						{
-							empty += "1";
+							generalFlagBits += "1";
 						}
 						else
 						{
-							empty += "0";
+							generalFlagBits += "0";
 						}
 						// Any ccw value other than 0 becomes rotation bits "01", which export
 						// turns back into -1.
 						if (cycleObject.Torque.ccw == Convert.ToInt32(DeltaCartMamagement.DeltaCartRotationDirections.CW))
 						{
-							empty += "00";
+							generalFlagBits += "00";
 						}
 						else
 						{
-							empty += "01";
+							generalFlagBits += "01";
 						}
-						dT_PsetRow.DF_General_Flag = Convert.ToUInt32(empty, 2);
+						psetRow.DF_General_Flag = Convert.ToUInt32(generalFlagBits, 2);
 						// cNm, mNm, gfcm and unknown ids leave DF_UnitOfMeasure unset here.
 						if (cycleObject.Torque.res_unit_id == Convert.ToInt32(DeltaCartMamagement.DeltaCartUnitOfMeasures.Nm))
 						{
-							dT_PsetRow.DF_UnitOfMeasure = Convert.ToByte(DataCollectorUnitOfMeasurements.Nm);
+							psetRow.DF_UnitOfMeasure = Convert.ToByte(DataCollectorUnitOfMeasurements.Nm);
 						}
 						else if (cycleObject.Torque.res_unit_id == Convert.ToInt32(DeltaCartMamagement.DeltaCartUnitOfMeasures.dNm))
 						{
-							dT_PsetRow.DF_UnitOfMeasure = Convert.ToByte(DataCollectorUnitOfMeasurements.dNm);
+							psetRow.DF_UnitOfMeasure = Convert.ToByte(DataCollectorUnitOfMeasurements.dNm);
 						}
 						else if (cycleObject.Torque.res_unit_id == Convert.ToInt32(DeltaCartMamagement.DeltaCartUnitOfMeasures.Kgfm))
 						{
-							dT_PsetRow.DF_UnitOfMeasure = Convert.ToByte(DataCollectorUnitOfMeasurements.Kgfm);
+							psetRow.DF_UnitOfMeasure = Convert.ToByte(DataCollectorUnitOfMeasurements.Kgfm);
 						}
 						else if (cycleObject.Torque.res_unit_id == Convert.ToInt32(DeltaCartMamagement.DeltaCartUnitOfMeasures.Kgfcm))
 						{
-							dT_PsetRow.DF_UnitOfMeasure = Convert.ToByte(DataCollectorUnitOfMeasurements.Kgfcm);
+							psetRow.DF_UnitOfMeasure = Convert.ToByte(DataCollectorUnitOfMeasurements.Kgfcm);
 						}
 						else if (cycleObject.Torque.res_unit_id == Convert.ToInt32(DeltaCartMamagement.DeltaCartUnitOfMeasures.Kpm))
 						{
-							dT_PsetRow.DF_UnitOfMeasure = Convert.ToByte(DataCollectorUnitOfMeasurements.Kpm);
+							psetRow.DF_UnitOfMeasure = Convert.ToByte(DataCollectorUnitOfMeasurements.Kpm);
 						}
 						else if (cycleObject.Torque.res_unit_id == Convert.ToInt32(DeltaCartMamagement.DeltaCartUnitOfMeasures.Ozfin))
 						{
-							dT_PsetRow.DF_UnitOfMeasure = Convert.ToByte(DataCollectorUnitOfMeasurements.OzfIn);
+							psetRow.DF_UnitOfMeasure = Convert.ToByte(DataCollectorUnitOfMeasurements.OzfIn);
 						}
 						else if (cycleObject.Torque.res_unit_id == Convert.ToInt32(DeltaCartMamagement.DeltaCartUnitOfMeasures.Ozfft))
 						{
-							dT_PsetRow.DF_UnitOfMeasure = Convert.ToByte(DataCollectorUnitOfMeasurements.OzfFt);
+							psetRow.DF_UnitOfMeasure = Convert.ToByte(DataCollectorUnitOfMeasurements.OzfFt);
 						}
 						else if (cycleObject.Torque.res_unit_id == Convert.ToInt32(DeltaCartMamagement.DeltaCartUnitOfMeasures.Lbfin))
 						{
-							dT_PsetRow.DF_UnitOfMeasure = Convert.ToByte(DataCollectorUnitOfMeasurements.LbfIn);
+							psetRow.DF_UnitOfMeasure = Convert.ToByte(DataCollectorUnitOfMeasurements.LbfIn);
 						}
 						else if (cycleObject.Torque.res_unit_id == Convert.ToInt32(DeltaCartMamagement.DeltaCartUnitOfMeasures.Lbfft))
 						{
-							dT_PsetRow.DF_UnitOfMeasure = Convert.ToByte(DataCollectorUnitOfMeasurements.LbfFt);
+							psetRow.DF_UnitOfMeasure = Convert.ToByte(DataCollectorUnitOfMeasurements.LbfFt);
 						}
-						dT_PsetRow.DF_TorqueCorrectionCoefficient = cycleObject.Torque.coef_conv;
-						dT_PsetRow.DF_Min_Torque = cycleObject.Torque.res_min;
-						dT_PsetRow.DF_Target_Torque = cycleObject.Torque.res_nom;
-						dT_PsetRow.DF_Max_Torque = cycleObject.Torque.res_max;
+						psetRow.DF_TorqueCorrectionCoefficient = cycleObject.Torque.coef_conv;
+						psetRow.DF_Min_Torque = cycleObject.Torque.res_min;
+						psetRow.DF_Target_Torque = cycleObject.Torque.res_nom;
+						psetRow.DF_Max_Torque = cycleObject.Torque.res_max;
 						// Convert.ToInt16 rounds to the nearest integer with halves going to even,
 						// so 44.5 gives 44 and 45.5 gives 46.
 						if (cycleObject.Angle.position == Convert.ToInt32(DeltaCartMamagement.DeltaCartCheckTypes.Angle))
 						{
-							dT_PsetRow.DF_Min_Angle = Convert.ToInt16(cycleObject.Angle.res_min);
-							dT_PsetRow.DF_Max_Angle = Convert.ToInt16(cycleObject.Angle.res_max);
+							psetRow.DF_Min_Angle = Convert.ToInt16(cycleObject.Angle.res_min);
+							psetRow.DF_Max_Angle = Convert.ToInt16(cycleObject.Angle.res_max);
 						}
-						dT_PsetRow.DF_FCut = Convert.ToByte(cycleObject.Torque.use_first_peak);
-						dT_PsetRow.DF_IThr = Convert.ToByte(cycleObject.Torque.first_peak_perc);
-						dT_PsetRow.DF_IIThr = Convert.ToByte(cycleObject.Torque.first_peak_perc_desc);
+						psetRow.DF_FCut = Convert.ToByte(cycleObject.Torque.use_first_peak);
+						psetRow.DF_IThr = Convert.ToByte(cycleObject.Torque.first_peak_perc);
+						psetRow.DF_IIThr = Convert.ToByte(cycleObject.Torque.first_peak_perc_desc);
 						// When the files contain no routes, the column shows the localized
-						// undefined label and flag stays false.
+						// undefined label and routeNameDuplicated stays false.
 						if (this._routeList.Count > 0)
 						{
-							empty2 = this.GetRouteName(testObject.Test.operation, out flag);
+							routeName = this.GetRouteName(testObject.Test.operation, out routeNameDuplicated);
 						}
 						else
 						{
-							empty2 = Utilities.GetLocalizedStringResource("IDS_RESULT_LABEL_UNDEFINED");
+							routeName = Utilities.GetLocalizedStringResource("IDS_RESULT_LABEL_UNDEFINED");
 						}
 						// A pset with this name already exists. Its calibration fields are copied
 						// over so an update keeps them, and the first out value is compared with
 						// the Cart family.
-						if (DatabaseManager.Instance.DataSet.DT_Pset_Select(testObject.Test.operation, out num3, out b, out num4, out num2) > 0)
+						if (DatabaseManager.Instance.DataSet.DT_Pset_Select(testObject.Test.operation, out deviceFamilyType, out nextCalibrationRequired, out nextCalibrationDate, out strategyId) > 0)
 						{
-							dT_PsetRow.DF_NextCalibrationRequired = b;
-							dT_PsetRow.DF_NextCalibrationDate = num4;
+							psetRow.DF_NextCalibrationRequired = nextCalibrationRequired;
+							psetRow.DF_NextCalibrationDate = nextCalibrationDate;
 							// The name belongs to another device family, so the row is shown as
 							// Duplicated, unchecked and read-only, and cannot be imported.
-							if (num3 != Convert.ToInt16(DeviceFamilyType.Cart))
+							if (deviceFamilyType != Convert.ToInt16(DeviceFamilyType.Cart))
 							{
 								this.dataGridViewPsets.Rows.Add(new object[]
 								{
@@ -2347,15 +2347,15 @@ namespace STanalyser.DeltaCart
 									CheckState.Unchecked,
 									testObject.Test.operation,
 									oGeneralFlagString,
-									empty2
+									routeName
 								});
-								// num counts added rows only, so Rows[num] is always the row just
+								// index counts added rows only, so Rows[index] is always the row just
 								// added.
-								this.dataGridViewPsets.Rows[num].Cells[Convert.ToInt32(DeltaCartMamagement.PsetColumnIndex.Id)].Tag = Convert.ToInt32(DeltaCartMamagement.ImageIndex.Duplicated);
-								this.dataGridViewPsets.Rows[num].Cells[Convert.ToInt32(DeltaCartMamagement.PsetColumnIndex.Selection)].ReadOnly = true;
-								this.dataGridViewPsets.Rows[num].Cells[Convert.ToInt32(DeltaCartMamagement.PsetColumnIndex.Selection)].Style.BackColor = Color.LightGray;
-								this.dataGridViewPsets.Rows[num].Cells[Convert.ToInt32(DeltaCartMamagement.PsetColumnIndex.Name)].Style.BackColor = Color.Orange;
-								this.dataGridViewPsets.Rows[num].Cells[Convert.ToInt32(DeltaCartMamagement.PsetColumnIndex.Name)].ToolTipText = Utilities.GetLocalizedStringResource("IDS_ERROR_PSET_NAME_DUPLICATED");
+								this.dataGridViewPsets.Rows[index].Cells[Convert.ToInt32(DeltaCartMamagement.PsetColumnIndex.Id)].Tag = Convert.ToInt32(DeltaCartMamagement.ImageIndex.Duplicated);
+								this.dataGridViewPsets.Rows[index].Cells[Convert.ToInt32(DeltaCartMamagement.PsetColumnIndex.Selection)].ReadOnly = true;
+								this.dataGridViewPsets.Rows[index].Cells[Convert.ToInt32(DeltaCartMamagement.PsetColumnIndex.Selection)].Style.BackColor = Color.LightGray;
+								this.dataGridViewPsets.Rows[index].Cells[Convert.ToInt32(DeltaCartMamagement.PsetColumnIndex.Name)].Style.BackColor = Color.Orange;
+								this.dataGridViewPsets.Rows[index].Cells[Convert.ToInt32(DeltaCartMamagement.PsetColumnIndex.Name)].ToolTipText = Utilities.GetLocalizedStringResource("IDS_ERROR_PSET_NAME_DUPLICATED");
 							}
 							else
 							{
@@ -2365,12 +2365,12 @@ namespace STanalyser.DeltaCart
 									CheckState.Checked,
 									testObject.Test.operation,
 									oGeneralFlagString,
-									empty2
+									routeName
 								});
-								this.dataGridViewPsets.Rows[num].Cells[Convert.ToInt32(DeltaCartMamagement.PsetColumnIndex.Id)].Tag = Convert.ToInt32(DeltaCartMamagement.ImageIndex.Update);
+								this.dataGridViewPsets.Rows[index].Cells[Convert.ToInt32(DeltaCartMamagement.PsetColumnIndex.Id)].Tag = Convert.ToInt32(DeltaCartMamagement.ImageIndex.Update);
 							}
 						}
-						else if (!Utilities.IsValidXmlInputText(testObject.Test.operation, out empty3, false) || string.IsNullOrEmpty(testObject.Test.operation))
+						else if (!Utilities.IsValidXmlInputText(testObject.Test.operation, out validText, false) || string.IsNullOrEmpty(testObject.Test.operation))
 						{
 							this.dataGridViewPsets.Rows.Add(new object[]
 							{
@@ -2378,13 +2378,13 @@ namespace STanalyser.DeltaCart
 								CheckState.Unchecked,
 								testObject.Test.operation,
 								oGeneralFlagString,
-								empty2
+								routeName
 							});
-							this.dataGridViewPsets.Rows[num].Cells[Convert.ToInt32(DeltaCartMamagement.PsetColumnIndex.Selection)].ReadOnly = true;
-							this.dataGridViewPsets.Rows[num].Cells[Convert.ToInt32(DeltaCartMamagement.PsetColumnIndex.Selection)].Style.BackColor = Color.LightGray;
-							this.dataGridViewPsets.Rows[num].Cells[Convert.ToInt32(DeltaCartMamagement.PsetColumnIndex.Id)].Tag = Convert.ToInt32(DeltaCartMamagement.ImageIndex.File);
-							this.dataGridViewPsets.Rows[num].Cells[Convert.ToInt32(DeltaCartMamagement.PsetColumnIndex.Name)].Style.BackColor = Color.Red;
-							this.dataGridViewPsets.Rows[num].Cells[Convert.ToInt32(DeltaCartMamagement.PsetColumnIndex.Name)].ToolTipText = Utilities.GetLocalizedStringResource("IDS_ERROR_PSET_NAME_SYNTAX");
+							this.dataGridViewPsets.Rows[index].Cells[Convert.ToInt32(DeltaCartMamagement.PsetColumnIndex.Selection)].ReadOnly = true;
+							this.dataGridViewPsets.Rows[index].Cells[Convert.ToInt32(DeltaCartMamagement.PsetColumnIndex.Selection)].Style.BackColor = Color.LightGray;
+							this.dataGridViewPsets.Rows[index].Cells[Convert.ToInt32(DeltaCartMamagement.PsetColumnIndex.Id)].Tag = Convert.ToInt32(DeltaCartMamagement.ImageIndex.File);
+							this.dataGridViewPsets.Rows[index].Cells[Convert.ToInt32(DeltaCartMamagement.PsetColumnIndex.Name)].Style.BackColor = Color.Red;
+							this.dataGridViewPsets.Rows[index].Cells[Convert.ToInt32(DeltaCartMamagement.PsetColumnIndex.Name)].ToolTipText = Utilities.GetLocalizedStringResource("IDS_ERROR_PSET_NAME_SYNTAX");
 						}
 						else
 						{
@@ -2394,29 +2394,29 @@ namespace STanalyser.DeltaCart
 								CheckState.Checked,
 								testObject.Test.operation,
 								oGeneralFlagString,
-								empty2
+								routeName
 							});
-							this.dataGridViewPsets.Rows[num].Cells[Convert.ToInt32(DeltaCartMamagement.PsetColumnIndex.Id)].Tag = Convert.ToInt32(DeltaCartMamagement.ImageIndex.Add);
+							this.dataGridViewPsets.Rows[index].Cells[Convert.ToInt32(DeltaCartMamagement.PsetColumnIndex.Id)].Tag = Convert.ToInt32(DeltaCartMamagement.ImageIndex.Add);
 						}
 						// The row Tag carries the prepared pset row for SavePset, and the Id cell
 						// Tag carries the action.
-						this.dataGridViewPsets.Rows[num].Tag = dT_PsetRow;
+						this.dataGridViewPsets.Rows[index].Tag = psetRow;
 						// Route name problems are only flagged in colour: orange when a non-cart
 						// campaign holds the name, red when the name is empty or fails the XML
 						// check.
-						if (flag)
+						if (routeNameDuplicated)
 						{
-							this.dataGridViewPsets.Rows[num].Cells[Convert.ToInt32(DeltaCartMamagement.PsetColumnIndex.Campaign)].Style.BackColor = Color.Orange;
-							this.dataGridViewPsets.Rows[num].Cells[Convert.ToInt32(DeltaCartMamagement.PsetColumnIndex.Campaign)].ToolTipText = Utilities.GetLocalizedStringResource("IDS_ERROR_CAMPAIGN_NAME_DUPLICATED");
+							this.dataGridViewPsets.Rows[index].Cells[Convert.ToInt32(DeltaCartMamagement.PsetColumnIndex.Campaign)].Style.BackColor = Color.Orange;
+							this.dataGridViewPsets.Rows[index].Cells[Convert.ToInt32(DeltaCartMamagement.PsetColumnIndex.Campaign)].ToolTipText = Utilities.GetLocalizedStringResource("IDS_ERROR_CAMPAIGN_NAME_DUPLICATED");
 						}
-						else if (!Utilities.IsValidXmlInputText(empty2, out empty3, false) || string.IsNullOrEmpty(empty2))
+						else if (!Utilities.IsValidXmlInputText(routeName, out validText, false) || string.IsNullOrEmpty(routeName))
 						{
-							this.dataGridViewPsets.Rows[num].Cells[Convert.ToInt32(DeltaCartMamagement.PsetColumnIndex.Campaign)].Style.BackColor = Color.Red;
-							this.dataGridViewPsets.Rows[num].Cells[Convert.ToInt32(DeltaCartMamagement.PsetColumnIndex.Campaign)].ToolTipText = Utilities.GetLocalizedStringResource("IDS_ERROR_CAMPAIGN_NAME_SYNTAX");
+							this.dataGridViewPsets.Rows[index].Cells[Convert.ToInt32(DeltaCartMamagement.PsetColumnIndex.Campaign)].Style.BackColor = Color.Red;
+							this.dataGridViewPsets.Rows[index].Cells[Convert.ToInt32(DeltaCartMamagement.PsetColumnIndex.Campaign)].ToolTipText = Utilities.GetLocalizedStringResource("IDS_ERROR_CAMPAIGN_NAME_SYNTAX");
 						}
-						this.dataGridViewPsets.Rows[num].Cells[Convert.ToInt32(DeltaCartMamagement.PsetColumnIndex.Campaign)].Tag = 0;
-						this.dataGridViewPsets.Rows[num].Cells[Convert.ToInt32(DeltaCartMamagement.PsetColumnIndex.Campaign)].ReadOnly = true;
-						num++;
+						this.dataGridViewPsets.Rows[index].Cells[Convert.ToInt32(DeltaCartMamagement.PsetColumnIndex.Campaign)].Tag = 0;
+						this.dataGridViewPsets.Rows[index].Cells[Convert.ToInt32(DeltaCartMamagement.PsetColumnIndex.Campaign)].ReadOnly = true;
+						index++;
 					}
 				}
 			}
@@ -2428,34 +2428,34 @@ namespace STanalyser.DeltaCart
 		
 		private int GetSelectedPsetCount()
 		{
-			int num = 0;
-			int num2 = 0;
-			for (num = 0; num < this.dataGridViewPsets.RowCount; num++)
+			int index = 0;
+			int selectedCount = 0;
+			for (index = 0; index < this.dataGridViewPsets.RowCount; index++)
 			{
-				if (Convert.ToBoolean(this.dataGridViewPsets.Rows[num].Cells[Convert.ToInt32(DeltaCartMamagement.PsetColumnIndex.Selection)].Value))
+				if (Convert.ToBoolean(this.dataGridViewPsets.Rows[index].Cells[Convert.ToInt32(DeltaCartMamagement.PsetColumnIndex.Selection)].Value))
 				{
-					num2++;
+					selectedCount++;
 				}
 			}
-			return num2;
+			return selectedCount;
 		}
 		
 		private void SelectAllPsets(object sender, EventArgs e)
 		{
-			int num = 0;
-			int num2 = Convert.ToInt32(DeltaCartMamagement.ImageIndex.None);
+			int index = 0;
+			int rowAction = Convert.ToInt32(DeltaCartMamagement.ImageIndex.None);
 			Application.UseWaitCursor = true;
 			this.tabControl.Cursor = Cursors.WaitCursor;
 			// EndEdit commits a checkbox still being edited, so it does not overwrite the values
 			// the loop sets.
 			this.dataGridViewPsets.EndEdit();
-			for (num = 0; num < this.dataGridViewPsets.RowCount; num++)
+			for (index = 0; index < this.dataGridViewPsets.RowCount; index++)
 			{
-				num2 = Convert.ToInt32(this.dataGridViewPsets.Rows[num].Cells[Convert.ToInt32(DeltaCartMamagement.PsetColumnIndex.Id)].Tag);
+				rowAction = Convert.ToInt32(this.dataGridViewPsets.Rows[index].Cells[Convert.ToInt32(DeltaCartMamagement.PsetColumnIndex.Id)].Tag);
 				// Only Add and Update rows change; Duplicated and File rows stay unchecked.
-				if (num2 == Convert.ToInt32(DeltaCartMamagement.ImageIndex.Add) || num2 == Convert.ToInt32(DeltaCartMamagement.ImageIndex.Update))
+				if (rowAction == Convert.ToInt32(DeltaCartMamagement.ImageIndex.Add) || rowAction == Convert.ToInt32(DeltaCartMamagement.ImageIndex.Update))
 				{
-					this.dataGridViewPsets.Rows[num].Cells[Convert.ToInt32(DeltaCartMamagement.PsetColumnIndex.Selection)].Value = true;
+					this.dataGridViewPsets.Rows[index].Cells[Convert.ToInt32(DeltaCartMamagement.PsetColumnIndex.Selection)].Value = true;
 				}
 			}
 			this.tabControl.Cursor = Cursors.Default;
@@ -2464,17 +2464,17 @@ namespace STanalyser.DeltaCart
 		
 		private void UnselectAllPsets(object sender, EventArgs e)
 		{
-			int num = 0;
-			int num2 = Convert.ToInt32(DeltaCartMamagement.ImageIndex.None);
+			int index = 0;
+			int rowAction = Convert.ToInt32(DeltaCartMamagement.ImageIndex.None);
 			Application.UseWaitCursor = true;
 			this.tabControl.Cursor = Cursors.WaitCursor;
 			this.dataGridViewPsets.EndEdit();
-			for (num = 0; num < this.dataGridViewPsets.RowCount; num++)
+			for (index = 0; index < this.dataGridViewPsets.RowCount; index++)
 			{
-				num2 = Convert.ToInt32(this.dataGridViewPsets.Rows[num].Cells[Convert.ToInt32(DeltaCartMamagement.PsetColumnIndex.Id)].Tag);
-				if (num2 == Convert.ToInt32(DeltaCartMamagement.ImageIndex.Add) || num2 == Convert.ToInt32(DeltaCartMamagement.ImageIndex.Update))
+				rowAction = Convert.ToInt32(this.dataGridViewPsets.Rows[index].Cells[Convert.ToInt32(DeltaCartMamagement.PsetColumnIndex.Id)].Tag);
+				if (rowAction == Convert.ToInt32(DeltaCartMamagement.ImageIndex.Add) || rowAction == Convert.ToInt32(DeltaCartMamagement.ImageIndex.Update))
 				{
-					this.dataGridViewPsets.Rows[num].Cells[Convert.ToInt32(DeltaCartMamagement.PsetColumnIndex.Selection)].Value = false;
+					this.dataGridViewPsets.Rows[index].Cells[Convert.ToInt32(DeltaCartMamagement.PsetColumnIndex.Selection)].Value = false;
 				}
 			}
 			this.tabControl.Cursor = Cursors.Default;
@@ -2483,21 +2483,21 @@ namespace STanalyser.DeltaCart
 		
 		private bool SavePset(DT_PsetRow pset, int actionType)
 		{
-			int num = 0;
+			int candidateNumber = 0;
 			bool result = true;
-			short num2 = 0;
-			short num3 = 0;
-			short num4 = 0;
-			short num5 = 0;
-			byte b = 0;
+			short strategyId = 0;
+			short psetNumber = 0;
+			short deviceFamilyType = 0;
+			short nextCalibrationDate = 0;
+			byte nextCalibrationRequired = 0;
 			// Update reads the number by name again at save time. If the pset is gone, nothing is
 			// written and true is still returned.
 			if (actionType == Convert.ToInt32(DeltaCartMamagement.ImageIndex.Update))
 			{
-				num3 = DatabaseManager.Instance.DataSet.DT_Pset_Select(pset.DF_Name, out num4, out b, out num5, out num2);
-				if (num3 > 0)
+				psetNumber = DatabaseManager.Instance.DataSet.DT_Pset_Select(pset.DF_Name, out deviceFamilyType, out nextCalibrationRequired, out nextCalibrationDate, out strategyId);
+				if (psetNumber > 0)
 				{
-					pset.DF_Number = num3;
+					pset.DF_Number = psetNumber;
 					DatabaseManager.Instance.DataSet.DT_Pset_Update(pset);
 				}
 			}
@@ -2506,22 +2506,22 @@ namespace STanalyser.DeltaCart
 				DataTable dataTable = DatabaseManager.Instance.DataSet.DT_Pset_Fill();
 				// This finds the first free number from 1 to MaxPSetCountDb - 1, fetching the
 				// table on each call.
-				for (num = 1; num < Settings.Default.MaxPSetCountDb; num++)
+				for (candidateNumber = 1; candidateNumber < Settings.Default.MaxPSetCountDb; candidateNumber++)
 				{
-					if (dataTable.Select("DF_Number = " + num.ToString(), "DF_Number").Length == 0)
+					if (dataTable.Select("DF_Number = " + candidateNumber.ToString(), "DF_Number").Length == 0)
 					{
-						num3 = Convert.ToInt16(num);
+						psetNumber = Convert.ToInt16(candidateNumber);
 						break;
 					}
 				}
 				// 0 means every number is taken.
-				if (num3 == 0)
+				if (psetNumber == 0)
 				{
 					result = false;
 				}
 				else
 				{
-					pset.DF_Number = num3;
+					pset.DF_Number = psetNumber;
 					DatabaseManager.Instance.DataSet.DT_Pset_Insert(pset);
 				}
 			}
@@ -2530,53 +2530,53 @@ namespace STanalyser.DeltaCart
 		
 		private CampaignStatus SaveRoute(DeltaCartMamagement.RouteObject routeObject, out bool saved)
 		{
-			int num = 0;
-			short num2 = 0;
-			string empty = string.Empty;
+			int index = 0;
+			short campaignId = 0;
+			string validName = string.Empty;
 			CampaignStatus result = CampaignStatus.Undefined;
 			// saved starts true, so a route with an invalid or empty name writes nothing and comes
 			// back as saved with status Undefined.
 			saved = true;
-			if (Utilities.IsValidXmlInputText(routeObject.RouteName, out empty, false) && !string.IsNullOrEmpty(routeObject.RouteName))
+			if (Utilities.IsValidXmlInputText(routeObject.RouteName, out validName, false) && !string.IsNullOrEmpty(routeObject.RouteName))
 			{
-				DataTable dataTable = DatabaseManager.Instance.DataSet.DT_Campaign_Fill();
+				DataTable campaignTable = DatabaseManager.Instance.DataSet.DT_Campaign_Fill();
 				// 0 means no campaign has that name.
-				num2 = DatabaseManager.Instance.DataSet.DT_Campaign_Select(routeObject.RouteName);
-				if (num2 == 0)
+				campaignId = DatabaseManager.Instance.DataSet.DT_Campaign_Select(routeObject.RouteName);
+				if (campaignId == 0)
 				{
 					result = CampaignStatus.New;
 					// This finds the first free id from 1 to MaxCampaignCountDb - 1.
-					for (num = 1; num < Settings.Default.MaxCampaignCountDb; num++)
+					for (index = 1; index < Settings.Default.MaxCampaignCountDb; index++)
 					{
-						if (dataTable.Select("DF_CampaignId = " + num.ToString(), "DF_CampaignId").Length == 0)
+						if (campaignTable.Select("DF_CampaignId = " + index.ToString(), "DF_CampaignId").Length == 0)
 						{
-							num2 = Convert.ToInt16(num);
+							campaignId = Convert.ToInt16(index);
 							break;
 						}
 					}
-					if (num2 == 0)
+					if (campaignId == 0)
 					{
 						saved = false;
 					}
 					else
 					{
-						DataRow dataRow = dataTable.NewRow();
-						dataRow["DF_CampaignId"] = num2;
-						dataRow["DF_Name"] = routeObject.RouteName;
+						DataRow campaignRow = campaignTable.NewRow();
+						campaignRow["DF_CampaignId"] = campaignId;
+						campaignRow["DF_Name"] = routeObject.RouteName;
 						// The route is created as a Cart route, so ExportCampaignList lists it
 						// once it has pset links.
-						dataRow["DF_Description"] = "DELTA CART";
-						dataRow["DF_DeviceFamilyType"] = Convert.ToByte(DeviceFamilyType.Cart);
-						DatabaseManager.Instance.DataSet.DT_Campaign_Insert(dataRow);
+						campaignRow["DF_Description"] = "DELTA CART";
+						campaignRow["DF_DeviceFamilyType"] = Convert.ToByte(DeviceFamilyType.Cart);
+						DatabaseManager.Instance.DataSet.DT_Campaign_Insert(campaignRow);
 					}
 				}
 				else
 				{
 					result = CampaignStatus.Existent;
-					DataRow[] array = dataTable.Select("DF_CampaignId = " + num2.ToString(), "DF_CampaignId");
+					DataRow[] campaignRows = campaignTable.Select("DF_CampaignId = " + campaignId.ToString(), "DF_CampaignId");
 					// An id whose row belongs to another device family marks the name as
 					// Duplicated, and that campaign is left untouched.
-					if (array.Length != 0 && Convert.ToByte(array[0]["DF_DeviceFamilyType"]) != Convert.ToByte(DeviceFamilyType.Cart))
+					if (campaignRows.Length != 0 && Convert.ToByte(campaignRows[0]["DF_DeviceFamilyType"]) != Convert.ToByte(DeviceFamilyType.Cart))
 					{
 						result = CampaignStatus.Duplicated;
 						saved = false;
@@ -2586,25 +2586,25 @@ namespace STanalyser.DeltaCart
 				{
 					// The links of an existing route are rebuilt from the file: all are deleted,
 					// then added again in file order.
-					DatabaseManager.Instance.DataSet.DT_PsetCampaign_DeleteByCampaign(num2);
-					DataTable dataTable2 = DatabaseManager.Instance.DataSet.DT_Pset_Fill();
-					for (num = 0; num < routeObject.PsetList.Count; num++)
+					DatabaseManager.Instance.DataSet.DT_PsetCampaign_DeleteByCampaign(campaignId);
+					DataTable psetTable = DatabaseManager.Instance.DataSet.DT_Pset_Fill();
+					for (index = 0; index < routeObject.PsetList.Count; index++)
 					{
 						// Single quotes are doubled for DataTable filter syntax, so Nut'5 becomes
 						// 'Nut''5'.
-						DataRow[] array2 = dataTable2.Select("DF_Name = '" + routeObject.PsetList[num].Replace("'", "''") + "'", "DF_Number");
-						if (array2.Length != 0 && Convert.ToByte(array2[0]["DF_DeviceFamilyType"]) == Convert.ToByte(DeviceFamilyType.Cart))
+						DataRow[] psetRows = psetTable.Select("DF_Name = '" + routeObject.PsetList[index].Replace("'", "''") + "'", "DF_Number");
+						if (psetRows.Length != 0 && Convert.ToByte(psetRows[0]["DF_DeviceFamilyType"]) == Convert.ToByte(DeviceFamilyType.Cart))
 						{
 							// Removing the pset's links to every campaign first keeps each pset in
 							// one route, the same rule CheckSamePset enforces on export.
-							DatabaseManager.Instance.DataSet.DT_PsetCampaign_DeleteByPset(Convert.ToInt16(array2[0]["DF_Number"]));
-							DataRow dataRow2 = new DT_PsetCampaignDataTable().NewDT_PsetCampaignRow();
-							dataRow2["DF_CampaignId"] = num2;
-							dataRow2["DF_Number"] = Convert.ToInt16(array2[0]["DF_Number"]);
+							DatabaseManager.Instance.DataSet.DT_PsetCampaign_DeleteByPset(Convert.ToInt16(psetRows[0]["DF_Number"]));
+							DataRow psetCampaignRow = new DT_PsetCampaignDataTable().NewDT_PsetCampaignRow();
+							psetCampaignRow["DF_CampaignId"] = campaignId;
+							psetCampaignRow["DF_Number"] = Convert.ToInt16(psetRows[0]["DF_Number"]);
 							// SequenceOrder is the name's position in the file list, so skipped
 							// names leave gaps. Example: [A, missing, B] gives A = 1 and B = 3.
-							dataRow2["DF_SequenceOrder"] = Convert.ToInt16(num + 1);
-							DatabaseManager.Instance.DataSet.DT_PsetCampaign_Insert(dataRow2);
+							psetCampaignRow["DF_SequenceOrder"] = Convert.ToInt16(index + 1);
+							DatabaseManager.Instance.DataSet.DT_PsetCampaign_Insert(psetCampaignRow);
 						}
 					}
 				}
@@ -2614,12 +2614,12 @@ namespace STanalyser.DeltaCart
 		
 		private bool SaveTest(TestObject testObject)
 		{
-			int num = 0;
-			int num2 = 0;
-			int num3 = 0;
+			int cycleIndex = 0;
+			int candidateId = 0;
+			int resultId = 0;
 			bool result = true;
-			byte b = Convert.ToByte(DeltaCartMamagement.ResultStatus.OK);
-			for (num = 0; num < testObject.Cycles.Count; num++)
+			byte batchStatus = Convert.ToByte(DeltaCartMamagement.ResultStatus.OK);
+			for (cycleIndex = 0; cycleIndex < testObject.Cycles.Count; cycleIndex++)
 			{
 				// Tests with a blank operation store nothing and still count as saved.
 				if (!string.IsNullOrEmpty(testObject.Test.operation.Trim()))
@@ -2627,30 +2627,30 @@ namespace STanalyser.DeltaCart
 					// A non-zero return skips the cycle. A cycle matching an existing result on
 					// operation, tool, source, torque value and time is therefore not stored
 					// twice.
-					num3 = DatabaseManager.Instance.DataSet.DT_Results_Select(testObject.Test.operation, testObject.Test.tool, -1, testObject.Header.source, testObject.Cycles[num].Torque.res_value, testObject.Cycles[num].Cycle.res_date_time, false);
-					if (num3 == 0)
+					resultId = DatabaseManager.Instance.DataSet.DT_Results_Select(testObject.Test.operation, testObject.Test.tool, -1, testObject.Header.source, testObject.Cycles[cycleIndex].Torque.res_value, testObject.Cycles[cycleIndex].Cycle.res_date_time, false);
+					if (resultId == 0)
 					{
 						DataTable dataTable = DatabaseManager.Instance.DataSet.DT_Results_Fill();
 						// This finds the first free ResultID from 1 to MaxResultsCountDb - 1,
 						// fetching the table again for every cycle.
-						for (num2 = 1; num2 < Settings.Default.MaxResultsCountDb; num2++)
+						for (candidateId = 1; candidateId < Settings.Default.MaxResultsCountDb; candidateId++)
 						{
-							if (dataTable.Select("ResultID = " + num2.ToString(), "ResultID").Length == 0)
+							if (dataTable.Select("ResultID = " + candidateId.ToString(), "ResultID").Length == 0)
 							{
-								num3 = Convert.ToInt32(num2);
+								resultId = Convert.ToInt32(candidateId);
 								break;
 							}
 						}
 						// Cycles inserted before this point stay in the database, and the caller
 						// stops the remaining tests.
-						if (num3 == 0)
+						if (resultId == 0)
 						{
 							result = false;
 							break;
 						}
 						SingleResultDataCollectorRow singleResultDataCollectorRow = DataSourceManager.GetCurrentResultsDataSource.SingleResultDataCollector.NewSingleResultDataCollectorRow();
-						singleResultDataCollectorRow.ResultID = num3;
-						singleResultDataCollectorRow.DateTimeResult = testObject.Cycles[num].Cycle.res_date_time;
+						singleResultDataCollectorRow.ResultID = resultId;
+						singleResultDataCollectorRow.DateTimeResult = testObject.Cycles[cycleIndex].Cycle.res_date_time;
 						singleResultDataCollectorRow.CycleStart = 0.0;
 						singleResultDataCollectorRow.StartFinalAngle = 0.0;
 						singleResultDataCollectorRow.FinalTorqueMin = 0.0;
@@ -2658,16 +2658,16 @@ namespace STanalyser.DeltaCart
 						singleResultDataCollectorRow.FinalTorqueMax = 0.0;
 						singleResultDataCollectorRow.TorqueResult = 0.0;
 						singleResultDataCollectorRow.TorqueStatus = Convert.ToByte(DeltaCartMamagement.ResultStatus.OK);
-						if (testObject.Cycles[num].Torque.position == Convert.ToInt32(DeltaCartMamagement.DeltaCartCheckTypes.Torque))
+						if (testObject.Cycles[cycleIndex].Torque.position == Convert.ToInt32(DeltaCartMamagement.DeltaCartCheckTypes.Torque))
 						{
 							// A value equal to the maximum counts as HIGH, and one equal to the
 							// minimum as OK. Example: with limits 10 and 12, 12.0 is HIGH and 10.0
 							// is OK.
-							if (testObject.Cycles[num].Torque.res_value < testObject.Cycles[num].Torque.res_min)
+							if (testObject.Cycles[cycleIndex].Torque.res_value < testObject.Cycles[cycleIndex].Torque.res_min)
 							{
 								singleResultDataCollectorRow.TorqueStatus = Convert.ToByte(DeltaCartMamagement.ResultStatus.LOW);
 							}
-							else if (testObject.Cycles[num].Torque.res_value >= testObject.Cycles[num].Torque.res_max)
+							else if (testObject.Cycles[cycleIndex].Torque.res_value >= testObject.Cycles[cycleIndex].Torque.res_max)
 							{
 								singleResultDataCollectorRow.TorqueStatus = Convert.ToByte(DeltaCartMamagement.ResultStatus.HIGH);
 							}
@@ -2678,24 +2678,24 @@ namespace STanalyser.DeltaCart
 							// Statuses are summed over the inserted cycles of this test. OK is 0,
 							// so the sum stays 0 only when every check passed. Example: one LOW
 							// (2) and one HIGH (3) give 5.
-							b += singleResultDataCollectorRow.TorqueStatus;
-							singleResultDataCollectorRow.FinalTorqueMin = testObject.Cycles[num].Torque.res_min;
-							singleResultDataCollectorRow.FinalTorqueTarget = testObject.Cycles[num].Torque.res_nom;
-							singleResultDataCollectorRow.FinalTorqueMax = testObject.Cycles[num].Torque.res_max;
-							singleResultDataCollectorRow.TorqueResult = testObject.Cycles[num].Torque.res_value;
+							batchStatus += singleResultDataCollectorRow.TorqueStatus;
+							singleResultDataCollectorRow.FinalTorqueMin = testObject.Cycles[cycleIndex].Torque.res_min;
+							singleResultDataCollectorRow.FinalTorqueTarget = testObject.Cycles[cycleIndex].Torque.res_nom;
+							singleResultDataCollectorRow.FinalTorqueMax = testObject.Cycles[cycleIndex].Torque.res_max;
+							singleResultDataCollectorRow.TorqueResult = testObject.Cycles[cycleIndex].Torque.res_value;
 						}
 						singleResultDataCollectorRow.FinalAngleMin = 0.0;
 						singleResultDataCollectorRow.FinalTargetAngle = 0.0;
 						singleResultDataCollectorRow.FinalAngleMax = 0.0;
 						singleResultDataCollectorRow.AngleResult = 0.0;
 						singleResultDataCollectorRow.AngleStatus = Convert.ToByte(DeltaCartMamagement.ResultStatus.OK);
-						if (testObject.Cycles[num].Angle.position == Convert.ToInt32(DeltaCartMamagement.DeltaCartCheckTypes.Angle))
+						if (testObject.Cycles[cycleIndex].Angle.position == Convert.ToInt32(DeltaCartMamagement.DeltaCartCheckTypes.Angle))
 						{
-							if (testObject.Cycles[num].Angle.res_value < testObject.Cycles[num].Angle.res_min)
+							if (testObject.Cycles[cycleIndex].Angle.res_value < testObject.Cycles[cycleIndex].Angle.res_min)
 							{
 								singleResultDataCollectorRow.AngleStatus = Convert.ToByte(DeltaCartMamagement.ResultStatus.LOW);
 							}
-							else if (testObject.Cycles[num].Angle.res_value >= testObject.Cycles[num].Angle.res_max)
+							else if (testObject.Cycles[cycleIndex].Angle.res_value >= testObject.Cycles[cycleIndex].Angle.res_max)
 							{
 								singleResultDataCollectorRow.AngleStatus = Convert.ToByte(DeltaCartMamagement.ResultStatus.HIGH);
 							}
@@ -2703,11 +2703,11 @@ namespace STanalyser.DeltaCart
 							{
 								singleResultDataCollectorRow.AngleStatus = Convert.ToByte(DeltaCartMamagement.ResultStatus.OK);
 							}
-							b += singleResultDataCollectorRow.AngleStatus;
-							singleResultDataCollectorRow.FinalAngleMin = testObject.Cycles[num].Angle.res_min;
-							singleResultDataCollectorRow.FinalTargetAngle = testObject.Cycles[num].Angle.res_nom;
-							singleResultDataCollectorRow.FinalAngleMax = testObject.Cycles[num].Angle.res_max;
-							singleResultDataCollectorRow.AngleResult = testObject.Cycles[num].Angle.res_value;
+							batchStatus += singleResultDataCollectorRow.AngleStatus;
+							singleResultDataCollectorRow.FinalAngleMin = testObject.Cycles[cycleIndex].Angle.res_min;
+							singleResultDataCollectorRow.FinalTargetAngle = testObject.Cycles[cycleIndex].Angle.res_nom;
+							singleResultDataCollectorRow.FinalAngleMax = testObject.Cycles[cycleIndex].Angle.res_max;
+							singleResultDataCollectorRow.AngleResult = testObject.Cycles[cycleIndex].Angle.res_value;
 						}
 						if (singleResultDataCollectorRow.TorqueStatus == Convert.ToByte(DeltaCartMamagement.ResultStatus.OK) && singleResultDataCollectorRow.AngleStatus == Convert.ToByte(DeltaCartMamagement.ResultStatus.OK))
 						{
@@ -2722,17 +2722,17 @@ namespace STanalyser.DeltaCart
 						singleResultDataCollectorRow.DetailedStatusDescr = string.Empty;
 						singleResultDataCollectorRow.BatchID = testObject.BatchId;
 						singleResultDataCollectorRow.BatchSize = Convert.ToByte(testObject.Test.number_of_cycles);
-						singleResultDataCollectorRow.BatchNumber = Convert.ToInt16(testObject.Cycles[num].Cycle.cycle_pos);
+						singleResultDataCollectorRow.BatchNumber = Convert.ToInt16(testObject.Cycles[cycleIndex].Cycle.cycle_pos);
 						// Cycles before the last batch position get batch status NOK, and the
 						// cycle at or past number_of_cycles carries the sum. Example: a batch of 3
 						// with positions 1 to 3, all OK, gives NOK, NOK, 0.
-						if (testObject.Cycles[num].Cycle.cycle_pos < testObject.Test.number_of_cycles)
+						if (testObject.Cycles[cycleIndex].Cycle.cycle_pos < testObject.Test.number_of_cycles)
 						{
 							singleResultDataCollectorRow.BatchStatus = Convert.ToByte(DeltaCartMamagement.ResultStatus.NOK);
 						}
 						else
 						{
-							singleResultDataCollectorRow.BatchStatus = b;
+							singleResultDataCollectorRow.BatchStatus = batchStatus;
 						}
 						// short_num may be -1 when parsing rejected it.
 						singleResultDataCollectorRow.PSetMSID = Convert.ToInt16(testObject.Test.short_num);
@@ -2799,43 +2799,43 @@ namespace STanalyser.DeltaCart
 						singleResultDataCollectorRow.MinPulseNumber = 0;
 						singleResultDataCollectorRow.MaxPulseNumber = 0;
 						singleResultDataCollectorRow.ActualPulseNumber = 0;
-						if (testObject.Cycles[num].Torque.res_unit_id == Convert.ToInt32(DeltaCartMamagement.DeltaCartUnitOfMeasures.Nm))
+						if (testObject.Cycles[cycleIndex].Torque.res_unit_id == Convert.ToInt32(DeltaCartMamagement.DeltaCartUnitOfMeasures.Nm))
 						{
 							singleResultDataCollectorRow.MeasuredUnit = Convert.ToByte(DataCollectorUnitOfMeasurements.Nm);
 						}
-						else if (testObject.Cycles[num].Torque.res_unit_id == Convert.ToInt32(DeltaCartMamagement.DeltaCartUnitOfMeasures.dNm))
+						else if (testObject.Cycles[cycleIndex].Torque.res_unit_id == Convert.ToInt32(DeltaCartMamagement.DeltaCartUnitOfMeasures.dNm))
 						{
 							singleResultDataCollectorRow.MeasuredUnit = Convert.ToByte(DataCollectorUnitOfMeasurements.dNm);
 						}
-						else if (testObject.Cycles[num].Torque.res_unit_id == Convert.ToInt32(DeltaCartMamagement.DeltaCartUnitOfMeasures.Kgfm))
+						else if (testObject.Cycles[cycleIndex].Torque.res_unit_id == Convert.ToInt32(DeltaCartMamagement.DeltaCartUnitOfMeasures.Kgfm))
 						{
 							singleResultDataCollectorRow.MeasuredUnit = Convert.ToByte(DataCollectorUnitOfMeasurements.Kgfm);
 						}
-						else if (testObject.Cycles[num].Torque.res_unit_id == Convert.ToInt32(DeltaCartMamagement.DeltaCartUnitOfMeasures.Kgfcm))
+						else if (testObject.Cycles[cycleIndex].Torque.res_unit_id == Convert.ToInt32(DeltaCartMamagement.DeltaCartUnitOfMeasures.Kgfcm))
 						{
 							singleResultDataCollectorRow.MeasuredUnit = Convert.ToByte(DataCollectorUnitOfMeasurements.Kgfcm);
 						}
-						else if (testObject.Cycles[num].Torque.res_unit_id == Convert.ToInt32(DeltaCartMamagement.DeltaCartUnitOfMeasures.Kpm))
+						else if (testObject.Cycles[cycleIndex].Torque.res_unit_id == Convert.ToInt32(DeltaCartMamagement.DeltaCartUnitOfMeasures.Kpm))
 						{
 							singleResultDataCollectorRow.MeasuredUnit = Convert.ToByte(DataCollectorUnitOfMeasurements.Kpm);
 						}
-						else if (testObject.Cycles[num].Torque.res_unit_id == Convert.ToInt32(DeltaCartMamagement.DeltaCartUnitOfMeasures.Ozfin))
+						else if (testObject.Cycles[cycleIndex].Torque.res_unit_id == Convert.ToInt32(DeltaCartMamagement.DeltaCartUnitOfMeasures.Ozfin))
 						{
 							singleResultDataCollectorRow.MeasuredUnit = Convert.ToByte(DataCollectorUnitOfMeasurements.OzfIn);
 						}
-						else if (testObject.Cycles[num].Torque.res_unit_id == Convert.ToInt32(DeltaCartMamagement.DeltaCartUnitOfMeasures.Ozfft))
+						else if (testObject.Cycles[cycleIndex].Torque.res_unit_id == Convert.ToInt32(DeltaCartMamagement.DeltaCartUnitOfMeasures.Ozfft))
 						{
 							singleResultDataCollectorRow.MeasuredUnit = Convert.ToByte(DataCollectorUnitOfMeasurements.OzfFt);
 						}
-						else if (testObject.Cycles[num].Torque.res_unit_id == Convert.ToInt32(DeltaCartMamagement.DeltaCartUnitOfMeasures.Lbfin))
+						else if (testObject.Cycles[cycleIndex].Torque.res_unit_id == Convert.ToInt32(DeltaCartMamagement.DeltaCartUnitOfMeasures.Lbfin))
 						{
 							singleResultDataCollectorRow.MeasuredUnit = Convert.ToByte(DataCollectorUnitOfMeasurements.LbfIn);
 						}
-						else if (testObject.Cycles[num].Torque.res_unit_id == Convert.ToInt32(DeltaCartMamagement.DeltaCartUnitOfMeasures.Lbfft))
+						else if (testObject.Cycles[cycleIndex].Torque.res_unit_id == Convert.ToInt32(DeltaCartMamagement.DeltaCartUnitOfMeasures.Lbfft))
 						{
 							singleResultDataCollectorRow.MeasuredUnit = Convert.ToByte(DataCollectorUnitOfMeasurements.LbfFt);
 						}
-						singleResultDataCollectorRow.UnitMeasureDescr = testObject.Cycles[num].Torque.res_unit;
+						singleResultDataCollectorRow.UnitMeasureDescr = testObject.Cycles[cycleIndex].Torque.res_unit;
 						// Written to the database only; the caller refreshes the in-memory
 						// collector.
 						DatabaseManager.Instance.DataSet.DT_Results_Insert(singleResultDataCollectorRow);
@@ -2866,149 +2866,149 @@ namespace STanalyser.DeltaCart
 		/// </summary>
 		private int GetLastBatchId()
 		{
-			int num = 0;
+			int lastBatchId = 0;
 			string sort = "BatchID desc";
 			string filterExpression = "DeviceType = '" + Convert.ToByte(KnownDevices.Cart).ToString() + "'";
-			DataRow[] array = DataSourceManager.GetCurrentResultsDataSource.SingleResultDataCollector.Select(filterExpression, sort);
-			if (array.Length != 0)
+			DataRow[] resultRows = DataSourceManager.GetCurrentResultsDataSource.SingleResultDataCollector.Select(filterExpression, sort);
+			if (resultRows.Length != 0)
 			{
-				num = Convert.ToInt32(array[0]["BatchID"]);
+				lastBatchId = Convert.ToInt32(resultRows[0]["BatchID"]);
 			}
-			return num;
+			return lastBatchId;
 		}
 		
 		private double[] GetLastSevenAverages(DT_PsetRow psetRow)
 		{
-			int num = 0;
-			int num2 = 0;
-			double num3 = 0.0;
-			bool flag = true;
+			int index = 0;
+			int resultIndex = 0;
+			double average = 0.0;
+			bool torqueAverages = true;
 			string expression = string.Empty;
-			string text = string.Empty;
-			string value = string.Empty;
-			List<int> list = new List<int>();
-			double[] array = new double[7];
+			string filterExpression = string.Empty;
+			string generalFlagBits = string.Empty;
+			List<int> batchIds = new List<int>();
+			double[] averages = new double[7];
 			if (StartSTanalyserManagement.LogEnabled)
                 Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Last seven averages operation started");
-			value = Convert.ToString((long)psetRow.DF_General_Flag, 2);
-			value = value.PadLeft(16 - value.Length, '0');
+			generalFlagBits = Convert.ToString((long)psetRow.DF_General_Flag, 2);
+			generalFlagBits = generalFlagBits.PadLeft(16 - generalFlagBits.Length, '0');
 			// Mode pair "10" selects angle averages, and any other pair selects torque. The pair
 			// is counted from the right, so the pad width does not change which characters are
 			// read.
-			if (value.Substring(value.Length - 5, 2).Equals("10"))
+			if (generalFlagBits.Substring(generalFlagBits.Length - 5, 2).Equals("10"))
 			{
-				flag = false;
+				torqueAverages = false;
 			}
 			// Matches results with the same name, limits, strategy and batch size, newest first.
 			// BatchSize > 2 leaves out batches of one or two, and BatchNumber = BatchSize keeps
 			// one row per complete batch.
-			text = "PSetMSName = '" + psetRow.DF_Name.Replace("'", "''") + "'";
+			filterExpression = "PSetMSName = '" + psetRow.DF_Name.Replace("'", "''") + "'";
 			// DataTable filters read numbers with '.', so a comma decimal is replaced: 12,5
 			// becomes 12.5. Equality needs the stored value to match exactly.
-			text = text + " and FinalTorqueMin = " + psetRow.DF_Min_Torque.ToString().Replace(',', '.');
-			text = text + " and FinalTorqueMax = " + psetRow.DF_Max_Torque.ToString().Replace(',', '.');
-			text = text + " and FinalAngleMin = " + psetRow.DF_Min_Angle.ToString().Replace(',', '.');
-			text = text + " and FinalAngleMax = " + psetRow.DF_Max_Angle.ToString().Replace(',', '.');
-			text = text + " and StrategyID = " + psetRow.DF_StrategyId.ToString();
-			text = text + " and BatchSize = " + psetRow.DF_BatchSize.ToString();
-			text += " and BatchSize > 2";
-			text += " and BatchNumber = BatchSize";
+			filterExpression = filterExpression + " and FinalTorqueMin = " + psetRow.DF_Min_Torque.ToString().Replace(',', '.');
+			filterExpression = filterExpression + " and FinalTorqueMax = " + psetRow.DF_Max_Torque.ToString().Replace(',', '.');
+			filterExpression = filterExpression + " and FinalAngleMin = " + psetRow.DF_Min_Angle.ToString().Replace(',', '.');
+			filterExpression = filterExpression + " and FinalAngleMax = " + psetRow.DF_Max_Angle.ToString().Replace(',', '.');
+			filterExpression = filterExpression + " and StrategyID = " + psetRow.DF_StrategyId.ToString();
+			filterExpression = filterExpression + " and BatchSize = " + psetRow.DF_BatchSize.ToString();
+			filterExpression += " and BatchSize > 2";
+			filterExpression += " and BatchNumber = BatchSize";
 			expression = "DateTimeResult desc";
-			DataRow[] array2 = DataSourceManager.GetCurrentResultsDataSource.SingleResultDataCollector.Select(text, expression);
-			for (num = 0; num < array2.Length; num++)
+			DataRow[] batchRows = DataSourceManager.GetCurrentResultsDataSource.SingleResultDataCollector.Select(filterExpression, expression);
+			for (index = 0; index < batchRows.Length; index++)
 			{
-				list.Add(Convert.ToInt32(array2[num]["BatchID"]));
+				batchIds.Add(Convert.ToInt32(batchRows[index]["BatchID"]));
 			}
 			// At most seven batches are read, newest first, and unused slots stay 0.
-			for (num = 0; num < list.Count && num < 7; num++)
+			for (index = 0; index < batchIds.Count && index < 7; index++)
 			{
-				text = "PSetMSName = '" + psetRow.DF_Name.Replace("'", "''") + "'";
-				text = text + " and FinalTorqueMin = " + psetRow.DF_Min_Torque.ToString().Replace(',', '.');
-				text = text + " and FinalTorqueMax = " + psetRow.DF_Max_Torque.ToString().Replace(',', '.');
-				text = text + " and FinalAngleMin = " + psetRow.DF_Min_Angle.ToString().Replace(',', '.');
-				text = text + " and FinalAngleMax = " + psetRow.DF_Max_Angle.ToString().Replace(',', '.');
-				text = text + " and StrategyID = " + psetRow.DF_StrategyId.ToString();
-				text = text + " and BatchSize = " + psetRow.DF_BatchSize.ToString();
-				text += " and BatchSize > 2";
-				text += " and BatchNumber = BatchSize";
-				text = text + " and BatchID = " + list[num].ToString();
-				DataRow[] array3 = DataSourceManager.GetCurrentResultsDataSource.SingleResultDataCollector.Select(text);
-				num3 = 0.0;
-				for (num2 = 0; num2 < array3.Length; num2++)
+				filterExpression = "PSetMSName = '" + psetRow.DF_Name.Replace("'", "''") + "'";
+				filterExpression = filterExpression + " and FinalTorqueMin = " + psetRow.DF_Min_Torque.ToString().Replace(',', '.');
+				filterExpression = filterExpression + " and FinalTorqueMax = " + psetRow.DF_Max_Torque.ToString().Replace(',', '.');
+				filterExpression = filterExpression + " and FinalAngleMin = " + psetRow.DF_Min_Angle.ToString().Replace(',', '.');
+				filterExpression = filterExpression + " and FinalAngleMax = " + psetRow.DF_Max_Angle.ToString().Replace(',', '.');
+				filterExpression = filterExpression + " and StrategyID = " + psetRow.DF_StrategyId.ToString();
+				filterExpression = filterExpression + " and BatchSize = " + psetRow.DF_BatchSize.ToString();
+				filterExpression += " and BatchSize > 2";
+				filterExpression += " and BatchNumber = BatchSize";
+				filterExpression = filterExpression + " and BatchID = " + batchIds[index].ToString();
+				DataRow[] batchResultRows = DataSourceManager.GetCurrentResultsDataSource.SingleResultDataCollector.Select(filterExpression);
+				average = 0.0;
+				for (resultIndex = 0; resultIndex < batchResultRows.Length; resultIndex++)
 				{
-					if (flag)
+					if (torqueAverages)
 					{
-						num3 += Convert.ToDouble(array3[num2]["TorqueResult"]);
+						average += Convert.ToDouble(batchResultRows[resultIndex]["TorqueResult"]);
 					}
 					else
 					{
-						num3 += Convert.ToDouble(array3[num2]["AngleResult"]);
+						average += Convert.ToDouble(batchResultRows[resultIndex]["AngleResult"]);
 					}
 				}
 				// A zero sum is left undivided, so a batch with no rows gives 0. Example: 12.0 and
 				// 12.4 give 12.2.
-				if (num3 > 0.0)
+				if (average > 0.0)
 				{
-					num3 /= (double)array3.Length;
+					average /= (double)batchResultRows.Length;
 				}
-				array[num] = num3;
+				averages[index] = average;
 			}
 			if (StartSTanalyserManagement.LogEnabled)
                 Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Last seven averages operation terminated");
-			return array;
+			return averages;
 		}
 		
 		private string GetRouteName(string psetName, out bool duplicated)
 		{
-			int num = 0;
-			short num2 = 0;
-			string text = string.Empty;
-			string text2 = string.Empty;
+			int index = 0;
+			short campaignId = 0;
+			string routeName = string.Empty;
+			string lastRouteName = string.Empty;
 			duplicated = false;
 			// Searches from the end so the last route holding the pset is found.
-			for (num = this._routeList.Count - 1; num >= 0; num--)
+			for (index = this._routeList.Count - 1; index >= 0; index--)
 			{
-				if (this._routeList[num].PsetList.Contains(psetName))
+				if (this._routeList[index].PsetList.Contains(psetName))
 				{
-					text = this._routeList[num].RouteName;
+					routeName = this._routeList[index].RouteName;
 					break;
 				}
 			}
-			if (!string.IsNullOrEmpty(text))
+			if (!string.IsNullOrEmpty(routeName))
 			{
 				// The last route with that name decides, and if it lacks the pset the result is
 				// empty. Example: if route R lists P in one file but not in a later one, P gets no
 				// route.
-				for (num = 0; num < this._routeList.Count; num++)
+				for (index = 0; index < this._routeList.Count; index++)
 				{
-					if (this._routeList[num].RouteName.Equals(text))
+					if (this._routeList[index].RouteName.Equals(routeName))
 					{
-						if (!this._routeList[num].PsetList.Contains(psetName))
+						if (!this._routeList[index].PsetList.Contains(psetName))
 						{
-							text2 = string.Empty;
+							lastRouteName = string.Empty;
 						}
 						else
 						{
-							text2 = this._routeList[num].RouteName;
+							lastRouteName = this._routeList[index].RouteName;
 						}
 					}
 				}
 			}
-			text = text2;
-			if (!string.IsNullOrEmpty(text))
+			routeName = lastRouteName;
+			if (!string.IsNullOrEmpty(routeName))
 			{
 				// duplicated is set when a campaign of that name belongs to another device family.
-				num2 = DatabaseManager.Instance.DataSet.DT_Campaign_Select(text);
-				if (num2 > 0)
+				campaignId = DatabaseManager.Instance.DataSet.DT_Campaign_Select(routeName);
+				if (campaignId > 0)
 				{
-					DataRow[] array = DataSourceManager.GetCurrentDataSource.DT_Campaign.Select("DF_CampaignId = " + num2.ToString(), "DF_CampaignId");
-					if (array.Length != 0 && Convert.ToByte(array[0]["DF_DeviceFamilyType"]) != Convert.ToByte(DeviceFamilyType.Cart))
+					DataRow[] campaignRows = DataSourceManager.GetCurrentDataSource.DT_Campaign.Select("DF_CampaignId = " + campaignId.ToString(), "DF_CampaignId");
+					if (campaignRows.Length != 0 && Convert.ToByte(campaignRows[0]["DF_DeviceFamilyType"]) != Convert.ToByte(DeviceFamilyType.Cart))
 					{
 						duplicated = true;
 					}
 				}
 			}
-			return text;
+			return routeName;
 		}
 		
 		/// <summary>
