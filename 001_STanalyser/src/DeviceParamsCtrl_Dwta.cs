@@ -1025,7 +1025,7 @@ namespace STanalyser
         [SuppressMessage("Microsoft.Design", "CA1031:DoNotCatchGeneralExceptionTypes")]
         private bool UpdateDataSource()
         {
-            bool flag = false;
+            bool saved = false;
 
             object savedDeviceName = this._currentDeviceRow["DF_DeviceName"];
             object savedDeviceParameters = this._currentDeviceRow["DF_DeviceParameters"];
@@ -1080,7 +1080,7 @@ namespace STanalyser
                 {
                     DatabaseManager.Instance.DataSet.DT_Device_Update(this._currentDeviceRow);
                 }
-                flag = true;
+                saved = true;
             }
             else
             {
@@ -1088,7 +1088,7 @@ namespace STanalyser
                 this._currentDeviceRow["DF_DeviceParameters"] = savedDeviceParameters;
             }
 
-            return flag;
+            return saved;
         }
 
         #endregion
