@@ -137,7 +137,7 @@ namespace STanalyser
 		/// </summary>
 		private void comboBoxGenericItems_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			if (comboBoxGenericItems.SelectedIndex == 1)
+			if (comboBoxGenericItems.SelectedIndex == (int)GenericPsetsIdx.DeltaXD_TOOL)
 			{
 				LoadGenericTools();
 			}
@@ -157,7 +157,7 @@ namespace STanalyser
 			// Both lists accept checks only while a device is selected.
 			listViewGenericItems.CheckBoxes = (listViewDeviceItems.CheckBoxes = comboBoxDevice.SelectedIndex != -1);
 			// Psets already checked are revalidated against the newly chosen device.
-			if (comboBoxGenericItems.SelectedIndex != 1)
+			if (comboBoxGenericItems.SelectedIndex != (int)GenericPsetsIdx.DeltaXD_TOOL)
 			{
 				CheckGenericPsetsSelected();
 			}
@@ -170,7 +170,7 @@ namespace STanalyser
 		private void listViewGenericItems_ItemChecked(object sender, ItemCheckedEventArgs e)
 		{
 			bool totalNumberExceeded = false;
-			if (comboBoxGenericItems.SelectedIndex == 1)
+			if (comboBoxGenericItems.SelectedIndex == (int)GenericPsetsIdx.DeltaXD_TOOL)
 			{
 				totalNumberExceeded = IsToolTotalNumberExceeded();
 			}
@@ -200,7 +200,7 @@ namespace STanalyser
 
 		private void buttonAdd_Click(object sender, EventArgs e)
 		{
-			if (comboBoxGenericItems.SelectedIndex == 1)
+			if (comboBoxGenericItems.SelectedIndex == (int)GenericPsetsIdx.DeltaXD_TOOL)
 			{
 				AddSelectedTools();
 			}
@@ -216,7 +216,7 @@ namespace STanalyser
 		private void buttonRemove_Click(object sender, EventArgs e)
 		{
 			bool totalNumberExceeded = false;
-			if (comboBoxGenericItems.SelectedIndex == 1)
+			if (comboBoxGenericItems.SelectedIndex == (int)GenericPsetsIdx.DeltaXD_TOOL)
 			{
 				RemoveSelectedTools();
 			}
@@ -226,7 +226,7 @@ namespace STanalyser
 			}
 			buttonRemove.Enabled = listViewDeviceItems.CheckedItems.Count > 0;
 			buttonApply.Enabled = listViewDeviceItems.Items.Count > 0;
-			if (comboBoxGenericItems.SelectedIndex == 1)
+			if (comboBoxGenericItems.SelectedIndex == (int)GenericPsetsIdx.DeltaXD_TOOL)
 			{
 				totalNumberExceeded = IsToolTotalNumberExceeded();
 			}
@@ -255,7 +255,7 @@ namespace STanalyser
 			{
 				if (CreateDatabaseBackup())
 				{
-					if (comboBoxGenericItems.SelectedIndex == 1)
+					if (comboBoxGenericItems.SelectedIndex == (int)GenericPsetsIdx.DeltaXD_TOOL)
 					{
 						GenericToolToDeviceTool();
 					}
@@ -265,7 +265,7 @@ namespace STanalyser
 					}
 				}
 			}
-			else if (comboBoxGenericItems.SelectedIndex == 1)
+			else if (comboBoxGenericItems.SelectedIndex == (int)GenericPsetsIdx.DeltaXD_TOOL)
 			{
 				GenericToolToDeviceTool();
 			}
@@ -330,7 +330,7 @@ namespace STanalyser
 				listViewGenericItems.Columns[0].Text = Utilities.GetLocalizedStringResource("LABEL_ID");
 				listViewGenericItems.Columns[1].Text = Utilities.GetLocalizedStringResource("LABEL_NAME");
 				listViewGenericItems.Columns[2].Text = Utilities.GetLocalizedStringResource("CURVES_LABEL_STRATEGY");
-				if (comboBoxGenericItems.SelectedIndex == 0)
+				if (comboBoxGenericItems.SelectedIndex == (int)GenericPsetsIdx.DeltaXD_PSET)
 				{
 					listViewGenericItems.Columns[3].Text = string.Empty;
 				}
@@ -343,15 +343,15 @@ namespace STanalyser
 				listViewDeviceItems.Columns[0].Text = Utilities.GetLocalizedStringResource("LABEL_ID");
 				listViewDeviceItems.Columns[1].Text = Utilities.GetLocalizedStringResource("LABEL_NAME");
 				listViewDeviceItems.Columns[2].Text = Utilities.GetLocalizedStringResource("CURVES_LABEL_STRATEGY");
-				if (comboBoxGenericItems.SelectedIndex == 0)
+				if (comboBoxGenericItems.SelectedIndex == (int)GenericPsetsIdx.DeltaXD_PSET)
 				{
 					filterExpression = "DF_Number > 0 and DF_DeviceFamilyType = " + (byte)DeviceFamilyType.Delta;
 				}
-				else if (comboBoxGenericItems.SelectedIndex == 2)
+				else if (comboBoxGenericItems.SelectedIndex == (int)GenericPsetsIdx.DeltaWrench_PSET)
 				{
 					filterExpression = "DF_Number > 0 and DF_DeviceFamilyType = " + (byte)DeviceFamilyType.DeltaWrench;
 				}
-				else if (comboBoxGenericItems.SelectedIndex == 3)
+				else if (comboBoxGenericItems.SelectedIndex == (int)GenericPsetsIdx.QShield_PSET)
 				{
 					filterExpression = "DF_Number > 0 and DF_DeviceFamilyType = " + (byte)DeviceFamilyType.QShield;
 				}
@@ -361,15 +361,15 @@ namespace STanalyser
 					DataRow[] psetRows = DataSourceManager.GetCurrentDataSource.DT_Pset.Select(filterExpression);
 					foreach (DataRow psetRow in psetRows)
 					{
-						if (comboBoxGenericItems.SelectedIndex == 0)
+						if (comboBoxGenericItems.SelectedIndex == (int)GenericPsetsIdx.DeltaXD_PSET)
 						{
 							name = DataCollectorStrategySource.ManageStrategy.GetStrategyDetail((short)Convert.ToByte(psetRow["DF_StrategyId"]), currentUICulture).StrategyName;
 						}
-						else if (comboBoxGenericItems.SelectedIndex == 2)
+						else if (comboBoxGenericItems.SelectedIndex == (int)GenericPsetsIdx.DeltaWrench_PSET)
 						{
 							name = Utilities.DWTA_GetStrategyDescription(5, Convert.ToByte(psetRow["DF_StrategyId"]));
 						}
-						else if (comboBoxGenericItems.SelectedIndex == 3)
+						else if (comboBoxGenericItems.SelectedIndex == (int)GenericPsetsIdx.QShield_PSET)
 						{
 							name = Utilities.DWTA_GetStrategyDescription(9, Convert.ToByte(psetRow["DF_StrategyId"]));
 						}
@@ -379,7 +379,7 @@ namespace STanalyser
 						filterExpression = "DF_Number = " + psetRow["DF_Number"];
 						if (DataSourceManager.GetCurrentDataSource.DT_PsetDevice.Select(filterExpression).Length == 0)
 						{
-							if (comboBoxGenericItems.SelectedIndex == 0)
+							if (comboBoxGenericItems.SelectedIndex == (int)GenericPsetsIdx.DeltaXD_PSET)
 							{
 								if (DataSourceManager.GetCurrentDataSource.DT_PsetTool.Select(filterExpression).Length == 0)
 								{
@@ -516,15 +516,15 @@ namespace STanalyser
 				labelInfo.BackColor = Color.White;
 				labelInfo.ResetText();
 				// DeltaXD psets and DeltaXD tools share the same device family filter.
-				if (comboBoxGenericItems.SelectedIndex == 0 || comboBoxGenericItems.SelectedIndex == 1)
+				if (comboBoxGenericItems.SelectedIndex == (int)GenericPsetsIdx.DeltaXD_PSET || comboBoxGenericItems.SelectedIndex == (int)GenericPsetsIdx.DeltaXD_TOOL)
 				{
 					filterExpression = "DF_DeviceId > 0 and DF_DeviceFamilyType = " + (byte)DeviceFamilyType.Delta;
 				}
-				else if (comboBoxGenericItems.SelectedIndex == 2)
+				else if (comboBoxGenericItems.SelectedIndex == (int)GenericPsetsIdx.DeltaWrench_PSET)
 				{
 					filterExpression = "DF_DeviceId > 0 and DF_DeviceFamilyType = " + (byte)DeviceFamilyType.DeltaWrench;
 				}
-				else if (comboBoxGenericItems.SelectedIndex == 3)
+				else if (comboBoxGenericItems.SelectedIndex == (int)GenericPsetsIdx.QShield_PSET)
 				{
 					filterExpression = "DF_DeviceId > 0 and DF_DeviceFamilyType = " + (byte)DeviceFamilyType.QShield;
 				}
@@ -579,7 +579,7 @@ namespace STanalyser
 					comboBoxDevice.Tag = deviceRows[0];
 					labelDeviceType.Text = Utilities.GetLocalizedStringResource("IDS_KNOWN_DEVICE_" + deviceRows[0]["DF_DeviceType"]);
 					filterExpression = "DF_DeviceId = " + deviceRows[0]["DF_DeviceId"];
-					if (comboBoxGenericItems.SelectedIndex == 1)
+					if (comboBoxGenericItems.SelectedIndex == (int)GenericPsetsIdx.DeltaXD_TOOL)
 					{
 						linkCount = DataSourceManager.GetCurrentDataSource.DT_ToolDevice.Select(filterExpression).Length;
 						textBoxCounter.Text = linkCount + "/" + Settings.Default.MaxToolCount;
@@ -587,17 +587,17 @@ namespace STanalyser
 					else
 					{
 						linkCount = DataSourceManager.GetCurrentDataSource.DT_PsetDevice.Select(filterExpression).Length;
-						if (comboBoxGenericItems.SelectedIndex == 0)
+						if (comboBoxGenericItems.SelectedIndex == (int)GenericPsetsIdx.DeltaXD_PSET)
 						{
 							textBoxCounter.Text = linkCount + "/" + Settings.Default.MaxPSetCount;
 						}
-						else if (comboBoxGenericItems.SelectedIndex == 2)
+						else if (comboBoxGenericItems.SelectedIndex == (int)GenericPsetsIdx.DeltaWrench_PSET)
 						{
 							textBoxCounter.Text = linkCount + "/" + Settings.Default.MaxPSetCountDWTA;
 							deviceParamsWrench = deviceParamsWrench.DeserializeFromXmlString(deviceRows[0]["DF_DeviceParameters"].ToString());
 							labelDeviceType.Text = labelDeviceType.Text + " [ " + deviceParamsWrench.Capacity + " Nm ]";
 						}
-						else if (comboBoxGenericItems.SelectedIndex == 3)
+						else if (comboBoxGenericItems.SelectedIndex == (int)GenericPsetsIdx.QShield_PSET)
 						{
 							textBoxCounter.Text = linkCount + "/" + Settings.Default.MaxPSetCountQSHIELD;
 							deviceParamsWrench = deviceParamsWrench.DeserializeFromXmlString(deviceRows[0]["DF_DeviceParameters"].ToString());
@@ -637,7 +637,7 @@ namespace STanalyser
 					}
 					DataRow psetRow = (DataRow)checkedItem.Tag;
 					DataRow deviceRow = (DataRow)comboBoxDevice.Tag;
-					if (comboBoxGenericItems.SelectedIndex == 0)
+					if (comboBoxGenericItems.SelectedIndex == (int)GenericPsetsIdx.DeltaXD_PSET)
 					{
 						DataCollectorStrategySource.ManageStrategy.StrategyDetail strategyDetail = DataCollectorStrategySource.ManageStrategy.GetStrategyDetail((short)Convert.ToByte(psetRow["DF_StrategyId"]), currentUICulture);
 						// On a device of type 2, only psets whose strategy passes
@@ -775,15 +775,15 @@ namespace STanalyser
 					linkCount = DataSourceManager.GetCurrentDataSource.DT_PsetDevice.Select(filterExpression).Length;
 					linkCount += listViewGenericItems.CheckedItems.Count;
 					linkCount += listViewDeviceItems.Items.Count;
-					if (comboBoxGenericItems.SelectedIndex == 0)
+					if (comboBoxGenericItems.SelectedIndex == (int)GenericPsetsIdx.DeltaXD_PSET)
 					{
 						result = linkCount > Settings.Default.MaxPSetCount;
 					}
-					else if (comboBoxGenericItems.SelectedIndex == 2)
+					else if (comboBoxGenericItems.SelectedIndex == (int)GenericPsetsIdx.DeltaWrench_PSET)
 					{
 						result = linkCount > Settings.Default.MaxPSetCountDWTA;
 					}
-					else if (comboBoxGenericItems.SelectedIndex == 3)
+					else if (comboBoxGenericItems.SelectedIndex == (int)GenericPsetsIdx.QShield_PSET)
 					{
 						result = linkCount > Settings.Default.MaxPSetCountQSHIELD;
 					}
