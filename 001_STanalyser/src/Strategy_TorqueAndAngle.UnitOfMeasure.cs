@@ -60,7 +60,7 @@ namespace STanalyser
                 oCycleStart.Tag = coeffConvAct * tempCtrlVal;
                 // Only the displayed value is rounded to two decimals. Tag and the limits keep
                 // full precision.
-                double tempCyclevalcontrol = Math.Round((double)(coeffConvAct * tempCtrlVal), 2);
+                double tempCyclevalcontrol = Math.Round(coeffConvAct * tempCtrlVal, 2);
                 oCycleStart.Text = tempCyclevalcontrol.ToString(Thread.CurrentThread.CurrentUICulture);
                 // The unit label is updated only when a unit is actually selected. Otherwise the
                 // previous label stays.
@@ -95,7 +95,7 @@ namespace STanalyser
                     tempCtrlVal = Convert.ToDouble(oStartFinalAngle.Text.Replace(tempSep1, tempSep2), Thread.CurrentThread.CurrentUICulture) / coeffConvOld;
                 }
                 oStartFinalAngle.Tag = coeffConvAct * tempCtrlVal;
-                double tempTorquevalcontrol = Math.Round((double)(coeffConvAct * tempCtrlVal), 2);
+                double tempTorquevalcontrol = Math.Round(coeffConvAct * tempCtrlVal, 2);
                 oStartFinalAngle.Text = tempTorquevalcontrol.ToString(Thread.CurrentThread.CurrentUICulture);
                 if (oUnitOfMeasure.SelectedIndex != -1)
                     oStartFinalAngle.UnitOfMeasure = oUnitOfMeasure.Text;
@@ -125,7 +125,7 @@ namespace STanalyser
                 }
                 oMinTorque.Tag = coeffConvAct * tempCtrlVal;
 
-                double tempMintorquevalcontrol = Math.Round((double)(coeffConvAct * tempCtrlVal), 2);
+                double tempMintorquevalcontrol = Math.Round(coeffConvAct * tempCtrlVal, 2);
                 oMinTorque.Text = tempMintorquevalcontrol.ToString(Thread.CurrentThread.CurrentUICulture);
                 if (oUnitOfMeasure.SelectedIndex != -1)
                     oMinTorque.UnitOfMeasure = oUnitOfMeasure.Text;
@@ -156,7 +156,7 @@ namespace STanalyser
 
                 oTargetTorque.Tag = coeffConvAct * tempCtrlVal;
 
-                double temp_targettorquevalcontrol = Math.Round((double)(coeffConvAct * tempCtrlVal), 2);
+                double temp_targettorquevalcontrol = Math.Round(coeffConvAct * tempCtrlVal, 2);
                 oTargetTorque.Text = temp_targettorquevalcontrol.ToString(Thread.CurrentThread.CurrentUICulture);
                 if (oUnitOfMeasure.SelectedIndex != -1)
                     oTargetTorque.UnitOfMeasure = oUnitOfMeasure.Text;
@@ -185,7 +185,7 @@ namespace STanalyser
                     tempCtrlVal = Convert.ToDouble(oMaxTorque.Text.Replace(tempSep1, tempSep2), Thread.CurrentThread.CurrentUICulture) / coeffConvOld;
                 }
                 oMaxTorque.Tag = coeffConvAct * tempCtrlVal;
-                double temp_maxtorquevalcontrol = Math.Round((double)(coeffConvAct * tempCtrlVal), 2);
+                double temp_maxtorquevalcontrol = Math.Round(coeffConvAct * tempCtrlVal, 2);
                 oMaxTorque.Text = temp_maxtorquevalcontrol.ToString(Thread.CurrentThread.CurrentUICulture);
                 if (oUnitOfMeasure.SelectedIndex != -1)
                     oMaxTorque.UnitOfMeasure = oUnitOfMeasure.Text;
@@ -216,7 +216,7 @@ namespace STanalyser
                 }
                 oChangeScrew.Tag = coeffConvAct * tempCtrlVal;
 
-                double temp_changescrewvalcontrol = Math.Round((double)(coeffConvAct * tempCtrlVal), 2);
+                double temp_changescrewvalcontrol = Math.Round(coeffConvAct * tempCtrlVal, 2);
                 oChangeScrew.Text = temp_changescrewvalcontrol.ToString(Thread.CurrentThread.CurrentUICulture);
                 if (oUnitOfMeasure.SelectedIndex != -1)
                     oChangeScrew.UnitOfMeasure = oUnitOfMeasure.Text;
@@ -249,7 +249,7 @@ namespace STanalyser
                     }
                     textBoxVibrationStartValue.Tag = coeffConvAct * tempCtrlVal;
 
-                    double temp_vibrationstartvaluecontrol = Math.Round((double)(coeffConvAct * tempCtrlVal), 2);
+                    double temp_vibrationstartvaluecontrol = Math.Round(coeffConvAct * tempCtrlVal, 2);
                     textBoxVibrationStartValue.Text = temp_vibrationstartvaluecontrol.ToString(Thread.CurrentThread.CurrentUICulture);
                     if (oUnitOfMeasure.SelectedIndex != -1)
                         textBoxVibrationStartValue.UnitOfMeasure = oUnitOfMeasure.Text;

@@ -972,7 +972,7 @@ namespace STanalyser
                 // rounded to two decimals. Example: a text of 4.00 with coeffConvOld 2 and
                 // coeffConvAct 5 gives 4 / 2 * 5 = 10.
                 oCycleStart.Tag = coeffConvAct * currValue;
-                Double newValueActV = Math.Round((Double)(coeffConvAct * currValue), 2);
+                Double newValueActV = Math.Round(coeffConvAct * currValue, 2);
                 oCycleStart.Text = newValueActV.ToString(Thread.CurrentThread.CurrentUICulture);
 
                 if (oUnitOfMeasure.SelectedIndex != -1)
@@ -1007,7 +1007,7 @@ namespace STanalyser
                     currValue = Convert.ToDouble(oMinTorque.Text.Replace(oldDecSeparator, newDecSeparator), Thread.CurrentThread.CurrentUICulture) / coeffConvOld;
 
                 oMinTorque.Tag = coeffConvAct * currValue;
-                Double newValueMinT = Math.Round((Double)(coeffConvAct * currValue), 2);
+                Double newValueMinT = Math.Round(coeffConvAct * currValue, 2);
                 oMinTorque.Text = newValueMinT.ToString(Thread.CurrentThread.CurrentUICulture);
 
                 if (oUnitOfMeasure.SelectedIndex != -1)
@@ -1039,7 +1039,7 @@ namespace STanalyser
                     currValue = Convert.ToDouble(oTargetTorque.Text.Replace(oldDecSeparator, newDecSeparator), Thread.CurrentThread.CurrentUICulture) / coeffConvOld;
 
                 oTargetTorque.Tag = coeffConvAct * currValue;
-                Double newValueTargetT = Math.Round((Double)(coeffConvAct * currValue), 2);
+                Double newValueTargetT = Math.Round(coeffConvAct * currValue, 2);
                 oTargetTorque.Text = newValueTargetT.ToString(Thread.CurrentThread.CurrentUICulture);
 
                 if (oUnitOfMeasure.SelectedIndex != -1)
@@ -1071,7 +1071,7 @@ namespace STanalyser
                     currValue = Convert.ToDouble(oMaxTorque.Text.Replace(oldDecSeparator, newDecSeparator), Thread.CurrentThread.CurrentUICulture) / coeffConvOld;
 
                 oMaxTorque.Tag = coeffConvAct * currValue;
-                Double newValueMaxT = Math.Round((Double)(coeffConvAct * currValue), 2);
+                Double newValueMaxT = Math.Round(coeffConvAct * currValue, 2);
                 oMaxTorque.Text = newValueMaxT.ToString(Thread.CurrentThread.CurrentUICulture);
 
                 if (oUnitOfMeasure.SelectedIndex != -1)
@@ -1103,7 +1103,7 @@ namespace STanalyser
                     currValue = Convert.ToDouble(oChangeScrew.Text.Replace(oldDecSeparator, newDecSeparator), Thread.CurrentThread.CurrentUICulture) / coeffConvOld;
 
                 oChangeScrew.Tag = coeffConvAct * currValue;
-                Double newValueChS = Math.Round((Double)(coeffConvAct * currValue), 2);
+                Double newValueChS = Math.Round(coeffConvAct * currValue, 2);
                 oChangeScrew.Text = newValueChS.ToString(Thread.CurrentThread.CurrentUICulture);
 
                 if (oUnitOfMeasure.SelectedIndex != -1)
@@ -1139,7 +1139,7 @@ namespace STanalyser
                         currValue = Convert.ToDouble(textBoxVibrationStartValue.Text.Replace(oldDecSeparator, newDecSeparator), Thread.CurrentThread.CurrentUICulture) / coeffConvOld;
 
                     textBoxVibrationStartValue.Tag = coeffConvAct * currValue;
-                    Double newValueVSV = Math.Round((Double)(coeffConvAct * currValue), 2);
+                    Double newValueVSV = Math.Round(coeffConvAct * currValue, 2);
                     textBoxVibrationStartValue.Text = newValueVSV.ToString(Thread.CurrentThread.CurrentUICulture);
 
                     if (oUnitOfMeasure.SelectedIndex != -1)
@@ -1178,7 +1178,7 @@ namespace STanalyser
             #region Cycle_Start
 
             Double currValue = Convert.ToDouble(oCycleStart.Text.Replace(oldDecSeparator, newDecSeparator), Thread.CurrentThread.CurrentUICulture) / coeffConvOld;
-            Double newValueActV = Math.Round((Double)(currValue), 2);
+            Double newValueActV = Math.Round(currValue, 2);
             oCycleStart.Text = newValueActV.ToString(Thread.CurrentThread.CurrentUICulture);
 
             if (oUnitOfMeasure.SelectedIndex != -1)
@@ -1197,7 +1197,7 @@ namespace STanalyser
             #region Min_Torque
 
             currValue = Convert.ToDouble(oMinTorque.Text.Replace(oldDecSeparator, newDecSeparator), Thread.CurrentThread.CurrentUICulture) / coeffConvOld;
-            Double newValueMinT = Math.Round((Double)(currValue), 2);
+            Double newValueMinT = Math.Round(currValue, 2);
             oMinTorque.Text = newValueMinT.ToString(Thread.CurrentThread.CurrentUICulture);
 
             if (oUnitOfMeasure.SelectedIndex != -1)
@@ -1216,7 +1216,7 @@ namespace STanalyser
             #region Target_Torque
 
             currValue = Convert.ToDouble(oTargetTorque.Text.Replace(oldDecSeparator, newDecSeparator), Thread.CurrentThread.CurrentUICulture) / coeffConvOld;
-            Double newValueTargetT = Math.Round((Double)(currValue), 2);
+            Double newValueTargetT = Math.Round(currValue, 2);
             oTargetTorque.Text = newValueTargetT.ToString(Thread.CurrentThread.CurrentUICulture);
 
             if (oUnitOfMeasure.SelectedIndex != -1)
@@ -1235,7 +1235,7 @@ namespace STanalyser
             #region Max_Torque
 
             currValue = Convert.ToDouble(oMaxTorque.Text.Replace(oldDecSeparator, newDecSeparator), Thread.CurrentThread.CurrentUICulture) / coeffConvOld;
-            Double newValueMaxT = Math.Round((Double)(currValue), 2);
+            Double newValueMaxT = Math.Round(currValue, 2);
             oMaxTorque.Text = newValueMaxT.ToString(Thread.CurrentThread.CurrentUICulture);
 
             if (oUnitOfMeasure.SelectedIndex != -1)
@@ -1254,7 +1254,7 @@ namespace STanalyser
             #region Change_Screw
 
             currValue = Convert.ToDouble(oChangeScrew.Text.Replace(oldDecSeparator, newDecSeparator), Thread.CurrentThread.CurrentUICulture) / coeffConvOld;
-            Double newValueChS = Math.Round((Double)(currValue), 2);
+            Double newValueChS = Math.Round(currValue, 2);
             oChangeScrew.Text = newValueChS.ToString(Thread.CurrentThread.CurrentUICulture);
 
             if (oUnitOfMeasure.SelectedIndex != -1)
@@ -1277,7 +1277,7 @@ namespace STanalyser
             if (textBoxVibrationStartValue.Visible && textBoxVibrationStartValue.Enabled)
             {
                 currValue = Convert.ToDouble(textBoxVibrationStartValue.Text.Replace(oldDecSeparator, newDecSeparator), Thread.CurrentThread.CurrentUICulture) / coeffConvOld;
-                Double newValueVSV = Math.Round((Double)(currValue), 2);
+                Double newValueVSV = Math.Round(currValue, 2);
                 textBoxVibrationStartValue.Text = newValueVSV.ToString(Thread.CurrentThread.CurrentUICulture);
 
                 if (oUnitOfMeasure.SelectedIndex != -1)
