@@ -24,7 +24,7 @@ using static CommunicationManagerBLM.CommonExchangingClasses;
 namespace CalleLor.Tests
 {
     /// <summary>
-    /// Jobs 2, 3 and 10: the main window reaches the analyser stand-in (started with
+    /// The main window reaches the analyser stand-in (started with
     /// tests/DeviceTests.txt) through its registry's STALastConnMode E and STALastEthernetConfig; its
     /// database is a fresh CalleLor.db.new put where MainFrame looks for it, beside the running program.
     /// </summary>

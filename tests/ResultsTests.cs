@@ -20,7 +20,7 @@ using Xunit;
 
 namespace CalleLor.Tests
 {
-    // Jobs 11 and 12: results and curves read from the analyser stand-in (data file tests/ResultsTests.txt: results
+    // Results and curves read from the analyser stand-in (data file tests/ResultsTests.txt: results
     // 1 and 3 OK, 2 NOK; two curves of 8 points), shown, filtered, exported, and a stored curve deleted, through the
     // windows the main frame opens, on a fresh copy of the database.
     public class ResultsTests : IDisposable
