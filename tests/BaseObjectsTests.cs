@@ -7,7 +7,7 @@ using Xunit;
 namespace CalleLor.Tests
 {
     /// <summary>
-    /// 003's input checks and registry access, as the screens use them.
+    /// BaseObjectsUIBLM's input checks and registry access, as the screens use them.
     /// </summary>
     public class BaseObjectsTests
     {

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace CalleLor.Tests
 {
-    // The database jobs of 011 on a fresh copy of the CalleLor.db.new the build makes from CalleLor.sql.
+    // The database jobs of SQLiteManager on a fresh copy of the CalleLor.db.new the build makes from CalleLor.sql.
     public class DatabaseTests : IDisposable
     {
         private readonly string _file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace CalleLor.Tests
 {
-    // 006, the migration tool: its precheck of both database files, and the version maps its worker copies by.
+    // ElviTor, the migration tool: its precheck of both database files, and the version maps its worker copies by.
     public class ElviTorTests
     {
         private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace CalleLor.Tests
 {
-    // 007's install and uninstall steps, in the order FilesCtrl and UninstallCtrl run them, on temporary folders.
+    // CalleLorInstaller's install and uninstall steps, in the order FilesCtrl and UninstallCtrl run them, on temporary folders.
     public class InstallerTests : IDisposable
     {
         private readonly string _dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());

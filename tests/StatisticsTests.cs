@@ -7,7 +7,7 @@ using Xunit;
 
 namespace CalleLor.Tests
 {
-    // The statistics of 001 (StatisticsWnd and the computations it and the pset calibration status use).
+    // The statistics of STanalyser (StatisticsWnd and the computations it and the pset calibration status use).
     public class StatisticsTests : IDisposable
     {
         private readonly DS_ResultDataCollector.SingleResultDataCollectorDataTable _results = DataSourceManager.GetCurrentResultsDataSource.SingleResultDataCollector;

@@ -1,5 +1,5 @@
 // Stands in for the torque analyser (the data collector: Delta, DWT, QShield, ALPHA, WRT) that
-// 004 CommunicationManagerBLM drives in its TCP client mode (registry STALastEthernetConfig =
+// CommunicationManagerBLM drives in its TCP client mode (registry STALastEthernetConfig =
 // 127.0.0.1:<port>). It listens on 127.0.0.1 and answers the framed protocol of STanalyserProtocol:
 // STX MID;DATA;CCCC ETX, CCCC being the four upper-case hex digits of the sum of the character codes
 // from the MID through the last ';'. A frame with a wrong checksum is refused (no answer).
@@ -383,7 +383,7 @@ namespace AnalyserStandIn
         }
 
         /// <summary>
-        /// XX: erases one kind of object (004's DataCollectorMemoryResetAction: 0 results, 1 psets,
+        /// XX: erases one kind of object (CommunicationManagerBLM's DataCollectorMemoryResetAction: 0 results, 1 psets,
         /// 2 tools, 3 transducers, 4 curves, 5 routes, which this device does not keep).
         /// </summary>
         private static string Erase(int action)

@@ -1,4 +1,4 @@
-// Stands in for the real-time controller (the tightening tool's controller) that 001's real-time
+// Stands in for the real-time controller (the tightening tool's controller) that STanalyser's real-time
 // monitor (RealTimeContainer -> RealTimeCurve, OpenProtocol, TCPClient) connects to: the PC is the
 // TCP client, this program the server on 127.0.0.1. Written from that PC-side code only.
 // Every frame is ASCII ending in NUL: a 20-character header (frame length without the NUL (4), MID

@@ -1,8 +1,8 @@
-// Stands in for the WRT wrench (device type 0x0E) that 001's WRT_Measure drives over a serial line
+// Stands in for the WRT wrench (device type 0x0E) that STanalyser's WRT_Measure drives over a serial line
 // (115200 8N1). It opens a pseudo-terminal pair and plays the device on the master side; the PC opens
 // the slave (/dev/pts/N), which the System.Management stand-in lists under this program's command
 // line, so under a name holding the "Dorsania" WRT_Measure looks for.
-// Frames both ways as 004's STanalyserProtocol: STX MID;DATA;CCCC ETX, CCCC being the four upper-case
+// Frames both ways as CommunicationManagerBLM's STanalyserProtocol: STX MID;DATA;CCCC ETX, CCCC being the four upper-case
 // hex digits of the sum of the characters from the MID through the last ';'. A frame with a wrong
 // checksum gets no answer. Each reply is written in one piece.
 //   OR;;  -> the data file's ON line (battery;firmware;type;feature mask;software SN;SN)
@@ -13,7 +13,7 @@
 //   any other MID -> ER;<MID>;16;
 // While measuring it sends one result every <pause> ms, the data file's measures in order until they
 // run out: LR;<results count>;<result id>;<overall status>;<torque status>;<torque>;<angle status>;<angle>;<date>;
-// The statuses are 004's DataCollectorStatus (0 OK, 1 NOK, 2 low, 3 high, 4 not used), worked out
+// The statuses are CommunicationManagerBLM's DataCollectorStatus (0 OK, 1 NOK, 2 low, 3 high, 4 not used), worked out
 // against the BP limits: torque for every strategy but free angle (17), angle for nutrunner (12), peak
 // (13) and free angle.
 //
@@ -45,7 +45,7 @@ namespace Dorsania_WrtDevice
         private const int STRATEGY_NUTRUNNER = 12;
         private const int STRATEGY_PEAK = 13;
         private const int STRATEGY_FREE_ANGLE = 17;
-        // 004's DataCollectorStatus.
+        // CommunicationManagerBLM's DataCollectorStatus.
         private const int STATUS_OK = 0;
         private const int STATUS_NOK = 1;
         private const int STATUS_LOW = 2;

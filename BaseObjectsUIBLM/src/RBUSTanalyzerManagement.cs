@@ -88,7 +88,7 @@ namespace BaseObjectsUIBLM
             Strategy_9 = 20,
             Strategy_10 = 22,
             OnlyAPIManagement = 29,
-            // Names 001 Utilities.IsStrategyAvailableStatus reads for strategies 0 to 10.
+            // Names STanalyser's Utilities.IsStrategyAvailableStatus reads for strategies 0 to 10.
             STATUS_PUMP_OFF = Strategy_0,
             STATUS_PUMP_FLOW_0_3_L_MIN = Strategy_1,
             STATUS_PUMP_PD_0_1_MPA = Strategy_2,

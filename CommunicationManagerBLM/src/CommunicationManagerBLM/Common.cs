@@ -894,7 +894,7 @@ namespace CommunicationManagerBLM
             DownToMeasureCW = 0x0F,
             DownToMeasureCCW = 0x10,
             // Result issues of other device families that make a result unusable for statistics
-            // (003 Utilities.IsValidResult); the analyser reports none of them.
+            // (BaseObjectsUIBLM's Utilities.IsValidResult); the analyser reports none of them.
             LSLIssue = 0x15,
             USLIssue = 0x16,
             LowTorqueIssue = 0x17,
@@ -1052,10 +1052,10 @@ namespace CommunicationManagerBLM
             /// </summary>
             ResidualIntersection = 0x014,
             SlopeChange = 0x15,
-            // Names 003 Utilities reads: the power tool strategy and the peak torque strategy.
+            // Names BaseObjectsUIBLM's Utilities reads: the power tool strategy and the peak torque strategy.
             PowerTool = Nutrunner,
             PeakTorque = ResidualTorquePeak,
-            // Other names 001 reads for the same ids (002's catalogue holds only the ids above).
+            // Other names STanalyser reads for the same ids (DataCollectorStrategySource's catalogue holds only the ids above).
             // The pset editor's groups (PsetDetailsCtrl_DeltaBLM.Methods) are the 18 Delta strategies: Cmcm_* = tool checking,
             // VDI_* = production (VDI_10Percent the torque-only one), the other eight = quality; DeltaCart maps Pulse/AngleThreshold.
             TorqueTime = Torque,
@@ -1390,11 +1390,11 @@ namespace CommunicationManagerBLM
             QShield_S = 0x09,
             QShield_C = 0x0A,
             WRT = 0x0e,
-            // Names 003 Utilities reads for the same devices.
+            // Names BaseObjectsUIBLM's Utilities reads for the same devices.
             DELTA1D = Delta1D, DELTA6D = Delta6D, DELTA7D = Delta7D, DELTAWRENCH = DeltaWrenchT, DELTAWRENCH_A = DeltaWrenchTA,
             ALPHA1D = ALPHA, DELTACART = DeltaCart, DELTACART2 = DeltaCart2, QSHIELDS = QShield_S, QSHIELDC = QShield_C,
             WirelessRatchet = WRT,
-            // Other names 001 reads for these devices; each window names them its own way. The meaning comes from the
+            // Other names STanalyser reads for these devices; each window names them its own way. The meaning comes from the
             // branch: the Settings limit (MaxResultsCountDELTA/DWTA/QSHIELD/ALPHA/WRT), the family written (DeviceFamilyType),
             // the tab or resource shown, and how the battery is read (Delta: online request; wrench, QShield, WRT: RB command).
             UNKNOWN = Unknown,
