@@ -317,11 +317,6 @@ namespace STanalyser
                 }
             }
 
-            // Whatever the branches computed, the returned target torque always equals the
-            // change-screw value, so the nominal-torque result is overwritten here. This also
-            // holds outside lab mode, where both are still zero.
-            targetTorque = changeScrew;
-
             return result;
         }
 
