@@ -440,10 +440,10 @@ namespace STanalyser
             {
                 foreach (DT_PsetRow deleteRow in psetsCreated)
                 {
+                    DatabaseManager.Instance.DataSet.DT_Pset_Delete(deleteRow.DF_Number);
+
                     DataSourceManager.GetCurrentDataSource.DT_Pset.RemoveDT_PsetRow(deleteRow);
                     DataSourceManager.GetCurrentDataSource.DT_Pset.AcceptChanges();
-
-                    DatabaseManager.Instance.DataSet.DT_Pset_Delete(deleteRow.DF_Number);
                 }
             }
 
