@@ -1862,7 +1862,7 @@ namespace STanalyser
                 // The sensitivity-torque box shows DF_MinLoad and the angular-resolution box shows
                 // DF_ScaleFactor. UpdateDataSource writes each box back into the same column.
                 this.textSensitivityTorque.Text = this._currentTransducerRow.DF_MinLoad.ToString("F2", CultureInfo.CurrentUICulture);
-                this.textAngularResolution.Text = this._currentTransducerRow.DF_ScaleFactor.ToString("F2", CultureInfo.CurrentUICulture);
+                this.textAngularResolution.Text = this._currentTransducerRow.DF_ScaleFactor.ToString("F7", CultureInfo.CurrentUICulture);
                 // Made editable only after the values are in place, so filling them did not
                 // trigger the TextChanged logic for editable boxes. Only CUSTOM rows reach this.
                 // The Validating handlers, the extra checks in CheckSettings and the writes in
