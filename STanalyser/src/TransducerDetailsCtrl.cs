@@ -2092,14 +2092,6 @@ namespace STanalyser
                         Convert.ToDouble(this.textAngularResolution.Text.Trim(),
                                          Thread.CurrentThread.CurrentUICulture);
                 }
-                // Marks the row as unchanged in the DataSet before the database or analyser call
-                // below. After this, RejectChanges can no longer restore the earlier values, which
-                // is why Undo refills from the row through ReloadDataSource.
-                this._currentTransducerRow.AcceptChanges();
-                // Keeps the lookup key in step with a renamed serial. LoadTransducerInfo and
-                // IsLinkedToPset filter on this field, so a later Undo after a rename still finds
-                // the row.
-                this._transducerSerialNumber = this._currentTransducerRow.DF_SerialNumber;
                 // Only DemoMode and OnlineMode are handled. In any other mode operationResult
                 // stays false, and the click handler reports a save error.
                 switch (RBUSTanalyzerManagement.RBUAppMode)
@@ -2169,6 +2161,21 @@ namespace STanalyser
                 {
                     Log.ErrorMsg(Utilities.GetAssemblyNameAndVersion(this) + " - ERROR updating data source (TRANSDUCER OBJECT)!", exception);
                 }
+            }
+            // Only a save the database or analyser took marks the row as unchanged. A failed one
+            // puts the row back to its last saved values, which Undo then shows again through
+            // ReloadDataSource.
+            if (operationResult)
+            {
+                this._currentTransducerRow.AcceptChanges();
+                // Keeps the lookup key in step with a renamed serial. LoadTransducerInfo and
+                // IsLinkedToPset filter on this field, so a later Undo after a rename still finds
+                // the row.
+                this._transducerSerialNumber = this._currentTransducerRow.DF_SerialNumber;
+            }
+            else
+            {
+                this._currentTransducerRow.RejectChanges();
             }
             return operationResult;
         }
