@@ -30,7 +30,7 @@ namespace CalleLor.Tests
     /// </summary>
     public class DeviceTests : IDisposable
     {
-        private static readonly string[] Settings = { "STALastConnMode", "STALastEthernetConfig", "CommPort" };
+        private static readonly string[] Settings = { "STALastConnMode", "STALastEthernetConfig", "CommPort", Utilities.AVAILABLE_DEVICES_LIST };
         private readonly CustomRegistry _registry = new CustomRegistry();
         private readonly string _database = Path.Combine(Application.StartupPath, "CalleLor.db");
         private readonly object[] _savedSettings;
@@ -268,6 +268,41 @@ namespace CalleLor.Tests
                 items["oToolStripButtonNewFile"].PerformClick();
                 Assert.True(items["oToolStripButtonNewItem"].Enabled);
             }
+        }
+
+        // Add to favourites in IP configuration when the registered favourites file can't be read whole (cut short
+        // after its first favourite, or empty): the read error is shown and the file is left as it was.
+        [Fact]
+        public void FavouriteAddedToAFileThatCannotBeReadLeavesTheFile()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            DataSet favourites = new DataSet();
+            DataTable devices = favourites.Tables.Add("Devices");
+            foreach (string column in new[] { "DeviceName", "IPAddress", "SubnetMask", "DefaultGateway" })
+                devices.Columns.Add(column);
+            devices.Columns.Add("Port", typeof(int));
+            devices.Rows.Add("Bench", "127.000.000.001", "", "", 5000);
+            devices.Rows.Add("Line 2", "127.000.000.002", "", "", 5000);
+            favourites.WriteXml(file, XmlWriteMode.WriteSchema);
+            string whole = File.ReadAllText(file);
+            _registry.SetRegistryValue(Utilities.AVAILABLE_DEVICES_LIST, file);
+            Connect();
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == "MessageBoxForm")?.Close();
+                timer.Start();
+                foreach (string text in new[] { whole.Substring(0, whole.IndexOf("Line 2")), "" })
+                {
+                    File.WriteAllText(file, text);
+                    using (IPConfigWnd ip = Open<IPConfigWnd>())
+                    {
+                        TypeKeys(Find<MaskedTextBox>(ip, "oIpAddress"), "192168001050");
+                        Find<Button>(ip, "oAddToFavorite").PerformClick();
+                    }
+                    Assert.Equal(text, File.ReadAllText(file));
+                }
+            }
+            File.Delete(file);
         }
 
         // The serial line: the stand-in on a pseudo-terminal, its port stored as CommPortsWnd stores the one chosen.

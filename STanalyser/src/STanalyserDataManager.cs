@@ -164,9 +164,10 @@ namespace STanalyser
                     }
                     catch
                     {
-                        // After a read error toHave is still true, so the new row is still added
-                        // below to whatever was loaded; Tables[0] can then throw outside this try.
+                        // After a read error nothing is added or written, so the file keeps the
+                        // entries it holds.
                         BaseObjectsUIBLM.Utilities.Critical(string.Format(NotStandardResources.GetNotStandardResource("IDS_INVALID_FILE_FORMAT"), strFileFavorite));
+                        toHave = false;
                     }
                 }
                 else
