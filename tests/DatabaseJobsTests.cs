@@ -270,6 +270,62 @@ namespace CalleLor.Tests
             });
         }
 
+        // A Delta Cart 1 export of an SPC torque-and-angle pset (mode pair 11), with one complete batch held: the angle
+        // measure carries the batch's angle average.
+        [Fact]
+        public void ADeltaCart1ExportSendsTheAngleAverageWithTheAngleMeasure()
+        {
+            DocumentDataCollector set = new DocumentDataCollector();
+            DocumentDataCollector.DT_PsetRow pset = set.DT_Pset.NewDT_PsetRow();
+            pset.DF_Number = 1;
+            pset.DF_Name = "TA1";
+            pset.DF_StrategyId = (byte)CommunicationManagerBLM.Common.DataCollectorStrategies.AngleThreshold;
+            pset.DF_DeviceFamilyType = (byte)DeviceFamilyType.Cart;
+            pset.DF_General_Flag = Convert.ToUInt32("0000000000011000", 2);
+            pset.DF_TestType = 1;
+            pset.DF_BatchSize = 3;
+            pset.DF_Min_Torque = 9;
+            pset.DF_Max_Torque = 12;
+            pset.DF_Min_Angle = 20;
+            pset.DF_Max_Angle = 40;
+            Assert.Equal(1, _db.DT_Pset_Insert(pset));
+            Assert.Equal(1, _db.DT_Campaign_Insert(set.DT_Campaign.AddDT_CampaignRow(1, "R1", "", (byte)DeviceFamilyType.Cart)));
+            Assert.Equal(1, _db.DT_PsetCampaign_Insert(set.DT_PsetCampaign.AddDT_PsetCampaignRow(1, 1, 1)));
+            DS_ResultDataCollector.SingleResultDataCollectorDataTable results = new DS_ResultDataCollector().SingleResultDataCollector;
+            for (short cycle = 1; cycle <= 3; cycle++)
+            {
+                DS_ResultDataCollector.SingleResultDataCollectorRow result = results.NewSingleResultDataCollectorRow();
+                result.ResultID = cycle;
+                result.PSetMSName = "TA1";
+                result.StrategyID = pset.DF_StrategyId;
+                result.FinalTorqueMin = 9;
+                result.FinalTorqueMax = 12;
+                result.FinalAngleMin = 20;
+                result.FinalAngleMax = 40;
+                result.BatchID = 1;
+                result.BatchSize = 3;
+                result.BatchNumber = cycle;
+                result.TorqueResult = 10.5;
+                result.AngleResult = 30;
+                result.DateTimeResult = new DateTime(2021, 5, 6, 7, 8, cycle);
+                _db.DT_Results_Insert(result);
+            }
+            _doc.ManDocUI.LTA_LoadDataFromDb();
+            WithRegistryValue(Registry.LocalMachine, @"SOFTWARE\Dorsania\FTPServer\Setup", "RootUserDir", _tmp, () =>
+            {
+                DeltaCartMamagement export = new DeltaCartMamagement(ActionIndex.Export, _main, _doc);
+                export.Show();
+                Get<ListView>(export, "listViewCampaign").Items[0].Checked = true;
+                Get<TextBox>(export, "textBoxSN").Text = "CT01";
+                Dismissed(() => Call(export, "buttonExport_Click", null, EventArgs.Empty));
+                export.Close();
+            });
+
+            // Each measure (1 torque, 2 angle) with its first average.
+            Assert.Equal(new[] { "1: 10.5", "2: 30" }, Regex.Matches(File.ReadAllText(Path.Combine(_tmp, "B5KDT_CT01.xml")), "<Measure position=\"(\\d)\"[^>]* avg_1=\"([^\"]*)\"")
+                .Cast<Match>().Select(m => m.Groups[1].Value + ": " + m.Groups[2].Value));
+        }
+
         [Fact]
         public void AFailedExportOrImportCopyLeavesTheDatabaseOpen()
         {

@@ -1526,10 +1526,9 @@ namespace STanalyser.DeltaCart
                                     if (Convert.ToByte(psetRows[0]["DF_TestType"]) == Convert.ToByte(DeltaCartMamagement.TestTypes.SPC))
                                     {
                                         measureRow.avg_cnt = 0;
-                                        // GetLastSevenAverages chooses torque or angle from the
-                                        // flag, so this row receives the same seven values as the
-                                        // torque row.
-                                        lastSevenAverages = this.GetLastSevenAverages((DT_PsetRow)psetRows[0]);
+                                        // This row asks GetLastSevenAverages for the angle
+                                        // averages of the same batches.
+                                        lastSevenAverages = this.GetLastSevenAverages((DT_PsetRow)psetRows[0], true);
                                         if (lastSevenAverages.Length == 7)
                                         {
                                             for (averageIndex = 0; averageIndex < lastSevenAverages.Length; averageIndex++)
@@ -2877,12 +2876,12 @@ namespace STanalyser.DeltaCart
 			return lastBatchId;
 		}
 		
-		private double[] GetLastSevenAverages(DT_PsetRow psetRow)
+		private double[] GetLastSevenAverages(DT_PsetRow psetRow, bool angleAverages = false)
 		{
 			int index = 0;
 			int resultIndex = 0;
 			double average = 0.0;
-			bool torqueAverages = true;
+			bool torqueAverages = !angleAverages;
 			string expression = string.Empty;
 			string filterExpression = string.Empty;
 			string generalFlagBits = string.Empty;
@@ -2892,9 +2891,9 @@ namespace STanalyser.DeltaCart
                 Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Last seven averages operation started");
 			generalFlagBits = Convert.ToString((long)psetRow.DF_General_Flag, 2);
 			generalFlagBits = generalFlagBits.PadLeft(16 - generalFlagBits.Length, '0');
-			// Mode pair "10" selects angle averages, and any other pair selects torque. The pair
-			// is counted from the right, so the pad width does not change which characters are
-			// read.
+			// The angle measure asks for angle averages. Otherwise mode pair "10" selects angle
+			// averages, and any other pair selects torque. The pair is counted from the right, so
+			// the pad width does not change which characters are read.
 			if (generalFlagBits.Substring(generalFlagBits.Length - 5, 2).Equals("10"))
 			{
 				torqueAverages = false;
