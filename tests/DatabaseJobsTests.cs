@@ -270,10 +270,10 @@ namespace CalleLor.Tests
             });
         }
 
-        // A Delta Cart 1 export of an SPC torque-and-angle pset (mode pair 11), with one complete batch held: the angle
-        // measure carries the batch's angle average.
+        // A Delta Cart 1 export of an SPC torque-and-angle pset (mode pair 11), with one complete batch held: the torque
+        // measure carries the batch's torque average, the angle measure its angle average.
         [Fact]
-        public void ADeltaCart1ExportSendsTheAngleAverageWithTheAngleMeasure()
+        public void ADeltaCart1ExportSendsTheBatchAverageOfEachMeasure()
         {
             DocumentDataCollector set = new DocumentDataCollector();
             DocumentDataCollector.DT_PsetRow pset = set.DT_Pset.NewDT_PsetRow();
@@ -305,8 +305,8 @@ namespace CalleLor.Tests
                 result.BatchID = 1;
                 result.BatchSize = 3;
                 result.BatchNumber = cycle;
-                result.TorqueResult = 10.5;
-                result.AngleResult = 30;
+                result.TorqueResult = 9.5 + cycle / 2.0;
+                result.AngleResult = 26 + 2 * cycle;
                 result.DateTimeResult = new DateTime(2021, 5, 6, 7, 8, cycle);
                 _db.DT_Results_Insert(result);
             }

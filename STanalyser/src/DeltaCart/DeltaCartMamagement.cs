@@ -2929,7 +2929,7 @@ namespace STanalyser.DeltaCart
 				filterExpression = filterExpression + " and StrategyID = " + psetRow.DF_StrategyId.ToString();
 				filterExpression = filterExpression + " and BatchSize = " + psetRow.DF_BatchSize.ToString();
 				filterExpression += " and BatchSize > 2";
-				filterExpression += " and BatchNumber = BatchSize";
+				filterExpression += " and BatchNumber <= BatchSize";
 				filterExpression = filterExpression + " and BatchID = " + batchIds[index].ToString();
 				DataRow[] batchResultRows = DataSourceManager.GetCurrentResultsDataSource.SingleResultDataCollector.Select(filterExpression);
 				average = 0.0;
