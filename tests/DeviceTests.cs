@@ -326,6 +326,55 @@ namespace CalleLor.Tests
             }
         }
 
+        // The analyser refuses the erase of its memory: XX answered with ER, which the protocol gives as WriteFail.
+        private class RefusingErase : STanalyserAPI
+        {
+            public RefusingErase(STanalyserConnection connection) : base(connection) { }
+
+            public override CallResult DeleteAllObjects(DataCollectorMemoryResetAction resetActionType)
+            {
+                return CallResult.WriteFail;
+            }
+        }
+
+        // Reset memory, each erase confirmed, refused by the analyser: its psets, tools, their links and its
+        // transducers stay listed, as the analyser still holds them.
+        [Fact]
+        public void PsetsToolsAndTransducersTheAnalyserRefusesToEraseStayListed()
+        {
+            SendPset("Wheel nut");
+            STanalyserConnection connection = new STanalyserConnection(new STanalyzerSenderSocketConnectionSettings("127.0.0.1", _port, false));
+            STanalyserAPI api = new STanalyserAPI(connection);
+            Assert.True(connection.Connect());
+            Assert.Equal(CallResult.Success, api.SetTool(new DataCollectorToolStructure { ToolNumber = 1, Description = "Wrench", SerialNumber = "SN7", IdPset1 = 1 }));
+            Assert.Equal(CallResult.Success, api.SetTransducer(new DataCollectorTransducerStructure { TransducerNumber = 1, Description = "Bench", SerialNumber = "TR1" }, false));
+            connection.Disconnect();
+            Connect();
+            DocumentDataCollector data = DataSourceManager.GetCurrentDataSource;
+            Assert.Equal(new[] { 1, 1, 1, 1 }, new[] { data.DT_Pset.Count, data.DT_Tool.Count, data.DT_PsetTool.Count, data.DT_Transducer.Count });
+            STanalyserAPI protocol = StartSTanalyserManagement.STAProtocol;
+            StartSTanalyserManagement.STAProtocol = new RefusingErase(new STanalyserConnection(new STanalyzerSenderSocketConnectionSettings("127.0.0.1", _port, false)));
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
+            using (MemorySettingWnd memory = Open<MemorySettingWnd>())
+            {
+                StartSTanalyserManagement.STAProtocol = protocol;
+                // Both confirmations answered Yes; the error closed.
+                timer.Tick += (s, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                    Button yes = box?.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Yes");
+                    if (yes != null)
+                        yes.PerformClick();
+                    else
+                        box?.Close();
+                };
+                timer.Start();
+                foreach (string erase in new[] { "oBtnDelPset", "oBtnDelTool", "oBtnDelTransducer" })
+                    Find<Button>(memory, erase).PerformClick();
+            }
+            Assert.Equal(new[] { 1, 1, 1, 1 }, new[] { data.DT_Pset.Count, data.DT_Tool.Count, data.DT_PsetTool.Count, data.DT_Transducer.Count });
+        }
+
         // Transfer -> Transfer Device -> Transfer Device Copy, Start, Close: the window is disposed as it closes, so a
         // forced collection leaves nothing of it to Mono's finalizer thread, where an error would end this run.
         [Fact]

@@ -121,15 +121,15 @@ namespace STanalyser
                             Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Deleting psets operation started");
                         }
 
-                        // Clear dataset
-                        DataSourceManager.GetCurrentDataSource.DT_Pset.Clear();
-                        // The local pset and pset-tool tables are cleared before the instrument is
-                        // asked to erase. The failure branch below does not refill them.
-                        DataSourceManager.GetCurrentDataSource.DT_PsetTool.Clear();
-
                         // Delete all psets
                         if (((STanalyserCommonCalls)oMWAsyncProtocol).DeleteAllObjects(CommunicationManagerBLM.Common.DataCollectorMemoryResetAction.Psets) == CommunicationManagerBLM.Common.CallResult.OK)
                         {
+                            // Clear dataset
+                            DataSourceManager.GetCurrentDataSource.DT_Pset.Clear();
+                            // The local pset and pset-tool tables are cleared only once the
+                            // instrument has erased; on failure they keep what it still holds.
+                            DataSourceManager.GetCurrentDataSource.DT_PsetTool.Clear();
+
                             // Memory reset
                             Utilities.InfoMessage(NotStandardResources.GetNotStandardResource("ID_OK_RESET_PSET"));
                             // After a successful erase the button is disabled, so the same erase
@@ -199,14 +199,14 @@ namespace STanalyser
                             Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Deleting tools operation started");
                         }
 
-                        // Clear dataset
-                        DataSourceManager.GetCurrentDataSource.DT_PsetTool.Clear();
-                        // The pset-tool table is cleared here as well as in the pset erase, so a
-                        // tool erase also drops the local pset-tool rows.
-                        DataSourceManager.GetCurrentDataSource.DT_Tool.Clear();
-
                         if (((STanalyserCommonCalls)oMWAsyncProtocol).DeleteAllObjects(CommunicationManagerBLM.Common.DataCollectorMemoryResetAction.Tools) == CommunicationManagerBLM.Common.CallResult.OK)
                         {
+                            // Clear dataset
+                            DataSourceManager.GetCurrentDataSource.DT_PsetTool.Clear();
+                            // The pset-tool table is cleared here as well as in the pset erase, so a
+                            // tool erase also drops the local pset-tool rows.
+                            DataSourceManager.GetCurrentDataSource.DT_Tool.Clear();
+
                             Utilities.InfoMessage(NotStandardResources.GetNotStandardResource("ID_OK_RESET_TOOL"));
                             oBtnDelTool.Enabled = false;
 
@@ -268,13 +268,12 @@ namespace STanalyser
                             Log.InfoMsg(Utilities.GetAssemblyNameAndVersion(this) + " - Deleting memory transducers operation started");
                         }
 
-                        // Clear dataset
-                        DataSourceManager.GetCurrentDataSource.DT_Transducer.Clear();
-
-                        // The transducer table was cleared before this call, so it stays cleared
-                        // whether the instrument reports OK or not.
+                        // The transducer table is cleared only when the instrument reports OK.
                         if (((STanalyserCommonCalls)oMWAsyncProtocol).DeleteAllObjects(CommunicationManagerBLM.Common.DataCollectorMemoryResetAction.Transducers) == CommunicationManagerBLM.Common.CallResult.OK)
                         {
+                            // Clear dataset
+                            DataSourceManager.GetCurrentDataSource.DT_Transducer.Clear();
+
                             Utilities.InfoMessage(NotStandardResources.GetNotStandardResource("ID_OK_RESET_TRANSDUCER"));
                             oBtnDelTransducer.Enabled = false;
 
