@@ -247,6 +247,37 @@ namespace CalleLor.Tests
             }
         }
 
+        // A cleared port: Store and Add To Favorite stop at the check with nothing sent or added, and closing with Yes to
+        // saving keeps the window open, as the save it asked for cannot be made.
+        [Fact]
+        public void IpConfigurationWithAClearedPortIsNotStored()
+        {
+            Connect();
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                    Button yes = box?.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Yes");
+                    if (yes != null)
+                        yes.PerformClick();
+                    else
+                        box?.Close();
+                };
+                timer.Start();
+                using (IPConfigWnd ip = Open<IPConfigWnd>())
+                {
+                    TypeKeys(Find<MaskedTextBox>(ip, "oIpAddress"), "192168001050");
+                    Find<TextBox>(ip, "oPort").Text = "";
+                    Find<Button>(ip, "oStoreBtn").PerformClick();
+                    Find<Button>(ip, "oAddToFavorite").PerformClick();
+                    ip.Close();
+                    Assert.True(ip.Visible);
+                }
+            }
+            Assert.NotEqual(CallResult.Success, ((STanalyserCommonCalls)StartSTanalyserManagement.STAProtocol).GetIPConfiguration(out DataCollectorIPConfiguration stored));
+        }
+
         // No favourites file yet: the item buttons are off until New file (its file dialog given a name) makes one.
         [Fact]
         public void NewItemIsOffUntilNewFileMakesTheFavouritesFile()

@@ -152,10 +152,9 @@ namespace STanalyser
                     //If user wants save
                 else if (degRes == DialogResult.Yes)
                 {
-                    // If validation fails, CheckDataEntry returns false, so this whole condition
-                    // is false and the close goes ahead without saving. Closing is cancelled only
-                    // when validation passes and the device then rejects the write.
-                    if (CheckDataEntry() && SaveIPConfiguration() == false)
+                    // Closing is cancelled when validation fails, so the fields can be corrected,
+                    // and when the device then rejects the write.
+                    if (CheckDataEntry() == false || SaveIPConfiguration() == false)
                     {
                         e.Cancel = true;
                         Utilities.Trace(Utilities.GetLocalizedStringResource("ID_ERROR_CONFIGURATION_SAVE"));
@@ -185,6 +184,14 @@ namespace STanalyser
                 this.oErrorProvider.SetIconAlignment(oIpAddress, ErrorIconAlignment.TopLeft);
                 this.oErrorProvider.SetIconPadding(oIpAddress, 4);
                 this.oErrorProvider.SetError(oIpAddress, oIpAddress.ErrorMessage);
+                return;
+            }
+            else if (oPort.Value.Trim().Length == 0)
+            {
+                this.oErrorProvider.BlinkStyle = ErrorBlinkStyle.BlinkIfDifferentError;
+                this.oErrorProvider.SetIconAlignment(oPort, ErrorIconAlignment.TopLeft);
+                this.oErrorProvider.SetIconPadding(oPort, 4);
+                this.oErrorProvider.SetError(oPort, oPort.ErrorMessage);
                 return;
             }
             else
@@ -548,8 +555,8 @@ namespace STanalyser
             }
 
             // Only the first field that fails gets an error icon. The checks run in order: IP
-            // address, then subnet mask, then gateway. The method returns true only when no field
-            // failed.
+            // address, then subnet mask, then gateway, then an empty port. The method returns true
+            // only when no field failed.
             if (!oEnableDHCP.Checked && oIpAddress.Value.Trim().Length != 15)
             {
                 this.oErrorProvider.BlinkStyle = ErrorBlinkStyle.BlinkIfDifferentError;
@@ -570,6 +577,13 @@ namespace STanalyser
                 this.oErrorProvider.SetIconAlignment(oDefaultGateway, ErrorIconAlignment.TopLeft);
                 this.oErrorProvider.SetIconPadding(oDefaultGateway, 4);
                 this.oErrorProvider.SetError(oDefaultGateway, oDefaultGateway.ErrorMessage);
+            }
+            else if (oPort.Value.Trim().Length == 0)
+            {
+                this.oErrorProvider.BlinkStyle = ErrorBlinkStyle.BlinkIfDifferentError;
+                this.oErrorProvider.SetIconAlignment(oPort, ErrorIconAlignment.TopLeft);
+                this.oErrorProvider.SetIconPadding(oPort, 4);
+                this.oErrorProvider.SetError(oPort, oPort.ErrorMessage);
             }
             else
             {
