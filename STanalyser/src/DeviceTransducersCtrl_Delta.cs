@@ -418,12 +418,11 @@ namespace STanalyser
 				DT_TransducerRow dataRow = (DT_TransducerRow)dataGridViewTransducerList.Rows[i].Tag;
 				_deviceParams.Transducers.Add(dataRow.DF_TransducerId);
 			}
-			// The XML is written into the in-memory row before the database update, and the update
-			// runs only in client mode.
-			_currentDeviceRow.DF_DeviceParameters = _deviceParams.SerializeToXmlString();
-
+			// The XML is written into the in-memory row, and then the database, only in client mode,
+			// so a failed save leaves the row as it was for Undo.
 			if (RBUSTanalyzerManagement.RBUAppMode == RBUSTanalyzerManagement.RBUApplicationModes.Client)
 			{
+				_currentDeviceRow.DF_DeviceParameters = _deviceParams.SerializeToXmlString();
 				DatabaseManager.Instance.DataSet.DT_Device_Update(_currentDeviceRow);
 				ret = true;
 			}
