@@ -263,9 +263,9 @@ namespace STanalyser
 
 			try
 			{
+				dataGridViewTransducerList.Rows.Clear();
 				if (_currentDeviceRow != null && !String.IsNullOrEmpty(_currentDeviceRow.DF_DeviceParameters))
 				{
-					dataGridViewTransducerList.Rows.Clear();
 					_deviceParams = _deviceParams.DeserializeFromXmlString(_currentDeviceRow.DF_DeviceParameters);
 					// An id with no single matching transducer row is not shown. Since saving
 					// rebuilds the list from the grid, that id is dropped on the next save.
