@@ -217,8 +217,8 @@ namespace STanalyser
             this.comboBoxScanOrder.DropDownWidth = 220;
             this.comboBoxScanOrder.FormattingEnabled = true;
             this.comboBoxScanOrder.Items.AddRange(new object[] {
-            "Statistics",
-            "Last results"});
+            "Operation barcode",
+            "VIN"});
             this.comboBoxScanOrder.Location = new System.Drawing.Point(280, 151);
             this.comboBoxScanOrder.Name = "comboBoxScanOrder";
             this.comboBoxScanOrder.Size = new System.Drawing.Size(180, 21);
