@@ -4,6 +4,8 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Security.Cryptography;
+using System.Text;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using SQLiteManager;
@@ -92,6 +94,10 @@ namespace CalleLor.Tests
             }
         }
 
+        // A password as the registry kept it before salting: its MD5, in lower-case hex.
+        private static string Md5(string password) =>
+            string.Concat(MD5.Create().ComputeHash(Encoding.Default.GetBytes(password)).Select(b => b.ToString("x2")));
+
         // A new login window (it reads the stored password when loaded) tried with this password.
         private bool LoginWith(string password)
         {
@@ -123,6 +129,11 @@ namespace CalleLor.Tests
             }
             Assert.False(LoginWith(defaultPassword));
             Assert.True(LoginWith("Changed-1"));
+
+            // The changed password is stored salted, not as its plain MD5; one stored as MD5 before still logs in.
+            Assert.NotEqual(Md5("Changed-1"), _fenrivio.GetValue("Password"));
+            Set(_fenrivio, "Password", Md5("Stored-1"));
+            Assert.True(LoginWith("Stored-1"));
         }
 
         [Fact]

@@ -66,12 +66,12 @@ namespace STanalyser.Fenrivio
 
         private void FenrivioUserManagement_Load(object sender, EventArgs e)
         {
-            // Get encoded (MD5) password from registry
+            // Get encoded password from registry
             _currentPassword = GetEncodedPassword();
             // Check for password information
             if (string.IsNullOrEmpty(_currentPassword))
             {
-                _currentPassword = EncodePassword(DEFAULT_PASSWORD);
+                _currentPassword = EncodePassword(DEFAULT_PASSWORD, null);
             }
             
             // Get user name
@@ -229,7 +229,7 @@ namespace STanalyser.Fenrivio
             if (ValidateChangePassword())
             {
                 // Encode new password
-                encodedPassword = EncodePassword(this.textBoxNewPassword.Text);
+                encodedPassword = EncodePassword(this.textBoxNewPassword.Text, null);
                 // Store encoded password in registry
                 if (StoreEncodedPassword(encodedPassword))
                 {
@@ -254,12 +254,12 @@ namespace STanalyser.Fenrivio
 
         private bool CompareCurrentPasswords()
         {
-            return (EncodePassword(this.textBoxPassword.Text).Equals(_currentPassword));
+            return (EncodePassword(this.textBoxPassword.Text, _currentPassword).Equals(_currentPassword));
         }
 
         private bool CompareOldPasswords()
         {
-            return (EncodePassword(this.textBoxOldPassword.Text).Equals(_currentPassword));
+            return (EncodePassword(this.textBoxOldPassword.Text, _currentPassword).Equals(_currentPassword));
         }
 
         private bool CompareNewPasswords()
@@ -272,17 +272,28 @@ namespace STanalyser.Fenrivio
             return (!password.Contains(" "));
         }
 
-        private string EncodePassword(string password)
+        private string EncodePassword(string password, string storedPassword)
         {
             byte[] hashedBytes;
             StringBuilder encodedPassword;
             MD5 md5 = MD5.Create();
+            byte[] salt = new byte[16];
 
-            // Compute MD5 hash
-            hashedBytes = md5.ComputeHash(Encoding.Default.GetBytes(password));
+            // Take the salt of the stored "salt:hash" to compare with, or a new one (null);
+            // a password stored before salting is a plain MD5 hash
+            if (storedPassword == null)
+            {
+                RandomNumberGenerator.Create().GetBytes(salt);
+            }
+            else
+            {
+                salt = storedPassword.Contains(":") ? Convert.FromBase64String(storedPassword.Split(':')[0]) : null;
+            }
+            // Compute salted PBKDF2 hash, or MD5 hash
+            hashedBytes = (salt != null) ? new Rfc2898DeriveBytes(password, salt, 10000).GetBytes(20) : md5.ComputeHash(Encoding.Default.GetBytes(password));
             // Create a new Stringbuilder to collect the bytes
             // and create a string.
-            encodedPassword = new StringBuilder();
+            encodedPassword = new StringBuilder((salt != null) ? Convert.ToBase64String(salt) + ":" : string.Empty);
 
             // Loop through each byte of the hashed data 
             // and format each one as a hexadecimal string.
@@ -409,7 +420,7 @@ namespace STanalyser.Fenrivio
             if (key != null)
             {
                 key.DeleteValue("Password", false);
-                _currentPassword = EncodePassword(DEFAULT_PASSWORD);
+                _currentPassword = EncodePassword(DEFAULT_PASSWORD, null);
             }       
         }
 
