@@ -74,5 +74,15 @@ namespace CalleLor.Tests
         {
             Assert.Equal(CallResult.BadChecksum, _api.GetResult(1, out DataCollectorResultDetailStructure result));
         }
+
+        // A short host name of four parts (no IPv4 address) in the Ethernet setting: the connection fails, as any
+        // address the socket can't take.
+        [Fact]
+        public void FourPartHostNameFailsToConnect()
+        {
+            STanalyserConnection conn = new STanalyserConnection(new STanalyzerSenderSocketConnectionSettings("dc.lab.acme.net", 5000, false));
+            new STanalyserAPI(conn);
+            Assert.False(conn.Connect());
+        }
     }
 }

@@ -75,14 +75,13 @@ internal class SenderSocketManagement
       string normalizedAddress = "";
       foreach (string s in addressParts)
       {
-        // Each part must be non-blank and between 0 and 255. A non-numeric part makes
-        // Convert.ToInt16 throw instead of returning false.
-        if (s.Trim().Equals("") || Convert.ToInt16(s) < 0 || Convert.ToInt16(s) > byte.MaxValue)
+        // Each part must be non-blank and a number between 0 and 255.
+        if (s.Trim().Equals("") || !short.TryParse(s, out short part) || part < 0 || part > byte.MaxValue)
         {
           isValid = false;
           break;
         }
-        normalizedAddress = normalizedAddress + Convert.ToInt16(s).ToString() + ".";
+        normalizedAddress = normalizedAddress + part.ToString() + ".";
       }
       if (isValid)
       {
