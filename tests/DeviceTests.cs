@@ -206,6 +206,54 @@ namespace CalleLor.Tests
             Assert.True(wifi.IsDisposed);
         }
 
+        // A .p12 bundle (tests/DeviceTests.p12, password "bench") browsed in the EAP-TLS window, opened as the Wi-Fi
+        // settings open it, is converted to the certificate and the key file sent to the device, in the program's
+        // Certificates folder.
+        [Fact]
+        public void BundleBrowsedInTheEapTlsWindowIsConverted()
+        {
+            string bundle = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "DeviceTests.p12");
+            string folder = Path.Combine(Application.StartupPath, "Certificates");
+            bool folderAdded = !Directory.Exists(folder), keyMade = false;
+            string key = null;
+            Connect();
+            WiFiEapTlsWnd eapTls = new WiFiEapTlsWnd(Application.StartupPath, 0);
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form top = Application.OpenForms[Application.OpenForms.Count - 1];
+                    if (top.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(top) is FileDialog)
+                        ObjectTests.FileName(bundle)(top);
+                    else if (top.Name == "PasswordWnd")
+                    {
+                        Find<TextBox>(top, "textBoxPassword").Text = "bench";
+                        Find<Button>(top, "buttonOK").PerformClick();
+                    }
+                    else if (top.GetType().Name == "MessageBoxForm")
+                        top.Close();
+                    else if (top == eapTls && key == null)
+                    {
+                        // Clicked from the window's own messages, so this timer still answers its dialogs.
+                        key = string.Empty;
+                        eapTls.BeginInvoke((Action)(() =>
+                        {
+                            Find<Button>(eapTls, "buttonBrowseCertificate").PerformClick();
+                            key = Find<TextBox>(eapTls, "textBoxKey").Text;
+                            keyMade = File.Exists(key);
+                            Find<Button>(eapTls, "buttonCancel").PerformClick();
+                        }));
+                    }
+                };
+                timer.Start();
+                eapTls.ShowDialog(_mainFrame);
+            }
+            if (folderAdded && Directory.Exists(folder))
+                Directory.Delete(folder, true);
+            Assert.Equal(Path.Combine(folder, "DeviceTests.key.der"), key);
+            Assert.True(keyMade);
+        }
+
         // A new favourite, its dialog opened as New item opens it, its addresses typed key by key (WM_CHAR, as the
         // keyboard sends them): the boxes' mask puts the dots, and OK adds the favourite with them.
         [Fact]

@@ -864,8 +864,7 @@ namespace STanalyser
                 {
                     content = File.ReadAllBytes(textBoxCertificate.Text);
 
-                    X509Certificate2 cert = new X509Certificate2();
-                    cert.Import(content, passwdForm.Password, X509KeyStorageFlags.Exportable);
+                    X509Certificate2 cert = new X509Certificate2(content, passwdForm.Password, X509KeyStorageFlags.Exportable);
                     
                     workFolder = Path.Combine(_startupPath, TEMP_FOLDER);
                     if (!Directory.Exists(workFolder))
@@ -875,7 +874,7 @@ namespace STanalyser
 
                     folderName = Path.GetDirectoryName(textBoxCertificate.Text);
                     workFileName = textBoxCertificate.Text.Replace(folderName, string.Empty);
-                    workFileName = workFileName.TrimStart("\\".ToCharArray());
+                    workFileName = workFileName.TrimStart(Path.DirectorySeparatorChar);
                     // Drops the 4-character extension. Example: "client.p12" becomes
                     // "client.cert.der" and "client.key.der". The new name is 5 characters longer
                     // and must still fit the 50-character limit checked when the file is read.
