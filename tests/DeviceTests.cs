@@ -208,7 +208,7 @@ namespace CalleLor.Tests
 
         // A .p12 bundle (tests/DeviceTests.p12, password "bench") browsed in the EAP-TLS window, opened as the Wi-Fi
         // settings open it, is converted to the certificate and the key file sent to the device, in the program's
-        // Certificates folder.
+        // Certificates folder; the unencrypted key file is gone once the window is closed.
         [Fact]
         public void BundleBrowsedInTheEapTlsWindowIsConverted()
         {
@@ -248,10 +248,12 @@ namespace CalleLor.Tests
                 timer.Start();
                 eapTls.ShowDialog(_mainFrame);
             }
+            bool keyLeft = File.Exists(key);
             if (folderAdded && Directory.Exists(folder))
                 Directory.Delete(folder, true);
             Assert.Equal(Path.Combine(folder, "DeviceTests.key.der"), key);
             Assert.True(keyMade);
+            Assert.False(keyLeft);
         }
 
         // A new favourite, its dialog opened as New item opens it, its addresses typed key by key (WM_CHAR, as the

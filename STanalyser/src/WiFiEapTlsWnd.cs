@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Globalization;
 using System.IO;
@@ -94,6 +95,7 @@ namespace STanalyser
         private string                  _startupPath;
         private System.Windows.Forms.ErrorProvider _errorProvider;
         private WiFiEapTlsInfo          _wifiEapTlsInfo;
+        private List<string>            _keyFilesP12;
 
         #endregion
 
@@ -122,6 +124,7 @@ namespace STanalyser
             _isTlsAvailable = true;
             _isCheckSettings = false;
             _wifiEapTlsInfo = new WiFiEapTlsInfo();
+            _keyFilesP12 = new List<string>();
             _errorProvider = new ErrorProvider();
             _errorProvider.Clear();
             // The size limit depends on the module: 8192 bytes for MODULE_TYPE_ODINW2, 5120 bytes
@@ -166,6 +169,19 @@ namespace STanalyser
                 _isTlsAvailable = false;
                 this.Close();
             }
+        }
+
+        /// <summary>
+        /// The unencrypted private keys converted from bundles are read only while the window is
+        /// open, so they are deleted when it closes.
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            foreach (string keyFile in _keyFilesP12)
+            {
+                File.Delete(keyFile);
+            }
+            base.OnFormClosed(e);
         }
 
         #endregion
@@ -907,6 +923,7 @@ namespace STanalyser
                         csp = (RSACryptoServiceProvider)cert.PrivateKey;
                         MemoryStream keyStream = ExportPrivateKey(csp);
                         File.WriteAllBytes(fileNamePrivK, keyStream.ToArray());
+                        _keyFilesP12.Add(fileNamePrivK);
                         textBoxKey.Text = fileNamePrivK;
                         retvalue = true;
                     }
