@@ -107,6 +107,17 @@ namespace CalleLor.Tests
         }
 
         // A device window opened as the device menu opens it: its opener and protocol set, then shown.
+        // A timer's tick: the message box on top is answered Yes, or closed where it asks nothing.
+        private static void AnswerYes(object sender, EventArgs e)
+        {
+            Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == "MessageBoxForm");
+            Button yes = box?.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Yes");
+            if (yes != null)
+                yes.PerformClick();
+            else
+                box?.Close();
+        }
+
         private T Open<T>() where T : BaseWnd, new()
         {
             T window = new T { ObjOpener = _document };
@@ -305,15 +316,7 @@ namespace CalleLor.Tests
             Connect();
             using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
             {
-                timer.Tick += (s, e) =>
-                {
-                    Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == "MessageBoxForm");
-                    Button yes = box?.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Yes");
-                    if (yes != null)
-                        yes.PerformClick();
-                    else
-                        box?.Close();
-                };
+                timer.Tick += AnswerYes;
                 timer.Start();
                 using (IPConfigWnd ip = Open<IPConfigWnd>())
                 {
@@ -440,15 +443,7 @@ namespace CalleLor.Tests
             {
                 StartSTanalyserManagement.STAProtocol = protocol;
                 // Both confirmations answered Yes; the error closed.
-                timer.Tick += (s, e) =>
-                {
-                    Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == "MessageBoxForm");
-                    Button yes = box?.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Yes");
-                    if (yes != null)
-                        yes.PerformClick();
-                    else
-                        box?.Close();
-                };
+                timer.Tick += AnswerYes;
                 timer.Start();
                 foreach (string erase in new[] { "oBtnDelPset", "oBtnDelTool", "oBtnDelTransducer" })
                     Find<Button>(memory, erase).PerformClick();
