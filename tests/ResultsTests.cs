@@ -192,6 +192,33 @@ namespace CalleLor.Tests
             Assert.Empty(DatabaseManager.Instance.ExecuteQuery("select DF_CurveID from DT_Curves"));
         }
 
+        // A stored result with no device type (the results selection lists such results as "Unknown"), read from the
+        // database as the database tree reads it: the viewer shows it and the result stored after it.
+        [Fact]
+        public void AStoredResultWithNoDeviceTypeIsShownWithTheNextOne()
+        {
+            DS_ResultDataCollector.SingleResultDataCollectorDataTable stored = new DS_ResultDataCollector().SingleResultDataCollector;
+            for (int id = 1; id <= 2; id++)
+            {
+                DS_ResultDataCollector.SingleResultDataCollectorRow result = stored.NewSingleResultDataCollectorRow();
+                result.ResultID = id;
+                result.PSetMSName = "Wheel nut";
+                result.StrategyID = 1;
+                result.TorqueResult = 10 + id;
+                result.DateTimeResult = new DateTime(2024, 3, 5, 9, 15, id);
+                if (id == 2)
+                    result.DeviceType = ((byte)Common.KnownDevices.Delta1D).ToString();
+                DatabaseManager.Instance.DataSet.DT_Results_Insert(result);
+            }
+            ((DocumentLTAWnd)_main._documentWnd).ManDocUI.LTA_LoadDataFromDb();
+            ResultsViewerWnd viewer = null;
+
+            Answered(() => viewer = OpenViewer());
+
+            DataGridView grid = (DataGridView)Field(viewer, "dataGridViewResults");
+            Assert.Equal(new object[] { 1, 2 }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["columnResultID"].Value));
+        }
+
         // The analyser's results status, with the date of result 2 cut short (8 characters, not 14) once Cut is set,
         // as the analyser still holds result 2.
         private class StatusWithACutShortDate : STanalyserAPI

@@ -2445,6 +2445,12 @@ namespace SQLiteManager
                 {
                     dt.DeviceType = dr["DF_DeviceType"].ToString();
                 }
+                else
+                {
+                    // No stored device type leaves the column null, as the results viewer's
+                    // IsDeviceTypeNull checks expect, instead of the DataSet default "".
+                    dt.SetDeviceTypeNull();
+                }
                 if (!string.IsNullOrEmpty(dr["DF_ToolSerialNumber"].ToString()))
                 {
                     dt.ToolSerialNumber = dr["DF_ToolSerialNumber"].ToString();

@@ -390,7 +390,7 @@ namespace STanalyser.Results
                     // For QC3000 the test type is chosen in this order: a ToolChecking statistical
                     // function, then a tool checking strategy, then a delta quality strategy.
                     // Anything else is greyed. A PSet ID of 0 or less always greys the test type.
-                    if (Convert.ToByte(result.DeviceType) == (byte)RBUSTanalyzerManagement.RBUDeviceTypesTable.QC3000)
+                    if (!result.IsDeviceTypeNull() && Convert.ToByte(result.DeviceType) == (byte)RBUSTanalyzerManagement.RBUDeviceTypesTable.QC3000)
                     {
                         if (result.PSetMSID > 0)
                         {
@@ -724,7 +724,7 @@ namespace STanalyser.Results
 
                     // Angle columns need both conditions: the device and strategy must manage
                     // angle, and IsTorqueAngleTransdcuer must accept the transducer.
-                    if (IsAngleManaged(result) == true && IsTorqueAngleTransdcuer(result.TransducerType, Convert.ToByte(result.DeviceType)) == true)
+                    if (IsAngleManaged(result) == true && IsTorqueAngleTransdcuer(result.TransducerType, result.IsDeviceTypeNull() ? (byte)KnownDevices.Undefined : Convert.ToByte(result.DeviceType)) == true)
                     {
                         if (result.AngleStatus == (sbyte)StatusValues.OK)
                         {
@@ -845,7 +845,7 @@ namespace STanalyser.Results
                             // thresholds 3 and 4.
                             if (result.StrategyID == (byte)DataCollectorStrategies.VDI_2645_2)
                             {
-                                if (Convert.ToByte(result.DeviceType) == (byte)RBUSTanalyzerManagement.RBUDeviceTypesTable.QC3000)
+                                if (!result.IsDeviceTypeNull() && Convert.ToByte(result.DeviceType) == (byte)RBUSTanalyzerManagement.RBUDeviceTypesTable.QC3000)
                                 {
                                     residualTorque = result.FinalTargetAngle;
                                     this.dataGridViewResults.Rows[i].Cells["columnResidualAngleThreshold3"].Value = residualTorque.ToString("F1", actualCultureInfo);
@@ -1013,7 +1013,7 @@ namespace STanalyser.Results
                     this.dataGridViewResults.Rows[i].Cells["columnBreakawayAngle"].Style.SelectionBackColor = Color.Gray;
 
                 SKIP_BREAKAWAY:
-                    if (IsPulseManaged(result.StrategyID, result.DeviceType) == true)
+                    if (IsPulseManaged(result.StrategyID, result.IsDeviceTypeNull() ? null : result.DeviceType) == true)
                     {
                         this.dataGridViewResults.Rows[i].Cells["columnMinPulses"].Value = result.MinPulseNumber.ToString();
                         this.dataGridViewResults.Rows[i].Cells["columnFrequencyPulse"].Value = result.ActualPulseNumber.ToString();
@@ -1032,7 +1032,7 @@ namespace STanalyser.Results
                         this.dataGridViewResults.Rows[i].Cells["columnMaxPulses"].Style.SelectionBackColor = Color.Gray;
                     }
 
-                    if (IsLoadManaged(result.StrategyID, result.DeviceType) == true)
+                    if (IsLoadManaged(result.StrategyID, result.IsDeviceTypeNull() ? null : result.DeviceType) == true)
                     {
                         // resultText is reused here to hold "65535", the value of hex FFFF. A
                         // coefficient of 0, or a coefficient or load whose text equals "65535", is
@@ -1292,7 +1292,7 @@ namespace STanalyser.Results
                     }
 
                     // The user column applies only to QIN.
-                    if (Convert.ToByte(result.DeviceType) == (byte)KnownDevices.QIN)
+                    if (!result.IsDeviceTypeNull() && Convert.ToByte(result.DeviceType) == (byte)KnownDevices.QIN)
                     {
                         if (result.IsUserNull() == true)
                         {
