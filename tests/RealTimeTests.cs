@@ -126,6 +126,31 @@ namespace CalleLor.Tests
             }
         }
 
+        // A device whose name holds "serial" is listed by the PnP query too: that entry also names its port, not its PnP instance path.
+        [Fact]
+        public void WrtScanListsThePnPQueryDeviceUnderItsPort()
+        {
+            string data = Path.Combine(Path.GetTempPath(), "WrtSerial" + Guid.NewGuid().ToString("N") + ".txt");
+            File.Copy(Path.Combine(Root, "stubs", "WrtDevice", "sample.txt"), data);
+            using (Process device = StandIn("Dorsania_WrtDevice.exe", "\"" + data + "\""))
+            using (WRT_Measure form = new WRT_Measure())
+            {
+                try
+                {
+                    string port = device.StandardOutput.ReadLine().Split(' ')[1];
+                    typeof(WRT_Measure).GetMethod("ScanPorts", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+                    Assert.Equal(new[] { port, port }, Field<System.Collections.IEnumerable>(form, "_comInfoList").Cast<object>()
+                        .Where(c => ((string)c.GetType().GetProperty("Name").GetValue(c)).EndsWith("(" + port + ")"))
+                        .Select(c => c.GetType().GetProperty("DeviceId").GetValue(c)));
+                }
+                finally
+                {
+                    device.Kill();
+                    File.Delete(data);
+                }
+            }
+        }
+
         // A frame too short for its fields, then a whole one, in the same read: the short one is dropped and the
         // whole one still arrives, not lost with the rest of the read nor prefixed by what was left of the first.
         [Fact]

@@ -3,6 +3,9 @@
 // (/dev/ttyS*), USB serial adapters (/dev/ttyUSB*, /dev/ttyACM*) and pseudo-terminals (/dev/pts/N)
 // whose master side a program holds. A device's name is what identifies it on Linux: the USB
 // maker and product strings, or, for a pseudo-terminal, the command line of the program behind it.
+// Win32_SerialPort's DeviceID is the device path (Windows: the COM name); Win32_PnPEntity's is an
+// instance path made from it (TTY\PTS\3; Windows: USB\VID_...\...). Name and Caption end with the
+// device path in parentheses in both classes.
 // Queries take the form "SELECT * FROM <class> [WHERE <property> LIKE '<pattern>']".
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -129,7 +132,7 @@ namespace System.Management
                 string name = device.Value + " (" + device.Key + ")";
                 devices.Add(new ManagementObject(new Dictionary<string, object>
                 {
-                    { "DeviceID", device.Key }, { "Name", name }, { "Caption", name }, { "Description", device.Value }
+                    { "DeviceID", className.Equals("Win32_PnPEntity", StringComparison.OrdinalIgnoreCase) ? "TTY" + device.Key.Substring(4).Replace('/', '\\').ToUpperInvariant() : device.Key }, { "Name", name }, { "Caption", name }, { "Description", device.Value }
                 }));
             }
             return devices;

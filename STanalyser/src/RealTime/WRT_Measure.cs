@@ -793,6 +793,11 @@ namespace STanalyser.RealTime
 
                         #endregion Get common information
                     }
+                    // The PnP DeviceID is the device instance path; the port name is the last "(...)" ending the Name.
+                    if (comInfo.Name.EndsWith(")") && comInfo.Name.LastIndexOf('(') >= 0)
+                    {
+                        comInfo.DeviceId = comInfo.Name.Substring(comInfo.Name.LastIndexOf('(') + 1).TrimEnd(')');
+                    }
                     if (comInfo.Name.ToUpper().Contains("DORSANIA"))
                     {
                         _comInfoList.Add(comInfo);
