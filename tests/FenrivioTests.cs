@@ -168,5 +168,26 @@ namespace CalleLor.Tests
                 Assert.Equal(new[] { "", "Doors" }, Get<ComboBox>(window, "comboBoxRouteName").Items.Cast<string>());
             }
         }
+
+        // The results' times, which the device sends as HH:mm:ss dd/MM/yyyy, read the same on a machine set to US dates.
+        [Fact]
+        public void DeviceResultTimesReadTheSameUnderUsDates()
+        {
+            CultureInfo saved = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                using (SynchronizationDeviceFenrivioWnd window = new SynchronizationDeviceFenrivioWnd(_main, _main._documentWnd))
+                {
+                    Answered(() => Call(window, "LoadRouteList"));
+                    Assert.Equal(new[] { new DateTime(2024, 3, 5, 9, 15, 0), new DateTime(2024, 3, 5, 9, 16, 0), new DateTime(2024, 3, 5, 10, 2, 0) },
+                        Get<System.Collections.Generic.List<CommunicationManagerBLM.CommonExchangingClasses.FenrivioResultStructure>>(window, "_fenrivioResultList").Select(r => r.MeasureTime));
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = saved;
+            }
+        }
     }
 }

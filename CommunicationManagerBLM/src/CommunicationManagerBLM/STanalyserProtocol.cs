@@ -5359,9 +5359,7 @@ namespace CommunicationManagerBLM
                         resultInfo.BatchSize = int.Parse(results[6]);
                         resultInfo.TorqueResult = Single.Parse(results[7], cultInfo);
                         resultInfo.AngleResult = Single.Parse(results[8], cultInfo);
-                        // The timestamp is parsed with the current thread culture, so how day and
-                        // month are read depends on the machine's settings.
-                        resultInfo.MeasureTime = DateTime.Parse(results[9]);
+                        resultInfo.MeasureTime = DateTime.Parse(results[9], cultInfo);
                         resultInfo.Barcode = results[10].Trim();
                         resultInfo.Operator = results[11].Trim();
                         resultInfo.ToolName = results[12].Trim();
