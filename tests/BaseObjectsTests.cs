@@ -1,4 +1,5 @@
 using System.Globalization;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using BaseObjectsUIBLM;
@@ -110,6 +111,25 @@ namespace CalleLor.Tests
             box.SelectAll();
             box.Type('x');
             Assert.Equal("12", box.Text);
+        }
+
+        private class TypedMaskedBox : ToolsTalkTellenorMaskedEditBox
+        {
+            public bool Refuses(char key)
+            {
+                KeyPressEventArgs e = new KeyPressEventArgs(key);
+                OnKeyPress(e);
+                return e.Handled;
+            }
+        }
+
+        // The only-letters masked box takes a letter and refuses a digit, a space and punctuation.
+        [Fact]
+        public void OnlyLetterMaskedBoxRefusesDigitsAndPunctuation()
+        {
+            TypedMaskedBox box = new TypedMaskedBox();
+            box.InputMaskType = ToolsTalkTellenorMaskedEditBox.E_InputMaskType.E_OnlyLetter;
+            Assert.Equal(new[] { false, true, true, true }, new[] { 'a', '1', ' ', '.' }.Select(box.Refuses));
         }
     }
 }

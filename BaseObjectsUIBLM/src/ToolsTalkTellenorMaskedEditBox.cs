@@ -958,9 +958,11 @@ namespace BaseObjectsUIBLM
                     {
                         switch (this.InputMaskType)
                         {
-                            // E_OnlyLetter applies no further filter beyond the
-                            // printable-character check.
                             case E_InputMaskType.E_OnlyLetter:
+                                if (!Char.IsLetter(e.KeyChar))
+                                {
+                                    e.Handled = true;
+                                }
                                 break;
                             case E_InputMaskType.E_OnlyLowerLetter:
                                 if (Char.IsLetter(e.KeyChar))
