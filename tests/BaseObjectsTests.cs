@@ -94,9 +94,11 @@ namespace CalleLor.Tests
 
         private class TypedTextBox : ToolsTalkTellenorTextBox
         {
-            public void Type(char key)
+            public bool Type(char key)
             {
-                OnKeyPress(new KeyPressEventArgs(key));
+                KeyPressEventArgs e = new KeyPressEventArgs(key);
+                OnKeyPress(e);
+                return e.Handled;
             }
         }
 
@@ -123,13 +125,16 @@ namespace CalleLor.Tests
             }
         }
 
-        // The only-letters masked box takes a letter and refuses a digit, a space and punctuation.
+        // The only-letters masked box and text box take a letter and refuse a digit, a space and punctuation.
         [Fact]
-        public void OnlyLetterMaskedBoxRefusesDigitsAndPunctuation()
+        public void OnlyLetterBoxesRefuseDigitsAndPunctuation()
         {
             TypedMaskedBox box = new TypedMaskedBox();
             box.InputMaskType = ToolsTalkTellenorMaskedEditBox.E_InputMaskType.E_OnlyLetter;
             Assert.Equal(new[] { false, true, true, true }, new[] { 'a', '1', ' ', '.' }.Select(box.Refuses));
+            TypedTextBox text = new TypedTextBox();
+            text.InputMaskType = ToolsTalkTellenorTextBox.E_InputMaskType.E_OnlyLetter;
+            Assert.Equal(new[] { false, true, true, true }, new[] { 'a', '1', ' ', '.' }.Select(text.Type));
         }
     }
 }

@@ -974,7 +974,11 @@ namespace BaseObjectsUIBLM
                     // Letters outside ASCII are rejected in every mode.
                     if (Convert.ToInt16(e.KeyChar) >= 32 && Convert.ToInt16(e.KeyChar) <= 126 && Convert.ToInt16(e.KeyChar) != 59 && Convert.ToInt16(e.KeyChar) != 124) //(32 - 126, 59 = virgola (;), 124 = pipeline (|))
                     {
-                        if(this.InputMaskType == E_InputMaskType.E_OnlyLowerLetter) 
+                        if(this.InputMaskType == E_InputMaskType.E_OnlyLetter)
+                        {
+                            if(!char.IsLetter(e.KeyChar)) { e.Handled = true; }
+                        }
+                        else if(this.InputMaskType == E_InputMaskType.E_OnlyLowerLetter) 
                         { 
                             // Instead of being rejected, the key is converted to lower case before
                             // the base class inserts it.
