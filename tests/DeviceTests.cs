@@ -136,6 +136,23 @@ namespace CalleLor.Tests
             Assert.NotEmpty(_document.oDocTree.Nodes[Utilities.USB_OBJECT].Nodes.Find("Wheel nut", true));
         }
 
+        // The connect button with a stored address whose port is not a number, the switch from the database
+        // answered Yes: the connect fails, the button stays on for a retry, the database is shown, the cursor is back.
+        [Fact]
+        public void ConnectWithAStoredPortThatIsNoNumberFailsBackToTheDatabase()
+        {
+            _registry.SetRegistryValue(Settings[1], "127.0.0.1:");
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += AnswerYes;
+                timer.Start();
+                _mainFrame.oConnectMultipleLTABtn.PerformButtonClick();
+            }
+            Assert.True(_mainFrame.oConnectMultipleLTABtn.Enabled);
+            Assert.Equal(DataSourceManager.SourceTypes.File, DataSourceManager.LastSourceType);
+            Assert.Equal(Cursors.Default, _document.Cursor);
+        }
+
         // The licence stand-in refuses (licence type 0): connected, the copy gets no traces and no transfer from the device.
         [Fact]
         public void RefusedLicenceKeepsTracesAndDeviceTransferOffOnline()

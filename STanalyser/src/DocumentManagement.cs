@@ -2143,6 +2143,13 @@ namespace STanalyser
                     LogManagementBLM.Log.ErrorMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - EXCEPTION trying to open USB...");
                     LogManagementBLM.Log.ErrorMsg(BaseObjectsUIBLM.Utilities.GetAssemblyNameAndVersion(this) + " - " + ex.Message);
                 }
+
+                // A failure part-way is a failed opening: the database tree is shown again, as above.
+                bOpenUSB = false;
+                DataSourceManager.LastSourceType = DataSourceManager.SourceTypes.File;
+                DataSourceManager.LastOperationType = DataSourceManager.OperationTypes.Open;
+                LTA_UpdateDocTree(Utilities.FILE_OBJECT, "", DataSourceManager.GetCurrentDataSource, true);
+                _formOwnerLTA.Cursor = Cursors.Default;
             }
 
             return bOpenUSB;
