@@ -251,5 +251,47 @@ namespace CalleLor.Tests
 
             Assert.Equal(new[] { 1, 2, 3 }, Results.Select(r => r.ResultID).OrderBy(i => i));
         }
+
+        // An analyser that gives no results status (so the results are read by count and date) and whose last-result
+        // reply is lost after the first one; the results it is asked for are noted.
+        private class NoStatusAndALostLastResult : STanalyserAPI
+        {
+            public readonly List<int> Asked = new List<int>();
+            private int _lastResults;
+
+            public NoStatusAndALostLastResult(STanalyserConnection connection) : base(connection) { }
+
+            public override Common.CallResult GetResultsStatus(out string[] fields)
+            {
+                fields = null;
+                return Common.CallResult.ReadFail;
+            }
+
+            public override Common.CallResult GetLastResult(out int resultCount, out int lastResultId, out DateTime lastResultDate)
+            {
+                Common.CallResult result = base.GetLastResult(out resultCount, out lastResultId, out lastResultDate);
+                return ++_lastResults == 1 ? result : Common.CallResult.ReadFail;
+            }
+
+            public override Common.CallResult GetResult(int position, out CommonExchangingClasses.DataCollectorResultDetailStructure detail)
+            {
+                Asked.Add(position);
+                return base.GetResult(position, out detail);
+            }
+        }
+
+        // With no range to load, the analyser is asked for no result (not for a result 0).
+        [Fact]
+        public void NoResultIsAskedForWhenTheRangeIsNotRead()
+        {
+            StartSTanalyserManagement.STAConn.Disconnect();
+            NoStatusAndALostLastResult protocol = new NoStatusAndALostLastResult(StartSTanalyserManagement.STAConn);
+            StartSTanalyserManagement.STAProtocol = protocol;
+            StartSTanalyserManagement.STAConn.Connect();
+
+            _main.ResultViewerManagement(true);
+
+            Assert.Empty(protocol.Asked);
+        }
     }
 }

@@ -442,16 +442,19 @@ namespace STanalyser.Results
                     if (!_resultsStatus)
                     {
                         // The count is inclusive. For example, 41 to 55 gives 55 - 41 + 1 = 15
-                        // results.
+                        // results. A range left at 0 (none found) holds no result.
                         GetResultsRangeIndex(out startIndex, out stopIndex);
                         //Calculate total number of results that needs to be loaded (count equals 'stop - start + 1').
-                        _count = stopIndex - startIndex + 1;
+                        _count = (startIndex > 0) ? stopIndex - startIndex + 1 : 0;
                     }
-                    //Open results loading window and perform loading.
-                    ResultsLoadingWnd loading = new ResultsLoadingWnd(_resultsStatus, startIndex, stopIndex, _count, _deviceSN);
-                    // The dialog is modal, so this method returns only after the loading window
-                    // closes.
-                    loading.ShowDialog();
+                    //Open results loading window and perform loading, when there are results to load.
+                    if (_count > 0)
+                    {
+                        ResultsLoadingWnd loading = new ResultsLoadingWnd(_resultsStatus, startIndex, stopIndex, _count, _deviceSN);
+                        // The dialog is modal, so this method returns only after the loading window
+                        // closes.
+                        loading.ShowDialog();
+                    }
                 }
             }
             catch (Exception ex)
