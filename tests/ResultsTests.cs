@@ -161,6 +161,30 @@ namespace CalleLor.Tests
             File.Delete(file);
         }
 
+        // A WRT export repeated to the same name replaces its numbered file ("X_n1.xlsx") with the results now selected.
+        [Fact]
+        public void AWrtExportRepeatedToTheSameNameReplacesItsFile()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
+            ResultsViewerWnd viewer = OpenViewer();
+            RBUSTanalyzerManagement.DeviceType = (short)Common.KnownDevices.WRT;
+            DataGridView grid = (DataGridView)Field(viewer, "dataGridViewResults");
+            ToolStripButton export = (ToolStripButton)Field(viewer, "toolStripButtonExport");
+            grid.Rows[0].Cells["columnSelection"].Value = true;
+            Answered(export.PerformClick, file);
+            grid.Rows[0].Cells["columnSelection"].Value = false;
+            grid.Rows[1].Cells["columnSelection"].Value = true;
+
+            Answered(export.PerformClick, file);
+
+            using (ExcelPackage package = new ExcelPackage(new FileInfo(file.Replace(".xlsx", "_n1.xlsx"))))
+            {
+                ExcelWorksheet sheet = package.Workbook.Worksheets[1];
+                Assert.Equal(2, Convert.ToInt32(sheet.Cells[2, 1].Value));
+            }
+            File.Delete(file.Replace(".xlsx", "_n1.xlsx"));
+        }
+
         [Fact]
         public void CurvePointsReadFromTheAnalyserReachTheChart()
         {

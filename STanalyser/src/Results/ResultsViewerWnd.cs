@@ -2131,7 +2131,7 @@ namespace STanalyser.Results
                 this.toolStripLabelInfo.Text = Utilities.GetLocalizedStringResource("LABEL_RESULTS_EXPORT");
                 this.toolStripButtons.Refresh();
 
-                package = new ExcelPackage(fileName);
+                package = new ExcelPackage();
                 localizedString = Utilities.GetLocalizedStringResource("LABEL_RESULTS");
                 worksheets = package.Workbook.Worksheets.Add(localizedString);
 
@@ -2249,7 +2249,7 @@ namespace STanalyser.Results
                         col++;
                     }
                 }
-                package.Save();
+                package.SaveAs(fileName);
                 package.Dispose();
                 package = null;
             }
