@@ -2070,7 +2070,7 @@ namespace STanalyser.Results
                     {
                         // The chunk number is inserted before the extension: "X.xlsx" becomes
                         // "X_n1.xlsx", "X_n2.xlsx", and so on.
-                        fileInfo = new FileInfo(saveFileDialog.FileName.Replace(".xlsx", "_n" + i + ".xlsx"));
+                        fileInfo = new FileInfo(Path.ChangeExtension(saveFileDialog.FileName, null) + "_n" + i + Path.GetExtension(saveFileDialog.FileName));
                         resultSubList.Clear();
                         //select a sub list of EXPORT_MAX_ROW_COUNT or less indexes
                         for (k = 0; k < resultList.Count; k++)
