@@ -243,6 +243,65 @@ namespace CalleLor.Tests
             Assert.Equal(new object[] { 1, 2 }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["columnResultID"].Value));
         }
 
+        // The viewer closed (as from its title bar) while its load pumps messages: the close waits for the load to stop
+        // and no error is shown.
+        [Fact]
+        public void ClosingTheViewerWhileItLoadsShowsNoError()
+        {
+            _main.ResultViewerManagement(true);
+            ResultsViewerWnd viewer = new ResultsViewerWnd(Results.ToList()) { MdiParent = _main };
+            List<string> boxes = new List<string>();
+            bool? loading = null;
+            using (Timer timer = new Timer { Interval = 1 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form top = Application.OpenForms[Application.OpenForms.Count - 1];
+                    if (Field(top, "buttons") is Button[] buttons)
+                    {
+                        boxes.Add(top.Text);
+                        buttons[0].PerformClick();
+                    }
+                    else if (!viewer.IsDisposed)
+                    {
+                        loading = loading ?? (bool)Field(viewer, "_loading");
+                        viewer.Close();
+                    }
+                };
+                timer.Start();
+                viewer.Show();
+                Waited(() => viewer.IsDisposed ? viewer : null);
+            }
+
+            Assert.True(loading);
+            Assert.True(viewer.IsDisposed);
+            Assert.Empty(boxes);
+        }
+
+        // The viewer closed while its WRT export pumps messages after each row: every selected result is still
+        // written, and the viewer closes after the export.
+        [Fact]
+        public void ClosingTheViewerDuringAWrtExportKeepsEveryResult()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
+            ResultsViewerWnd viewer = OpenViewer();
+            foreach (DataGridViewRow row in ((DataGridView)Field(viewer, "dataGridViewResults")).Rows)
+                row.Cells["columnSelection"].Value = true;
+            RBUSTanalyzerManagement.DeviceType = (short)RBUSTanalyzerManagement.RBUDeviceTypesTable.WRT;
+            using (Timer timer = new Timer { Interval = 1 })
+            {
+                timer.Tick += (s, e) => { if (viewer.UseWaitCursor && !viewer.IsDisposed) viewer.Close(); };
+                timer.Start();
+                Answered(((ToolStripButton)Field(viewer, "toolStripButtonExport")).PerformClick, file);
+            }
+
+            file = file.Replace(".xlsx", "_n1.xlsx");
+            using (ExcelPackage package = new ExcelPackage(new FileInfo(file)))
+                Assert.Equal(4, package.Workbook.Worksheets[1].Dimension.End.Row);
+            File.Delete(file);
+            Assert.True(viewer.IsDisposed);
+        }
+
         // The analyser's results status, with the date of result 2 cut short (8 characters, not 14) once Cut is set,
         // as the analyser still holds result 2.
         private class StatusWithACutShortDate : STanalyserAPI

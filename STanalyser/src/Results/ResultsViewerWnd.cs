@@ -51,6 +51,10 @@ namespace STanalyser.Results
         private bool _filtering;
         private bool _closing;
         /// <summary>
+        /// Set while an export runs. It only puts a Close off until the export ends.
+        /// </summary>
+        private bool _exporting;
+        /// <summary>
         /// Replaced by PsetSelection when the user picks another parameter set.
         /// </summary>
         private List<DS_ResultDataCollector.SingleResultDataCollectorRow> _resultList;
@@ -97,10 +101,18 @@ namespace STanalyser.Results
         }
 
         /// <summary>
-        /// The MDI parent must be a MainFrame, otherwise this cast throws.
+        /// The MDI parent must be a MainFrame, otherwise this cast throws. A close while a load,
+        /// filter, delete or export runs (from the title bar too) is put off until it ends.
         /// </summary>
         private void ResultsViewerWnd_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (this._loading == true || this._filtering == true || this._deleting == true || this._exporting == true)
+            {
+                this._closing = true;
+                e.Cancel = true;
+                return;
+            }
+
             ((MainFrame)this.MdiParent).ShowLTADocument();
             ((MainFrame)this.MdiParent).UpdateToolbarInterfaceLTA();
         }
@@ -239,6 +251,7 @@ namespace STanalyser.Results
             // WRT devices use the multi-file export. All others use the single-file export.
             if (this._loading == false && this._filtering == false && this._deleting == false && IsExportAllowed() == true)
             {
+                this._exporting = true;
                 if (RBUSTanalyzerManagement.DeviceType == (byte)RBUSTanalyzerManagement.RBUDeviceTypesTable.WRT)
                 {
                     ExportResults_WRT();
@@ -246,6 +259,12 @@ namespace STanalyser.Results
                 else
                 {
                     ExportResults();
+                }
+                this._exporting = false;
+                // A close put off while the export ran (it pumps messages) runs now.
+                if (this._closing == true)
+                {
+                    this.Close();
                 }
             }
         }
@@ -1764,6 +1783,11 @@ namespace STanalyser.Results
                 else
                 {
                     this._deleting = false;
+                    // A close put off while the question was open (a lost connection) runs now.
+                    if (this._closing == true)
+                    {
+                        this.Close();
+                    }
                 }
             }
             catch (Exception ex)
