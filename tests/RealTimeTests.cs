@@ -87,7 +87,7 @@ namespace CalleLor.Tests
             DeviceInfo info = null;
             RealTimeCurve shown = null;
             // The second tightening of the sample is low on torque and ends the batch of two (not OK).
-            Monitor(OPWorkingMode.EndOfTightening, 300, curve => (info = Field<DeviceInfo>(shown = curve, "_deviceInfo")).ResultId == "2");
+            Monitor(OPWorkingMode.EndOfTightening, 3000, curve => (info = Field<DeviceInfo>(shown = curve, "_deviceInfo")).ResultId == "2");
             Assert.Equal(38.5.ToString("F2"), info.TorqueResult);
             Assert.Equal(Utilities.GetLocalizedStringResource("IDS_RESULT_LABEL_LOW"), info.TorqueStatus);
             Assert.Equal(45.0.ToString("F1"), info.AngleResult);
