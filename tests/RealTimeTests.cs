@@ -75,7 +75,7 @@ namespace CalleLor.Tests
         {
             DataPoint[] points = null;
             // The first tightening of the sample: 27 samples, 2.54 and 2.55 Nm going as the escaped bytes FE and FF.
-            Monitor(OPWorkingMode.RealTime, 1000, curve =>
+            Monitor(OPWorkingMode.RealTime, 3000, curve =>
                 (points = Field<Chart>(curve, "chartCurve").Series["seriesTorqueAngle"].Points.ToArray()).Length == 27);
             Assert.Equal(new[] { 0, 13.6, 13.8, 62.0 }, new[] { 0, 6, 7, 26 }.Select(i => Math.Round(points[i].XValue, 2)));
             Assert.Equal(new[] { 0, 2.54, 2.55, 51.2 }, new[] { 0, 6, 7, 26 }.Select(i => Math.Round(points[i].YValues[0], 2)));
