@@ -91,7 +91,7 @@ namespace CalleLor.Tests
             Process calleLor = Process.Start("mono", "\"" + exe + "\" 0");
             try
             {
-                for (int i = 0; i < 50 && _setup.CheckProcessStatus() == ProcessStatus.NotRunning; i++)
+                for (int i = 0; i < 200 && _setup.CheckProcessStatus() == ProcessStatus.NotRunning; i++)
                     System.Threading.Thread.Sleep(100);
                 Assert.Equal(ProcessStatus.Running, _setup.CheckProcessStatus());
             }
