@@ -287,7 +287,7 @@ namespace CalleLor.Tests
             ResultsViewerWnd viewer = OpenViewer();
             foreach (DataGridViewRow row in ((DataGridView)Field(viewer, "dataGridViewResults")).Rows)
                 row.Cells["columnSelection"].Value = true;
-            RBUSTanalyzerManagement.DeviceType = (short)RBUSTanalyzerManagement.RBUDeviceTypesTable.WRT;
+            RBUSTanalyzerManagement.DeviceType = (short)Common.KnownDevices.WRT;
             using (Timer timer = new Timer { Interval = 1 })
             {
                 timer.Tick += (s, e) => { if (viewer.UseWaitCursor && !viewer.IsDisposed) viewer.Close(); };
